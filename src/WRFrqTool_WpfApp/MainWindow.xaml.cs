@@ -1,0 +1,1148 @@
+namespace WRFrqTool_WpfApp
+{
+    using System;
+    using System.IO;
+    using System.Collections.Generic;
+    using System.Collections.ObjectModel;
+    using System.Globalization;
+    using System.Linq;
+    using System.Windows;
+    using System.Windows.Data;
+    using System.Windows.Controls;
+    using System.Windows.Media;
+    using System.Windows.Media.Imaging;
+    using System.Windows.Shapes;
+    using System.Threading;
+    using System.Reflection;
+    using System.Windows.Markup;
+    using System.ComponentModel;
+    using System.Windows.Threading;
+    using System.Windows.Automation;
+    using System.Runtime.InteropServices;
+    using Microsoft.Win32;
+
+    using Xceed.Wpf;
+    using Xceed.Wpf.AvalonDock.Themes;
+    using Xceed.Wpf.AvalonDock.Layout;
+    using AB_WRFrqTool_WpfApp;
+    using WRFrqTool_WpfApp.Common;
+    using WRFrqTool_WpfApp.Common.FileOperation;
+    using WRFrqTool_WpfApp.ViewModels;
+    using WRFrqTool_WpfApp.Models;
+    using WRFrqTool_WpfApp.Models.RadioInfo;
+    using WRFrqTool_WpfApp.Models.ScanSetting;
+    using WRFrqTool_WpfApp.Models.USBPortModel;
+    using WRFrqTool_WpfApp.Models.USBPortModel.STDFU_Model.MYST_DFU;
+    using System.Windows.Input;
+
+
+
+    /// <summary>
+    /// 该类的意义：对MainViewModel中的程序数据与界面显示的信息进行关联，
+    /// 让两者建立相应的映射关系
+    /// </summary>
+    public partial class MainWindow : Window, IDisposable, IComponentConnector
+    {
+        /// <summary>
+        /// 对MainWindow类中对MainWindowViewModel类的引用并建立相应操作方法
+        /// </summary>
+        public MainWindowViewModel MainViewModel { get; set; }
+
+        private ContextMenu ChannelRightMenu;
+
+        /// <summary>
+        /// 工具视窗对象引用
+        /// </summary>
+        private Window Win_TunerTool;
+        private Window Win_UpdateTool;
+        private Window Win_FactoryTool;
+        private Window Win_HelpPage;
+        //标题栏
+        private string MainWindowTitle;
+        
+        /// <summary>
+        /// 接收处理线程
+        /// </summary>
+        public System.Threading.Thread _ComRec;
+        /// <summary>
+        /// USB设备对象类型
+        /// </summary>
+        private Guid DFU_GUID;
+        private DataHandle[] CurrentDataHandle;
+        private byte[] RecDataBuffer;
+
+        public MainWindow()
+        {
+            // DataContext is read before InitializeComponent runs, so any DataContext set in XAML
+            // is not seen here. MainViewModel is therefore whatever was assigned before
+            // construction, and the later steps that use it depend on that value.
+            MainViewModel = (MainWindowViewModel)DataContext;
+
+            // Named elements such as en_us, zh_cn and COMPortMenu exist only after
+            // InitializeComponent. The menu-state steps below must stay after this call.
+            this.InitializeComponent();
+            // The receive buffer is fixed at 64 bytes. Any parser that fills it must keep writes
+            // within that size.
+            this.RecDataBuffer = new byte[64];
+
+            //初始化菜单栏的语言项
+            MenuLanguageStateInit(MainViewModel);
+            //初始化串口菜单栏
+            MenuComInterfaceInfoStateInit(MainViewModel);
+            //构造
+            BuildUsrStaticData();
+            //将数据操作类中的数据拷贝到视图类中
+            UpdateToTabPages();
+
+            // DataProcessing runs last, after the menus and tab pages are set up, so it can rely
+            // on their state.
+            DataProcessing();
+        }
+        /// <summary>
+        /// 更新MainWindow的COM口与Baudrate的选项状态
+        /// </summary>
+        /// <param name="input"></param>
+        public void UpdateCommunicationInterfaceInfo(MainWindowViewModel input)
+        {
+            //获得默认的 COM口设备信息
+            string portStr = input.STUSBPortModel.DefaultUsrConfigInfo.Com_Selected;
+            // Each COM item is checked only when its header text equals the saved port name
+            // exactly, and every other item is unchecked. This keeps at most one port marked. If
+            // no header matches, nothing is checked.
+            for (int i = 0; i < COMPortMenu.Items.Count; i++)
+            {
+                // Items that are not MenuItem, such as separators, give null here and are skipped.
+                MenuItem child = COMPortMenu.Items[i] as MenuItem;
+                if (child != null)
+                {
+                    if (child.Header.ToString() == portStr)
+                    {
+                        child.IsChecked = true;
+                    }
+                    else
+                    {
+                        child.IsChecked = false;
+                    }
+                }
+            }
+            //获得默认的 com口波特率设备信息
+            int baudRate = (int)input.STUSBPortModel.DefaultUsrConfigInfo.Com_Boardrate;
+            for (int i = 0; i < COM_Baudrate.Items.Count; i++)
+            {
+                MenuItem child = COM_Baudrate.Items[i] as MenuItem;
+                if (child != null)
+                {
+                    // Int32.Parse throws on a header that is not a plain integer. Every item under
+                    // COM_Baudrate must therefore have a numeric header, for example "115200".
+                    if (Int32.Parse(child.Header.ToString()) == baudRate)
+                    {
+                        child.IsChecked = true;
+                    }
+                    else
+                    {
+                        child.IsChecked = false;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 获取数据类中额外信息
+        /// </summary>
+        /// <param name="input">MainViewModel</param>
+        public void GetAppData_XMALInfo(MainWindowViewModel input)
+        {
+        }
+
+        /// <summary>
+        /// MainWindow的语言状态反应
+        /// </summary>
+        /// <param name="input"></param>
+        private void MenuLanguageStateInit(MainWindowViewModel input)
+        {
+            // The language is taken from the current culture, not the UI culture. So it follows
+            // the regional format settings.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            switch (culture.TwoLetterISOLanguageName)
+            {
+                // Spanish has no menu entry, so it falls back to English the same way the default
+                // branch does.
+                case "es":
+                    // Each branch sets all three items explicitly. Every checkable item fires
+                    // Language_Checked or Language_Unchecked when its state changes.
+                    this.en_us.IsChecked = true;
+                    this.zh_cn.IsChecked = false;
+                    this.KR_Korean.IsChecked = false;
+                    break;
+                case "zh":
+                    // "CHS" is the Windows name for Simplified Chinese. Any other "zh" culture
+                    // lands in the else branch and checks the Korean item instead.
+                    if (culture.ThreeLetterWindowsLanguageName == "CHS")
+                    {
+                        this.zh_cn.IsChecked = true;
+                        this.KR_Korean.IsChecked = false;
+                        this.en_us.IsChecked = false;
+                    }
+                    else
+                    {
+                        this.KR_Korean.IsChecked = true;
+                        this.zh_cn.IsChecked = false;
+                        this.en_us.IsChecked = false;
+                    }
+                    break;
+                default:
+                    this.en_us.IsChecked = true;
+                    this.zh_cn.IsChecked = false;
+                    this.KR_Korean.IsChecked = false;
+                    break;
+            }
+
+
+        }
+
+        /// <summary>
+        /// 创建Menu菜单栏的数据
+        /// 意义：便于不同族群的类型的串口操作
+        /// 
+        /// 这响应了当前 MainWindow 的唯一 Menu 为 COM口菜单或者 切换式工具菜单
+        /// </summary>
+        /// <param name="input"></param>
+        private void MenuComInterfaceInfoStateInit(MainWindowViewModel input)
+        {
+        }
+
+        /// <summary>
+        /// USB热插拔事件处理，根据不同的事件，做不同的处理
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void STDFU_DeviceNotificationFilter(object sender, DeviceNotificationEventArgs e)
+        {
+
+            // Only device arrival is acted on. Removal is matched but does nothing, so the old
+            // handle stays assigned until the next arrival replaces it.
+            switch (e.DFU_EventType)
+            {
+                case DBT_Event.DBT_DEVICEARRIVAL:
+                    // The device is opened by the VID and PID stored on DfuUsbDevice. The HID
+                    // wrapper is then built from the device path that this Open call leaves in
+                    // pDevPath, so the two lines must stay in this order.
+                    MainViewModel.STUSBPortModel.ratehdev.Open(MainViewModel.STUSBPortModel.DfuUsbDevice.VID, MainViewModel.STUSBPortModel.DfuUsbDevice.PID);
+                    MainViewModel.STUSBPortModel.hdev = new MyST_HidIO(MainViewModel.STUSBPortModel.ratehdev.pDevPath);
+                    break;
+                case DBT_Event.DBT_DEVICEREMOVECOMPLETE:
+                    break;
+            }
+
+        }
+        /// <summary>
+        /// 显示在PC界面中的对讲机的相关配置
+        /// </summary>
+        /// <returns>Radio_BasicInfo_Model</returns>
+        public Radio_BasicInfo_Model BuildUsrData_RadioBasicInfo()
+        {
+            // This builds a fixed default profile. It is not read from a radio or a file.
+            Radio_BasicInfo_Model ReturnValue = new Radio_BasicInfo_Model();
+
+
+
+            // The limits are stored as strings with a sign and a K suffix, for example "+70K" and
+            // "-70K". They are kept apart from the numeric start and stop points.
+            ReturnValue.TxFM_StartFrq_Limit = "+70K";
+            ReturnValue.TxFM_EndFrq_Limit = "-70K";
+
+            // Start and stop are given in hertz. 400000000 to 410000000 spans 400 MHz to 410 MHz,
+            // a 10 MHz range.
+            ReturnValue.FM_TX_StartPoint = 400000000;
+            ReturnValue.FM_TX_StopPoint = 410000000;
+            // The step point is zero for both TX and RX. Any code that divides by it or loops with
+            // it as an increment must handle zero.
+            ReturnValue.FM_TX_StepPoint = 0;
+
+            ReturnValue.RxFM_StartFrq_Limit = "+70K";
+            ReturnValue.RxFM_EndFrq_Limit = "-70K";
+
+            ReturnValue.FM_RX_StartPoint = 400000000;
+            ReturnValue.FM_RX_StopPoint = 410000000;
+            ReturnValue.FM_RX_StepPoint = 0;
+
+            ReturnValue.Model = "RT94";
+            ReturnValue.FM_Step = 2;
+
+            ReturnValue.ChannelInfoAppInfo = "D";
+            ReturnValue.power_level = "M";
+
+            ReturnValue.EnableBattery = true;
+            ReturnValue.EnableCall = true;
+            // The DTMF timing values are plain integers: 100 for the tone time and 50 for the
+            // delay. Their unit is not stated here.
+            ReturnValue.tx_dtmf_time = 100;
+            ReturnValue.tx_dtmf_delay = 50;
+
+
+
+            return ReturnValue;
+
+
+
+
+        }
+
+        /// <summary>
+        /// 构造响应的数据参数，如字符串，以及相关限制累表，默认的基础数据列表等
+        /// </summary>
+        private void BuildUsrStaticData()
+        {
+            return;
+
+
+        }
+        /// <summary>
+        /// Returns the criteria whose ArrayIndex equals chtype, in list order. Each one becomes a
+        /// combobox item of number and display text. If nothing matches, an empty list is returned,
+        /// never null.
+        /// </summary>
+        private List<ComoboxItem> CreateAdmitCriteria_ComoboxItemList(int chtype)
+        {
+            List<ComoboxItem> StaticReturnValue = new List<ComoboxItem>();
+            for(int index = 0;index < MainViewModel.ListAdmitCriteria.Count;index++)
+            {
+                if(MainViewModel.ListAdmitCriteria[index].ArrayIndex == chtype)
+                {
+                    StaticReturnValue.Add(new ComoboxItem(MainViewModel.ListAdmitCriteria[index].SelfNumber,MainViewModel.ListAdmitCriteria[index].SelfNumberStr));
+                }
+            }
+
+            return StaticReturnValue;
+        }
+
+        /// <summary>
+        /// 构造相应的页面依赖数据，左边的TreeView控件的关联显示
+        /// 和串口接收时相关的数据处理
+        /// </summary>
+        private void BuildUsrData()
+        {
+            return;
+        }
+
+        /// <summary>
+        /// 处理 COM FRQ PowerLevel等显示语音的显示
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Language_Checked(object sender, RoutedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 摇频工具的启动整合
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Tool_Tuner_Checked(object sender, RoutedEventArgs e)
+        {
+            // Only one tuner window exists at a time. A second check only brings the open one to
+            // the front.
+            if (Win_TunerTool == null)
+            {
+                TUNERScan_Window tunerscanwin = new TUNERScan_Window();
+                Win_TunerTool = tunerscanwin;
+                
+                TUNER_Tool tunertoolcontent = new TUNER_Tool();
+                (tunerscanwin.grid_TunerContent.Children[0] as Grid).Children.Add(tunertoolcontent);
+
+                // The text boxes are filled once, when the window opens. Later changes to
+                // STTunerScan do not reach an open window.
+                tunerscanwin.txt_DwellTime.Text = MainViewModel.STTunerScan.Data_DwellTime.ToString();
+                tunerscanwin.txt_RSSIHolduptime.Text = MainViewModel.STTunerScan.Data_RSSIHolduptime.ToString();
+                tunerscanwin.txt_HitNumsFilter.Text = MainViewModel.STTunerScan.Data_HitNumsFilter.ToString();
+                tunerscanwin.txt_HitTimeout.Text = MainViewModel.STTunerScan.Data_HitTimeout.ToString();
+                tunerscanwin.txt_HitAccumulation.Text = MainViewModel.STTunerScan.Data_HitAccumulation.ToString();
+
+                // Clearing the field on Closed lets the next menu check create a fresh window.
+                // Without it, Activate would be called on a closed window.
+                Win_TunerTool.Closed += (EventHandler)((c, b) =>Win_TunerTool = null);
+                Win_TunerTool.Show();
+                return;
+            }
+            Win_TunerTool.Activate();
+        }
+
+        private void Tool_Update_Checked(object sender, RoutedEventArgs e)
+        {
+            // The update, factory and help windows follow the same single-instance pattern as the
+            // tuner window.
+            if (Win_UpdateTool == null)
+            {
+                UpdateToolPage updateToolPage = new UpdateToolPage();
+                Win_UpdateTool = updateToolPage;
+
+                Win_UpdateTool.Closed += (EventHandler)((c, b) => Win_UpdateTool = null);
+                Win_UpdateTool.Show();
+                return;
+            }
+            Win_UpdateTool.Activate();
+        }
+
+        private void Tool_Factory_Checked(object sender, RoutedEventArgs e)
+        {
+            if (Win_FactoryTool == null)
+            {
+                FactoryToolPage factorytoolpage = new FactoryToolPage();
+                Win_FactoryTool = factorytoolpage;
+
+                Win_FactoryTool.Closed += (EventHandler)((c, b) => Win_FactoryTool = null);
+                Win_FactoryTool.Show();
+                return;
+            }
+            Win_FactoryTool.Activate();
+        }
+        private ContextMenu CreateChannelRightBunttonMenu()
+        {
+            ContextMenu contextMenu = new ContextMenu();
+            MenuItem ContextMenuItem_Digital = new MenuItem();
+            PropertyInfo[] properties = typeof(BrushResources).GetProperties();
+            PropertyInfo[] array = properties;
+            // The brush comes from the second public property of BrushResources, chosen by
+            // position. Reordering or removing properties changes the icon or throws. Both menu
+            // entries use this same brush.
+            var item = array[1];
+
+            ContextMenuItem_Digital.Click += TreeviewMouseRightMenu_DigitalChannel_ADD;
+            // TryFindResource returns null when the key is missing. The entry is then left with no
+            // header instead of throwing.
+            ContextMenuItem_Digital.Header = Application.Current.TryFindResource("ContextMenuItem_Digital");
+            StackPanel stackPanel = new StackPanel();
+            stackPanel.Orientation = System.Windows.Controls.Orientation.Horizontal;
+            Rectangle rectangle = new Rectangle();
+            rectangle.Height = 16.0;
+            rectangle.Width = 16.0;
+            rectangle.Margin = new Thickness(0.0, 0.0, 5.0, 5.0);
+            PropertyInfo propertyInfo = item;
+            rectangle.Fill = (propertyInfo.GetValue(BrushResources.Instance, null) as Brush);
+           
+            stackPanel.Children.Add(rectangle);
+            ContextMenuItem_Digital.Icon = stackPanel;
+            contextMenu.Items.Add(ContextMenuItem_Digital);
+            MenuItem ContextMenuItem_Analog = new MenuItem();
+            ContextMenuItem_Analog.Click += TreeviewMouseRightMenu_AnalogChannel_ADD;
+            ContextMenuItem_Analog.Header = Application.Current.TryFindResource("ContextMenuItem_Analog");
+            StackPanel stackPanel2 = new StackPanel();
+            stackPanel2.Orientation = System.Windows.Controls.Orientation.Horizontal;
+            Rectangle rectangle2 = new Rectangle();
+            rectangle2.Height = 16.0;
+            rectangle2.Width = 16.0;
+            rectangle2.Margin = new Thickness(0.0, 0.0, 5.0, 5.0);
+            PropertyInfo propertyInfo2 = item;
+            rectangle2.Fill = (propertyInfo2.GetValue(BrushResources.Instance, null) as Brush);
+           
+            stackPanel2.Children.Add(rectangle2);
+            ContextMenuItem_Analog.Icon = stackPanel2;
+            contextMenu.Items.Add(ContextMenuItem_Analog);
+            return contextMenu;
+        }
+
+        private void DigitalRadioTreeUpdateLanguage()
+        {
+
+        }
+
+        private ObservableCollection<C_ListView> BuildDigitalRadioTree(string str)
+        {
+            //////////////////////
+            // 处理Treeview数据 //
+            //////////////////////
+            C_ListView c_ListView = new C_ListView();
+            // This always returns exactly one list, titled with the file name without its
+            // extension. Only channels with isShow set are included.
+            ObservableCollection<C_ListView> observableCollection = new ObservableCollection<C_ListView>();
+            c_ListView.ListTitle = System.IO.Path.GetFileNameWithoutExtension(str);
+            c_ListView.ListChannels = new ObservableCollection<HamData>();
+            foreach (HamData channel in MainViewModel.Channels)
+            {
+                if (channel.isShow)
+                {
+                    c_ListView.ListChannels.Add(channel);
+                }
+            }
+            observableCollection.Add(c_ListView);
+            return observableCollection;
+        }
+
+        private void UpdateToTabPages()
+        {
+        }
+        private void BuildShowTabPages()
+        {
+            DigitalRadioTreeUpdateLanguage();
+            try
+            {
+                // Count is read before the null test. A null tabList throws here, and the catch
+                // below turns that into a message box.
+                if (MainViewModel.tabList.Count > 0 && MainViewModel.tabList != null)
+                {
+                    List<C_ListView> tabList = MainViewModel.tabList;
+                    int num = 0;
+                    // This walks tabList in order and creates a page for each entry. Empty lists
+                    // are filtered out by JudgeShowPage.
+                    while (true)
+                    {
+                        if (num < tabList.Count)
+                        {
+                            C_ListView c_ListView = tabList[num];
+
+                            //创建选项卡
+                            JudgeShowPage(c_ListView);
+                            num++;
+                            continue;
+                        }
+                        break;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Exception : ShowPages err : " + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 根据不同的显示格式来来显示左侧树控件
+        /// </summary>
+        /// <param name="newlist"></param>
+        public void JudgeShowPage(C_ListView newlist)
+        {
+            // A list with no channels gets no page.
+            if (newlist.ListChannels.Count < 1)
+            {
+                return;
+            }
+            Create_TabItem(newlist);
+        }
+
+        /// <summary>
+        /// 左侧树控件选中项变化
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void treeDigitalRadio_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
+        {
+            if (treeDigitalRadio.SelectedItem != null)
+            {
+                C_ListView c_ListView = treeDigitalRadio.SelectedItem as C_ListView;
+            }
+        }
+
+        private void treeDigitalRadio_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 点击左侧频道列表的鼠标左击事件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void TreeViewItem_PreviewMouseLeftButtonDown(object sender, RoutedEventArgs e)
+        {
+
+            // PreviewMouseLeftButtonDown fires before the tree updates its selection. So this acts
+            // on the item that was selected before the click.
+            C_ListView c_ListView = treeDigitalRadio.SelectedItem as C_ListView;
+            if (c_ListView != null)
+            {
+                JudgeShowPage(c_ListView);
+            }
+        }
+
+        private void Create_TabItem(C_ListView newlist)
+        {
+            
+        }
+
+        /// <summary>
+        /// 点击左侧状态的右击鼠标状态
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void TreeViewItem_PreviewMouseRightButtonDown(object sender, RoutedEventArgs e)
+        {
+            if (treeDigitalRadio.SelectedItem != null)
+            {
+                C_ListView c_ListView = treeDigitalRadio.SelectedItem as C_ListView;
+                if (c_ListView != null)
+                {
+                    // The item is stored on itself here. The add-channel handlers read it back
+                    // through MyCustomRbItemSelect.
+                    c_ListView.MyCustomRbItemSelect = treeDigitalRadio.SelectedItem;
+                }
+            }
+        }
+
+        private void TreeviewMouseRightMenu_DigitalChannel_ADD(object sender, RoutedEventArgs e)
+        {
+            HamData channelDataFromAdd = new HamData(ChannelType.Digital);
+            // This throws if nothing is selected or the selection is not a C_ListView. The null
+            // check only covers the stored value.
+            C_ListView c_ListView = (treeDigitalRadio.SelectedItem as C_ListView).MyCustomRbItemSelect as C_ListView;
+            if (c_ListView != null)
+            {
+                channelDataFromAdd.ListTitle = c_ListView.ListTitle;
+                // The new channel takes the list's title so it can be matched back to this list.
+                // After adding, the page is shown again.
+                c_ListView.ListChannels.Add(channelDataFromAdd);
+                JudgeShowPage(c_ListView);
+            }
+        }
+
+        private void TreeviewMouseRightMenu_AnalogChannel_ADD(object sender, RoutedEventArgs e)
+        {
+            HamData channelDataFromAdd = new HamData(ChannelType.Analog);
+            C_ListView c_ListView = (treeDigitalRadio.SelectedItem as C_ListView).MyCustomRbItemSelect as C_ListView;
+            if (c_ListView != null)
+            {
+                channelDataFromAdd.ListTitle = c_ListView.ListTitle;
+                c_ListView.ListChannels.Add(channelDataFromAdd);
+                JudgeShowPage(c_ListView);
+            }
+        }
+
+        /// <summary>
+        /// 读取文件信息，用于配置文件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void myOpen_File(object sender, RoutedEventArgs e)
+        {
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            // Several files may be picked. Each one is loaded, then exported back to the same
+            // path, then the pages are rebuilt, one file at a time.
+            openFileDialog.Multiselect = true;
+            string currentDirectory = Environment.CurrentDirectory;
+            // The dialog opens in the Config folder under the current working directory, not under
+            // the program's own folder.
+            openFileDialog.InitialDirectory = currentDirectory + "\\Config";
+            openFileDialog.Filter = "xml files ( .xml )|*.xml|所有文件 (*.*)|*.*";
+            openFileDialog.AddExtension = true;
+            if (openFileDialog.ShowDialog() == true)
+            {
+                foreach (string fileName in openFileDialog.FileNames)
+                {
+                    string tmpStrPath = fileName;
+                    // Both branches do the same thing, so foldList being empty makes no difference
+                    // to the result.
+                    if (MainViewModel.foldList.Count == 0)
+                    {
+                        MainViewModel.LoadHamData(tmpStrPath);
+                        MainViewModel.ExportHamData(tmpStrPath, DataFoldType.Radio);
+                        BuildShowTabPages();
+                    }
+                    else
+                    {
+                        MainViewModel.LoadHamData(tmpStrPath);
+                        MainViewModel.ExportHamData(tmpStrPath, DataFoldType.Radio);
+                        BuildShowTabPages();
+                    }
+                }
+                return;
+            }
+            // Cancelling the dialog also shows this message.
+            MessageBox.Show("没有选中文件");
+        }
+
+        private void MessageBoxShowProcessing(object obj)
+        {
+            Pattern.Window_Message window_Message = (Pattern.Window_Message)obj;
+            MessageBox.Show(window_Message.mainwindow, window_Message.message, window_Message.caption, window_Message.button, window_Message.icon);
+        }
+        private void mySave_File(object sender, RoutedEventArgs e)
+        {
+
+        }
+        private void DelayShowMessageBox(object sender, EventArgs e)
+        {
+            
+            MessageBox.Show("Load Default File.", "//");
+        }
+
+        /// <summary>
+        /// 退出当前窗体
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void myExit(object sender, RoutedEventArgs e)
+        {
+            App.Current.Shutdown();
+        }
+
+        /// <summary>
+        /// 创建文件
+        /// </summary>
+        private void myCreate_newFile()
+        {
+            MainViewModel.HamDataTitle = "UNitle.xml";
+            // The new document holds one default channel under a fixed title. It is added both to
+            // tabList and, as a separate list with the same channel object, to foldList.
+            C_ListView item = default(C_ListView);
+            HamData channelDataFromAdd = new HamData();
+            item = new C_ListView("数字信道测试", channelDataFromAdd);
+            MainViewModel.tabList.Add(item);
+            List<HamData> list = new List<HamData>();
+            list.Add(item.ListChannels[0]);
+            C_ListView c_ListView = new C_ListView();
+            c_ListView.ListTitle = "数字信道测试";
+            c_ListView.ListChannels = new ObservableCollection<HamData>();
+            foreach (HamData item2 in list)
+            {
+                c_ListView.ListChannels.Add(item2);
+            }
+            MainViewModel.foldList.Add(c_ListView);
+            BuildShowTabPages();
+            MainViewModel.IsOpenedConfig = true;
+            // The path is set after the pages are built. A later save writes to Config under the
+            // working directory, using HamDataTitle as the file name.
+            MainViewModel.FilePath = Environment.CurrentDirectory + "\\Config\\" + MainViewModel.HamDataTitle;
+        }
+        private void myCreate_File(object sender, RoutedEventArgs e)
+        {
+            if (MainViewModel.IsOpenedConfig)
+            {
+                // Only OK saves, and only to the current FilePath. Cancel still goes on to create
+                // the new document, so unsaved changes are dropped.
+                if (MessageBox.Show("当前配置已架构配置，是否保存？", MainViewModel.HamDataTitle, MessageBoxButton.OKCancel, MessageBoxImage.Question) == MessageBoxResult.OK)
+                {
+                    MainViewModel.ExportHamData(MainViewModel.FilePath, DataFoldType.Radio);
+                }
+                myCreate_newFile();
+                MessageBox.Show("创建成功");
+            }
+            else
+            {
+                myCreate_newFile();
+                MessageBox.Show("创建成功");
+            }
+        }
+
+        private void CommandBinding_CanExecute(object sender, CanExecuteRoutedEventArgs e)
+        {
+            e.CanExecute = true;
+        }
+
+        /// <summary>
+        /// 将所有可配置的状态，恢复至 0xFF可配置状态
+        /// </summary>
+        /// <param name="Clearflag"></param>
+        public void GetRXGroupCallTreeviewInfo(bool Clearflag)
+        {
+            
+        }
+
+        public string PathToStr(string str)
+        {
+            // Every '/' becomes '.'. For example "a/b/c" becomes "a.b.c".
+            return str.Replace('/', '.');
+        }
+
+        private void treeDigitalRadio_Selected(object sender, RoutedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 切换界面的响应波特率，这里处理的无意义，因为我暂时只需要一个波特率
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Baudrate_Checked(object sender, RoutedEventArgs e)
+        {
+            
+        }
+
+        /// <summary>
+        /// 感应COM口的上线与下线，刷新缓存
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void MenuCOMPort_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 添加COM口的时候配置波特率
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void COMPort_Checked(object sender, RoutedEventArgs e)
+        {
+        }
+
+
+        /// <summary>
+        /// 在退出是释放串口，和相应线程等信息
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Window_Closed(object sender, EventArgs e)
+        {
+            
+
+            try
+            {
+                // The tuner window is closed first so its own close handling runs before shutdown.
+                if (Win_TunerTool != null)
+                {
+                    ((TUNERScan_Window)Win_TunerTool).Close();
+                }
+                if (_ComRec != null)
+                {
+                    // Thread.Abort raises ThreadAbortException on the receive thread, so that
+                    // thread's finally blocks still run.
+                    _ComRec.Abort();
+                    _ComRec = null;
+                }
+                App.Current.Shutdown();
+            }
+            catch (Exception ex)
+            {
+            }
+            finally
+            {
+                // Environment.Exit runs in finally, so the process ends even if a step above
+                // throws. The empty catch means such errors are not shown.
+                Environment.Exit(0);
+            }
+        }
+
+        #region IDisposable Members
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Only managed cleanup is done, and only when disposing is true. The tuner window is the
+        /// only resource released.
+        /// </summary>
+        protected void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                // **干掉全部 托管** 资源，还必须显式调用该资源的 Dispose()。 
+                if (Win_TunerTool != null)
+                    ((TUNERScan_Window)Win_TunerTool).Dispose();
+            }
+        }
+        #endregion
+
+
+        /// <summary>
+        /// 数据处理函数
+        /// </summary>
+        /// <param name="data"></param>
+        /// <param name="index"></param>
+        /// <returns></returns>
+        public int CheckData(byte[] data, int index)
+        {
+
+            return 0;
+        }
+
+        /// <summary>
+        /// 解析RWFreq的结构变量中send信息
+        /// </summary>
+        /// <param name="data"></param>
+        /// <param name="index"></param>
+        /// <returns></returns>
+        private int RWFreq_Send_ReportData_Handle(byte[] data, int index)
+        {
+            return 0;
+        }
+        /// <summary>
+        /// 解析RWFreq的结构变量中Read信息
+        /// </summary>
+        /// <param name="data"></param>
+        /// <param name="index"></param>
+        /// <returns></returns>
+        private int RWFreq_Read_ReportData_Handle(byte[] data, int index)
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// 解析TUNER_TEST的结构变量中Send信息
+        /// </summary>
+        /// <param name="data"></param>
+        /// <param name="index"></param>
+        /// <returns></returns>
+        private int TUNER_TEST_Send_ReportData_Handle(byte[] data, int index)
+        {
+            return 0;
+        }
+        /// <summary>
+        /// 解析TUNER_TEST的结构变量中Read信息
+        /// </summary>
+        /// <param name="data"></param>
+        /// <param name="index"></param>
+        /// <returns></returns>
+        private int TUNER_TEST_Read_ReportData_Handle(byte[] data, int index)
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// 解析固件更新的结构变量中Send信息
+        /// </summary>
+        /// <param name="data"></param>
+        /// <param name="index"></param>
+        /// <returns></returns>
+        private int Update_Send_ReportData_Handle(byte[] data, int index)
+        {
+            return 0;
+        }
+        /// <summary>
+        /// 解析固件更新的结构变量中Read信息
+        /// </summary>
+        /// <param name="data"></param>
+        /// <param name="index"></param>
+        /// <returns></returns>
+        private int Update_Read_ReportData_Handle(byte[] data, int index)
+        {
+            return 0;
+        }
+        /// <summary>
+        /// 解析文件模块的结构变量中Send信息
+        /// </summary>
+        /// <param name="data"></param>
+        /// <param name="index"></param>
+        /// <returns></returns>
+        private int File_Send_ReportData_Handle(byte[] data, int index)
+        {
+            return 0;
+        }
+        /// <summary>
+        /// 解析文件模块的结构变量中Read信息
+        /// </summary>
+        /// <param name="data"></param>
+        /// <param name="index"></param>
+        /// <returns></returns>
+        private int File_Read_ReportData_Handle(byte[] data, int index)
+        {
+            return 0;
+        }
+        /// <summary>
+        /// 解析LCD图片的结构变量中send信息
+        /// </summary>
+        /// <param name="data"></param>
+        /// <param name="index"></param>
+        /// <returns></returns>
+        private int LCDImage_Send_ReportData_Handle(byte[] data, int index)
+        {
+            return 0;
+        }
+        /// <summary>
+        /// 解析LCD图片的结构变量中Read信息
+        /// </summary>
+        /// <param name="data"></param>
+        /// <param name="index"></param>
+        /// <returns></returns>
+        private int LCDImage_Read_ReportData_Handle(byte[] data, int index)
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// 获取当前datahandle的交互方式的下标值
+        /// </summary>
+        /// <param name="mode"></param>
+        /// <returns></returns>
+        private int GetHandleFuncIndex(byte mode)
+        {
+            // The returned value is an index into the handler table. Unknown modes give -1. Index
+            // 3 is never produced, so 0xF0 maps to 4 and 0xF2 maps to 5. Callers must check for -1
+            // before using the value.
+            int Data = -1;
+            switch (mode)
+            {
+                case 0x90:
+                    Data =  0;//RWFreq
+                    break;
+                case 0x91:
+                    Data = 1;//TUNER_TEST
+                    break;
+                case 0x92:
+                    Data =  2;//Update
+                    break;
+                case 0xF0:
+                    Data = 4;//File
+                    break;
+                case 0xF2:
+                    Data = 5;//LCDImage
+                    break;
+            }
+            return Data;
+        }
+        /// <summary>
+        /// MCU数据处理
+        /// </summary>
+        /// <param name="data"></param>
+        /// <param name="index"></param>
+        /// <returns></returns>
+        private int MCUDataHandle(byte[] data, int index)
+        {
+
+            return 0;
+        }
+
+        /// <summary>
+        /// 数据处理
+        /// </summary>
+        private void DataProcessing()
+        {
+            
+        }
+
+        /// <summary>
+        /// 文档关闭时的处理
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void DManager_DocumentClosing(object sender, CancelEventArgs e)
+        {
+            // This looks at the first document in the whole layout, not at the one being closed.
+            // With several tabs open, it may be a different document.
+            LayoutDocument layoutDocument = DManager.Layout.Descendents().OfType<LayoutDocument>().FirstOrDefault();
+
+            if (!(layoutDocument == null) && layoutDocument.Title.Contains("Channel"))
+            {
+            }
+        }
+
+        /// <summary>
+        /// 设置数据区头
+        /// </summary>
+        /// <param name="type"></param>
+        /// <param name="nums"></param>
+        /// <param name="cnt"></param>
+        private byte[] SetDataAreaHead(byte type, int nums, int cnt)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// 获得连续包的数据内容
+        /// 并且返回处理标记
+        /// </summary>
+        /// <param name="type"></param>
+        /// <param name="nums"></param>
+        /// <param name="cnt"></param>
+        /// <returns></returns>
+        public byte[] GetContinueWriteData(byte type, int nums, int cnt, MainWindowViewModel input, byte[] AllPackDatabuff)
+        {
+
+            return null;
+        }
+
+        /// <summary>
+        /// 解析读取时返回的字符信息
+        /// </summary>
+        /// <param name="data"></param>
+        /// <returns></returns>
+        public byte[] GetReadPackHandleData(byte[] data)
+        {
+
+            return null;
+        }
+
+        /// <summary>
+        /// 获取写入时候需要的数据信息，是在获取写入数据时候需要的数据数目，比怕因为数据过大导致
+        /// 通讯管道阻塞，出现不可预料的结果。
+        /// </summary>
+        /// <param name="type"></param>
+        /// <param name="nums"></param>
+        /// <param name="cnt"></param>
+        /// <returns></returns>
+        public byte[] GetNextPackData(byte type, int nums, int cnt)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// 读取的响应函数
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ButtonClick_ReadRadioInfo(object sender, RoutedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 写入的响应函数
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ButtonClick_WriteRadioInfo(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void Language_Unchecked(object sender, RoutedEventArgs e)
+        {
+
+        }
+
+        private void TreeViewItem_PreviewMouseRightButtonDown(object sender, MouseButtonEventArgs e)
+        {
+        }
+
+        private void MenuCOMPort_Click(object sender, MouseButtonEventArgs e)
+        {
+        }
+        private void HelpInfo_Checked(object sender, RoutedEventArgs e)
+        {
+            if (Win_HelpPage == null)
+            {
+                HelpPage page = new HelpPage();
+                Win_HelpPage = page;
+
+                Win_HelpPage.Closed += (EventHandler)((c, b) => Win_HelpPage = null);
+                Win_HelpPage.Show();
+                return;
+            }
+            Win_HelpPage.Activate();
+        }
+
+        private void Window_Loaded(object sender, RoutedEventArgs e)
+        {
+
+            // This runs on Loaded because the COM and baud rate menus have to be filled before
+            // their check states are set.
+            UpdateCommunicationInterfaceInfo(MainViewModel);
+            // Clearing the DataContext stops the docking manager from inheriting the window's view
+            // model through binding.
+            DManager.DataContext = null;
+        }
+    }
+}
+
+namespace WRFrqTool_WpfApp
+{
+    using System;
+    using System.Globalization;
+    using System.Windows.Data;
+    using System.Windows.Media.Imaging;
+
+   
+    public class PathToImage : IValueConverter
+    {
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            // value must be a string that forms an absolute URI. A relative path makes the Uri
+            // constructor throw, and so does a null value through ToString.
+            return new BitmapImage(new Uri(value.ToString()));
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            return new BitmapImage(new Uri(value.ToString()));
+        }
+    }
+}

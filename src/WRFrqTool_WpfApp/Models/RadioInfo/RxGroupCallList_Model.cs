@@ -1,0 +1,27 @@
+using System;
+using System.Collections.ObjectModel;
+using WRFrqTool_WpfApp.WRChipModel;
+
+namespace WRFrqTool_WpfApp.Models.RadioInfo
+{
+    /// <summary>
+    /// Serializable, so the contact collection below is written along with the base class when this
+    /// type is serialized.
+    /// </summary>
+    [Serializable]
+    public class RxGroupCallList_Model : C_ListView
+    {
+
+        #region DigitalContact_List
+        private ObservableCollection<Contact_Model> _DigitalContact_List = new ObservableCollection<Contact_Model>();
+        public ObservableCollection<Contact_Model> DigitalContact_List
+        {
+            get { return _DigitalContact_List; }
+            // The setter swaps the whole collection without raising a change notification, so
+            // bindings keep the old instance.
+            set { _DigitalContact_List = value; }
+        }
+        #endregion
+
+    }
+}

@@ -1,0 +1,136 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+using WRFrqTool_WpfApp;
+using WRFrqTool_WpfApp.Models.Tuner_Models;
+using WRFrqTool_WpfApp.Template;
+using Microsoft.Practices.Prism.Commands;
+using WRFrqTool_WpfApp.Models;
+using WRFrqTool_WpfApp.Models.RadioInfo;
+using WRFrqTool_WpfApp.Resources;
+using WRFrqTool_WpfApp.ViewModels;
+using WRFrqTool_WpfApp.Models.Task;
+using WRFrqTool_WpfApp.ViewModels.ToolTunerViewModels;
+using WRFrqTool_WpfApp.ViewModels.CpsViewModels;
+using WRFrqTool_WpfApp.ViewModels.ToolTunerViewModels.Tuner_FreqBand_ChangeRadioConfig;
+using WRFrqTool_WpfApp.Windows;
+
+namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
+{
+    /// <summary>
+    /// UserControl_Tuner_TxSubVoiceMod_25K.xaml 的交互逻辑
+    /// </summary>
+    public partial class UserControl_Tuner_TxSubVoiceMod_25K : UserControl
+    {
+
+        #region 构造
+
+        /// <summary>
+        /// Parameterless constructor so XAML and the designer can create the control. It builds the
+        /// same element tree as the Window_Tuner overload.
+        /// </summary>
+        public UserControl_Tuner_TxSubVoiceMod_25K()
+        {
+            // Loads the XAML, fills the ListViewRX_SQ and StepNum fields and wires the
+            // PreviewMouseLeftButtonUp handlers. Any use of those named elements must come after
+            // this call.
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Overload for callers holding a Window_Tuner. It only builds the control tree, the same
+        /// as the default constructor.
+        /// </summary>
+        public UserControl_Tuner_TxSubVoiceMod_25K(Window_Tuner main_Window)
+        {
+            // Required here too, because this overload does not chain to the default constructor.
+            // Without it, the named fields stay null and the tunnelling mouse-up handlers on the
+            // Borders never attach.
+            InitializeComponent();
+        }
+
+        #endregion
+
+        #region 发送从机信号
+
+        /// <summary>
+        /// 发送从机
+        /// </summary>
+        /// <param name="datatype"></param>
+        /// <param name="tunervaltype"></param>
+        /// <param name="item"></param>
+        public void Send_SubVioce_Val(byte datatype, byte tunervaltype, TunerSetItem item)
+        {
+        }
+
+        #region 亚音频模式
+        /// <summary>
+        /// 发送亚音频模式从机
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void SendTxCTCSSMod_25K_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+          
+        }
+
+        /// <summary>
+        /// 发送亚音频模式从机
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void SendTxCTCSSMod_25K_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+        }
+        #endregion
+
+        #region 压控亚音模式
+        /// <summary>
+        /// 发送亚音模式滑动条从机
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void SendTxCDCSSMod_25K_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+           
+        }
+
+        /// <summary>
+        /// 发送亚音模式文本从机
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void SendTxCDCSSMod_25K_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+           
+        }
+
+        #endregion
+
+        #region 压控亚音反转模式
+        /// <summary>
+        /// 压控亚音反转模式
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void SendTxCDCSSInvertMod_25K_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+           
+
+        }
+
+        /// <summary>
+        /// 压控亚音反转模式
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void SendTxCDCSSInvertMod_25K_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
+        {
+           
+        }
+        #endregion
+
+        #endregion
+
+    }
+}

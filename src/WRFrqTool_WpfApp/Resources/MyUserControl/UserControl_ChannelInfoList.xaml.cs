@@ -1,0 +1,433 @@
+using CommonLibrary;
+using CommunicationSetting.Models;
+using Microsoft.Practices.Prism;
+using Microsoft.Win32;
+using System;
+using System.Collections.Generic;
+using System.Linq.Expressions;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Data;
+using System.Windows.Documents;
+using System.Windows.Input;
+using System.Windows.Media;
+using WRFrqTool_WpfApp.Models;
+
+namespace WRFrqTool_WpfApp.Resources.MyUserControl
+{
+    /// <summary>
+    /// UserControl_ChannelInfoList.xaml 的交互逻辑
+    /// </summary>
+    public partial class UserControl_ChannelInfoList : System.Windows.Controls.UserControl
+    {
+        Window FrequencyAuto;
+        Window ColorAuto;
+        Window ChannelNameAuto;
+        Window ChannelSubvioceAuto;
+        MainWindow ChList_main_Window;                                                                  // 主界面对象
+        int FreqtexboxLostKeyboardFocus_flag;
+        int NamePreSelectItemNum;
+        int IDPreSelectItemNum;
+
+        #region 一、构造
+        public UserControl_ChannelInfoList()
+        {
+            InitializeComponent();
+            DataContext = new CommunicationSetting.ViewModels.ChannelInfoViewModel().ChannelInfoListModel;
+        }
+        #endregion
+
+        #region 二、构造重载
+        public UserControl_ChannelInfoList(MainWindow main_Window)
+        {
+            // The main window must be set before any focus-loss handler runs, because the channel
+            // name check writes to its log box.
+            ChList_main_Window = main_Window;
+            InitializeComponent();
+
+            // This constructor binds to an AllZoneList, whereas the parameterless one binds to a
+            // channel list model, so the grid content depends on which constructor is used.
+            DataContext = new AllZoneList();
+        }
+        #endregion
+
+        /// <summary>
+        /// 自动插入行号
+        /// </summary>
+        private void DataGridSoftware_LoadingRow(object sender, DataGridRowEventArgs e)
+        {
+            // Row headers are numbered from 1, while row indexes start at 0.
+            e.Row.Header = (e.Row.GetIndex() + 1).ToString();
+        }
+        #region 三、添加频率自动加1
+        /// <summary>
+        /// 通道名称自动加1
+        /// </summary>
+        private void Setting_ChannelNameAuto(object sender, RoutedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 码字自动加1
+        /// </summary>
+        private void Setting_ColorCodeAuto(object sender, RoutedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 频率自动加1
+        /// </summary>
+        private void Setting_FrequencyAuto(object sender, RoutedEventArgs e)
+        {
+        }
+        #endregion
+
+        #region 四、通道菜单
+        /// <summary>
+        /// 通道详情菜单
+        /// </summary>
+        private void ChannelDetailClick(object sender, RoutedEventArgs e)
+        {
+        }
+        /// <summary>
+        /// 通道删除菜单
+        /// </summary>
+        private void CHDeletClick(object sender, RoutedEventArgs e) //通道菜单删除某一行
+        {
+        }
+        #endregion
+
+        #region 五、获取子元素方法
+        //获取指定类型的子元素 
+        private static List<T> GetVisualChildCollection<T>(object parent) where T : Visual
+        {
+            List<T> visualCollection = new List<T>();
+
+            GetVisualChildCollection(parent as DependencyObject, visualCollection);
+
+            return visualCollection;
+        }
+
+        private static void GetVisualChildCollection<T>(
+       DependencyObject parent, List<T> visualCollection) where T : Visual
+        {
+            int count = VisualTreeHelper.GetChildrenCount(parent);
+            for (int i = 0; i < count; i++)
+            {
+                DependencyObject child = VisualTreeHelper.GetChild(parent, i);
+                // Matching stops at the first match on each branch: the children of a matched T
+                // are not searched.
+                if (child is T)
+                {
+                    visualCollection.Add(child as T);
+                }
+                else if (child != null)
+                {
+                    // Children that are not T are searched recursively, so the order of the result
+                    // follows a depth-first walk of the visual tree.
+                    GetVisualChildCollection(child, visualCollection);
+                }
+            }
+        }
+        #endregion
+
+        #region 六、频率输入框失去焦点事件
+        /// <summary>
+        /// Tx频率点输入框失去焦点。
+        /// </summary>
+        private void Tx_FreqPointTextBox_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
+        {
+            TextBox textbox = (TextBox)sender;
+
+            //检查数值的合法性
+            string zhi = textbox.Text;
+            // The text is replaced with whatever FrqStringCheck returns, so normalising or
+            // rejecting the typed frequency is left entirely to that check.
+            textbox.Text = StringCheck.FrqStringCheck(zhi);
+        }
+
+        /// <summary>
+        /// Rx频率点输入框失去焦点。
+        /// </summary>
+        private void Rx_FreqPointTextBox_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
+        {
+            TextBox textbox = (TextBox)sender;
+
+            //检查数值的合法性
+            string zhi = textbox.Text;
+            textbox.Text = StringCheck.FrqStringCheck(zhi);
+        }
+
+        /// <summary>
+        /// 预览输入，限制只能输入的内容
+        /// </summary>
+        private void PreviewTextInputLimit(object sender, TextCompositionEventArgs e)
+        {
+            StringCheck.TextInput(sender, e);
+        }
+        #endregion
+
+        /// <summary>
+        /// 通过双击修改栅格信息
+        /// </summary>
+        private void dataGrid_MouseDoubleClick(object sender, System.Windows.Input.MouseButtonEventArgs e)
+        {
+        }
+
+        private void ComboBox_ChannelMode_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+        }
+
+        private void ComboBox_AnalogChannel_TxCTCSS_CDCSS_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+        }
+
+        private void ComboBox_AnalogChannel_RxCTCSS_CDCSS_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+        }
+
+        private void TextBox_ChannelName_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
+        {
+            // With no current row there is no cell to check, so nothing is done.
+            if (this.ChListDisplay_dataGrid.CurrentItem == null)
+                return;
+            var elements = GetVisualChildCollection<System.Windows.Controls.TextBox>(this.ChListDisplay_dataGrid);
+            // The editing TextBox is located by comparing its cell content with the current cell's
+            // column, and every TextBox in the grid is searched on each focus loss.
+            var text = elements.Find((s) =>
+            {
+                DataGridTemplateColumn column = this.ChListDisplay_dataGrid.CurrentCell.Column as DataGridTemplateColumn;
+                // Two parent steps up from the TextBox must reach the element that GetCellContent
+                // expects; a change to the cell template nesting makes this test fail silently.
+                return column != null && column.GetCellContent((s as DependencyObject).GetParentObject().GetParentObject()) == s;
+            });
+            if (text == null)
+                return;
+            // Only a name made of one half-width space or one full-width space is rejected; longer
+            // whitespace or a space beside other text passes unchanged.
+            if ((text.Text == " ") || (text.Text == "　"))
+            {
+                // The log message is written before the text is cleared, so the user sees why the
+                // name became empty.
+                this.ChList_main_Window.ProgramLogOutput_textBlock.Text = LocalizationResource1.page_Program_Log_Listbox.local_Channel_List_Field2_Log_HalfPoint;
+                text.Text = "";
+                return;
+            }
+        }
+        #region 按钮事件
+
+        /// <summary>
+        ///  通道行增行
+        /// </summary>
+        private void Button_ChListADD_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 通道行删除
+        /// </summary>
+        private void Button_ChListDelete_Click(object sender, RoutedEventArgs e)
+        {
+        }
+        #endregion
+
+        private string GetBandWidthStr(int index)
+        {
+            // Index 0 maps to 25 and 1 maps to 12.5; any other index gives an empty string.
+            switch (index)
+            {
+                case 0:
+                    return "25";
+                case 1:
+                    return "12.5";
+                default:
+                    break;
+            }
+            return "";
+        }
+
+        private string GetSubvoiceTypeStr(int index)
+        {
+            switch (index)
+            {
+                case 0:
+                    return "OFF";
+                case 1:
+                    return "CTCSS";
+                case 2:
+                    return "CDCSS";
+                // Unknown indexes map to OFF, matching the index 0 that GetSubvoiceTypeIndex
+                // returns for unknown text.
+                default:
+                    return "OFF";
+            }
+        }
+
+        private string GetTxPowerStr(int index)
+        {
+            switch (index)
+            {
+                // Power labels are fixed Chinese words for low and high; GetTxPowerIndex reads the
+                // same words back.
+                case 0:
+                    return "低";
+                case 1:
+                    return "高";
+                default: break;
+            }
+            return "";
+        }
+
+        private string GetChModeStr(int index)
+        {
+            switch (index)
+            {
+                case 0:
+                    return LocalizationResource1.local_Channel_List_Field2_ChannelMode_Analog;
+                case 1:
+                    return LocalizationResource1.local_Channel_List_Field2_ChannelMode_Digital;
+                default:
+                    break;
+            }
+            return "";
+        }
+
+        private int GetChModeIndex(string str)
+        {
+            switch (str)
+            {
+                // These keys are fixed Chinese words, while GetChModeStr returns localized text,
+                // so under another language the round trip falls back to 0 (analog).
+                case "模拟":
+                    return 0;
+                case "数字":
+                    return 1;
+                default:
+                    return 0;
+            }
+        }
+
+        private int GetBandWidthIndex(string str)
+        {
+            // An unknown text maps to 0, so an unrecognised bandwidth reads as 25.
+            switch (str)
+            {
+                case "25":
+                    return 0;
+                case "12.5":
+                    return 1;
+                default:
+                    return 0;
+            }
+        }
+
+        private int GetSubvoiceTypeIndex(string str)
+        {
+            switch (str)
+            {
+                case "OFF":
+                    return 0;
+                case "CTCSS":
+                    return 1;
+                case "CDCSS":
+                    return 2;
+                default:
+                    break;
+            }
+            return 0;
+        }
+
+        private int GetTxPowerIndex(string str)
+        {
+            switch (str)
+            {
+                case "低":
+                    return 0;
+                case "高":
+                    return 1;
+                default:
+                    break;
+            }
+            return 0;
+        }
+
+        private int GetSubvoiceCodeIndex(int type,string str)
+        {
+            switch(DataDictionaryDictionaries.ListDictionary[struct_ListType.Struct_Channel].
+            dataDictionaries[EnumChannelDataDictionaries.Struct_AnalogChannel_RxCTCSS_CDCSS_Dec].
+            strToIntDic)
+            {
+                // Every input gives 0.
+                default:return 0;
+            }
+        }
+
+        #region 导入导出功能
+        /// <summary>
+        /// 导出
+        /// </summary>
+        private void ChList_Export_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 导入
+        /// </summary>
+        private void ChList_Import_Click(object sender, RoutedEventArgs e)
+        {
+        }
+        #endregion
+
+        /// <summary>
+        /// 自动编号
+        /// </summary>
+        private void Setting_ChannelSubvioceAuto(object sender, RoutedEventArgs e)
+        {
+
+        }
+    }
+
+    #region 在简易通道配置中，绑定字段与是否可见之间的关系
+    public class IsVisibleConverter : IMultiValueConverter
+    {
+        public object Convert(object[] value, Type typeTarge, object param, System.Globalization.CultureInfo culture)
+        {
+            // Both bound values go through Convert.ToInt32, so the binding must supply two values
+            // that convert to integers, in the order mode then visibility style.
+            int mode = System.Convert.ToInt32(value[0]);
+            int visibilityStyle = System.Convert.ToInt32(value[1]);
+
+            // Bit 11 of the visibility style shows the field for analog channels (mode 0); for
+            // example a style of 2048 shows it only in analog mode.
+            if ((mode == 0) && (((visibilityStyle >> 11) & 1) == 1))
+            {
+                return Visibility.Visible;
+            }
+            else if ((mode == 1) && (((visibilityStyle >> 12) & 1) == 1))
+            {
+                return Visibility.Visible;
+            }
+            else if((((visibilityStyle >> 10) & 1) == 1))
+            {
+                return Visibility.Visible;
+            }
+            // When no bit matches, the field still keeps its layout space, because Hidden is
+            // returned rather than Collapsed.
+            return Visibility.Hidden;
+        }
+
+        /// <summary>
+        /// The visibility is one-way: any value written back yields a single Hidden, so the two
+        /// source fields are never updated from here.
+        /// </summary>
+        public object[] ConvertBack(object value, Type[] typeTarge, object param, System.Globalization.CultureInfo culture)
+        {
+            return new object[]
+            {
+                Visibility.Hidden
+            };
+        }
+    }
+    #endregion
+}

@@ -1,0 +1,772 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Windows.Documents;
+using System.Windows.Input;
+using System.Windows.Media;
+using WRFrqTool_WpfApp.Models.RadioInfo;
+using WRFrqTool_WpfApp.Windows;
+using System.Globalization;
+using System.ComponentModel;
+using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
+
+namespace WRFrqTool_WpfApp.Resources.MyUserControl
+{
+    /// <summary>
+    /// Interaction logic for UserControl_Zone.xaml
+    /// </summary>
+    public partial class UserControl_Zone : UserControl
+    {
+        /// <summary>
+        /// View over the shared all-channel list; its filter is set once in the constructor and the
+        /// left list box keeps using it after every add or remove.
+        /// </summary>
+        ICollectionView MyChannel_Listview;
+        ZoneChannelFilter filter;
+
+        ICollectionView BsectionChannel_Listview;
+        ZoneChannelFilter Bsectionfilter;
+
+        /// <summary>
+        /// Declared but not read or written by the shown code.
+        /// </summary>
+        int LostKeyboardFocus_flag;
+
+        #region 多选ListBox
+        /*PreviewMouseLeftButtonDown mouse down*/
+        bool BSection_inMouseSelectionMode = false;
+        /// <summary>
+        /// Items collected during a drag in the B section; created on mouse down and cleared on
+        /// mouse up, so it is null until the first press.
+        /// </summary>
+        List<ListBoxItem> BSection_LeftBoxselectedItems;
+
+        /*PreviewMouseMove when dragging*/
+        bool inMouseSelectionMode = false;
+        List<ListBoxItem> LeftBoxselectedItems;
+        #endregion
+
+        /// <summary>
+        /// Parameterless constructor used by the designer and XAML; unlike the other constructor it
+        /// also registers this control with the main window's lock handling.
+        /// </summary>
+        public UserControl_Zone()
+        {
+            InitializeComponent();
+            /*default zone is zone1*/
+            this.TextBlock_CurrentZoneIndex.Text = WRChipModel.StaticValue.CurrentZoneName;
+
+            /*当前区域对应列表*/
+            DataContext = WRChipModel.RadioModel.Instance.CurrentZoneChannalLists;
+
+            /*all channel list*/
+            MyChannel_Listview = (CollectionViewSource.GetDefaultView(MainWindow.AllRadioModelChannel_List) as ICollectionView);
+            // GetDefaultView returns the one shared view for this collection, so setting Filter
+            // here affects every other control bound to the same list.
+            filter = new ZoneChannelFilter(MainWindow.AllRadioModelChannel_List);
+            MyChannel_Listview.Filter = filter.FilterItem;
+            LeftListBox_ZoneAvailableChannelList.ItemsSource = MyChannel_Listview;
+
+            // The B-section view is filtered, but the B-section left list box is given no
+            // ItemsSource until the first B-section add or remove.
+            BsectionChannel_Listview = (CollectionViewSource.GetDefaultView(MainWindow.AllBSectionRadioModelChannel_List) as ICollectionView);
+            Bsectionfilter = new ZoneChannelFilter(MainWindow.AllBSectionRadioModelChannel_List);
+            BsectionChannel_Listview.Filter = Bsectionfilter.FilterItem;
+
+            // Subscribes to model updates from the device; nothing shown unsubscribes, so the
+            // command object keeps this control alive.
+            LockMac.Command.Inst.Zone_RadioModelUpdate += Zone_RadioModelUpdate;
+
+            MainWindow.MainMainWindow.ChangeSetLock(this);
+        }
+
+        /// <summary>
+        /// Same setup as the parameterless constructor except for the lock registration; the
+        /// main_Window argument is not used.
+        /// </summary>
+        public UserControl_Zone(MainWindow main_Window)
+        {
+            InitializeComponent();
+            /*default zone is zone1*/
+            this.TextBlock_CurrentZoneIndex.Text = WRChipModel.StaticValue.CurrentZoneName;
+
+            /*当前区域对应列表*/
+            DataContext = WRChipModel.RadioModel.Instance.CurrentZoneChannalLists;
+
+            /*all channel list*/
+            MyChannel_Listview = (CollectionViewSource.GetDefaultView(MainWindow.AllRadioModelChannel_List) as ICollectionView);
+            filter = new ZoneChannelFilter(MainWindow.AllRadioModelChannel_List);
+            MyChannel_Listview.Filter = filter.FilterItem;
+            LeftListBox_ZoneAvailableChannelList.ItemsSource = MyChannel_Listview;
+
+            BsectionChannel_Listview = (CollectionViewSource.GetDefaultView(MainWindow.AllBSectionRadioModelChannel_List) as ICollectionView);
+            Bsectionfilter = new ZoneChannelFilter(MainWindow.AllBSectionRadioModelChannel_List);
+            BsectionChannel_Listview.Filter = Bsectionfilter.FilterItem;
+            LockMac.Command.Inst.Zone_RadioModelUpdate += Zone_RadioModelUpdate;
+        }
+#region listview update
+        private void RightListBox_ZoneChannelList_SourceUpdated(object sender, EventArgs e) 
+        {
+        }
+
+        private void B_Section_RightListBox_CurrentZoneChannelList_SourceUpdated(object sender, EventArgs e)
+        {
+        }
+
+#endregion
+
+#region channel add to current zone
+        /// <summary>
+        /// Asks the device to add each selected left-side channel to the current zone. The list is
+        /// only redrawn here, so new items appear only after the device response updates Channels.
+        /// </summary>
+        private void Button_ADD_Click(object sender, RoutedEventArgs e)
+        {
+
+                // Selection moves one below the current one; with no selection SelectedIndex is
+                // -1, so this selects index 0.
+                int ScrollIndex = RightListBox_CurrentZoneChannelList.SelectedIndex + 1;
+                foreach (WRChipModel.Channel Item in LeftListBox_ZoneAvailableChannelList.SelectedItems)
+                {
+                    // A channel is only sent when its section and radio mode match the channel
+                    // being edited; any other channel gets a message box, once per channel.
+                    if (MainWindow.MainMainWindow.CurrentChlModel.CH_Section.Equals(Item.Section) && MainWindow.MainMainWindow.CurrentChlModel.RadioMode == Item.RadioMode)
+                    {
+                        // Duplicate check against the local zone list; a channel whose add is
+                        // still pending on the device is not caught.
+                        if (WRChipModel.RadioModel.Instance.CurrentZoneChannalLists.Channels.Contains(Item))
+                        {
+                            MessageBox.Show(Item.CH_NAME + "is already exist in Zone");
+                        }
+                        else
+                        {
+                            MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_CHL)
+                                                                      .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_ADD_TO_ZONE)
+                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetChannelNumber(Item.CH_Index));
+
+                            // Blocks the UI thread for 200 ms per channel to space the commands
+                            // out, so adding 10 channels freezes the window for about 2 seconds.
+                            Thread.Sleep(200);
+                        }
+                    }
+                    else
+                    {
+                        MessageBox.Show("ADD failed. RadioConfigMode is different!.");
+                    }
+                }
+
+
+                // An index past the end leaves no item selected, and ScrollIntoView then gets
+                // null.
+                RightListBox_CurrentZoneChannelList.SelectedIndex = ScrollIndex;
+                /*屏幕自动滚动*/
+                RightListBox_CurrentZoneChannelList.ScrollIntoView(RightListBox_CurrentZoneChannelList.SelectedItem);
+
+                /*强制更新*/
+                this.RightListBox_CurrentZoneChannelList.Items.Refresh();
+                // Reassigning the same view instance changes nothing if it is already the
+                // ItemsSource; the filter is not re-run.
+                this.LeftListBox_ZoneAvailableChannelList.ItemsSource = MyChannel_Listview;
+
+        }
+        /// <summary>
+        /// Sends a delete for each selected channel in the current zone; the local list changes
+        /// only when the device replies.
+        /// </summary>
+        private void Button_Remove_Click(object sender, RoutedEventArgs e)
+        {
+
+                // Selects the item above the first selected one; at the top this gives -1, which
+                // clears the selection.
+                int ScrollIndex = RightListBox_CurrentZoneChannelList.SelectedIndex - 1;
+                // Enumerates SelectedItems while commands go out; if a device reply changed the
+                // selection during the loop, the enumeration would throw.
+                foreach (WRChipModel.Channel Item in RightListBox_CurrentZoneChannelList.SelectedItems)
+                {
+                    MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
+                                                                      .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
+                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetChannelNumber(Item.CH_Index));
+                    Thread.Sleep(200);
+
+                }
+                /*选择前一个*/
+                RightListBox_CurrentZoneChannelList.SelectedIndex = ScrollIndex;
+                /*屏幕自动滚动*/
+                RightListBox_CurrentZoneChannelList.ScrollIntoView(RightListBox_CurrentZoneChannelList.SelectedItem);
+
+                /*强制更新*/
+                this.RightListBox_CurrentZoneChannelList.Items.Refresh();
+                this.LeftListBox_ZoneAvailableChannelList.ItemsSource = MyChannel_Listview;
+
+
+
+        }
+                /*B section add channel to current zone*/
+        private void B_Section_Button_ADD_Click(object sender, RoutedEventArgs e)
+        {
+
+                // A selection of -1 becomes index 0, as in the A-section add.
+                int ScrollIndex = B_Section_RightListBox_CurrentZoneChannelList.SelectedIndex + 1;
+                foreach (WRChipModel.Channel Item in B_SectionLeftListBox_ZoneAvailableChannelList.SelectedItems)
+                {
+                    if (MainWindow.MainMainWindow.CurrentChlModel.CH_Section.Equals(Item.Section) && MainWindow.MainMainWindow.CurrentChlModel.RadioMode == Item.RadioMode)
+                    {
+                        if (WRChipModel.RadioModel.Instance.CurrentZoneChannalLists.Channels.Contains(Item))
+                        {
+                            MessageBox.Show(Item.CH_NAME + "is already exist in Zone");
+                        }
+                        else
+                        {
+                            MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_CHL)
+                                .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_ADD_TO_ZONE)
+                                .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                .SetChannelNumber(Item.CH_Index));
+
+                            Thread.Sleep(200);
+                        }
+                    }
+                    else
+                    {
+                        MessageBox.Show("ADD failed. RadioConfigMode is different!.");
+                    }
+                }
+
+
+                B_Section_RightListBox_CurrentZoneChannelList.SelectedIndex = ScrollIndex;
+                /*屏幕自动滚动*/
+                B_Section_RightListBox_CurrentZoneChannelList.ScrollIntoView(B_Section_RightListBox_CurrentZoneChannelList.SelectedItem);
+
+                /*强制更新*/
+                this.B_Section_RightListBox_CurrentZoneChannelList.Items.Refresh();
+                // The first B-section button press is what connects the B-section left list box to
+                // its filtered view.
+                this.B_SectionLeftListBox_ZoneAvailableChannelList.ItemsSource = BsectionChannel_Listview;
+        }
+        /// <summary>
+        /// B-section version of remove; the delete commands carry only the channel index, with no
+        /// section marker.
+        /// </summary>
+        private void B_Section_Button_Remove_Click(object sender, RoutedEventArgs e)
+        {
+                int ScrollIndex = B_Section_RightListBox_CurrentZoneChannelList.SelectedIndex - 1;
+                foreach (WRChipModel.Channel Item in B_Section_RightListBox_CurrentZoneChannelList.SelectedItems)
+                {
+                    MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
+                                                                      .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
+                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetChannelNumber(Item.CH_Index));
+                    Thread.Sleep(200);
+
+                }
+
+                /*选择前一个*/
+                B_Section_RightListBox_CurrentZoneChannelList.SelectedIndex = ScrollIndex;
+                /*屏幕自动滚动*/
+                B_Section_RightListBox_CurrentZoneChannelList.ScrollIntoView(B_Section_RightListBox_CurrentZoneChannelList.SelectedItem);
+
+                /*强制更新*/
+                this.B_Section_RightListBox_CurrentZoneChannelList.Items.Refresh();
+                this.B_SectionLeftListBox_ZoneAvailableChannelList.ItemsSource = BsectionChannel_Listview;
+
+
+
+        }
+#endregion
+
+#region channel zone add to upper zone
+
+        /// <summary>
+        /// Asks the device to append a new zone; the page labels are not changed here and wait for
+        /// the device's reply.
+        /// </summary>
+        private void Button_ZoneListADD_Click(object sender, RoutedEventArgs e)
+        {
+            MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
+                                                                      .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_ZONE_ADD)
+                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetChannelNumber(WRChipModel.FinalValue.DISPLAY_ALL_LIST));
+        }
+
+        /// <summary>
+        /// Removes the current zone on the device; no channel or zone number is sent.
+        /// </summary>
+        private void Button_ZoneListDelete_Click(object sender, RoutedEventArgs e)
+        {
+            MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
+                                                                      .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_ZONE_REMOVE)
+                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE));
+        }
+#endregion
+
+#region  page chage
+        /// <summary>
+        /// Jumps to the first zone. Sending channel number 0 here, while paging sends 1-based
+        /// numbers, is the protocol's own convention.
+        /// </summary>
+        private void Button_Jumphome_Click(object sender, RoutedEventArgs e)
+        {
+            // Throws FormatException if the label is empty or not numeric.
+            int OldZoneIndex = Convert.ToInt32(TextBlock_CurrentZoneIndex.Text, 10);
+            if (1 != OldZoneIndex)
+            {
+                MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
+                                                                                     .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_ZONE_ADJ_JUMP)
+                                                                                     .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                                     .SetChannelNumber(0));
+            }
+
+
+        }
+
+        /// <summary>
+        /// Sends the previous 1-based zone number, so from zone 3 it sends 2. It is not sent when
+        /// already on zone 1.
+        /// </summary>
+        private void Button_PageUp_Click(object sender, RoutedEventArgs e)
+        {
+            int OldZoneIndex = Convert.ToInt32(TextBlock_CurrentZoneIndex.Text, 10);
+            if (1 != OldZoneIndex)
+            {
+                int dwNewZone = OldZoneIndex - 1;
+                MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
+                                                                                     .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_ZONE_ADJ_PG_DN)
+                                                                                     .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                                     .SetChannelNumber(dwNewZone));
+            }
+
+        }
+
+        /// <summary>
+        /// Sends the next zone number, so from zone 3 it sends 4. It is not sent once ZoneMaxNum is
+        /// reached.
+        /// </summary>
+        private void Button_Pageown_Click(object sender, RoutedEventArgs e)
+        {
+            int CurrentZoneName_int = Convert.ToInt32(TextBlock_CurrentZoneIndex.Text, 10);
+            if (CurrentZoneName_int == WRChipModel.StaticValue.ZoneMaxNum)
+            {
+                return;
+            }
+
+            // Compares two constants, so this guard either always returns or never returns,
+            // whatever the UI state.
+            if (-1 == WRChipModel.FinalValue.MsgEmptyValue)
+            {
+                return;
+            }
+
+            MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
+                                                                      .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_ZONE_ADJ_PG_UP)
+                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetChannelNumber((int)CurrentZoneName_int + 1));
+
+
+
+
+        }
+        
+        /// <summary>
+        /// Jumps to the last zone by sending ZoneMaxNum with the page-up opcode.
+        /// </summary>
+        private void Button_Jumpback_Click(object sender, RoutedEventArgs e)
+        {
+
+            int CurrentZoneName_int = Convert.ToInt32(TextBlock_CurrentZoneIndex.Text, 10);
+            if (CurrentZoneName_int == WRChipModel.StaticValue.ZoneMaxNum)
+            {
+                return;
+            }
+            if (-1 == WRChipModel.FinalValue.MsgEmptyValue)
+            {
+                return;
+            }
+            MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
+                                                                      .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_ZONE_ADJ_PG_UP)
+                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetChannelNumber(WRChipModel.StaticValue.ZoneMaxNum));
+        }
+#endregion
+
+
+#region Key Board Input contact 
+        /// <summary>
+        /// Commits a zone rename when focus leaves the name box; it only sends when the text
+        /// differs from the name on display.
+        /// </summary>
+        private void TextBox_ZoneName_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
+        {
+            // Focus events bubble, so this keeps only events whose source is the GB2312 text box
+            // itself.
+            if (e.OriginalSource.GetType().FullName.Equals("WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl.GB2312TextBox"))
+            {
+                if (TextBlock_CH_ZoneName.Text == TextBox_CH_ZoneName.Text)
+                {
+                }
+                else
+                {
+                    // The default name is accepted as it is, apart from trimming.
+                    if (TextBox_CH_ZoneName.Text == WRChipModel.FinalValue.DefaultName)
+                    {
+                        TextBox_CH_ZoneName.Text = TextBlock_CH_ZoneName.Text = TextBox_CH_ZoneName.Text.Trim();
+                    }
+                    else
+                    {
+
+                        // An empty name is refused and both boxes go back to the model's current
+                        // name, but the name command is still sent below with that restored name.
+                        if (string.IsNullOrEmpty(TextBox_CH_ZoneName.Text) == true)
+                        {
+                            MainWindow.MainMainWindow.Macro_ERROR(LockMac.Command.Inst.QtHelp.LanguageTranslator("ZONE_DISPLAY_NAME_EMPTY"));
+                            TextBlock_CH_ZoneName.Text = TextBox_CH_ZoneName.Text = (DataContext as WRChipModel.MyZone).ZONE_NAME;
+                        }
+                        else
+                        {
+                            TextBlock_CH_ZoneName.Text = TextBox_CH_ZoneName.Text = TextBox_CH_ZoneName.Text.Trim();
+                        }
+
+
+                    }
+                    /*get alias*/
+                    WRFrqTool_WpfApp.WRChipModel.RadioModel.Instance.CurrentZoneChannalLists.ZONE_NAME = TextBlock_CH_ZoneName.Text;
+                    /*发送命令*/
+                    LockMac.Command.Inst.QtHelp.Log("------press <Enter> key--------------UserControl_Zone----------------" + TextBlock_CH_ZoneName.Text);
+                    // The name is sent GB2312-encoded, matching the text box type used for entry.
+                    MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
+                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_ZONE_NAME)
+                       .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                       .SetGB2312(WRChipModel.RadioModel.Instance.CurrentZoneChannalLists.ZONE_NAME));
+                }
+            }
+           
+        }
+#endregion
+
+#region right mouse multi-select and drag
+
+        /// <summary>
+        /// Click toggles an item's selection in the multi-select list. Tag records the last
+        /// direction, 1 for select and -1 for deselect, and the drag handler reads it.
+        /// </summary>
+        private void Bsection_lbItem_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            ListBoxItem lbItem = sender as ListBoxItem;
+            switch (e.ClickCount)
+            {
+                case 1:
+                    {
+
+                            if (lbItem.IsSelected)
+                            {
+                                lbItem.IsSelected = false;
+                                B_Section_RightListBox_CurrentZoneChannelList.SelectedItems.Remove(lbItem.DataContext);
+                                
+                                B_Section_RightListBox_CurrentZoneChannelList.Tag = -1;
+                            }
+                            else
+                            {
+                                lbItem.IsSelected = true;
+                                //防止变成rank-2，所以先remove，再add
+                                B_Section_RightListBox_CurrentZoneChannelList.SelectedItems.Remove(lbItem.DataContext);
+                                B_Section_RightListBox_CurrentZoneChannelList.SelectedItems.Add(lbItem.DataContext);
+                                
+                                B_Section_RightListBox_CurrentZoneChannelList.Tag = 1;
+                            }
+                       
+                    }
+                    break;
+                case 2:
+                    break;
+                default: break;
+            }
+
+          // Set for every click count, so a double click also starts drag mode.
+          BSection_inMouseSelectionMode = true;
+          BSection_LeftBoxselectedItems = new List<ListBoxItem>();
+        }
+
+        private void Bsection_lbItem_PreviewMouseUp(object sender, MouseButtonEventArgs e)
+        {
+             BSection_inMouseSelectionMode = false;
+             if (BSection_LeftBoxselectedItems != null)
+             {
+                 BSection_LeftBoxselectedItems.Clear();
+             }
+        }
+
+        private void Bsection_lbItem_PreviewMouseMove(object sender, MouseEventArgs e)
+        {
+
+            if (BSection_inMouseSelectionMode)
+        {
+            PointHitTestParameters hitTestParams = new PointHitTestParameters(e.GetPosition(B_Section_RightListBox_CurrentZoneChannelList));
+            // Tag 1 makes the hit test run on the left list box, otherwise on the right one, using
+            // a point measured from the right list box.
+            VisualTreeHelper.HitTest(Convert.ToInt32(B_Section_RightListBox_CurrentZoneChannelList.Tag) == 1 ? B_SectionLeftListBox_ZoneAvailableChannelList : B_Section_RightListBox_CurrentZoneChannelList,
+                null,
+                HitTestCallback,
+                hitTestParams);
+        }
+    }
+
+        /// <summary>
+        /// A-section version of the toggle-select handler; it uses the same Tag convention of 1 for
+        /// select and -1 for deselect.
+        /// </summary>
+        private void lbItem_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        {
+            ListBoxItem lbItem = sender as ListBoxItem;
+            switch (e.ClickCount)
+            {
+                case 1:
+                    {
+
+                            if (lbItem.IsSelected)
+                            {
+                                lbItem.IsSelected = false;
+                                RightListBox_CurrentZoneChannelList.SelectedItems.Remove(lbItem.DataContext);
+                           
+                                RightListBox_CurrentZoneChannelList.Tag = -1;
+                            }
+                            else
+                            {
+                                lbItem.IsSelected = true;
+                                //防止变成rank-2，所以先remove，再add
+                                RightListBox_CurrentZoneChannelList.SelectedItems.Remove(lbItem.DataContext);
+                                RightListBox_CurrentZoneChannelList.SelectedItems.Add(lbItem.DataContext);
+                           
+                                RightListBox_CurrentZoneChannelList.Tag = 1;
+                            }
+
+                    }
+                    break;
+                case 2:
+                    break;
+                default: break;
+            }
+
+        inMouseSelectionMode = true;
+        LeftBoxselectedItems = new List<ListBoxItem>();
+        }
+
+        private void lbItem_PreviewMouseUp(object sender, MouseButtonEventArgs e)
+        {
+            inMouseSelectionMode = false;
+            if (LeftBoxselectedItems != null)
+            {
+                LeftBoxselectedItems.Clear();
+            }
+        }
+
+        private void lbItem_PreviewMouseMove(object sender, MouseEventArgs e)
+        {
+
+            if (inMouseSelectionMode)
+            {
+                PointHitTestParameters hitTestParams = new PointHitTestParameters(e.GetPosition(RightListBox_CurrentZoneChannelList));
+                // The point is relative to the right list box but may be tested against the left
+                // one, so a hit depends on how the two boxes overlap on screen.
+                VisualTreeHelper.HitTest(Convert.ToInt32(RightListBox_CurrentZoneChannelList.Tag) == 1 ? LeftListBox_ZoneAvailableChannelList : RightListBox_CurrentZoneChannelList,
+                    null,
+                    HitTestCallback,
+                    hitTestParams);
+            }
+
+        }
+#endregion
+
+#region Add ALl and Remove All
+
+        /// <summary>
+        /// Adds every item in the B-section left list without the duplicate or section check used
+        /// by the single add. It throws if ItemsSource has not been set yet.
+        /// </summary>
+        private void B_Section_Button_ADDALL_Click(object sender, RoutedEventArgs e)
+        {
+
+            foreach (WRChipModel.Channel Item in B_SectionLeftListBox_ZoneAvailableChannelList.Items)
+            {
+                MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_CHL)
+                                                                      .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_ADD_TO_ZONE)
+                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetChannelNumber(Item.CH_Index));
+
+                Thread.Sleep(200);
+            }
+
+            this.B_Section_RightListBox_CurrentZoneChannelList.Items.Refresh();
+            this.B_SectionLeftListBox_ZoneAvailableChannelList.ItemsSource = BsectionChannel_Listview;
+
+        }
+
+        /// <summary>
+        /// Adds every listed channel, skipping ones already in the zone and showing a message for
+        /// each; it does not check section or mode.
+        /// </summary>
+        private void Button_ADDALL_Click(object sender, RoutedEventArgs e)
+        {
+
+            foreach (WRChipModel.Channel Item in LeftListBox_ZoneAvailableChannelList.Items)
+            {
+                
+
+                    if (WRChipModel.RadioModel.Instance.CurrentZoneChannalLists.Channels.Contains(Item))
+                    {
+                        MessageBox.Show(Item.CH_NAME + "is already exist in Zone");
+                    }
+                    else
+                    {
+                        MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_CHL)
+                                                                              .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_ADD_TO_ZONE)
+                                                                              .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                              .SetChannelNumber(Item.CH_Index));
+
+                        Thread.Sleep(200);
+                    }
+                
+            }
+
+
+            this.RightListBox_CurrentZoneChannelList.Items.Refresh();
+            this.LeftListBox_ZoneAvailableChannelList.ItemsSource = MyChannel_Listview;
+        }
+         
+         /// <summary>
+         /// Enumerates the bound Channels through Items; if a device reply removes an item during
+         /// the loop, the enumeration can throw.
+         /// </summary>
+         private void Button_RemoveALL_Click(object sender, RoutedEventArgs e)
+        {
+            foreach (WRChipModel.Channel Item in RightListBox_CurrentZoneChannelList.Items)
+            {
+                    MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
+                                                                      .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
+                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetChannelNumber(Item.CH_Index));
+                    Thread.Sleep(200);
+            }
+
+            this.RightListBox_CurrentZoneChannelList.Items.Refresh();
+            this.LeftListBox_ZoneAvailableChannelList.ItemsSource = MyChannel_Listview;
+                  
+        }
+
+        private void B_Section_Button_RemoveALL_Click(object sender, RoutedEventArgs e)
+        {
+
+                foreach (WRChipModel.Channel Item in B_Section_RightListBox_CurrentZoneChannelList.Items)
+                {
+                    MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
+                                                                      .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
+                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetChannelNumber(Item.CH_Index));
+                    Thread.Sleep(200);
+
+                }
+
+            this.B_Section_RightListBox_CurrentZoneChannelList.Items.Refresh();
+            this.B_SectionLeftListBox_ZoneAvailableChannelList.ItemsSource = BsectionChannel_Listview;
+
+
+        }
+
+
+
+
+#endregion
+
+
+
+
+    }
+
+    /// <summary>
+    /// Filter used for the channel views; FilterItem currently accepts every item, and the
+    /// constructor ignores the list passed in.
+    /// </summary>
+    public class ZoneChannelFilter
+    {
+        public List<RadioChannel_Model> CurrentZoneChannelListFiler;
+
+        uint type;
+        public uint Type
+        {
+            get { return type; }
+            set
+            {
+                type = value;
+            }
+        }
+
+        public ZoneChannelFilter(ObservableCollection<RadioChannel_Model> list)
+        {
+
+        }
+
+        public bool FilterItem(object item)
+        {
+            return true;
+        }
+
+
+    }
+
+    /// <summary>
+    /// Gives the 1-based position of a channel in its list box source for the number column.
+    /// Bindings are the container, the item and the ItemsSource.
+    /// </summary>
+    public class MyListboxIndexConverter : IMultiValueConverter
+    {
+        public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            bool isReady = true;
+            dynamic currentChannelList;
+
+            try
+            {
+                // Fewer than three bindings raises IndexOutOfRangeException, which is caught and
+                // turned into null.
+                currentChannelList = values[2];
+            }
+            catch
+            {
+                return null;
+            }
+
+
+            foreach (object value in values)
+            {
+                if (value == null)
+                {
+                    isReady = false;
+                    break;
+                }
+            }
+
+            if (isReady)
+            {
+                // A dynamic call to IndexOf on the source; an item that is not found gives -1 + 1
+                // = 0.
+                return currentChannelList.IndexOf(values[1]) + 1;
+
+            }
+            else
+            {
+                // Returned while any binding is still null, before the container is attached.
+                return int.MaxValue;
+            }
+        }
+
+        public object[] ConvertBack(object value, Type[] targetTypes, object parameter, System.Globalization.CultureInfo culture)
+        {
+            return null;
+        }
+
+    }
+}

@@ -1,0 +1,342 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Input;
+
+using WRFrqTool_WpfApp.ViewModels;
+using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
+using WRFrqTool_WpfApp.Models;
+
+using System.Windows.Threading;
+
+using System.Management;
+
+using System.IO.Ports;
+using System.Runtime.Serialization.Formatters.Binary;
+
+
+using WRFrqTool_WpfApp.Models.RadioInfo;
+using WRFrqTool_WpfApp.Models.Serial_Models;
+using WRFrqTool_WpfApp.Resources.UsbClassLibrary;
+using LibUsbDotNet;
+using LibUsbDotNet.Main;
+using System.Management.Instrumentation;
+using System.Windows.Markup;
+
+namespace WRFrqTool_WpfApp.Resources.Windows
+{
+    /// <summary>
+    /// ChannelNameAuto_Window.xaml 的交互逻辑
+    /// </summary>
+    public partial class ChannelNameAuto_Window : Window, IComponentConnector
+    {
+
+        /* 标记信道名自动配置确认框中的信道名控件是否丢失了按键焦点 */
+        private int ChannemNameLostKeyboardFocus_flag;
+
+        /// <summary>
+        /// Both constructors only load the XAML. The MainWindow argument is not kept.
+        /// </summary>
+        public ChannelNameAuto_Window()
+        {
+            this.InitializeComponent();
+        }
+
+        public ChannelNameAuto_Window(MainWindow main_Window)
+        {
+            InitializeComponent();
+        }
+
+        private void Window_Closed(object sender, EventArgs e)
+        {
+           
+        }
+
+        private void Button_ZoneListChSet_Click(object sender, RoutedEventArgs e)
+        {
+            // Takes the character code of the last name character. An empty name throws
+            // IndexOutOfRange, and non-numeric End or NumTail text throws in int.Parse.
+            int[] originchar = new int[]{(Int32)(TextBox_ChannelName.Text.ToCharArray())[(Int32)(TextBox_ChannelName.Text.ToCharArray().Length-1)]};
+
+            // num starts as End + (NumTail − last char code). For example, End 10, NumTail 66 and
+            // last char 'A' (65) give 11.
+            int num = int.Parse(TextBox_EndChannel.Text) + (int)(int.Parse(TextBox_NumTail.Text) - originchar[0]);
+
+            bool flag = ComboBox_Radio_LetterList.SelectedIndex >= 0 && CheckBox_IsLetterTail.IsChecked == true;
+            if (flag)
+            {
+                string st = TextBox_ChannelName.Text.Substring(0, TextBox_ChannelName.Text.Length - 1) + ComboBox_Radio_LetterList.Items[ComboBox_Radio_LetterList.SelectedIndex].ToString();
+                TextBox_ChannelName.Text = st;
+
+                /* 自动步长非1时 */
+                if (ComboBox_ChannelList_SetStep.SelectedIndex != 0 && CheckBox_IsLetterTail.IsChecked != false)
+                {
+                    /* A-Z,a-z*/
+                    /* 跳过该两个字符范围之间的字符 */
+                    /* 65 ~ 90  97 ~ 122 */
+                    /* 90 -65 + 1 + 122 -97 + 1 ;  
+                             25   + 1  +  25  + 1
+                                   27         + 27
+                                         54 */
+                    if((num + 1) >= (65+ 123 - 58) )
+                    {
+                        num = num - 122 + 96;
+                    }
+                    else if ((num - 1) <= (90 - 32))
+                    {
+                        num = num - 58 + 116;
+                    }else if(num == 96) /* 到 a - 1 */
+                    {
+                        num = 91;
+                    }
+                }
+            }
+
+            // Y holds the per-zone step. It is half of zone 0's channel count in every step mode,
+            // so 16 channels give 8. The B-side branches also use zone 0's count.
+            int[] Y = new int[]{ 1 };
+            if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
+            {
+                Y = new int[]{ 1 };
+            }
+            /* 只有工程机模式时才有效[DIGITAL_CH: 0/1/2] ,独立选择A,B */
+            else if ( Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].CHDisplayMode == (int)CHDisplayModeEnum.DIGITAL_CH
+                && ComboBox_ChannelList_SetStep.SelectedIndex == 1 ) /* A区数字信道 */
+            {
+                Y = new int[]{ Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) / 2 };
+                // remainder = char code mod Y is always below Y, so only the first branch can run.
+                // Y is 0 when the zone has fewer than 2 channels, and then the modulo throws.
+                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % Y[0]);
+
+                if(remainder <= Y[0])
+                {
+                    num = num +  (Y[0] - remainder) - 1;
+                }
+                else if(remainder > Y[0])
+                {
+                    num = num + (Y[0] + ( Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) - remainder) ) - 1;
+                }
+            }
+            else if(Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].CHDisplayMode == (int)CHDisplayModeEnum.ANALOG_CH
+              && ComboBox_ChannelList_SetStep.SelectedIndex == 1 ) /* A区模拟信道 */
+            {
+                Y = new int[]{ Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) / 2 };
+                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % Y[0]);
+
+                if(remainder <= Y[0])
+                {
+                    num = num +  (Y[0] - remainder) - 1;
+                }
+                else if(remainder > Y[0])
+                {
+                    num = num + (Y[0] + ( Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) - remainder) ) - 1;
+                }
+            }
+            else if (Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].CHDisplayMode == (int)CHDisplayModeEnum.DIGITAL_CH
+              && ComboBox_ChannelList_SetStep.SelectedIndex == 2 ) /* B区数字信道 */
+            {
+                Y = new int[]{ Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) / 2 };
+
+                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % Y[0]);
+
+                if(remainder <= Y[0])
+                {
+                    num = num +  (Y[0] - remainder) - 1;
+                }
+                else if(remainder > Y[0])
+                {
+                    num = num + (Y[0] + ( Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) - remainder) ) - 1;
+                }
+            }
+            else if( Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].CHDisplayMode == (int)CHDisplayModeEnum.ANALOG_CH
+              && ComboBox_ChannelList_SetStep.SelectedIndex == 2 ) /* B区模拟信道 */
+            {
+                Y = new int[]{ Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) / 2 };
+
+                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % Y[0]);
+
+                if(remainder <= Y[0])
+                {
+                    num = num +  (Y[0] - remainder) - 1;
+                }
+                else if(remainder > Y[0])
+                {
+                    num = num + (Y[0] + ( Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) - remainder) ) - 1;
+                }
+            }
+            else if (Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].CHDisplayMode == (int)CHDisplayModeEnum.DIGITAL_CH
+            && Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].CHDisplayMode == (int)CHDisplayModeEnum.ANALOG_CH
+              && ComboBox_ChannelList_SetStep.SelectedIndex == 3 ) /* A区数字信道,B区模拟信道 */
+            {
+                Y = new int[]{
+                    Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) / 2,
+                    Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) / 2 };
+
+                // With two halves the divisor is Y[0]+Y[1]. For example, 16 channels give 16, and
+                // 'A' (65) leaves remainder 1, which falls in the first half.
+                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % (Y[0]+Y[1]) );                
+                if(remainder <= Y[0]) /* A区数字的范围 */
+                {
+                    num = num + (Y[0] - remainder) - 1;
+                }
+                else /* B区模拟的范围 */
+                {
+
+                    num = num + (Y[0] + Y[1] + ( Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) - remainder) ) - 1;
+                }
+
+            }
+            else if(Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].CHDisplayMode == (int)CHDisplayModeEnum.ANALOG_CH
+            && Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].CHDisplayMode == (int)CHDisplayModeEnum.DIGITAL_CH
+              && ComboBox_ChannelList_SetStep.SelectedIndex == 4 ) /* A区模拟信道，B区数字信道 */
+            {
+                Y = new int[]{
+                    Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) / 2,
+                    Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) / 2 };
+
+                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % (Y[0]+Y[1]) );                
+                if(remainder <= Y[0]) /* A区模拟的范围 */
+                {
+                    num = num + (Y[0] - remainder) - 1;
+                }
+                else /* B区数字的范围 */
+                {
+                    num = num + (Y[0] + Y[1] + ( Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) - remainder) ) - 1;
+                }
+            }
+
+
+            bool flag2 = ComboBox_Radio_LetterList.SelectedIndex >= 0 && CheckBox_IsLetterTail.IsChecked == true;
+            if (flag2)
+            {
+
+                if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
+                {
+                    num = num + 1;
+                }
+
+                if (CheckBox_IsIndexIncrease.IsChecked == true && CheckBox_IsIndexReduction.IsChecked == false)
+                {
+                    // Increasing mode skips codes 91..96 between 'Z' and 'a' and wraps past 'z'
+                    // (122) back toward 'A'.
+                    if (num > 90 && num < 97)
+                    {
+                        /* 跳过该范围之间的字符 */
+                        if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
+                        {
+                            num = num + (97 - 91) - 1;
+                        } else {
+                            num = num + (97 - 91);
+                        }
+                    }
+
+                    if (num > 122)
+                    {
+                        if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
+                        {
+                            num = num % 122 % 97 + 65 - 1;
+                        }
+                        else
+                        {
+                            num = (num % 122 % 97) + ((65 + (num - 122) / 16) % 122 % 97);
+                            num = num % 123 % 65 + 65 + ((int)Y[0] - 1);
+                        }
+                    }
+                    else if (num == 91)
+                    {
+                        if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
+                        {
+                            num = 65;
+                        }
+                        else
+                        {
+                            num = (num % 97) + 65 + (Y[0] - 1);
+                        }
+
+                    }
+                    else if (num < 97 && num > 91)
+                    {
+                        num = num - 91 + 65 - 1;
+                    }
+                    // The letter list index is taken as num − 65 here but num − 96 in reduction
+                    // mode. It must stay inside the list's item range, or the selection is
+                    // rejected.
+                    ComboBox_Radio_LetterList.SelectedIndex = num - 65;
+                }
+                else if (CheckBox_IsIndexIncrease.IsChecked == false && CheckBox_IsIndexReduction.IsChecked == true)
+                {
+                    /* 跳过数字信道字符范围之间的字符 */
+                    if (num < 97 && num > 64)
+                    {
+                        if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
+                        {
+                            num = num - 64 + 91;
+                        }
+                        else
+                        {
+                            num = num - 64 + 91;
+                        }
+                    }
+
+                    if (num < 65)
+                    {
+                        if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
+                        {
+                            num = num + 26;
+                        }
+                        else
+                        {
+                            num = num - 65 + 27 - 1;
+                            num = num % 65 % 97 + 97 + ((int)Y[0] - 1);
+                        }
+                    }
+                    else if (num == 97)
+                    {
+                        if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
+                        {
+                            num = 96;
+                        }
+                        else
+                        {
+                            /* 数字信道数量步长 + 65 - 1 */
+                            num = 65 + (int)Y[0] - 1;
+                        }
+                    }
+
+                    ComboBox_Radio_LetterList.SelectedIndex = num - 96;
+
+                }
+            }
+        }
+
+        /// <summary>
+        /// A flag of -1 is reset to 0. At 0, the last name character is replaced by NumTail
+        /// left-padded with zeros to 8 digits: "12" becomes "00000012". NumTail longer than 8
+        /// characters makes Substring throw.
+        /// </summary>
+        private void TextBox_ChannelName_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
+        {
+            /* 丢失焦点 -1 */
+            if (this.ChannemNameLostKeyboardFocus_flag == -1)
+            {
+                this.ChannemNameLostKeyboardFocus_flag = 0;
+            }
+            /* 无输入 == 0 */
+            else if (this.ChannemNameLostKeyboardFocus_flag == 0)
+            {
+                string text = "00000000";
+                text = text + this.TextBox_NumTail.Text;
+                text = text.Substring(this.TextBox_NumTail.Text.Length, text.Length - this.TextBox_NumTail.Text.Length);
+                TextBox_ChannelName.Text = TextBox_ChannelName.Text.Substring(0, TextBox_ChannelName.Text.Length - 1) + text;
+            }
+        }
+
+        /// <summary>
+        /// Clicking Set runs the same routine as the zone-list handler.
+        /// </summary>
+        private void Button_CHListChSet_Click(object sender, RoutedEventArgs e)
+        {
+            Button_ZoneListChSet_Click(this, e);
+        }
+    }
+}

@@ -1,0 +1,138 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.ComponentModel;
+using WRFrqTool_WpfApp.Common;
+using WRFrqTool_WpfApp.Models.USBPortModel.STDFU_Model;
+using WRFrqTool_WpfApp.Models.USBPortModel.STDFU_Model.STDFUAPI;
+using WRFrqTool_WpfApp.Services;
+using WRFrqTool_WpfApp.ViewModels;
+using System.Windows.Interop;
+
+namespace WRFrqTool_WpfApp.Resources.Windows
+{
+    /// <summary>
+    /// ProgressWoindow.xaml 的交互逻辑
+    /// </summary>
+    public partial class ProgressWoindow : Window
+    {
+        /// <summary>
+        /// Packet counters for the transfer, starting at zero.
+        /// </summary>
+        private int CurentPackCnt = 0;
+        private int CurentPackNums = 0;
+        /// <summary>
+        /// Stays null until assigned, so readers must handle null.
+        /// </summary>
+        private byte[] AllPackDatabuff;
+        private int Step = 0;
+        public ProgressWoindow()
+        {
+            InitializeComponent();
+        }
+        /// <summary>
+        /// The main window argument is not stored, so this behaves the same as the parameterless
+        /// constructor.
+        /// </summary>
+        public ProgressWoindow(MainWindow main_Window)
+        {
+            InitializeComponent();
+        }
+        /// <summary>
+        /// 返回模拟器的界面图片信息
+        /// </summary>
+        /// <returns></returns>
+        private IntPtr GetWriteDataImage(MainWindowViewModel input)
+        {
+            // Returns a zero pointer, which callers cannot tell apart from a failed lookup.
+            return new IntPtr ();
+        }
+
+        /// <summary>
+        /// 获取每块内存的写数据
+        /// </summary>
+        /// <param name="input"></param>
+        /// <returns></returns>
+        private byte[] GetWriteAreaByteDataBuf (MainWindowViewModel input,int index)
+        {
+            // Every builder here returns a one-byte array holding zero, never null, whatever index
+            // or length is passed.
+            return new byte[] { 0 };
+        }
+        /// <summary>
+        /// 获取所有数据
+        /// </summary>
+        /// <param name="input"></param>
+        /// <param name="len"></param>
+        /// <returns></returns>
+        private byte [] GetWriteAllByteData (MainWindowViewModel input,int len)
+        {
+            return new byte[] { 0 };
+        }
+       
+        private bool SetReadAllByteDate (MainWindowViewModel input ,byte [] ReadData)
+        {
+            // Always reports success and never reads the data, so a false result cannot occur.
+            return true;
+        }
+        /// <summary>
+        /// 继续获取下一包数据
+        /// </summary>
+        /// <param name="type"></param>
+        /// <param name="nums"></param>
+        /// <param name="cnt"></param>
+        /// <param name="input"></param>
+        /// <param name="AllPackDatabuff"></param>
+        /// <returns></returns>
+        public byte [] GetContinueWriteData(byte type, int nums, int cnt,MainWindowViewModel input,byte [] AllPackDatabuff)
+        {
+            return new byte[] { 0 };
+        }
+        /// <summary>
+        /// 获取当前数据
+        /// </summary>
+        /// <param name="data"></param>
+        /// <returns></returns>
+        public byte [] GetReadPackHandleData(byte[] data)
+        {
+            return new byte[] { 0 };
+        }
+        /// <summary>
+        /// 获取当前包数据
+        /// </summary>
+        /// <returns></returns>
+        public byte[] GetNextPackData (byte type, int nums, int cnt)
+        {
+            return new byte[] { 0 };
+        }
+        /// <summary>
+        /// Worker handlers are empty, so starting a worker does no work and reports no progress to
+        /// the bar.
+        /// </summary>
+        private void backgroundWorker_USBDoWork(object sender, DoWorkEventArgs e)
+        {
+           
+        }
+        private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            
+        }
+        private void backgroundWorker_USBRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        { 
+           
+        }
+        private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+           
+        }
+        private void backgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        {
+        }
+        /// <summary>
+        /// Closing the window does not stop or cancel any worker.
+        /// </summary>
+        private void Window_Closed(object sender, EventArgs e)
+        {
+        }
+    }
+}

@@ -1,0 +1,462 @@
+namespace WRFrqTool_WpfApp.ViewModels
+{
+    using System.Collections.ObjectModel;
+    using System.Windows;
+    using System.Xml.Serialization;
+    using WRFrqTool_WpfApp.Models.RadioInfo;
+    using WRFrqTool_WpfApp.Models;
+    using WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting;
+    using WRFrqTool_WpfApp.Models.RadioInfo.ChannelSetting;
+    using WRFrqTool_WpfApp.Models.RadioInfo.LocalModeZoneScan.MyRoam_Scan;
+    using WRFrqTool_WpfApp.Models.RadioInfo.LocalModeZoneScan;
+    using WRFrqTool_WpfApp.Models.RadioInfo.LocalModeZoneScan.ScanSetting;
+    using WRFrqTool_WpfApp.Models.RadioInfo.LocalModeZoneScan.ScanSetting.NUIsanlist;
+    using WRFrqTool_WpfApp.Models.RadioInfo.LocalModeZoneScan.TXRXSetting;
+    using WRFrqTool_WpfApp.Models.RadioInfo.LocalModeZoneScan.VFOMode;
+    using WRFrqTool_WpfApp.Models.RadioInfo.RadioCallSetting;
+    using WRFrqTool_WpfApp.Models.RadioInfo.RadioIDCode;
+    using WRFrqTool_WpfApp.Models.RadioInfo.RadioSettings;
+    using WRFrqTool_WpfApp.Models.RadioInfo.RadioSettings.AlarmEventSetTable;
+    using WRFrqTool_WpfApp.Models.RadioInfo.SoftLimit;
+    using WRFrqTool_WpfApp.Models.RadioInfo.SoftLimit.VfoFreqRange;
+    using WRFrqTool_WpfApp.Models.RadioInfo.SoftLimit.VfoPowerBw;
+    using WRFrqTool_WpfApp.Models.REG_STRUCT;
+    using WRFrqTool_WpfApp.Models.Tools.StDFU;
+    using WRFrqTool_WpfApp.Models.USBPortModel;
+    using WRFrqTool_WpfApp.Models.RadioInfo.DMRCodeplugOverride;
+    using WRFrqTool_WpfApp.Models.RadioInfo.DMRCodeplugOverride.RSS;
+    using WRFrqTool_WpfApp.Models.DataConvert;
+    using WRFrqTool_WpfApp.ViewModels;
+    using WRFrqTool_WpfApp.ViewModels.AUTOSET;
+    using WRFrqTool_WpfApp.Views.AUTOSET;
+    using ICSharpCode.SharpZipLib.Zip;
+
+    using Xceed.Wpf.AvalonDock.Layout;
+    using Microsoft.Win32;
+    using Microsoft.Practices.Prism.Commands;
+    using Microsoft.Practices.Prism.ViewModel;
+
+    using WRFrqTool_WpfApp.Models.Tuner_Models;
+    using WRFrqTool_WpfApp.ViewModels.ToolTunerViewModels;
+
+    using WRFrqTool_WpfApp.Models.USBPortModel.STDFU_Model;
+
+    using ctlWinDLLNS;
+    using WRFrqTool_WpfApp.Models.DLL;
+    using Microsoft.Win32.SafeHandles;
+
+    using System.Security.Policy;
+    using WRFrqTool_WpfApp.ViewModels.DfuViewModels;
+    using WRFrqTool_WpfApp.Models.Tools;
+    using WRFrqTool_WpfApp.Models.Tools.Battery;
+    using System.Web;
+    using WRFrqTool_WpfApp.ViewModels.ToolUpdateViewModels;
+    using System.IO.Ports;
+    using System.Management;
+    using WRFrqTool_WpfApp.ViewModels.ToolFactorViewModels;
+    using WRFrqTool_WpfApp.Models.USBPorts;
+
+    using System.Runtime.CompilerServices;
+
+    /// <summary>
+    /// 主窗体VM
+    /// </summary>
+    public class MainWindowViewModel : NotificationObject
+    {
+        /// <summary>
+        /// Declared const, so it is fixed at compile time and the compiler can drop any branches
+        /// that test it.
+        /// </summary>
+        public const bool ISCOMMOMDEBUG = true; // 通用debug开关
+        // window指针
+        public static Window Win_CurrentShow = new Window();
+        public static Window Win_PreShow = new Window();
+
+
+        // Page管理集合
+        private ObservableCollection<LayoutDocument> _ShowPageBUFF;
+
+        /// <summary>
+        /// The open AvalonDock pages. The setter raises no PropertyChanged, so replace the
+        /// collection before the view binds to it.
+        /// </summary>
+        public ObservableCollection<LayoutDocument> ShowPageBUFF
+        {
+            get
+            {
+                return this._ShowPageBUFF;
+            }
+            set
+            {
+                this._ShowPageBUFF = value;
+            }
+        }
+
+        /// <summary>
+        /// 公共数据-上下文菜单 - 打开界限工具数据文件命令
+        /// </summary>
+        private DelegateCommand _OpenTunerToolDataFileCommand;
+        public DelegateCommand OpenTunerToolDataFileCommand
+        {
+            get
+            {
+                return _OpenTunerToolDataFileCommand;
+            }
+            set
+            {
+                _OpenTunerToolDataFileCommand = value;
+            }
+        }
+        /// <summary>
+        /// 公共数据-上下文菜单 - 保存界限工具数据文件命令
+        /// </summary>
+        private DelegateCommand _SaveTunerToolDataFileCommand;
+        public DelegateCommand SaveTunerToolDataFileCommand
+        {
+            get
+            {
+                return _SaveTunerToolDataFileCommand;
+            }
+            set
+            {
+                _SaveTunerToolDataFileCommand = value;
+            }
+        }
+        /// <summary>
+        ///公共数据-上下文菜单 - 更新COM口状态命令
+        /// </summary>
+        private DelegateCommand _UpdataComportStatueCommand;
+        public DelegateCommand UpdataComportStatueCommand
+        {
+            get
+            {
+                return _UpdataComportStatueCommand;
+            }
+            set
+            {
+                _UpdataComportStatueCommand = value;
+            }
+        }
+
+        /// <summary>
+        /// 公共数据 - 串口配置VM
+        /// </summary>
+        private SerialPortModel _serialportmodel;
+        public SerialPortModel SerialPortModel
+        {
+            get
+            {
+                return this._serialportmodel;
+            }
+            set
+            {
+                this._serialportmodel = value;
+                this.RaisePropertyChanged("SerialPortModel");
+            }
+        }
+
+        /// <summary>
+        /// 公共数据 - 界限工具VM
+        /// </summary>
+        private ToolTuner_ViewModel _tooltunermodel;
+        public ToolTuner_ViewModel ToolTunermodel
+        {
+            get
+            {
+                return this._tooltunermodel;
+            }
+            set
+            {
+                this._tooltunermodel = value;
+                this.RaisePropertyChanged("ToolTunermodel");
+            }
+        }
+
+        /// <summary>
+        /// 公共数据 - 菜单界限工具项显示状态
+        /// </summary>
+        private Visibility _MenuToolTunerDisplay;
+        public Visibility MenuToolTunerDisplay
+        {
+            get
+            {
+                return _MenuToolTunerDisplay;
+            }
+            set
+            {
+                _MenuToolTunerDisplay = value;
+                this.RaisePropertyChanged("MenuToolTunerDisplay");
+            }
+        }
+
+        /// <summary>
+        /// 公共数据 - 菜单界限工具项操作状态
+        /// </summary>
+        private bool _MenuToolTunerOperation = true;
+        /// <summary>
+        /// Starts true, so the tuner menu item is enabled until something turns it off.
+        /// </summary>
+        public bool MenuToolTunerOperation
+        {
+            get
+            {
+                return _MenuToolTunerOperation;
+            }
+            set
+            {
+                _MenuToolTunerOperation = value;
+                this.RaisePropertyChanged("MenuToolTunerOperation");
+            }
+        }
+
+        /// <summary>
+        /// 公共数据 - 工具更新VM
+        /// </summary>
+        private ToolUpdate_ViewModel _ToolUpdateModel;
+        public ToolUpdate_ViewModel ToolUpdateModel
+        {
+            get
+            {
+                return this._ToolUpdateModel;
+            }
+            set
+            {
+                this._ToolUpdateModel = value;
+                this.RaisePropertyChanged("ToolUpdateModel");
+            }
+        }
+
+        /// <summary>
+        /// 公共数据 - 工具出厂VM
+        /// </summary>
+        private ToolFactorViewModel _ToolFactorModel;
+        public ToolFactorViewModel ToolFactorModel
+        {
+            get
+            {
+                return this._ToolFactorModel;
+            }
+            set
+            {
+                this._ToolFactorModel = value;
+                this.RaisePropertyChanged("ToolFactorModel");
+            }
+        }
+
+        /// <summary>
+        /// 公共数据 - 菜单序列
+        /// </summary>
+        private RadioSettingsTreeviewItemViewModel _RadioSettingsTreeviewModel;
+        public RadioSettingsTreeviewItemViewModel RadioSettingsTreeviewModel
+        {
+            get
+            {
+                return this._RadioSettingsTreeviewModel;
+            }
+            set
+            {
+                this._RadioSettingsTreeviewModel = value;
+                this.RaisePropertyChanged("RadioSettingsTreeviewModel");
+            }
+        }
+
+        /// <summary>
+        /// 公共数据 - 调频文件RW VM
+        /// </summary>
+        private RadioInfoRW_ViewModel _RadioInfoRWViewModel;
+
+        public RadioInfoRW_ViewModel RadioInfoRWViewModel
+        {
+            get
+            {
+                return this._RadioInfoRWViewModel;
+            }
+            set
+            {
+                this._RadioInfoRWViewModel = value;
+                this.RaisePropertyChanged("RadioInfoRWViewModel");
+            }
+        }
+
+        /// <summary>
+        /// 公共数据 - 调频文件Config_Info
+        /// </summary>
+        private AppConfigInfo_ViewModel _AppConfigInfo;
+
+        public AppConfigInfo_ViewModel AppConfigInfo
+        {
+            get
+            {
+                return this._AppConfigInfo;
+            }
+            set
+            {
+                this._AppConfigInfo = value;
+                this.RaisePropertyChanged("AppConfigInfo");
+            }
+        }
+
+        /// <summary>
+        /// 公共数据 - 信道自动化设置参数VM
+        /// </summary>
+        private ToolChannelAuto_ViewModel _ChannelAutoSet;
+        public ToolChannelAuto_ViewModel ChannelAutoSet
+        {
+            get
+            {
+                return this._ChannelAutoSet;
+            }
+            set
+            {
+                this._ChannelAutoSet = value;
+                this.RaisePropertyChanged("ChannelAutoSet");
+            }
+        }
+
+        /// <summary>
+        /// 公共数据 - 窗体VM
+        /// </summary> 
+        private VisibilityContrl_ViewModel _VisibilityContrl;
+        public VisibilityContrl_ViewModel VisibilityContrl
+        {
+            get
+            {
+                return this._VisibilityContrl;
+            }
+            set
+            {
+                this._VisibilityContrl = value;
+                this.RaisePropertyChanged("VisibilityContrl");
+            }
+        }
+
+        private ManualConfig _MConfigNoSaveData;
+        public ManualConfig MConfigNoSaveData
+        {
+            get
+            {
+                return this._MConfigNoSaveData;
+            }
+            set
+            {
+                this._MConfigNoSaveData = value;
+                this.RaisePropertyChanged("MConfigNoSaveData");
+            }
+        }
+
+        /// <summary>
+        /// USB传输数据结构体
+        /// </summary>
+        private USBPort_Model _USBPortmodel;
+        public USBPort_Model USBPortmodel
+        {
+            get
+            {
+                return this._USBPortmodel;
+            }
+
+            set
+            {
+                this._USBPortmodel = value;
+                this.RaisePropertyChanged("USBPortmodel");
+            }
+        }
+
+
+        /// <summary>
+        /// DFU数据结构体
+        /// </summary>
+        private MYST_DFU _sTDFU;
+        public MYST_DFU ST_DFU
+        {
+            get
+            {
+                return this._sTDFU;
+            }
+
+            set
+            {
+                this._sTDFU = value;
+                this.RaisePropertyChanged("ST_DFU");
+            }
+        }
+
+        /// <summary>
+        /// 调频文件数据初始化
+        /// </summary>
+        public MainWindowViewModel()
+        {
+            // 公共数据-上下文菜单
+            this.OpenTunerToolDataFileCommand = new DelegateCommand(this.OpenTunerToolDataFileCommandExecute);
+            // The commands are created here only. The properties for page models, serial port, USB
+            // and DFU stay null until set from outside.
+            this.SaveTunerToolDataFileCommand = new DelegateCommand(this.SaveTunerToolDataFileCommandExecute);
+            this.UpdataComportStatueCommand = new DelegateCommand(this.UpdataComportStatueCommandExecute);
+        }
+
+        /// <summary>
+        /// 保存菜单 - 保存界限工具数据文件
+        /// </summary>
+        private void SaveTunerToolDataFileCommandExecute()
+        {
+        }
+
+        /// <summary>
+        /// 打开菜单 - 打开界限工具数据文件
+        /// </summary>
+        private void OpenTunerToolDataFileCommandExecute()
+        {
+        }
+
+
+
+        /// <summary>
+        /// 公共数据 - 刷新COM口状态
+        /// </summary>
+        private void UpdataComportStatueCommandExecute()
+        {
+            // 更新列表
+            this.SerialPortModel.RefreshDetails();
+        }
+
+        /// <summary>
+        /// 读取uInt数据的某一bit
+        /// </summary>
+        /// <param name="b"></param>
+        /// <param name="index"></param>
+        /// <returns></returns>
+        public static bool GetBit(uint b, byte index)
+        {
+            // The index is 1-based: GetBit(4, 3) tests bit value 4 and returns true. The - binds
+            // tighter than >>, so this reads (b >> (index - 1)) & 1.
+            if ((b >> index - 1 & 1) == 1)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// 设置uInt数据的某一bit
+        /// </summary>
+        /// <param name="b"></param>
+        /// <param name="index"></param>
+        /// <returns></returns>
+        public static uint SetBit(uint b, int index)
+        {
+            // The index is 0-based, unlike GetBit: SetBit(0, 2) returns 4. For uint, C# uses only
+            // the low 5 bits of the shift count.
+            return (b |= 1U << index);
+        }
+
+        /// <summary>
+        /// 更新List列表的某几个bit
+        /// </summary>
+        /// <param name="input"></param>
+        /// <param name="Flag32bit"></param>
+        public void UpdateListItem(MainWindowViewModel input, uint Flag32bit)
+        {
+        }
+    }
+}

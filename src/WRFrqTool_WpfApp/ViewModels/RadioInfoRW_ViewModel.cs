@@ -1,0 +1,1282 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Text;
+using System.Windows;
+using WRFrqTool_WpfApp.Models;
+using Microsoft.Practices.Prism.Commands;
+using Microsoft.Practices.Prism.ViewModel;
+using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
+using WRFrqTool_WpfApp.Models.RadioInfo;
+using WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting;
+
+namespace WRFrqTool_WpfApp.ViewModels
+{
+    public partial class RadioInfoRW_ViewModel : NotificationObject
+    {
+        /// <summary>
+        /// Every list packet is 497 bytes, one more than the 496-byte single-page buffers built
+        /// below. The list writers move forward by this length per item.
+        /// </summary>
+        public const Int32 RadioInfoRW_Pack_LEN = 497;
+        /// <summary>
+        /// All MaxPack counts start at 0. The matching Get method allocates count × 497 bytes, so
+        /// with a count of 0 its first Array.Copy throws. Set the count before packing.
+        /// </summary>
+        public static int RadioInfoRW_RadioInfoMaxPack = 0;
+        public static int RadioInfoRW_BasicSettingsMaxPack = 0;
+        public static int RadioInfoRW_DigitalServiceMaxPack = 0;
+        public static int RadioInfoRW_RxGroupCallListMaxPacks = 0;
+        public static int RadioInfoRW_ChannelZoneListMaxPacks = 0;
+        public static int RadioInfoRW_LMListMaxPacks = 0;
+        public static int RadioInfoRW_ScanListMaxPacks = 0;
+        public static int RadioInfoRW_ChannelListMaxPacks = 0;
+        public static int RadioInfoRW_EmergencyListMaxPacks = 0;
+        public static int RadioInfoRW_DTMFSettingMaxPacks = 0;
+        public static int RadioInfoRW_VFOSettingMaxPacks = 0;
+        public static int RadioInfoRW_GPSSettingMaxPacks = 0;        
+
+        private Queue _RadioInfoRW_ReadACKQueue = new Queue();
+        public Queue RadioInfoRW_ReadACKQueue 
+        { 
+            get { return _RadioInfoRW_ReadACKQueue; } 
+            set { _RadioInfoRW_ReadACKQueue = value; } 
+        }
+        private Queue _RadioInfoRW_WriteACKQueue = new Queue();
+        public Queue RadioInfoRW_WriteACKQueue 
+        { 
+            get { return _RadioInfoRW_WriteACKQueue; } 
+            set { _RadioInfoRW_WriteACKQueue = value; } 
+        }
+        private bool _IsProgressWindowOpen = false;
+        public bool IsProgressWindowOpen 
+        { 
+            get { return _IsProgressWindowOpen; } 
+            set { _IsProgressWindowOpen = value; } 
+        }
+        private e_RadioInfoRW _CurrentMode = e_RadioInfoRW.UART_Read_Mode; 
+        public e_RadioInfoRW CurrentMode 
+        { 
+            get { return _CurrentMode; } 
+            set { _CurrentMode = value; } 
+        }
+        private int _RadioInfoRW_WriteState = 0;
+        public int RadioInfoRW_WriteState 
+        { 
+            get { return _RadioInfoRW_WriteState; } 
+            set { _RadioInfoRW_WriteState = value; } 
+        }
+        private int _RadioInfoRW_ReadState = 0;
+        public int RadioInfoRW_ReadState 
+        { 
+            get { return _RadioInfoRW_ReadState; } 
+            set { _RadioInfoRW_ReadState = value; } 
+        }
+        private Window _Win_Progress;
+        public Window Win_Progress 
+        { 
+            get { return _Win_Progress; } 
+            set { _Win_Progress = value; } 
+        }
+        private Window _Win_Password;
+        public Window Win_Password 
+        { 
+            get { return _Win_Password; } 
+            set { _Win_Password = value; } 
+        }
+
+        private BackgroundWorker _RadioInfoRW_ProgressBackgroundWorker;
+        public BackgroundWorker RadioInfoRW_ProgressBackgroundWorker 
+        { 
+            get { return _RadioInfoRW_ProgressBackgroundWorker; } 
+            set { _RadioInfoRW_ProgressBackgroundWorker = value; } 
+        }
+
+        private string _PC_ProgramPassWordbuff;
+        public string PC_ProgramPassWordbuff 
+        { 
+            get { return _PC_ProgramPassWordbuff; } 
+            set { _PC_ProgramPassWordbuff = value; } 
+        }
+        private bool _Is_SendProgramPassWordbuffToMCU = false;
+        public bool Is_SendProgramPassWordbuffToMCU 
+        { 
+            get { return _Is_SendProgramPassWordbuffToMCU; } 
+            set { _Is_SendProgramPassWordbuffToMCU = value; } 
+        }
+
+        /// <summary>
+        /// Device-info layout: name at 0 (16 bytes), 64–79 zeroed, software version at 80 (16),
+        /// code-plug version at 128 (8), radio ID at 144 (8). The buffer must be at least 152
+        /// bytes, so RadioInfoMaxPack must be at least 1.
+        /// </summary>
+        public static byte[] GetRadioInfoData(MainWindowViewModel input)
+        {
+            byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_RadioInfoMaxPack * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
+            int additonoffset = 0;
+
+            // Array.Clear gets a negative count when the UTF-8 text is longer than its field, and
+            // then it throws. The name must stay within 16 bytes, the versions and ID within 8.
+            // Non-ASCII characters take more than one byte each.
+            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.Name);
+            Array.Copy(bufftmp, 0, buff, 0, bufftmp.Length);
+            Array.Clear(buff, bufftmp.Length, 16 - bufftmp.Length);
+
+            Array.Clear(buff, 64, 16);
+            additonoffset = 80;
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.SoftwareVersion);
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+
+            additonoffset = 128;
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.CodePlug_Version);
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 8 - bufftmp.Length);
+
+            additonoffset = 144;
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.RadioID);
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 8 - bufftmp.Length);
+
+            return buff;
+        }
+
+        /// <summary>
+        /// General-settings page. Most fields are one byte each, so values above 255 lose their
+        /// high bits in the cast.
+        /// </summary>
+        public static byte[] GetRadioSettings_PageData(MainWindowViewModel input)
+        {
+            byte[] ret = new byte[496];
+            Array.Clear(ret, 0, ret.Length);
+            ret[0] = (byte)input.RadioSettings_PageModel.VoxLevelValue;
+            ret[1] = (byte)input.RadioSettings_PageModel.Scan;
+            ret[2] = (byte)input.RadioSettings_PageModel.RX_Low_Battery_Interval;
+            ret[3] = (byte)input.RadioSettings_PageModel.ColorOffTimerValue;
+            ret[4] = (byte)input.RadioSettings_PageModel.ButtonTone;
+            ret[5] = (byte)input.RadioSettings_PageModel.NormalRxAllowTx;
+            ret[6] = (byte)input.RadioSettings_PageModel.EmergenceRxAllowTx;
+            ret[7] = (byte)input.RadioSettings_PageModel.PublicZone;
+
+            ret[8] = (byte)input.RadioSettings_PageModel.BatteryIndex;
+            // The timeout is stored in 15-unit steps counted from 15. For example, 60 is written
+            // as (60-15)/15 = 3, and 3 reads back as 3*15+15 = 60. Zero is written as 0, the same
+            // byte as 15.
+            if (input.RadioSettings_PageModel.TxTOTValue == 0)
+            {
+                ret[9] = 0;
+            }
+            else
+            {
+                ret[9] = (byte)((input.RadioSettings_PageModel.TxTOTValue - 15) / 15);
+            }
+            ret[10] = (byte)input.RadioSettings_PageModel.Tx_TOT_AlertTone;
+            ret[11] = (byte)input.RadioSettings_PageModel.TX_TOT_ReKey_Interval;
+            ret[12] = (byte)input.RadioSettings_PageModel.TX_ReKey_Countdown;
+            ret[13] = (byte)input.RadioSettings_PageModel.TX_TOT_ReKey_Resets_Timeout;
+            ret[14] = (byte)input.RadioSettings_PageModel.TxTimerEarlyWarning;
+            ret[15] = (byte)input.RadioSettings_PageModel.TxTimerEarlyTime;
+            ret[16] = (byte)input.RadioSettings_PageModel.Tx_Low_Battery_Interval;
+            ret[17] = (byte)input.RadioSettings_PageModel.TxTimerValue;
+            ret[18] = (byte)input.RadioSettings_PageModel.PTTIdInfoValue;
+            ret[19] = (byte)input.RadioSettings_PageModel.PTTIdToneIndex;
+            ret[20] = (byte)input.RadioSettings_PageModel.APRO_Installed_Options;
+            ret[21] = (byte)input.RadioSettings_PageModel.Bluetooth_Installed_Options;
+            ret[22] = (byte)input.RadioSettings_PageModel.GPS_Installed_Options;
+            ret[23] = (byte)input.RadioSettings_PageModel.RandomSortValue;
+            ret[24] = (byte)input.RadioSettings_PageModel.ChannelSpacingGroupCheck;
+            // Frequencies are packed big-endian, high byte first. TryParse sets frqutil to 0 when
+            // the text is not a plain unsigned whole number, and that includes text with a decimal
+            // point. The reader inserts a point five digits from the right, so this text must have
+            // it removed first.
+            uint frqutil = 0x00;
+            uint.TryParse(input.RadioSettings_PageModel.UHFMinFrq, out frqutil);
+            ret[25] = (byte)((frqutil & 0xff000000) >> 24);
+            ret[26] = (byte)((frqutil & 0x00ff0000) >> 16);
+            ret[27] = (byte)((frqutil & 0x0000ff00) >> 8);
+            ret[28] = (byte)(frqutil & 0x000000ff);
+            frqutil = 0x00;
+            uint.TryParse(input.RadioSettings_PageModel.UHFMaxFrq, out frqutil);
+            ret[29] = (byte)((frqutil & 0xff000000) >> 24);
+            ret[30] = (byte)((frqutil & 0x00ff0000) >> 16);
+            ret[31] = (byte)((frqutil & 0x0000ff00) >> 8);
+            ret[32] = (byte)(frqutil & 0x000000ff);
+            frqutil = 0x00;
+            uint.TryParse(input.RadioSettings_PageModel.VHFMinFrq, out frqutil);
+            ret[33] = (byte)((frqutil & 0xff000000) >> 24);
+            ret[34] = (byte)((frqutil & 0x00ff0000) >> 16);
+            ret[35] = (byte)((frqutil & 0x0000ff00) >> 8);
+            ret[36] = (byte)(frqutil & 0x000000ff);
+            frqutil = 0x00;
+            uint.TryParse(input.RadioSettings_PageModel.VHFMaxFrq, out frqutil);
+            ret[37] = (byte)((frqutil & 0xff000000) >> 24);
+            ret[38] = (byte)((frqutil & 0x00ff0000) >> 16);
+            ret[39] = (byte)((frqutil & 0x0000ff00) >> 8);
+            ret[40] = (byte)(frqutil & 0x000000ff);
+            ret[41] = (byte)input.RadioSettings_PageModel.FlashlightGrade;
+            ret[42] = (byte)input.RadioSettings_PageModel.SOSMode;
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Buttons are 3-byte slots: a fixed key code (31–44), the chosen function, then a spare
+        /// byte left at zero. For example, SOS is code 42 at offset 33 and its choice is at 34.
+        /// </summary>
+        public static byte[] GetRadioSettings_Button(MainWindowViewModel input)
+        {
+            byte[] ret = new byte[496];
+            Array.Clear(ret, 0, ret.Length);
+            ret[0] = 31;//monitor
+            ret[1] = (byte)input.RadioSettings_BottonModel.MonitorButton.Choosed;
+            ret[3] = 32;//lamp
+            ret[4] = (byte)input.RadioSettings_BottonModel.LampButton.Choosed;
+            ret[6] = 33;//scan
+            ret[7] = (byte)input.RadioSettings_BottonModel.ScanButton.Choosed;
+            ret[9] = 34;//zone
+            ret[10] = (byte)input.RadioSettings_BottonModel.ZoneButton.Choosed;
+            ret[12] = 35;//DTMF
+            ret[13] = (byte)input.RadioSettings_BottonModel.DTMFButton.Choosed;
+            ret[15] = 36;//RPT
+            ret[16] = (byte)input.RadioSettings_BottonModel.RPTButton.Choosed;
+            ret[18] = 37;//GPS
+            ret[19] = (byte)input.RadioSettings_BottonModel.GPSButton.Choosed;
+            ret[21] = 38;//drive mode
+            ret[22] = (byte)input.RadioSettings_BottonModel.DriveButton.Choosed;
+            ret[24] = 39;//A/B
+            ret[25] = (byte)input.RadioSettings_BottonModel.A_BButton.Choosed;
+            ret[27] = 40;//PWR
+            ret[28] = (byte)input.RadioSettings_BottonModel.PWRButton.Choosed;
+            ret[30] = 41;//T/R
+            ret[31] = (byte)input.RadioSettings_BottonModel.T_RButton.Choosed;
+            ret[33] = 42;//SOS
+            ret[34] = (byte)input.RadioSettings_BottonModel.SOSButton.Choosed;
+            ret[36] = 43;//bluetooth
+            ret[37] = (byte)input.RadioSettings_BottonModel.BluetoothButton.Choosed;
+            ret[39] = 44;//other
+            ret[40] = (byte)input.RadioSettings_BottonModel.OtherButton.Choosed;
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Byte 0 is a fixed 0x0a. Byte 5 is a bit mask: bit 0 is the left LED, bit 1 the right
+        /// LED, so both on gives 3.
+        /// </summary>
+        public static byte[] GetRadioSettings_ToneAndLED(MainWindowViewModel input)
+        {
+            byte[] ret = new byte[496];
+            Array.Clear(ret, 0, ret.Length);
+
+            ret[0] = 0x0a;
+            ret[1] = (byte)input.RadioSettings_OtherModel.StartTone;
+            ret[2] = (byte)input.RadioSettings_OtherModel.RecvBeepTone;
+            ret[3] = (byte)input.RadioSettings_OtherModel.PCProRecvTone;
+            ret[4] = (byte)input.RadioSettings_OtherModel.StartPowerupCheckDis;
+            if (input.RadioSettings_OtherModel.LeftLED)
+            {
+                ret[5] = (byte)(ret[5] | (byte)(1));
+            }
+            if (input.RadioSettings_OtherModel.RightLED)
+            {
+                ret[5] = (byte)(ret[5] | (byte)(2));
+            }
+            ret[6] = (byte)input.RadioSettings_OtherModel.RespondLED;
+            ret[7] = (byte)input.RadioSettings_OtherModel.ResponseType;
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Index selects bit 0–7 of the byte. Bits at index 8 or above are outside a byte, so
+        /// SetBit and ReverseBit return it unchanged and GetBit returns false.
+        /// </summary>
+        public static bool GetBit(byte b, int index)
+        {
+            return (b & (1 << index)) != 0;
+        }
+        public static byte SetBit(byte b, int index)
+        {
+            return (byte)(b | (1 << index));
+        }
+        public static byte ClearBit(byte b, int index)
+        {
+            return (byte)(b & (~(1 << index)));
+        }
+        public static byte ReverseBit(byte b, int index)
+        {
+            return (byte)(b ^ (1 << index));
+        }
+
+        /// <summary>
+        /// Menu-item page. The bracketed notes give the byte ranges each group occupies.
+        /// </summary>
+        public static byte[] GetRadioMenuItemSettings_PageData(MainWindowViewModel input)
+        {
+            byte[] ret = new byte[496];
+            Array.Clear(ret, 0, ret.Length);
+            ret[0] = (byte)input.RadioSettings_MenuItemModel.ProperyChn;
+            ret[1] = (byte)input.RadioSettings_MenuItemModel.HomeChn;
+            ret[2] = (byte)input.RadioSettings_MenuItemModel.GroupNameShow;
+            ret[3] = (byte)input.RadioSettings_MenuItemModel.AnalogChDispMode;
+            ret[4] = (byte)input.RadioSettings_MenuItemModel.DigitalChDispMode;
+            ret[5] = (byte)input.RadioSettings_MenuItemModel.DisplayTimeSett;
+            ret[6] = (byte)input.RadioSettings_MenuItemModel.MenuOperationTimer;
+            ret[7] = (byte)input.RadioSettings_MenuItemModel.EncyDispMode;
+            ret[8] = (byte)input.RadioSettings_MenuItemModel.ConnDisp;
+            ret[9] = (byte)input.RadioSettings_MenuItemModel.CallDispMode;
+            ret[10] = (byte)input.RadioSettings_MenuItemModel.MicGain;
+            ret[11] = (byte)input.RadioSettings_MenuItemModel.MicGainDTMF;
+            ret[12] = (byte)input.RadioSettings_MenuItemModel.TxDelayTime;
+            ret[13] = (byte)input.RadioSettings_MenuItemModel.IntroPicture;
+            //T_End[14-15]
+            ret[14] = (byte)input.RadioSettings_MenuItemModel.T_EndDelay;
+            ret[15] = (byte)input.RadioSettings_MenuItemModel.T_EndTransmit;
+            //Mobile_PTT_ID_Rx[16][17]
+            ret[16] = (byte)input.RadioSettings_MenuItemModel.Mobile_PTT_ID_Rx_Delay;
+            ret[17] = (byte)input.RadioSettings_MenuItemModel.Mobile_PTT_ID_Rx_DecodingResponse;
+            //Mobile_PTT_ID_Tx[18-20]
+            ret[18] = (byte)input.RadioSettings_MenuItemModel.Mobile_PTT_ID_Tx_Delay;
+            ret[19] = (byte)input.RadioSettings_MenuItemModel.Mobile_PTT_ID_Tx_Type;
+            ret[20] = (byte)input.RadioSettings_MenuItemModel.Mobile_PTT_ID_Tx_Data;
+            //Radio_Kill_Revive[21-24]
+            ret[21] = (byte)input.RadioSettings_MenuItemModel.Radio_Kill_Revive_Mode;
+            ret[22] = (byte)input.RadioSettings_MenuItemModel.Radio_Kill_Revive_Answer_Back;
+            ret[23] = (byte)input.RadioSettings_MenuItemModel.Kill_reviveID_DigitalEncodeForASCII_Size;
+            ret[24] = (byte)input.RadioSettings_MenuItemModel.Kill_reviveID_DigitalEncodeForASCII_ASCII1;
+            ret[25] = (byte)input.RadioSettings_MenuItemModel.Kill_reviveID_DigitalEncodeForASCII_ASCII2;
+            ret[26] = (byte)input.RadioSettings_MenuItemModel.Kill_reviveID_DigitalEncodeForASCII_ASCII3;
+            ret[27] = (byte)input.RadioSettings_MenuItemModel.Kill_reviveID_DigitalEncodeForASCII_ASCII4;
+            ret[28] = (byte)input.RadioSettings_MenuItemModel.Kill_reviveID_DigitalEncodeForASCII_ASCII5;
+            ret[29] = (byte)input.RadioSettings_MenuItemModel.Kill_reviveID_DigitalEncodeForASCII_ASCII6;
+            //Radio_Check_Process[30-34]
+            ret[30] = (byte)input.RadioSettings_MenuItemModel.Radio_Check_Process_Mode;
+            ret[31] = (byte)input.RadioSettings_MenuItemModel.Radio_Check_Process_Answer_Back;
+            ret[32] = (byte)input.RadioSettings_MenuItemModel.checkprocessID_DigitalEncodeForASCII_Size;
+            ret[33] = (byte)input.RadioSettings_MenuItemModel.checkprocessID_DigitalEncodeForASCII_ASCII1;
+            ret[34] = (byte)input.RadioSettings_MenuItemModel.checkprocessID_DigitalEncodeForASCII_ASCII2;
+            ret[35] = (byte)input.RadioSettings_MenuItemModel.checkprocessID_DigitalEncodeForASCII_ASCII3;
+            ret[36] = (byte)input.RadioSettings_MenuItemModel.checkprocessID_DigitalEncodeForASCII_ASCII4;
+            ret[37] = (byte)input.RadioSettings_MenuItemModel.checkprocessID_DigitalEncodeForASCII_ASCII5;
+            ret[38] = (byte)input.RadioSettings_MenuItemModel.checkprocessID_DigitalEncodeForASCII_ASCII6;
+            //Silence[39-40]
+            ret[39] = (byte)input.RadioSettings_MenuItemModel.Silence_Enable;
+            ret[40] = (byte)input.RadioSettings_MenuItemModel.Silence_Period;
+            //VoxHangTime[41]
+            ret[41] = (byte)input.RadioSettings_MenuItemModel.VoxHangTime;
+            ret[42] = (byte)input.RadioSettings_MenuItemModel.PcPassword_Enable;
+            // This default is used only when the text is null. Convert.ToUInt32 throws on
+            // non-numeric, negative or over-range text, and on an empty string.
+            uint uiPcPassword = 530733376;
+            string strPcPassword = input.RadioSettings_MenuItemModel.PcPassword;
+            if (strPcPassword != null)
+            {
+                uiPcPassword = Convert.ToUInt32(strPcPassword);
+            }
+            // The password is packed little-endian in 43–46, unlike the big-endian frequencies.
+            // For example, 0x01020304 is written as 04 03 02 01.
+            ret[43] = (byte)(uiPcPassword & 0x00000000ff);
+            ret[44] = (byte)((uiPcPassword & 0x000000ff00) >> 8);
+            ret[45] = (byte)((uiPcPassword & 0x0000ff0000) >> 16);
+            ret[46] = (byte)((uiPcPassword & 0x00ff000000) >> 24);
+            ret[47] = (byte)input.RadioSettings_MenuItemModel.RadioPass_Enable;
+            //RadioPass[48-63]
+            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_MenuItemModel.RadioPass);
+            Array.Copy(bufftmp, 0, ret, 48, bufftmp.Length);
+            return ret;
+        }
+
+        public static byte[] GetRadioDigitalSettings(MainWindowViewModel input)
+        {
+            byte[] ret = new byte[496];
+            Array.Clear(ret, 0, ret.Length);
+
+            ret[0] = (byte)input.RadioSettings_DigitalModel.OpenVoice;
+            ret[1] = (byte)input.RadioSettings_DigitalModel.TDMA_Enable;
+            ret[2] = (byte)input.RadioSettings_DigitalModel.TDMA_ChannelReqCount;
+            ret[3] = (byte)input.RadioSettings_DigitalModel.CCIsEnable;
+            // The colour codes are little-endian. For example, 300 is written as 2C 01 00 00.
+            // Unparseable text is written as 0.
+            uint uitmp = 0x00;
+            uint.TryParse(input.RadioSettings_DigitalModel.CCRX, out uitmp);
+            ret[4] = (byte)(uitmp & 0x00000000ff);
+            ret[5] = (byte)((uitmp & 0x000000ff00) >> 8);
+            ret[6] = (byte)((uitmp & 0x0000ff0000) >> 16);
+            ret[7] = (byte)((uitmp & 0x00ff000000) >> 24);
+            uitmp = 0x00;
+            uint.TryParse(input.RadioSettings_DigitalModel.CCTX, out uitmp);
+            ret[8] = (byte)(uitmp & 0x00000000ff);
+            ret[9] = (byte)((uitmp & 0x000000ff00) >> 8);
+            ret[10] = (byte)((uitmp & 0x0000ff0000) >> 16);
+            ret[11] = (byte)((uitmp & 0x00ff000000) >> 24);
+            ret[12] = (byte)input.RadioSettings_DigitalModel.UTCTimeOffset;
+            ret[13] = (byte)input.RadioSettings_DigitalModel.Nct_dmr;
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Ten message slots, 19 bytes apart starting at 1: three fixed bytes 0x55 0x0c 0x06, then
+        /// up to 16 bytes of text. For example, slot 2 header is at 20–22 and its text at 23–38.
+        /// Text longer than 16 bytes spills into the next slot's header.
+        /// </summary>
+        public static byte[] GetRadioDigitalMessage(MainWindowViewModel input)
+        {
+            byte[] ret = new byte[496];
+            Array.Clear(ret, 0, ret.Length);
+
+            ret[0] = (byte)input.RadioSettings_DigitalModel.MessagesEnable;
+            ret[1] = 0x55;
+            ret[2] = 0x0c;
+            ret[3] = 0x06;
+            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine1);
+            Array.Copy(bufftmp, 0, ret, 4, bufftmp.Length);
+
+            ret[20] = 0x55;
+            ret[21] = 0x0c;
+            ret[22] = 0x06;
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine2);
+            Array.Copy(bufftmp, 0, ret, 23, bufftmp.Length);
+
+            ret[39] = 0x55;
+            ret[40] = 0x0c;
+            ret[41] = 0x06;
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine3);
+            Array.Copy(bufftmp, 0, ret, 42, bufftmp.Length);
+
+            ret[58] = 0x55;
+            ret[59] = 0x0c;
+            ret[60] = 0x06;
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine4);
+            Array.Copy(bufftmp, 0, ret, 61, bufftmp.Length);
+
+            ret[77] = 0x55;
+            ret[78] = 0x0c;
+            ret[79] = 0x06;
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine5);
+            Array.Copy(bufftmp, 0, ret, 80, bufftmp.Length);
+
+            ret[96] = 0x55;
+            ret[97] = 0x0c;
+            ret[98] = 0x06;
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine6);
+            Array.Copy(bufftmp, 0, ret, 99, bufftmp.Length);
+
+            ret[115] = 0x55;
+            ret[116] = 0x0c;
+            ret[117] = 0x06;
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine7);
+            Array.Copy(bufftmp, 0, ret, 118, bufftmp.Length);
+
+            ret[134] = 0x55;
+            ret[135] = 0x0c;
+            ret[136] = 0x06;
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine8);
+            Array.Copy(bufftmp, 0, ret, 137, bufftmp.Length);
+
+            ret[153] = 0x55;
+            ret[154] = 0x0c;
+            ret[155] = 0x06;
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine9);
+            Array.Copy(bufftmp, 0, ret, 156, bufftmp.Length);
+
+            ret[172] = 0x55;
+            ret[173] = 0x0c;
+            ret[174] = 0x06;
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine10);
+            Array.Copy(bufftmp, 0, ret, 175, bufftmp.Length);
+
+            return ret;
+        }
+
+        /// <summary>
+        /// Byte 2 is 2 when the algorithm name contains "AES-256" and 1 otherwise. Sixteen 2-byte
+        /// keys follow at 3, 5, … 33, ending at byte 34. Each StringToHex result must hold at least
+        /// 2 bytes, or Array.Copy throws.
+        /// </summary>
+        public static byte[] GetRadioDigitalPrivacySetting(MainWindowViewModel input)
+        {
+            byte[] ret = new byte[496];
+            Array.Clear(ret, 0, ret.Length);
+
+            ret[0] = (byte)input.RadioSettings_DigitalModel.Privacy;
+            ret[1] = (byte)input.RadioSettings_DigitalModel.PrivacyType;
+            if(input.RadioSettings_DigitalModel.CryptoAlgorithm.Contains("AES-256"))
+            {
+                ret[2] = 2;
+            }
+            else
+            {
+                ret[2] = 1;
+            }
+            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey), 0, ret, 3, 2);
+            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey1), 0, ret, 5, 2);
+            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey2), 0, ret, 7, 2);
+            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey3), 0, ret, 9, 2);
+            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey4), 0, ret, 11, 2);
+            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey5), 0, ret, 13, 2);
+            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey6), 0, ret, 15, 2);
+            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey7), 0, ret, 17, 2);
+            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey8), 0, ret, 19, 2);
+            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey9), 0, ret, 21, 2);
+            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey10), 0, ret, 23, 2);
+            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey11), 0, ret, 25, 2);
+            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey12), 0, ret, 27, 2);
+            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey13), 0, ret, 29, 2);
+            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey14), 0, ret, 31, 2);
+            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey15), 0, ret, 33, 2);
+
+            return ret;
+        }
+
+        /// <summary>
+        /// One 497-byte packet per list row whose indexid is not 0, with the selected name in its
+        /// first 16 bytes. Rows with indexid 0 produce no packet and do not move the offset.
+        /// MaxPacks must cover the remaining row count.
+        /// </summary>
+        public static byte[] GetRadioRxGroupCallListData(MainWindowViewModel input)
+        {
+            byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_RxGroupCallListMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
+            int additonoffset = 0;
+
+            byte[] bufftmp;
+            foreach (RxGroupCallList_Model item in input.RadioRxGroupCallList)
+            {
+                if (item.indexid == 0)
+                {
+                    continue;
+                }
+                bufftmp = Encoding.UTF8.GetBytes(item.item5.GetValue(item.item5.SelectedIndex).ToString());
+                Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+                Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+                additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+            }
+            return buff;
+        }
+
+        public static byte[] GetChannelZoneSettingListData(MainWindowViewModel input)
+        {
+            byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_ChannelZoneListMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
+            int additonoffset = 0;
+
+            byte[] bufftmp;
+            foreach (RadioZone_Model item in input.RadioChannelZone)
+            {
+                if (item.indexid == 0)
+                {
+                    continue;
+                }
+
+                bufftmp = Encoding.UTF8.GetBytes(item.item5.GetValue(item.item5.SelectedIndex).ToString());
+                Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+                Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+                additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+            }
+            return buff;
+        }
+
+        /// <summary>
+        /// Returns only a zeroed buffer sized from LMListMaxPacks.
+        /// </summary>
+        public static byte[] GetLMListData(MainWindowViewModel input)
+        {
+            byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_LMListMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
+
+            return buff;
+        }
+
+        public static byte[] GetScanListData(MainWindowViewModel input)
+        {
+            byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_ScanListMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
+            int additonoffset = 0;
+
+            byte[] bufftmp;
+            foreach (RadioScanList_Model item in input.RadioScanList)
+            {
+                if (item.indexid == 0)
+                {
+                    continue;
+                }
+
+                bufftmp = Encoding.UTF8.GetBytes(item.item5.GetValue(item.item5.SelectedIndex).ToString());
+                Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+                Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+                additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+            }
+            return buff;
+        }
+
+        public static byte[] GetChannelListData(MainWindowViewModel input)
+        {
+            byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_ChannelListMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
+            int additonoffset = 0;
+
+            byte[] bufftmp;
+            foreach (RadioChannel_Model item in input.RadioChannelList)
+            {
+                if (item.indexid == 0)
+                {
+                    continue;
+                }
+
+                bufftmp = Encoding.UTF8.GetBytes(item.item5.GetValue(item.item5.SelectedIndex).ToString());
+                Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+                Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+                additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+            }
+            return buff;
+        }
+
+        public static byte[] GetEmergencyListData(MainWindowViewModel input)
+        {
+            byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_EmergencyListMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
+            int additonoffset = 0;
+
+            byte[] bufftmp;
+            foreach (Digital_Emergency_Model item in input.RadioDigital_Emergency)
+            {
+                if (item.indexid == 0)
+                {
+                    continue;
+                }
+
+                bufftmp = Encoding.UTF8.GetBytes(item.item5.GetValue(item.item5.SelectedIndex).ToString());
+                Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+                Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+                additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+            }
+            return buff;
+        }
+
+        public static byte[] GetDTMFSettingData(MainWindowViewModel input)
+        {
+            byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_DTMFSettingMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
+            int additonoffset = 0;
+
+            byte[] bufftmp;
+            // The ID text must be at least 7 characters. Characters 0–2 and 4–6 are kept and
+            // joined by a space, so "123-456" becomes "123 456". SetDTMFSettingData reverses this.
+            string DTMFIDtmp = input.RadioSettings_DTMFSettingModel.DTMFID.Substring(0, 3) + " " + input.RadioSettings_DTMFSettingModel.DTMFID.Substring(4, 3);
+            System.Diagnostics.Debug.WriteLine("DTMFIDtmp:" + DTMFIDtmp);
+            bufftmp = Encoding.UTF8.GetBytes(DTMFIDtmp);
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+            additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+
+            // Each later DTMF value goes into its own 497-byte packet. Null text makes GetBytes
+            // throw.
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFMaxDigits);
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+            additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime);
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+            additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.GroupCallHoldTime);
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+            additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.TransmitDigitTime);
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+            additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.TransmitDigitInterval);
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+            additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.SelfID);
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+
+            return buff;
+        }
+
+        public static byte[] GeVFOSettingData(MainWindowViewModel input)
+        {
+            byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_VFOSettingMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
+            int additonoffset = 0;
+
+            byte[] bufftmp;
+
+            // A null VFO value is replaced by "0" on the model itself before packing, so calling
+            // this method changes the model.
+            if (input.RadioSettings_VFOSettingModel.VfoMinFrequency == null)
+            {
+                input.RadioSettings_VFOSettingModel.VfoMinFrequency = "0";
+            }
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_VFOSettingModel.VfoMinFrequency);
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+            additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+
+            if (input.RadioSettings_VFOSettingModel.VfoMaxFrequency == null)
+            {
+                input.RadioSettings_VFOSettingModel.VfoMaxFrequency = "0";
+            }
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_VFOSettingModel.VfoMaxFrequency);
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+            additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+
+            if (input.RadioSettings_VFOSettingModel.VfoTxSetFreqValue == null)
+            {
+                input.RadioSettings_VFOSettingModel.VfoTxSetFreqValue = "0";
+            }
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_VFOSettingModel.VfoTxSetFreqValue);
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+            additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+
+            if (input.RadioSettings_VFOSettingModel.VfoRxSetFreqValue == null)
+            {
+                input.RadioSettings_VFOSettingModel.VfoRxSetFreqValue = "0";
+            }
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_VFOSettingModel.VfoRxSetFreqValue);
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+
+            return buff;
+        }
+
+        public static byte[] GeGPSSettingData(MainWindowViewModel input)
+        {
+            byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_GPSSettingMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
+            int additonoffset = 0;
+
+            byte[] bufftmp;
+
+            // Each flag is sent as the text "1" or "0" in its own packet, seven packets in all.
+            // The buffer needs at least 6 × 497 + 1 bytes.
+            if (input.RadioSettings_GPSSettingModel.PositioningEnbaled)
+            {
+                bufftmp = Encoding.UTF8.GetBytes("1");
+            }
+            else
+            {
+                bufftmp = Encoding.UTF8.GetBytes("0");
+            }
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+            additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+
+            if (input.RadioSettings_GPSSettingModel.SatelliteSystemBds)
+            {
+                bufftmp = Encoding.UTF8.GetBytes("1");
+            }
+            else
+            {
+                bufftmp = Encoding.UTF8.GetBytes("0");
+            }
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+            additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+
+            if (input.RadioSettings_GPSSettingModel.SatelliteSystemGps)
+            {
+                bufftmp = Encoding.UTF8.GetBytes("1");
+            }
+            else
+            {
+                bufftmp = Encoding.UTF8.GetBytes("0");
+            }
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+            additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+
+            if (input.RadioSettings_GPSSettingModel.SatelliteSystemGlonass)
+            {
+                bufftmp = Encoding.UTF8.GetBytes("1");
+            }
+            else
+            {
+                bufftmp = Encoding.UTF8.GetBytes("0");
+            }
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+            additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+
+            if (input.RadioSettings_GPSSettingModel.SatelliteSystemGalileo)
+            {
+                bufftmp = Encoding.UTF8.GetBytes("1");
+            }
+            else
+            {
+                bufftmp = Encoding.UTF8.GetBytes("0");
+            }
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+            additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+
+            if (input.RadioSettings_GPSSettingModel.AntennaBuilt)
+            {
+                bufftmp = Encoding.UTF8.GetBytes("1");
+            }
+            else
+            {
+                bufftmp = Encoding.UTF8.GetBytes("0");
+            }
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+            Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
+            additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+
+            if (input.RadioSettings_GPSSettingModel.AntennaExternal)
+            {
+                bufftmp = Encoding.UTF8.GetBytes("1");
+            }
+            else
+            {
+                bufftmp = Encoding.UTF8.GetBytes("0");
+            }
+            Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
+
+            return buff;
+        }
+
+        /// <summary>
+        /// Reads the same offsets GetRadioInfoData writes. Encoding.Default is the system ANSI code
+        /// page, not the UTF-8 used for writing, so only ASCII names round-trip unchanged. Trailing
+        /// NULs are trimmed.
+        /// </summary>
+        public static bool SetRadioInfoData(MainWindowViewModel input, byte[] data)
+        {
+            Array.Copy(data, 0, input.RadioObj.Name_Buff, 0, 16);
+            input.RadioObj.Name = System.Text.Encoding.Default.GetString(input.RadioObj.Name_Buff).TrimEnd('\0');
+            Array.Copy(data, 80, input.RadioObj.SoftwareVersion_Buff, 0, 16);
+            input.RadioObj.SoftwareVersion = System.Text.Encoding.Default.GetString(input.RadioObj.SoftwareVersion_Buff).TrimEnd('\0');
+            Array.Copy(data, 128, input.RadioObj.CodePlug_Version_Buff, 0, 8);
+            input.RadioObj.CodePlug_Version = System.Text.Encoding.Default.GetString(input.RadioObj.CodePlug_Version_Buff).TrimEnd('\0');
+            Array.Copy(data, 144, input.RadioObj.RadioID_Buff, 0, 8);
+            input.RadioObj.RadioID = System.Text.Encoding.Default.GetString(input.RadioObj.RadioID_Buff).TrimEnd('\0');
+            
+            return true;
+        }
+
+        /// <summary>
+        /// Mirror of GetRadioSettings_PageData. The byte offsets must stay in step with it.
+        /// </summary>
+        public static bool SetRadioSettings_PageData(MainWindowViewModel input, byte[] data)
+        {
+            input.RadioSettings_PageModel.VoxLevelValue = (int)data[0];
+            input.RadioSettings_PageModel.Scan = (int)data[1];
+            input.RadioSettings_PageModel.RX_Low_Battery_Interval = (int)data[2];
+            input.RadioSettings_PageModel.ColorOffTimerValue = (int)data[3];
+            input.RadioSettings_PageModel.ButtonTone = (int)data[4];
+            input.RadioSettings_PageModel.NormalRxAllowTx = (int)data[5];
+            input.RadioSettings_PageModel.EmergenceRxAllowTx = (int)data[6];
+            input.RadioSettings_PageModel.PublicZone = (int)data[7];
+
+            input.RadioSettings_PageModel.BatteryIndex = (int)data[8];
+            input.RadioSettings_PageModel.TxTOTValue = (int)data[9] * 15 + 15;
+            input.RadioSettings_PageModel.Tx_TOT_AlertTone = (int)data[10];
+            input.RadioSettings_PageModel.TX_TOT_ReKey_Interval = (int)data[11];
+            input.RadioSettings_PageModel.TX_ReKey_Countdown = (int)data[12];
+            input.RadioSettings_PageModel.TX_TOT_ReKey_Resets_Timeout = (int)data[13];
+            input.RadioSettings_PageModel.TxTimerEarlyWarning = (int)data[14];
+            if (input.RadioSettings_PageModel.TxTimerEarlyWarning == 0)
+            {
+                input.RadioSettings_PageModel.TxTimerEarlyVisibility = Visibility.Hidden;
+            }
+            else
+            {
+                input.RadioSettings_PageModel.TxTimerEarlyVisibility = Visibility.Visible;
+            }
+
+            input.RadioSettings_PageModel.TxTimerEarlyTime = (int)data[15];
+            input.RadioSettings_PageModel.Tx_Low_Battery_Interval = (int)data[16];
+            input.RadioSettings_PageModel.TxTimerValue = (int)data[17];
+
+            input.RadioSettings_PageModel.PTTIdInfoValue = (int)data[18];
+            input.RadioSettings_PageModel.PTTIdToneIndex = (int)data[19];
+            input.RadioSettings_PageModel.APRO_Installed_Options = (int)data[20];
+            input.RadioSettings_PageModel.Bluetooth_Installed_Options = (int)data[21];
+            input.RadioSettings_PageModel.GPS_Installed_Options = (int)data[22];
+            input.RadioSettings_PageModel.RandomSortValue = data[23];
+            input.RadioSettings_PageModel.ChannelSpacingGroupCheck = data[24];
+            // The UHF range is marked locked when the two 4-byte words at 25 and 29 are equal.
+            uint ui_Max = (uint)(data[25] * 0x1000000 + data[26] * 0x10000 + data[27] * 0x100 + data[28]);
+            uint ui_Min = (uint)(data[29] * 0x1000000 + data[30] * 0x10000 + data[31] * 0x100 + data[32]);
+            input.RadioSettings_PageModel.UHFlockVisibility = Visibility.Hidden;
+            input.RadioSettings_PageModel.UHFlockValue = false;
+            if (ui_Max == ui_Min)
+            {
+                input.RadioSettings_PageModel.UHFlockValue = true;
+                input.RadioSettings_PageModel.UHFlockVisibility = Visibility.Visible;
+            }
+            string strUHFMin;
+            // Shown in units with five decimal digits. For example, 40012500 becomes "400.12500".
+            // A value with fewer than five digits makes Insert get a negative index, and it
+            // throws.
+            strUHFMin = ((data[25] << 24) + (data[26] << 16) + (data[27] << 8) + data[28]).ToString();
+            input.RadioSettings_PageModel.UHFMinFrq = strUHFMin.Insert(strUHFMin.Length - 5, ".");
+            input.RadioSettings_PageModel.UHFMinFrqLocked = strUHFMin.Insert(strUHFMin.Length - 5, ".");
+            strUHFMin = ((data[29] << 24) + (data[30] << 16) + (data[31] << 8) + data[32]).ToString();
+            input.RadioSettings_PageModel.UHFMaxFrq = strUHFMin.Insert(strUHFMin.Length - 5, ".");
+            input.RadioSettings_PageModel.UHFMaxFrqLocked = strUHFMin.Insert(strUHFMin.Length - 5, ".");
+            string strVhfMin, strVhfMax;
+            strVhfMin = ((data[33] << 24) + (data[34] << 16) + (data[35] << 8) + data[36]).ToString();
+            input.RadioSettings_PageModel.VHFMinFrq = strVhfMin.Insert(strVhfMin.Length - 5, ".");
+            strVhfMax = ((data[37] << 24) + (data[38] << 16) + (data[39] << 8) + data[40]).ToString();
+            input.RadioSettings_PageModel.VHFMaxFrq = strVhfMax.Insert(strVhfMax.Length - 5, ".");
+
+            input.RadioSettings_PageModel.FlashlightGrade = (int)data[41];
+            // Byte 42 is split: the low four bits are the SOS mode and the high four bits are
+            // MolyDetectTime. For example, 0x35 gives mode 5 and time 3.
+            input.RadioSettings_PageModel.SOSMode = data[42] & 0x0f;
+            input.RadioSettings_PageModel.MolyDetectTime = data[42] >> 4;
+
+            return true;
+        }
+
+        /// <summary>
+        /// The same buffer is read three ways: services at 0–13, messages at 4–191, and privacy at
+        /// 0–34. Byte 0 sets OpenVoice, MessagesEnable and Privacy, and byte 1 sets both
+        /// TDMA_Enable and PrivacyType.
+        /// </summary>
+        public static bool SetRadioDigitalServicesSettings(MainWindowViewModel input, byte[] data)
+        {
+            input.RadioSettings_DigitalModel.OpenVoice = (int)data[0];
+            input.RadioSettings_DigitalModel.TDMA_Enable = (int)data[1];
+            input.RadioSettings_DigitalModel.TDMA_ChannelReqCount = (int)data[2];
+            input.RadioSettings_DigitalModel.CCIsEnable = (int)data[3];
+            System.Diagnostics.Debug.WriteLine("CCIsEnable:" + input.RadioSettings_DigitalModel.CCIsEnable);
+            // Little-endian, matching GetRadioDigitalSettings. For example, 2C 01 00 00 reads as
+            // 300.
+            uint uitmp = (uint)(data[4] + data[5] * 256 + data[6] * 65536 + data[7] * 16777216);
+            input.RadioSettings_DigitalModel.CCRX = uitmp.ToString();
+            uitmp = (uint)(data[8] + data[9] * 256 + data[10] * 65536 + data[11] * 16777216);
+            input.RadioSettings_DigitalModel.CCTX = uitmp.ToString();
+            input.RadioSettings_DigitalModel.UTCTimeOffset = (int)data[12];
+            input.RadioSettings_DigitalModel.Nct_dmr = (int)data[13];
+
+            input.RadioSettings_DigitalModel.MessagesEnable = (int)data[0];
+            // Copies 17 (0x11) bytes from each text start, one more than the 16-byte text field.
+            // The target buffers must hold at least 17 bytes.
+            Array.Copy(data, 4, input.RadioSettings_DigitalModel.Predefine1_buff, 0, 0x11);
+            Array.Copy(data, 23, input.RadioSettings_DigitalModel.Predefine2_buff, 0, 0x11);
+            Array.Copy(data, 42, input.RadioSettings_DigitalModel.Predefine3_buff, 0, 0x11);
+            Array.Copy(data, 61, input.RadioSettings_DigitalModel.Predefine4_buff, 0, 0x11);
+            Array.Copy(data, 80, input.RadioSettings_DigitalModel.Predefine5_buff, 0, 0x11);
+            Array.Copy(data, 99, input.RadioSettings_DigitalModel.Predefine6_buff, 0, 0x11);
+            Array.Copy(data, 118, input.RadioSettings_DigitalModel.Predefine7_buff, 0, 0x11);
+            Array.Copy(data, 137, input.RadioSettings_DigitalModel.Predefine8_buff, 0, 0x11);
+            Array.Copy(data, 156, input.RadioSettings_DigitalModel.Predefine9_buff, 0, 0x11);
+            Array.Copy(data, 175, input.RadioSettings_DigitalModel.Predefine10_buff, 0, 0x11);
+
+            input.RadioSettings_DigitalModel.Predefine1 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine1_buff).TrimEnd('\0');
+            input.RadioSettings_DigitalModel.Predefine2 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine2_buff).TrimEnd('\0');
+            input.RadioSettings_DigitalModel.Predefine3 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine3_buff).TrimEnd('\0');
+            input.RadioSettings_DigitalModel.Predefine4 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine4_buff).TrimEnd('\0');
+            input.RadioSettings_DigitalModel.Predefine5 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine5_buff).TrimEnd('\0');
+            input.RadioSettings_DigitalModel.Predefine6 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine6_buff).TrimEnd('\0');
+            input.RadioSettings_DigitalModel.Predefine7 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine7_buff).TrimEnd('\0');
+            input.RadioSettings_DigitalModel.Predefine8 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine8_buff).TrimEnd('\0');
+            input.RadioSettings_DigitalModel.Predefine9 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine9_buff).TrimEnd('\0');
+            input.RadioSettings_DigitalModel.Predefine10 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine10_buff).TrimEnd('\0');
+
+            input.RadioSettings_DigitalModel.Privacy = data[0];
+            input.RadioSettings_DigitalModel.PrivacyType = data[1];
+            // Any byte other than 2 is shown as "ARC4".
+            input.RadioSettings_DigitalModel.CryptoAlgorithm = data[2] == 2 ? "AES-256" : "ARC4";
+            // Thirty-two bytes starting at 3 hold the sixteen 2-byte keys. Each key becomes four
+            // hex digits with no separator, so 0A 1B becomes "0A1B".
+            Array.Copy(data, 3, input.RadioSettings_DigitalModel.EncryptionKey_buff, 0, 32);
+            input.RadioSettings_DigitalModel.EncryptionKey = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 0, 2).Replace("-", "");
+            input.RadioSettings_DigitalModel.EncryptionKey1 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 2, 2).Replace("-", "");
+            input.RadioSettings_DigitalModel.EncryptionKey2 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 4, 2).Replace("-", "");
+            input.RadioSettings_DigitalModel.EncryptionKey3 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 6, 2).Replace("-", "");
+            input.RadioSettings_DigitalModel.EncryptionKey4 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 8, 2).Replace("-", "");
+            input.RadioSettings_DigitalModel.EncryptionKey5 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 10, 2).Replace("-", "");
+            input.RadioSettings_DigitalModel.EncryptionKey6 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 12, 2).Replace("-", "");
+            input.RadioSettings_DigitalModel.EncryptionKey7 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 14, 2).Replace("-", "");
+            input.RadioSettings_DigitalModel.EncryptionKey8 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 16, 2).Replace("-", "");
+            input.RadioSettings_DigitalModel.EncryptionKey9 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 18, 2).Replace("-", "");
+            input.RadioSettings_DigitalModel.EncryptionKey10 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 20, 2).Replace("-", "");
+            input.RadioSettings_DigitalModel.EncryptionKey11 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 22, 2).Replace("-", "");
+            input.RadioSettings_DigitalModel.EncryptionKey12 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 24, 2).Replace("-", "");
+            input.RadioSettings_DigitalModel.EncryptionKey13 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 26, 2).Replace("-", "");
+            input.RadioSettings_DigitalModel.EncryptionKey14 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 28, 2).Replace("-", "");
+            input.RadioSettings_DigitalModel.EncryptionKey15 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 30, 2).Replace("-", "");
+
+            return true;
+        }
+
+        /// <summary>
+        /// The work is posted to the UI thread and runs after this method has returned true.
+        /// Neither data nor the list may change before then, and a failure there is not reported
+        /// through the return value.
+        /// </summary>
+        public static bool SetRadioRxGroupCallListData(MainWindowViewModel input, byte[] data)
+        {
+            int addoffset = 0;
+
+            Action action = () =>
+            {
+                foreach (RxGroupCallList_Model item in input.RadioRxGroupCallList)
+                {
+                    if (item.indexid == 0)
+                    {
+                        continue;
+                    }
+                    // Each name is read from the first 16 bytes of a 497-byte packet, skipping
+                    // rows with indexid 0, matching the writer. Names are appended to item5, so a
+                    // repeated read adds them again.
+                    Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
+                    item.item5.Add(System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0'));
+                    addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+                }
+            };
+            Application.Current.Dispatcher.BeginInvoke(action, System.Windows.Threading.DispatcherPriority.Normal, null);
+
+            return true;
+        }
+
+        public static bool SetChannelZoneSettingListData(MainWindowViewModel input, byte[] data)
+        {
+            int addoffset = 0;
+
+            Action action = () =>
+            {
+                foreach (RadioZone_Model item in input.RadioChannelZone)
+                {
+                    if (item.indexid == 0)
+                    {
+                        continue;
+                    }
+                    Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
+                    item.item5.Add(System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0'));
+                    addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+                }
+            };
+            Application.Current.Dispatcher.BeginInvoke(action, System.Windows.Threading.DispatcherPriority.Normal, null);
+
+            return true;
+        }
+
+        public static bool SetChannelListData(MainWindowViewModel input, byte[] data)
+        {
+            int addoffset = 0;
+
+            Action action = () =>
+            {
+                foreach (RadioChannel_Model item in input.RadioChannelList)
+                {
+                    if (item.indexid == 0)
+                    {
+                        continue;
+                    }
+                    Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
+                    item.item5.Add(System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0'));
+                    addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+                }
+            };
+            Application.Current.Dispatcher.BeginInvoke(action, System.Windows.Threading.DispatcherPriority.Normal, null);
+
+            return true;
+        }
+
+        public static bool SetScanListData(MainWindowViewModel input, byte[] data)
+        {
+            int addoffset = 0;
+
+            Action action = () =>
+            {
+                foreach (RadioScanList_Model item in input.RadioScanList)
+                {
+                    if (item.indexid == 0)
+                    {
+                        continue;
+                    }
+                    Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
+                    item.item5.Add(System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0'));
+                    addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+                }
+            };
+            Application.Current.Dispatcher.BeginInvoke(action, System.Windows.Threading.DispatcherPriority.Normal, null);
+
+            return true;
+        }
+
+        public static bool SetLMListData(MainWindowViewModel input, byte[] data)
+        {
+            return true;
+        }
+
+        public static bool SetEmergencyListData(MainWindowViewModel input, byte[] data)
+        {
+            int addoffset = 0;
+
+            Action action = () =>
+            {
+                foreach (Digital_Emergency_Model item in input.RadioDigital_Emergency)
+                {
+                    if (item.indexid == 0)
+                    {
+                        continue;
+                    }
+                    Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
+                    item.item5.Add(System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0'));
+                    addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
+                }
+            };
+            Application.Current.Dispatcher.BeginInvoke(action, System.Windows.Threading.DispatcherPriority.Normal, null);
+
+            return true;
+        }
+
+        /// <summary>
+        /// DTMF values are read 16 bytes apart at 0, 16 … 96. The data must be in that layout, and
+        /// at least 112 bytes long.
+        /// </summary>
+        public static bool SetDTMFSettingData(MainWindowViewModel input, byte[] data)
+        {
+            byte[] bufftmp = new byte[16];
+            Array.Copy(data, 0, bufftmp, 0, 16);
+            char[] sp = new char[1] { ' ' };
+            string[] strs = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0').Split(sp);
+            // Only text with exactly one space becomes "xxx-yyy". Any other shape leaves DTMFID
+            // unchanged.
+            if (strs.Length == 2)
+            {
+                input.RadioSettings_DTMFSettingModel.DTMFID = strs[0] + "-" + strs[1];
+            }
+            Array.Copy(data, 16, input.RadioSettings_DTMFSettingModel.DTMFMaxDigits_Buff, 0, 16);
+            input.RadioSettings_DTMFSettingModel.DTMFMaxDigits = System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.DTMFMaxDigits_Buff).TrimEnd('\0');
+            Array.Copy(data, 32, input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime_Buff, 0, 16);
+            input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime = System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime_Buff).TrimEnd('\0');
+            Array.Copy(data, 48, input.RadioSettings_DTMFSettingModel.GroupCallHoldTime_Buff, 0, 16);
+            input.RadioSettings_DTMFSettingModel.GroupCallHoldTime = System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.GroupCallHoldTime_Buff).TrimEnd('\0');
+            Array.Copy(data, 64, input.RadioSettings_DTMFSettingModel.TransmitDigitTime_Buff, 0, 16);
+            input.RadioSettings_DTMFSettingModel.TransmitDigitTime = System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.TransmitDigitTime_Buff).TrimEnd('\0');
+            Array.Copy(data, 80, input.RadioSettings_DTMFSettingModel.TransmitDigitInterval_Buff, 0, 16);
+            input.RadioSettings_DTMFSettingModel.TransmitDigitInterval = System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.TransmitDigitInterval_Buff).TrimEnd('\0');
+            Array.Copy(data, 96, input.RadioSettings_DTMFSettingModel.SelfID_Buff, 0, 16);
+            input.RadioSettings_DTMFSettingModel.SelfID = System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.SelfID_Buff).TrimEnd('\0');
+
+            // Runs later on the UI thread. The locks are cleared, then each name and ID is written
+            // back with the same value.
+            Action action = () =>
+            {
+                foreach (INSTANTCALLITEM_Model item in input.RadioSettings_DTMFSettingModel.INSTANTCALLSET)
+                {
+                    item.InstantCallNameLocked = false;
+                    item.InstantCallIDLocked = false;
+                    item.InstantCallName = item.InstantCallName;
+                    item.InstantCallID = item.InstantCallID;
+                }
+            };
+            Application.Current.Dispatcher.BeginInvoke(action, System.Windows.Threading.DispatcherPriority.Normal, null);
+
+            return true;
+        }
+
+        /// <summary>
+        /// The four VFO values are read 16 bytes apart, and the one 16-byte buffer is reused for
+        /// each of them.
+        /// </summary>
+        public static bool SetVFOSettingData(MainWindowViewModel input, byte[] data)
+        {
+            byte[] bufftmp = new byte[16];
+            Array.Copy(data, 0, bufftmp, 0, 16);
+            input.RadioSettings_VFOSettingModel.VfoMinFrequency = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0');
+            Array.Copy(data, 16, bufftmp, 0, 16);
+            input.RadioSettings_VFOSettingModel.VfoMaxFrequency = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0');
+            Array.Copy(data, 32, bufftmp, 0, 16);
+            input.RadioSettings_VFOSettingModel.VfoTxSetFreqValue = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0');
+            Array.Copy(data, 48, bufftmp, 0, 16);
+            input.RadioSettings_VFOSettingModel.VfoRxSetFreqValue = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0');
+
+            return true;
+        }
+
+        /// <summary>
+        /// The seven flags are read 16 bytes apart. Only the exact text "1" counts as true, and
+        /// anything else, including an empty field, is false.
+        /// </summary>
+        public static bool SetGPSSettingData(MainWindowViewModel input, byte[] data)
+        {
+            byte[] bufftmp = new byte[16];
+            int addoffset = 0;
+
+            Array.Copy(data, 0, bufftmp, 0, 16);
+            input.RadioSettings_GPSSettingModel.PositioningEnbaled = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            addoffset += 16;
+            Array.Copy(data, addoffset, bufftmp, 0, 16);
+            input.RadioSettings_GPSSettingModel.SatelliteSystemBds = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            addoffset += 16;
+            Array.Copy(data, addoffset, bufftmp, 0, 16);
+            input.RadioSettings_GPSSettingModel.SatelliteSystemGps = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            addoffset += 16;
+            Array.Copy(data, addoffset, bufftmp, 0, 16);
+            input.RadioSettings_GPSSettingModel.SatelliteSystemGlonass = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            addoffset += 16;
+            Array.Copy(data, addoffset, bufftmp, 0, 16);
+            input.RadioSettings_GPSSettingModel.SatelliteSystemGalileo = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            addoffset += 16;
+            Array.Copy(data, addoffset, bufftmp, 0, 16);
+            input.RadioSettings_GPSSettingModel.AntennaBuilt = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            addoffset += 16;
+            Array.Copy(data, addoffset, bufftmp, 0, 16);
+            input.RadioSettings_GPSSettingModel.AntennaExternal = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+
+            return true;
+        }
+
+        /// <summary>
+        /// The queue is not synchronised. Producers and consumers on different threads must
+        /// coordinate access themselves.
+        /// </summary>
+        public void RadioInfoRW_ReadEnqueue(Object obj)
+        {
+            this.RadioInfoRW_ReadACKQueue.Enqueue(obj);
+        }
+
+        /// <summary>
+        /// Returns null when the queue is empty, so a null that was queued cannot be told apart
+        /// from an empty queue.
+        /// </summary>
+        public Object RadioInfoRW_ReadDequeue()
+        {
+            Object obj = null;
+            if (this.RadioInfoRW_ReadACKQueue.Count <= 0)
+            {
+                return (Object)null;
+            }
+
+            obj = this.RadioInfoRW_ReadACKQueue.Dequeue();
+
+            return obj;
+        }
+
+        public void RadioInfoRW_WriteEnqueue(Object obj)
+        {
+            this.RadioInfoRW_WriteACKQueue.Enqueue(obj);
+        }
+
+        /// <summary>
+        /// Same empty-queue rule as the read queue: null means nothing was waiting.
+        /// </summary>
+        public Object RadioInfoRW_WriteDequeue()
+        {
+            Object obj = null;
+            if (this.RadioInfoRW_WriteACKQueue.Count <= 0)
+            {
+                return (Object)null;
+            }
+
+            obj = this.RadioInfoRW_WriteACKQueue.Dequeue();
+
+            return obj;
+        }
+
+        public System.Collections.Hashtable ContactIndexOfHashTable = new System.Collections.Hashtable();
+        public System.Collections.Hashtable ChannelIndexOfHashTable = new System.Collections.Hashtable();    
+    }
+}
