@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Runtime.Serialization.Formatters.Binary;
 using Microsoft.Practices.Prism.ViewModel;
@@ -122,6 +123,26 @@ namespace WRFrqTool_WpfApp
             }
         }
 
+        /// <summary>
+        /// 列表行的序号，0 表示空行（读写电台时跳过）
+        /// </summary>
+        public int indexid { get; set; }
+
+        /// <summary>
+        /// 列表行的名称，SelectedIndex 指向当前名称
+        /// </summary>
+        public C_ListViewNames item5 { get; set; } = new C_ListViewNames();
+
+        /// <summary>
+        /// 名称在电台数据中的 16 字节
+        /// </summary>
+        public byte[] item5_Buff { get; set; } = new byte[16];
+
+        protected void OnPropertyChanged(string propertyName)
+        {
+            RaisePropertyChanged(propertyName);
+        }
+
         private string _Imagename;
         private Uri _ImageNameUri;
         private string _TypeName;
@@ -132,6 +153,20 @@ namespace WRFrqTool_WpfApp
         private string _header;
         private bool _ShowToTabControl;
         private bool _isExpanded;
+    }
+
+    /// <summary>
+    /// 可选择的名称列表
+    /// </summary>
+    [Serializable]
+    public class C_ListViewNames : List<string>
+    {
+        public int SelectedIndex { get; set; }
+
+        public object GetValue(int index)
+        {
+            return this[index];
+        }
     }
     #endregion ## 树型列表 ##
 }

@@ -22,17 +22,11 @@ namespace WRFrqTool_WpfApp
     using Microsoft.Win32;
 
     using Xceed.Wpf;
-    using Xceed.Wpf.AvalonDock.Themes;
     using Xceed.Wpf.AvalonDock.Layout;
-    using AB_WRFrqTool_WpfApp;
-    using WRFrqTool_WpfApp.Common;
-    using WRFrqTool_WpfApp.Common.FileOperation;
     using WRFrqTool_WpfApp.ViewModels;
     using WRFrqTool_WpfApp.Models;
     using WRFrqTool_WpfApp.Models.RadioInfo;
-    using WRFrqTool_WpfApp.Models.ScanSetting;
     using WRFrqTool_WpfApp.Models.USBPortModel;
-    using WRFrqTool_WpfApp.Models.USBPortModel.STDFU_Model.MYST_DFU;
     using System.Windows.Input;
 
 

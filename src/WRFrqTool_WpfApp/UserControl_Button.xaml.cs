@@ -3,9 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using WRFrqTool_WpfApp.Models;
-using WRFrqTool_WpfApp.RadioSettingFunc;
-using WRFrqTool_WpfApp.CSVDataFuncLib;
-using WRFrqTool_WpfApp.Resources.MyUserControl.ComboBoxControl;
 using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
 
 namespace WRFrqTool_WpfApp

@@ -8,7 +8,7 @@ using System.Windows;
 using WRFrqTool_WpfApp.Models.Serial_Models;
 using System.Windows.Threading;
 using Microsoft.Practices.Prism.ViewModel;
-using WRFrqTool_WpfApp.ViewModel;
+using WRFrqTool_WpfApp.ViewModels;
 
 namespace WRFrqTool_WpfApp.Models
 {

@@ -19,8 +19,6 @@ using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
 
 using WRFrqTool_WpfApp.Models.RadioInfo;
 using WRFrqTool_WpfApp.Models.Serial_Models;
-using WRFrqTool_WpfApp.Resources.UsbClassLibrary;
-using WRFrqTool_WpfApp.Models.UIconfig_Models;
 
 
 namespace WRFrqTool_WpfApp.ViewModels

@@ -2,7 +2,6 @@ using Microsoft.Practices.Prism.ViewModel;
 using System;
 using System.Collections.ObjectModel;
 using WRFrqTool_WpfApp.Models.RadioInfo;
-using WRFrqTool_WpfApp.Template;
 using WRFrqTool_WpfApp.ViewModels.ToolTunerViewModels;
 
 namespace WRFrqTool_WpfApp.ViewModels

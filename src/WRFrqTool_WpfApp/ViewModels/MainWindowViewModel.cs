@@ -6,30 +6,9 @@ namespace WRFrqTool_WpfApp.ViewModels
     using WRFrqTool_WpfApp.Models.RadioInfo;
     using WRFrqTool_WpfApp.Models;
     using WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting;
-    using WRFrqTool_WpfApp.Models.RadioInfo.ChannelSetting;
-    using WRFrqTool_WpfApp.Models.RadioInfo.LocalModeZoneScan.MyRoam_Scan;
-    using WRFrqTool_WpfApp.Models.RadioInfo.LocalModeZoneScan;
-    using WRFrqTool_WpfApp.Models.RadioInfo.LocalModeZoneScan.ScanSetting;
-    using WRFrqTool_WpfApp.Models.RadioInfo.LocalModeZoneScan.ScanSetting.NUIsanlist;
-    using WRFrqTool_WpfApp.Models.RadioInfo.LocalModeZoneScan.TXRXSetting;
-    using WRFrqTool_WpfApp.Models.RadioInfo.LocalModeZoneScan.VFOMode;
-    using WRFrqTool_WpfApp.Models.RadioInfo.RadioCallSetting;
-    using WRFrqTool_WpfApp.Models.RadioInfo.RadioIDCode;
-    using WRFrqTool_WpfApp.Models.RadioInfo.RadioSettings;
-    using WRFrqTool_WpfApp.Models.RadioInfo.RadioSettings.AlarmEventSetTable;
-    using WRFrqTool_WpfApp.Models.RadioInfo.SoftLimit;
-    using WRFrqTool_WpfApp.Models.RadioInfo.SoftLimit.VfoFreqRange;
-    using WRFrqTool_WpfApp.Models.RadioInfo.SoftLimit.VfoPowerBw;
-    using WRFrqTool_WpfApp.Models.REG_STRUCT;
-    using WRFrqTool_WpfApp.Models.Tools.StDFU;
     using WRFrqTool_WpfApp.Models.USBPortModel;
-    using WRFrqTool_WpfApp.Models.RadioInfo.DMRCodeplugOverride;
-    using WRFrqTool_WpfApp.Models.RadioInfo.DMRCodeplugOverride.RSS;
-    using WRFrqTool_WpfApp.Models.DataConvert;
     using WRFrqTool_WpfApp.ViewModels;
     using WRFrqTool_WpfApp.ViewModels.AUTOSET;
-    using WRFrqTool_WpfApp.Views.AUTOSET;
-    using ICSharpCode.SharpZipLib.Zip;
 
     using Xceed.Wpf.AvalonDock.Layout;
     using Microsoft.Win32;
@@ -41,20 +20,14 @@ namespace WRFrqTool_WpfApp.ViewModels
 
     using WRFrqTool_WpfApp.Models.USBPortModel.STDFU_Model;
 
-    using ctlWinDLLNS;
-    using WRFrqTool_WpfApp.Models.DLL;
     using Microsoft.Win32.SafeHandles;
 
     using System.Security.Policy;
-    using WRFrqTool_WpfApp.ViewModels.DfuViewModels;
-    using WRFrqTool_WpfApp.Models.Tools;
-    using WRFrqTool_WpfApp.Models.Tools.Battery;
     using System.Web;
     using WRFrqTool_WpfApp.ViewModels.ToolUpdateViewModels;
     using System.IO.Ports;
     using System.Management;
     using WRFrqTool_WpfApp.ViewModels.ToolFactorViewModels;
-    using WRFrqTool_WpfApp.Models.USBPorts;
 
     using System.Runtime.CompilerServices;
 

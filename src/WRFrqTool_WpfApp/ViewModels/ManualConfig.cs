@@ -1,10 +1,7 @@
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.ViewModel;
 using System.Windows.Controls;
-using WRFrqTool_WpfApp.RadioSettingFunc;
-using AT_CommandLib;
 using System.Windows;
-using WRFrqTool_WpfApp.CSVDataFuncLib;
 using WRFrqTool_WpfApp.Models;
 
 namespace WRFrqTool_WpfApp.ViewModels

@@ -8,7 +8,6 @@ using System.Windows;
 using WRFrqTool_WpfApp.Models;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.ViewModel;
-using Microsoft.Practices.Prism.Interactivity.InteractionRequest;
 using WRFrqTool_WpfApp.Models.RadioInfo;
 using WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting;
 

@@ -3,10 +3,6 @@ namespace WRFrqTool_WpfApp.ViewModels
     using WRFrqTool_WpfApp.Models.RadioInfo;
     using Microsoft.Practices.Prism.ViewModel;
     using System;
-    using WRFrqTool_WpfApp.Models.RadioInfo.RadioSettings;
-    using WRFrqTool_WpfApp.Models.RadioInfo.LocalModeZoneScan;
-    using WRFrqTool_WpfApp.Models.RadioInfo.LocalModeZoneScan.ScanSetting;
-    using WRFrqTool_WpfApp.Models.RadioInfo.LocalModeZoneScan.MyRoam_Scan;
     using System.Collections.ObjectModel;
     using System.Collections.Generic;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Xml.Serialization;
-using WRFrqTool_WpfApp.Models.CPS;
 
 namespace WRFrqTool_WpfApp.Models.RadioInfo
 {

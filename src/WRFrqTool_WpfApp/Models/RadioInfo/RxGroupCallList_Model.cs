@@ -1,6 +1,5 @@
 using System;
 using System.Collections.ObjectModel;
-using WRFrqTool_WpfApp.WRChipModel;
 
 namespace WRFrqTool_WpfApp.Models.RadioInfo
 {

@@ -6,8 +6,6 @@ using System.IO.Ports;
 
 using System.Windows;
 using System.Windows.Threading;
-using WRFrqTool_WpfApp.Models.UIconfig_Models;
-using WRFrqTool_WpfApp.Resources.UsbClassLibrary;
 using WRFrqTool_WpfApp.ViewModels;
 using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
 

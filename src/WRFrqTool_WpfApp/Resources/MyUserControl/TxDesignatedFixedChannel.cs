@@ -2,10 +2,7 @@ using System;
 using System.Windows.Data;
 using WRFrqTool_WpfApp.ViewModels;
 using System.Windows;
-using WRFrqTool_WpfApp.MVVMBase;
-using WRFrqTool_WpfApp.Models.ReadModel;
 using System.Windows.Controls;
-using Xceed.Wpf.AvalonDock.Controls;
 using Microsoft.Practices.Prism.Commands;
 
 namespace WRFrqTool_WpfApp.Resources.MyUserControl

@@ -1,5 +1,3 @@
-using CommonLibrary;
-using CommunicationSetting.Models;
 using Microsoft.Practices.Prism;
 using Microsoft.Win32;
 using System;

@@ -1,11 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Forms;
 using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
 using WRFrqTool_WpfApp.Models;
 
 using WRFrqTool_WpfApp.Models.RadioInfo;
-using WRFrqTool_WpfApp.Models.Common.Serial_Models;
 using WRFrqTool_WpfApp.ViewModels;
 
 namespace WRFrqTool_WpfApp.Resources.MyUserControl

@@ -3,12 +3,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
-using WRFrqTool_WpfApp.Commands.SendUSBCommands;
-using WRFrqTool_WpfApp.Resources.MyUserControl.MyComboBox;
 using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
 using static WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl.CalibrationSettingTextBox;
 using WRFrqTool_WpfApp.Models.RadioInfo;
-using WRFrqTool_WpfApp.MVVMBase;
 
 namespace WRFrqTool_WpfApp.Resources.MyUserControl
 {

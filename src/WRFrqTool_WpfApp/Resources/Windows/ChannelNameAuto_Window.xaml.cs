@@ -17,7 +17,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 
 using WRFrqTool_WpfApp.Models.RadioInfo;
 using WRFrqTool_WpfApp.Models.Serial_Models;
-using WRFrqTool_WpfApp.Resources.UsbClassLibrary;
 using LibUsbDotNet;
 using LibUsbDotNet.Main;
 using System.Management.Instrumentation;

@@ -3,10 +3,7 @@ using Microsoft.Practices.Prism.ViewModel;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows;
-using WRFrqTool_WpfApp.Commands.SendUSBCommands;
-using WRFrqTool_WpfApp.Commands.UploadCommand;
 using WRFrqTool_WpfApp.Models.RadioInfo;
-using WRFrqTool_WpfApp.Models.StartEndGroupModel;
 using WRFrqTool_WpfApp.Resources.Windows;
 
 namespace WRFrqTool_WpfApp.ViewModels.ToolFactorViewModels

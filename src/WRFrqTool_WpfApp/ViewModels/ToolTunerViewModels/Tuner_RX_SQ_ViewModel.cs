@@ -1,7 +1,6 @@
 using System;
 using WRFrqTool_WpfApp.Models.Tuner_Models;
 using WRFrqTool_WpfApp.Resources;
-using WRFrqTool_WpfApp.Models.Basic_Model;
 using WRFrqTool_WpfApp.DataService;
 using System.Collections.ObjectModel;
 using WRFrqTool_WpfApp.Models;

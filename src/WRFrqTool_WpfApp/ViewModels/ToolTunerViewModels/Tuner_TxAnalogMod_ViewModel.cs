@@ -3,7 +3,6 @@ using System.Timers;
 using WRFrqTool_WpfApp.Models.Tuner_Models;
 using Microsoft.Practices.Prism.ViewModel;
 using System.Collections.ObjectModel;
-using WRFrqTool_WpfApp.DataBase;
 using WRFrqTool_WpfApp.Models;
 
 namespace WRFrqTool_WpfApp.ViewModels.ToolTunerViewModels

@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using WRFrqTool_WpfApp.Models.DTMF;
 using WRFrqTool_WpfApp.Windows;
-using WRFrqTool_WpfApp.WRChipModel;
 
 namespace WRFrqTool_WpfApp.Resources.MyUserControl.DTMF
 {

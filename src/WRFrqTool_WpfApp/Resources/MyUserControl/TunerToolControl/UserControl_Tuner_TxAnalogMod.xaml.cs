@@ -1,23 +1,14 @@
-using WRFrqTool_WpfApp.MVVMBase;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using WRFrqTool_WpfApp.Commands.SendUSBCommands;
 using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
-using WRFrqTool_WpfApp.ViewModels.Banner_Models.BannerReadViewModel;
-using WRFrqTool_WpfApp.Resources.Behaviors;
-using WRFrqTool_WpfApp.ViewModels.ReadModel;
-using WRFrqTool_WpfApp.Models.ReadModel;
 using WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl;
 using WRFrqTool_WpfApp.Models.Tuner_Models;
-using WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControls;
-using WRFrqTool_WpfApp.Resources.MyUserControl.MyAboutControl;
 using WRFrqTool_WpfApp.Resources.Windows;
 using WRFrqTool_WpfApp.Models.USBPortModel;
 using WRFrqTool_WpfApp.Models.RadioInfo;
 using WRFrqTool_WpfApp.Windows;
 using System.Windows.Markup;
-using WRFrqTool_WpfApp.Models.Files;
 
 namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
 {

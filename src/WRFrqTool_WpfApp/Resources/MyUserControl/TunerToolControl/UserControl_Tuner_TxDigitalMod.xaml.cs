@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
-using WRFrqTool_WpfApp.Models.Common.Serial_Models;
 using WRFrqTool_WpfApp.Models;
 using WRFrqTool_WpfApp.Models.Tuner_Models;
 using WRFrqTool_WpfApp.Models.RadioInfo;

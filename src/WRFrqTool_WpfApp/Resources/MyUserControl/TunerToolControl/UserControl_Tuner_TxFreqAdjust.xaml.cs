@@ -1,4 +1,3 @@
-using LinUSB_SDK_Wrapper;
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -6,7 +5,6 @@ using System.Windows.Input;
 using WRFrqTool_WpfApp.Models;
 using WRFrqTool_WpfApp.Models.Tuner_Models;
 using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
-using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl.MyControl;
 using WRFrqTool_WpfApp.Windows;
 
 namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl

@@ -3,16 +3,12 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using WRFrqTool_WpfApp;
 using WRFrqTool_WpfApp.Models.Tuner_Models;
-using WRFrqTool_WpfApp.Template;
 using Microsoft.Practices.Prism.Commands;
 using WRFrqTool_WpfApp.Models;
 using WRFrqTool_WpfApp.Models.RadioInfo;
 using WRFrqTool_WpfApp.Resources;
 using WRFrqTool_WpfApp.ViewModels;
-using WRFrqTool_WpfApp.Models.Task;
 using WRFrqTool_WpfApp.ViewModels.ToolTunerViewModels;
-using WRFrqTool_WpfApp.ViewModels.CpsViewModels;
-using WRFrqTool_WpfApp.ViewModels.ToolTunerViewModels.Tuner_FreqBand_ChangeRadioConfig;
 using WRFrqTool_WpfApp.Windows;
 
 namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl

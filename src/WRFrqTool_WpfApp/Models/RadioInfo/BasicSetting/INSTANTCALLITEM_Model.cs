@@ -1,0 +1,87 @@
+using System;
+using System.Collections.ObjectModel;
+using Microsoft.Practices.Prism.ViewModel;
+using WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting;
+using WRFrqTool_WpfApp.Models.RadioInfo;
+namespace WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting
+{
+    /// <summary>
+    /// 即时呼叫模式结构体
+    /// 
+    /// @verbatim
+    /// Option:
+    /// 0 => Analog_Mode
+    /// 1 => Digital_Mode
+    /// @endverbatim
+    /// </summary>
+    [Serializable]
+    public class INSTANTCALLITEM_Model : NotificationObject
+    {
+        private string _SerialNumber;
+        private int _Mode;
+        private int _CallType;
+        private bool _IsCallTypeComboboxEnable;
+        private int _CallList_Index;
+        private bool _IsCallListEnable;
+        private int _Message_Encode;
+        private bool _IsMessage_EncodeComboboxEnable;        private ObservableCollection<ComoboxItem> _OneTouchCallTypeComoboxList;
+
+        /// <summary>
+        /// None of these setters raise change notifications, so a bound view does not refresh when
+        /// a value is assigned in code.
+        /// </summary>
+        public string SerialNumber
+        {
+            get { return _SerialNumber; }
+            set { _SerialNumber = value; }
+        }
+
+        public int Mode
+        {
+            get { return _Mode; }
+            set { _Mode = value; }
+        }
+
+        public int CallType
+        {
+            get { return _CallType; }
+            set { _CallType = value; }
+        }
+
+        public bool IsCallTypeComboboxEnable
+        {
+            get { return _IsCallTypeComboboxEnable; }
+            set { _IsCallTypeComboboxEnable = value; }
+        }
+
+        public int CallList_Index
+        {
+            get { return _CallList_Index; }
+            set { _CallList_Index = value; }
+        }
+
+        public bool IsCallListEnable
+        {
+            get { return _IsCallListEnable; }
+            set { _IsCallListEnable = value; }
+        }
+
+        public int Message_Encode
+        {
+            get { return _Message_Encode; }
+            set { _Message_Encode = value; }
+        }
+
+        public bool IsMessage_EncodeComboboxEnable
+        {
+            get { return _IsMessage_EncodeComboboxEnable; }
+            set { _IsMessage_EncodeComboboxEnable = value; }
+        }
+
+        public ObservableCollection<ComoboxItem> OneTouchCallTypeComoboxList
+        {
+            get { return _OneTouchCallTypeComoboxList; }
+            set { _OneTouchCallTypeComoboxList = value; }
+        }
+    }
+}
