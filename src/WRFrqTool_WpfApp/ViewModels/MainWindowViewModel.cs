@@ -34,7 +34,7 @@ namespace WRFrqTool_WpfApp.ViewModels
     /// <summary>
     /// 主窗体VM
     /// </summary>
-    public class MainWindowViewModel : NotificationObject
+    public partial class MainWindowViewModel : NotificationObject
     {
         /// <summary>
         /// Declared const, so it is fixed at compile time and the compiler can drop any branches
