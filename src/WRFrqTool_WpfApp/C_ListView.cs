@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Runtime.Serialization.Formatters.Binary;
 using Microsoft.Practices.Prism.ViewModel;
+using WRFrqTool_WpfApp.Models.RadioInfo;
 using System.Windows;
 
 namespace WRFrqTool_WpfApp
@@ -122,6 +123,34 @@ namespace WRFrqTool_WpfApp
                 RaisePropertyChanged("ChildrenList");
             }
         }
+
+        public C_ListView()
+        {
+        }
+
+        /// <summary>
+        /// 带一个信道的信道列表节点
+        /// </summary>
+        public C_ListView(string listTitle, RadioChannel_Model channel)
+        {
+            ListTitle = listTitle;
+            ListChannels = new ObservableCollection<RadioChannel_Model> { channel };
+        }
+
+        /// <summary>
+        /// 信道列表节点的标题
+        /// </summary>
+        public string ListTitle { get; set; }
+
+        /// <summary>
+        /// 信道列表节点的信道
+        /// </summary>
+        public ObservableCollection<RadioChannel_Model> ListChannels { get; set; }
+
+        /// <summary>
+        /// 右键菜单所作用的节点
+        /// </summary>
+        public object MyCustomRbItemSelect { get; set; }
 
         /// <summary>
         /// 列表行的序号，0 表示空行（读写电台时跳过）

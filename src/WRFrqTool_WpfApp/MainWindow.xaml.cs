@@ -27,6 +27,8 @@ namespace WRFrqTool_WpfApp
     using WRFrqTool_WpfApp.Models;
     using WRFrqTool_WpfApp.Models.RadioInfo;
     using WRFrqTool_WpfApp.Models.USBPortModel;
+    using WRFrqTool_WpfApp.Models.USBPortModel.STDFU_Model;
+    using WRFrqTool_WpfApp.Resources.Windows;
     using System.Windows.Input;
 
 
@@ -41,6 +43,16 @@ namespace WRFrqTool_WpfApp
         /// 对MainWindow类中对MainWindowViewModel类的引用并建立相应操作方法
         /// </summary>
         public MainWindowViewModel MainViewModel { get; set; }
+
+        /// <summary>
+        /// 程序的主窗体
+        /// </summary>
+        public static MainWindow Instance { get; private set; }
+
+        public static MainWindow MainMainWindow
+        {
+            get { return Instance; }
+        }
 
         private ContextMenu ChannelRightMenu;
 
@@ -67,10 +79,10 @@ namespace WRFrqTool_WpfApp
 
         public MainWindow()
         {
-            // DataContext is read before InitializeComponent runs, so any DataContext set in XAML
-            // is not seen here. MainViewModel is therefore whatever was assigned before
-            // construction, and the later steps that use it depend on that value.
-            MainViewModel = (MainWindowViewModel)DataContext;
+            // The window creates its view model before InitializeComponent, so the bindings and
+            // the menu-state steps below all see it.
+            Instance = this;
+            DataContext = MainViewModel = new MainWindowViewModel();
 
             // Named elements such as en_us, zh_cn and COMPortMenu exist only after
             // InitializeComponent. The menu-state steps below must stay after this call.
@@ -78,6 +90,9 @@ namespace WRFrqTool_WpfApp
             // The receive buffer is fixed at 64 bytes. Any parser that fills it must keep writes
             // within that size.
             this.RecDataBuffer = new byte[64];
+
+            //树控件右键菜单
+            ChannelRightMenu = CreateChannelRightBunttonMenu();
 
             //初始化菜单栏的语言项
             MenuLanguageStateInit(MainViewModel);
@@ -168,6 +183,11 @@ namespace WRFrqTool_WpfApp
                     this.zh_cn.IsChecked = false;
                     this.KR_Korean.IsChecked = false;
                     break;
+                case "ko":
+                    this.KR_Korean.IsChecked = true;
+                    this.zh_cn.IsChecked = false;
+                    this.en_us.IsChecked = false;
+                    break;
                 case "zh":
                     // "CHS" is the Windows name for Simplified Chinese. Any other "zh" culture
                     // lands in the else branch and checks the Korean item instead.
@@ -203,6 +223,22 @@ namespace WRFrqTool_WpfApp
         /// <param name="input"></param>
         private void MenuComInterfaceInfoStateInit(MainWindowViewModel input)
         {
+            COMPortMenu.Items.Clear();
+            foreach (PortNamesMenuItem port in input.SerialPortModel.PortNamesList)
+            {
+                MenuItem item = new MenuItem { Header = port.PortNames, IsCheckable = true, IsChecked = port.PortNames == input.SerialPortModel.SelectedPort };
+                item.Checked += COMPort_Checked;
+                COMPortMenu.Items.Add(item);
+            }
+            if (COM_Baudrate.Items.Count == 0)
+            {
+                foreach (PortNamesMenuItem baudrate in input.SerialPortModel.PortBaudrateList)
+                {
+                    MenuItem item = new MenuItem { Header = baudrate.PortNames, IsCheckable = true };
+                    item.Checked += Baudrate_Checked;
+                    COM_Baudrate.Items.Add(item);
+                }
+            }
         }
 
         /// <summary>
@@ -326,6 +362,18 @@ namespace WRFrqTool_WpfApp
         /// <param name="e"></param>
         private void Language_Checked(object sender, RoutedEventArgs e)
         {
+            string language = sender == zh_cn ? "zh-CN" : sender == en_us ? "en-US" : "ko-KR";
+            foreach (MenuItem item in new[] { zh_cn, en_us, KR_Korean })
+            {
+                if (item != sender)
+                {
+                    item.IsChecked = false;
+                }
+            }
+            TextManage.SetLanguage(language);
+            DigitalRadioTreeUpdateLanguage();
+            MainViewModel.AppConfigInfo.AppConfig_LanguageSelect = language;
+            MainViewModel.AppConfigInfo.SaveMenuConfig(AppConfigInfo_ViewModel.e_MenuSet.Language, language, "");
         }
 
         /// <summary>
@@ -339,19 +387,7 @@ namespace WRFrqTool_WpfApp
             // the front.
             if (Win_TunerTool == null)
             {
-                TUNERScan_Window tunerscanwin = new TUNERScan_Window();
-                Win_TunerTool = tunerscanwin;
-                
-                TUNER_Tool tunertoolcontent = new TUNER_Tool();
-                (tunerscanwin.grid_TunerContent.Children[0] as Grid).Children.Add(tunertoolcontent);
-
-                // The text boxes are filled once, when the window opens. Later changes to
-                // STTunerScan do not reach an open window.
-                tunerscanwin.txt_DwellTime.Text = MainViewModel.STTunerScan.Data_DwellTime.ToString();
-                tunerscanwin.txt_RSSIHolduptime.Text = MainViewModel.STTunerScan.Data_RSSIHolduptime.ToString();
-                tunerscanwin.txt_HitNumsFilter.Text = MainViewModel.STTunerScan.Data_HitNumsFilter.ToString();
-                tunerscanwin.txt_HitTimeout.Text = MainViewModel.STTunerScan.Data_HitTimeout.ToString();
-                tunerscanwin.txt_HitAccumulation.Text = MainViewModel.STTunerScan.Data_HitAccumulation.ToString();
+                Win_TunerTool = new Windows.Window_Tuner(this);
 
                 // Clearing the field on Closed lets the next menu check create a fresh window.
                 // Without it, Activate would be called on a closed window.
@@ -368,8 +404,7 @@ namespace WRFrqTool_WpfApp
             // tuner window.
             if (Win_UpdateTool == null)
             {
-                UpdateToolPage updateToolPage = new UpdateToolPage();
-                Win_UpdateTool = updateToolPage;
+                Win_UpdateTool = new Window_UpdateTool(this);
 
                 Win_UpdateTool.Closed += (EventHandler)((c, b) => Win_UpdateTool = null);
                 Win_UpdateTool.Show();
@@ -382,8 +417,7 @@ namespace WRFrqTool_WpfApp
         {
             if (Win_FactoryTool == null)
             {
-                FactoryToolPage factorytoolpage = new FactoryToolPage();
-                Win_FactoryTool = factorytoolpage;
+                Win_FactoryTool = new FactoryTool_Window(this);
 
                 Win_FactoryTool.Closed += (EventHandler)((c, b) => Win_FactoryTool = null);
                 Win_FactoryTool.Show();
@@ -438,7 +472,7 @@ namespace WRFrqTool_WpfApp
 
         private void DigitalRadioTreeUpdateLanguage()
         {
-
+            MainViewModel.RadioSettingsTreeviewModel.UpdateLanguage(MainViewModel.RadioSettingsTreeviewModel.Nodes);
         }
 
         private ObservableCollection<C_ListView> BuildDigitalRadioTree(string str)
@@ -451,8 +485,8 @@ namespace WRFrqTool_WpfApp
             // extension. Only channels with isShow set are included.
             ObservableCollection<C_ListView> observableCollection = new ObservableCollection<C_ListView>();
             c_ListView.ListTitle = System.IO.Path.GetFileNameWithoutExtension(str);
-            c_ListView.ListChannels = new ObservableCollection<HamData>();
-            foreach (HamData channel in MainViewModel.Channels)
+            c_ListView.ListChannels = new ObservableCollection<RadioChannel_Model>();
+            foreach (RadioChannel_Model channel in MainViewModel.Channels)
             {
                 if (channel.isShow)
                 {
@@ -506,8 +540,8 @@ namespace WRFrqTool_WpfApp
         /// <param name="newlist"></param>
         public void JudgeShowPage(C_ListView newlist)
         {
-            // A list with no channels gets no page.
-            if (newlist.ListChannels.Count < 1)
+            // A channel list with no channels gets no page; other nodes have no channel list.
+            if (newlist.ListChannels?.Count < 1)
             {
                 return;
             }
@@ -524,6 +558,10 @@ namespace WRFrqTool_WpfApp
             if (treeDigitalRadio.SelectedItem != null)
             {
                 C_ListView c_ListView = treeDigitalRadio.SelectedItem as C_ListView;
+                if (c_ListView != null)
+                {
+                    JudgeShowPage(c_ListView);
+                }
             }
         }
 
@@ -550,7 +588,33 @@ namespace WRFrqTool_WpfApp
 
         private void Create_TabItem(C_ListView newlist)
         {
-            
+            string pageId = newlist.header ?? newlist.ListTitle;
+            // A page already open is brought to the front, not opened twice.
+            LayoutDocument document = MainViewModel.ShowPageBUFF.FirstOrDefault(d => d.ContentId == pageId);
+            if (document == null)
+            {
+                UIElement page = CreatePage(pageId);
+                if (page == null)
+                {
+                    return;
+                }
+                document = new LayoutDocument { Title = newlist.TypeName ?? newlist.ListTitle, Content = page, ContentId = pageId };
+                MainViewModel.ShowPageBUFF.Add(document);
+                MyLayOutDocuments.Children.Add(document);
+                newlist.ShowToTabControl = true;
+            }
+            document.IsActive = true;
+        }
+
+        /// <summary>
+        /// 树节点（枚举名）对应的页面；没有页面的节点返回 null
+        /// </summary>
+        private UIElement CreatePage(string pageId)
+        {
+            switch (pageId)
+            {
+            }
+            return null;
         }
 
         /// <summary>
@@ -560,6 +624,8 @@ namespace WRFrqTool_WpfApp
         /// <param name="e"></param>
         private void TreeViewItem_PreviewMouseRightButtonDown(object sender, RoutedEventArgs e)
         {
+            // Right-clicking a node selects it; the tunnelling event reaches the clicked item last.
+            ((TreeViewItem)sender).IsSelected = true;
             if (treeDigitalRadio.SelectedItem != null)
             {
                 C_ListView c_ListView = treeDigitalRadio.SelectedItem as C_ListView;
@@ -568,13 +634,15 @@ namespace WRFrqTool_WpfApp
                     // The item is stored on itself here. The add-channel handlers read it back
                     // through MyCustomRbItemSelect.
                     c_ListView.MyCustomRbItemSelect = treeDigitalRadio.SelectedItem;
+                    // The add-channel menu is offered only on nodes that hold a channel list.
+                    treeDigitalRadio.ContextMenu = c_ListView.ListChannels != null ? ChannelRightMenu : null;
                 }
             }
         }
 
         private void TreeviewMouseRightMenu_DigitalChannel_ADD(object sender, RoutedEventArgs e)
         {
-            HamData channelDataFromAdd = new HamData(ChannelType.Digital);
+            RadioChannel_Model channelDataFromAdd = new RadioChannel_Model(OrderStatus_en.Digital);
             // This throws if nothing is selected or the selection is not a C_ListView. The null
             // check only covers the stored value.
             C_ListView c_ListView = (treeDigitalRadio.SelectedItem as C_ListView).MyCustomRbItemSelect as C_ListView;
@@ -590,7 +658,7 @@ namespace WRFrqTool_WpfApp
 
         private void TreeviewMouseRightMenu_AnalogChannel_ADD(object sender, RoutedEventArgs e)
         {
-            HamData channelDataFromAdd = new HamData(ChannelType.Analog);
+            RadioChannel_Model channelDataFromAdd = new RadioChannel_Model(OrderStatus_en.Analog);
             C_ListView c_ListView = (treeDigitalRadio.SelectedItem as C_ListView).MyCustomRbItemSelect as C_ListView;
             if (c_ListView != null)
             {
@@ -643,11 +711,6 @@ namespace WRFrqTool_WpfApp
             MessageBox.Show("没有选中文件");
         }
 
-        private void MessageBoxShowProcessing(object obj)
-        {
-            Pattern.Window_Message window_Message = (Pattern.Window_Message)obj;
-            MessageBox.Show(window_Message.mainwindow, window_Message.message, window_Message.caption, window_Message.button, window_Message.icon);
-        }
         private void mySave_File(object sender, RoutedEventArgs e)
         {
 
@@ -677,15 +740,15 @@ namespace WRFrqTool_WpfApp
             // The new document holds one default channel under a fixed title. It is added both to
             // tabList and, as a separate list with the same channel object, to foldList.
             C_ListView item = default(C_ListView);
-            HamData channelDataFromAdd = new HamData();
+            RadioChannel_Model channelDataFromAdd = new RadioChannel_Model();
             item = new C_ListView("数字信道测试", channelDataFromAdd);
             MainViewModel.tabList.Add(item);
-            List<HamData> list = new List<HamData>();
+            List<RadioChannel_Model> list = new List<RadioChannel_Model>();
             list.Add(item.ListChannels[0]);
             C_ListView c_ListView = new C_ListView();
             c_ListView.ListTitle = "数字信道测试";
-            c_ListView.ListChannels = new ObservableCollection<HamData>();
-            foreach (HamData item2 in list)
+            c_ListView.ListChannels = new ObservableCollection<RadioChannel_Model>();
+            foreach (RadioChannel_Model item2 in list)
             {
                 c_ListView.ListChannels.Add(item2);
             }
@@ -747,7 +810,28 @@ namespace WRFrqTool_WpfApp
         /// <param name="e"></param>
         private void Baudrate_Checked(object sender, RoutedEventArgs e)
         {
-            
+            MenuItem checkedItem = (MenuItem)sender;
+            foreach (MenuItem item in COM_Baudrate.Items)
+            {
+                if (item != checkedItem)
+                {
+                    item.IsChecked = false;
+                }
+            }
+            MainViewModel.SerialPortModel.PortBaudRate = Int32.Parse(checkedItem.Header.ToString());
+            SaveCommunicationInterfaceInfo();
+        }
+
+        /// <summary>
+        /// 保存选中的串口与波特率，下次启动时再选中
+        /// </summary>
+        private void SaveCommunicationInterfaceInfo()
+        {
+            UsrConfigInfo config = MainViewModel.STUSBPortModel.DefaultUsrConfigInfo;
+            config.Com_Selected = MainViewModel.SerialPortModel.SelectedPort;
+            config.Com_Boardrate = MainViewModel.SerialPortModel.PortBaudRate;
+            MainViewModel.AppConfigInfo.AppConfig_COMSelect = config.Com_Selected;
+            MainViewModel.AppConfigInfo.SaveMenuConfig(AppConfigInfo_ViewModel.e_MenuSet.ComSelect, config.Com_Selected, config.Com_Boardrate.ToString());
         }
 
         /// <summary>
@@ -757,6 +841,12 @@ namespace WRFrqTool_WpfApp
         /// <param name="e"></param>
         private void MenuCOMPort_Click(object sender, RoutedEventArgs e)
         {
+            // Clicks on the port items bubble up here too; only the menu itself refreshes.
+            if (e.OriginalSource == COMPortMenu)
+            {
+                MainViewModel.UpdataComportStatueCommand.Execute(null);
+                MenuComInterfaceInfoStateInit(MainViewModel);
+            }
         }
 
         /// <summary>
@@ -766,6 +856,16 @@ namespace WRFrqTool_WpfApp
         /// <param name="e"></param>
         private void COMPort_Checked(object sender, RoutedEventArgs e)
         {
+            MenuItem checkedItem = (MenuItem)sender;
+            foreach (MenuItem item in COMPortMenu.Items)
+            {
+                if (item != checkedItem)
+                {
+                    item.IsChecked = false;
+                }
+            }
+            MainViewModel.SerialPortModel.SelectedPort = checkedItem.Header.ToString();
+            SaveCommunicationInterfaceInfo();
         }
 
 
@@ -783,7 +883,7 @@ namespace WRFrqTool_WpfApp
                 // The tuner window is closed first so its own close handling runs before shutdown.
                 if (Win_TunerTool != null)
                 {
-                    ((TUNERScan_Window)Win_TunerTool).Close();
+                    Win_TunerTool.Close();
                 }
                 if (_ComRec != null)
                 {
@@ -823,7 +923,7 @@ namespace WRFrqTool_WpfApp
             {
                 // **干掉全部 托管** 资源，还必须显式调用该资源的 Dispose()。 
                 if (Win_TunerTool != null)
-                    ((TUNERScan_Window)Win_TunerTool).Dispose();
+                    Win_TunerTool.Close();
             }
         }
         #endregion
@@ -1002,12 +1102,30 @@ namespace WRFrqTool_WpfApp
         /// <param name="e"></param>
         private void DManager_DocumentClosing(object sender, CancelEventArgs e)
         {
-            // This looks at the first document in the whole layout, not at the one being closed.
-            // With several tabs open, it may be a different document.
-            LayoutDocument layoutDocument = DManager.Layout.Descendents().OfType<LayoutDocument>().FirstOrDefault();
+            LayoutDocument layoutDocument = ((DocumentClosingEventArgs)e).Document;
 
-            if (!(layoutDocument == null) && layoutDocument.Title.Contains("Channel"))
+            MainViewModel.ShowPageBUFF.Remove(layoutDocument);
+            foreach (C_ListView node in TreeNodes(MainViewModel.RadioSettingsTreeviewModel.Nodes))
             {
+                if (node.header == layoutDocument.ContentId)
+                {
+                    node.ShowToTabControl = false;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 树的全部节点
+        /// </summary>
+        private static IEnumerable<C_ListView> TreeNodes(IEnumerable<C_ListView> nodes)
+        {
+            foreach (C_ListView node in nodes)
+            {
+                yield return node;
+                foreach (C_ListView child in TreeNodes(node.ChildrenList))
+                {
+                    yield return child;
+                }
             }
         }
 
@@ -1080,11 +1198,11 @@ namespace WRFrqTool_WpfApp
 
         private void Language_Unchecked(object sender, RoutedEventArgs e)
         {
-
-        }
-
-        private void TreeViewItem_PreviewMouseRightButtonDown(object sender, MouseButtonEventArgs e)
-        {
+            // Clicking the checked language again would leave no language checked.
+            if (!zh_cn.IsChecked && !en_us.IsChecked && !KR_Korean.IsChecked)
+            {
+                ((MenuItem)sender).IsChecked = true;
+            }
         }
 
         private void MenuCOMPort_Click(object sender, MouseButtonEventArgs e)
@@ -1094,8 +1212,7 @@ namespace WRFrqTool_WpfApp
         {
             if (Win_HelpPage == null)
             {
-                HelpPage page = new HelpPage();
-                Win_HelpPage = page;
+                Win_HelpPage = new Window_HelpPage(this);
 
                 Win_HelpPage.Closed += (EventHandler)((c, b) => Win_HelpPage = null);
                 Win_HelpPage.Show();

@@ -67,6 +67,8 @@ namespace Xceed.Wpf.AvalonDock.Layout
 
         public string Title { get; set; }
 
+        public string ContentId { get; set; }
+
         public object Content { get; set; }
 
         public bool IsActive

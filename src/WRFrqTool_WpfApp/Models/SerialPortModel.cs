@@ -454,7 +454,7 @@ namespace WRFrqTool_WpfApp.Models
             {
                 for (int i = 0; i < PortNames.Length; i++)
                 {
-                    PortNamesMenuItem item = new PortNamesMenuItem(){ PortName = PortNames[i] };
+                    PortNamesMenuItem item = new PortNamesMenuItem(){ PortNames = PortNames[i] };
                     PortNamesList_ADD(item);
                     // If the cached port has disappeared, SelectedPort and SelectedPort_Index keep
                     // their old values.

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
+using System.IO;
+using WRFrqTool_WpfApp.DataService;
 using WRFrqTool_WpfApp.Models;
 using Microsoft.Practices.Prism.ViewModel;
 
@@ -23,7 +25,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         {
             new ComoboxItem{ ID = 0, info = "Simplified Chinese"},
             new ComoboxItem{ ID = 1, info = "English"},
-            new ComoboxItem{ ID = 2, info = "Japanese"},
+            new ComoboxItem{ ID = 2, info = "Korean"},
         };
         /// <summary>
         /// Programming mode choices; IDs run 0 to 2 in list order.
@@ -252,7 +254,46 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         private AppConfig BuildMenuConfig()
         {
-            return null;
+            AppConfig config = new AppConfig();
+            XmlAppDataService.LoadXml(ConfigFilePath);
+            foreach (e_MenuSet set in Enum.GetValues(typeof(e_MenuSet)))
+            {
+                ConfigItem item = new ConfigItem();
+                XmlAppDataService.ReadElementInfo(set.ToString(), item);
+                config[set] = item;
+            }
+            return config;
+        }
+
+        /// <summary>
+        /// 配置文件路径
+        /// </summary>
+        public static string ConfigFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "AppConfig.xml");
+
+        /// <summary>
+        /// 读入配置文件中的菜单配置
+        /// </summary>
+        public AppConfigInfo_ViewModel()
+        {
+            MenuConfig = BuildMenuConfig();
+            AppConfig_LanguageSelect = MenuConfig[e_MenuSet.Language].Text;
+            AppConfig_ProgramMode = MenuConfig[e_MenuSet.ProgramMode].Text;
+            AppConfig_PrintfVisible = MenuConfig[e_MenuSet.ComPrintfVisible].Text;
+            AppConfig_COMSelect = MenuConfig[e_MenuSet.ComSelect].Text;
+            AppConfig_Com_InterfaceSelect = MenuConfig[e_MenuSet.ComInterface].Text;
+            AppConfig_UVFrqRangSelect = MenuConfig[e_MenuSet.UVFrqRangSelect].Text;
+            AppConfig_SectionNumbers = MenuConfig[e_MenuSet.SectionNumbers].Text;
+        }
+
+        /// <summary>
+        /// 修改一项菜单配置并写回配置文件
+        /// </summary>
+        public void SaveMenuConfig(e_MenuSet set, string text, string appendText)
+        {
+            ConfigItem item = MenuConfig[set];
+            item.Text = text;
+            item.AppendText = appendText;
+            XmlAppDataService.EditElementInfo(set.ToString(), item);
         }
     }
 }

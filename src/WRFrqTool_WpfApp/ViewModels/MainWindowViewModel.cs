@@ -23,10 +23,8 @@ namespace WRFrqTool_WpfApp.ViewModels
     using Microsoft.Win32.SafeHandles;
 
     using System.Security.Policy;
-    using System.Web;
     using WRFrqTool_WpfApp.ViewModels.ToolUpdateViewModels;
     using System.IO.Ports;
-    using System.Management;
     using WRFrqTool_WpfApp.ViewModels.ToolFactorViewModels;
 
     using System.Runtime.CompilerServices;
@@ -361,11 +359,29 @@ namespace WRFrqTool_WpfApp.ViewModels
         {
             // 公共数据-上下文菜单
             this.OpenTunerToolDataFileCommand = new DelegateCommand(this.OpenTunerToolDataFileCommandExecute);
-            // The commands are created here only. The properties for page models, serial port, USB
-            // and DFU stay null until set from outside.
             this.SaveTunerToolDataFileCommand = new DelegateCommand(this.SaveTunerToolDataFileCommandExecute);
             this.UpdataComportStatueCommand = new DelegateCommand(this.UpdataComportStatueCommandExecute);
+
+            this.ShowPageBUFF = new ObservableCollection<LayoutDocument>();
+            this.AppConfigInfo = new AppConfigInfo_ViewModel();
+            this.RadioSettingsTreeviewModel = new RadioSettingsTreeviewItemViewModel();
+            this.ToolTunermodel = new ToolTuner_ViewModel();
+            this.USBPortmodel = new USBPort_Model();
+
+            // 串口：上次保存的串口与波特率
+            this.STUSBPortModel = new STUSBPortModel();
+            this.STUSBPortModel.DefaultUsrConfigInfo.Com_Selected = AppConfigInfo.AppConfig_COMSelect;
+            this.STUSBPortModel.DefaultUsrConfigInfo.Com_Boardrate = int.Parse(AppConfigInfo.MenuConfig[AppConfigInfo_ViewModel.e_MenuSet.ComSelect].AppendText);
+            this.SerialPortModel = new SerialPortModel();
+            this.SerialPortModel.SelectedPort = STUSBPortModel.DefaultUsrConfigInfo.Com_Selected;
+            this.SerialPortModel.PortBaudRate = STUSBPortModel.DefaultUsrConfigInfo.Com_Boardrate;
+            this.SerialPortModel.RefreshDetails();
         }
+
+        /// <summary>
+        /// 公共数据 - 默认通讯配置与 DFU 设备
+        /// </summary>
+        public STUSBPortModel STUSBPortModel { get; set; }
 
         /// <summary>
         /// 保存菜单 - 保存界限工具数据文件

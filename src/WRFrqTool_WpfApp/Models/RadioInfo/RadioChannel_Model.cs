@@ -124,6 +124,23 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         /// the two in step.
         /// </summary>
         private uint _CH_SqLevel;//channel squelch value
+        public RadioChannel_Model()
+        {
+        }
+
+        /// <summary>
+        /// 新建数字或模拟信道（ChannelType 1 数字，0 模拟）
+        /// </summary>
+        public RadioChannel_Model(OrderStatus_en type)
+        {
+            ChannelType = type == OrderStatus_en.Digital ? 1 : 0;
+        }
+
+        /// <summary>
+        /// 是否显示在信道列表中
+        /// </summary>
+        public bool isShow { get; set; } = true;
+
         public int ChannelNum
         {
             get { return _ChannelNum; }
