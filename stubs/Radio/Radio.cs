@@ -1,0 +1,139 @@
+// Stand-in for the DMR radio: its memory and the answers its firmware gives to the program's frames
+// (Frame.cs). Bytes from the program go in through Receive (serial) or ReceiveUsb (one USB transfer);
+// the answers computed from the memory queue up for ReadReply.
+using System;
+using System.Collections.Generic;
+using System.Threading;
+
+namespace RadioStandIn
+{
+    public class Radio
+    {
+        /// <summary>The radio behind the USB cable (LibUsbDotNet stand-in).</summary>
+        public static readonly Radio Shared = new Radio();
+
+        /// <summary>USB IDs of the radio's data cable (pid.codes test IDs).</summary>
+        public const int UsbVid = 0x1209, UsbPid = 0x0001;
+
+        /// <summary>
+        /// The memory: areas keyed by mode (frame Type) << 8 | area (FuncIndex), each a list of
+        /// packets. The settings areas of Read/Write live under mode 0x90; other modes (tuner values,
+        /// factory block, firmware image) are kept the same way under their own mode byte.
+        /// </summary>
+        public readonly Dictionary<int, List<byte[]>> Areas = new Dictionary<int, List<byte[]>>();
+
+        private readonly List<byte> rx = new List<byte>();
+        private readonly List<byte> tx = new List<byte>();
+        private readonly object sync = new object();
+
+        public List<byte[]> Area(byte mode, byte area)
+        {
+            List<byte[]> packets;
+            if (!Areas.TryGetValue(mode << 8 | area, out packets))
+                Areas[mode << 8 | area] = packets = new List<byte[]>();
+            return packets;
+        }
+
+        /// <summary>Bytes from the program, in any chunks; frames are put together across calls.</summary>
+        public void Receive(byte[] data, int offset, int count)
+        {
+            lock (sync)
+            {
+                for (int i = 0; i < count; i++)
+                    rx.Add(data[offset + i]);
+                while (true)
+                {
+                    // Skip to a head code; a frame with a bad check or tail is dropped from its head on.
+                    while (rx.Count > 0 && (rx[0] != Frame.Head0 || (rx.Count > 1 && rx[1] != Frame.Head1)))
+                        rx.RemoveAt(0);
+                    if (rx.Count < 9)
+                        return;
+                    int n = rx[3] << 8 | rx[4];
+                    if (rx.Count < Frame.FixLen + n)
+                        return;
+                    byte[] f = rx.GetRange(0, Frame.FixLen + n).ToArray();
+                    if (f[f.Length - 1] != Frame.Tail || Frame.Sum(f, n) != (f[5] << 8 | f[6]))
+                    {
+                        rx.RemoveAt(0);
+                        continue;
+                    }
+                    rx.RemoveRange(0, f.Length);
+                    byte[] payload = new byte[n];
+                    Array.Copy(f, 9, payload, 0, n);
+                    byte[] reply = Answer(f[2], f[7], f[8], payload);
+                    if (reply != null)
+                    {
+                        tx.AddRange(reply);
+                        Monitor.PulseAll(sync);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// One USB transfer from the program: its data and the one zero byte that
+        /// USBPort_Model.DataSend_Limit adds after each packet, which is not data.
+        /// </summary>
+        public void ReceiveUsb(byte[] data, int offset, int count)
+        {
+            if (count > 0)
+                Receive(data, offset, count - 1);
+        }
+
+        /// <summary>Takes up to count answer bytes, waiting up to timeout ms for some; returns how many.</summary>
+        public int ReadReply(byte[] buffer, int offset, int count, int timeout)
+        {
+            lock (sync)
+            {
+                if (tx.Count == 0 && timeout > 0)
+                    Monitor.Wait(sync, timeout);
+                int n = Math.Min(count, tx.Count);
+                tx.CopyTo(0, buffer, offset, n);
+                tx.RemoveRange(0, n);
+                return n;
+            }
+        }
+
+        /// <summary>
+        /// Read: data = packet index (2) -> answer index (2), packet count (2), the packet.
+        /// Write: data = index (2), packet count (2), the packet -> answer index (2), AckOK/AckFail.
+        /// </summary>
+        private byte[] Answer(byte mode, byte opt, byte area, byte[] data)
+        {
+            if (data.Length < 2)
+                return null;
+            int index = data[0] << 8 | data[1];
+            List<byte[]> packets = Area(mode, area);
+            byte[] answer;
+            if (opt == Frame.OptRead)
+            {
+                byte[] packet = index < packets.Count ? packets[index] : new byte[0];
+                answer = new byte[4 + packet.Length];
+                answer[2] = (byte)(packets.Count >> 8);
+                answer[3] = (byte)packets.Count;
+                Array.Copy(packet, 0, answer, 4, packet.Length);
+            }
+            else if (opt == Frame.OptWrite && data.Length >= 4)
+            {
+                int count = data[2] << 8 | data[3];
+                answer = new byte[3];
+                answer[2] = index < count ? Frame.AckOK : Frame.AckFail;
+                if (index < count)
+                {
+                    // The packet count the program sends sets the area's size.
+                    if (packets.Count > count)
+                        packets.RemoveRange(count, packets.Count - count);
+                    while (packets.Count < count)
+                        packets.Add(new byte[0]);
+                    packets[index] = new byte[data.Length - 4];
+                    Array.Copy(data, 4, packets[index], 0, data.Length - 4);
+                }
+            }
+            else
+                return null;
+            answer[0] = data[0];
+            answer[1] = data[1];
+            return Frame.Build(mode, opt, area, answer);
+        }
+    }
+}
