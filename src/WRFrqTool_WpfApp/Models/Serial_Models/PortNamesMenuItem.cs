@@ -3,13 +3,13 @@ using Microsoft.Practices.Prism.ViewModel;
 namespace WRFrqTool_WpfApp.Models.Serial_Models
 {
     /// <summary>
-    /// Neither PortNames nor PortIsChecked raises a change notification. A bound checked state will
+    /// Neither PortName nor PortIsChecked raises a change notification. A bound checked state will
     /// not update in the menu when it is set from code.
     /// </summary>
     public class PortNamesMenuItem : NotificationObject
     {
         private string _PortNames;
-        public string PortNames
+        public string PortName
         {
             get { return _PortNames; }
             set { _PortNames = value; }
@@ -23,5 +23,8 @@ namespace WRFrqTool_WpfApp.Models.Serial_Models
         }
 
         public int ID { get; set; }
+
+        /// <summary>USB cable kind: "USBCABLE" or "DebugCable".</summary>
+        public string DeviceDesc { get; set; }
     }
 }
