@@ -3,13 +3,13 @@ using Microsoft.Practices.Prism.ViewModel;
 namespace WRFrqTool_WpfApp.Models.Serial_Models
 {
     /// <summary>
-    /// Neither PortName nor PortIsChecked raises a change notification. A bound checked state will
+    /// Neither PortNames nor PortIsChecked raises a change notification. A bound checked state will
     /// not update in the menu when it is set from code.
     /// </summary>
     public class PortNamesMenuItem : NotificationObject
     {
         private string _PortNames;
-        public string PortName
+        public string PortNames
         {
             get { return _PortNames; }
             set { _PortNames = value; }

@@ -63,7 +63,7 @@ namespace WRFrqTool_WpfApp.Models.USBPortModel
             if (currentDevice != null)
             {
                 _pMenuItem = new PortNamesMenuItem();
-                _pMenuItem.PortName = currentDevice.UsbRegistryInfo.FullName;
+                _pMenuItem.PortNames = currentDevice.UsbRegistryInfo.FullName;
                 _pMenuItem.DeviceDesc = "USBCABLE";
                 _pList.Add(_pMenuItem);
             }
@@ -71,7 +71,7 @@ namespace WRFrqTool_WpfApp.Models.USBPortModel
             if (currentDeviceDebugCable != null)
             {
                 _pMenuItem = new PortNamesMenuItem();
-                _pMenuItem.PortName = currentDeviceDebugCable.UsbRegistryInfo.FullName;
+                _pMenuItem.PortNames = currentDeviceDebugCable.UsbRegistryInfo.FullName;
                 _pMenuItem.DeviceDesc = "DebugCable";
                 _pList.Add(_pMenuItem);
             }
