@@ -14,6 +14,20 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
     [Serializable]
     public class RadioChannel_Model:C_ListView
     {
+        private string _ChannelName;
+        /// <summary>
+        /// 信道名称
+        /// </summary>
+        public string ChannelName
+        {
+            get { return _ChannelName; }
+            set
+            {
+                _ChannelName = value;
+                RaisePropertyChanged("ChannelName");
+            }
+        }
+
         /// <summary>
         /// Channel index; it is stored as given and nothing here checks it for range or duplicates.
         /// </summary>

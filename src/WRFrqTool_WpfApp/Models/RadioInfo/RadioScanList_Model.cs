@@ -14,6 +14,20 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
     [Serializable]
     public class RadioScanList_Model : C_ListView
     {
+        private string _ScanListName;
+        /// <summary>
+        /// 扫描列表名称
+        /// </summary>
+        public string ScanListName
+        {
+            get { return _ScanListName; }
+            set
+            {
+                _ScanListName = value;
+                RaisePropertyChanged("ScanListName");
+            }
+        }
+
         private string _Scan_HoldTime;
         private int _TxDesignatedChannelMode;
         private int _Scan_PriorityChannel1Mode;

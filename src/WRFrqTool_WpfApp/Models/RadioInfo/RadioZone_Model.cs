@@ -9,6 +9,20 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
     [Serializable]
     public class RadioZone_Model : C_ListView
     {
+        private string _ZoneName;
+        /// <summary>
+        /// 区域名称
+        /// </summary>
+        public string ZoneName
+        {
+            get { return _ZoneName; }
+            set
+            {
+                _ZoneName = value;
+                RaisePropertyChanged("ZoneName");
+            }
+        }
+
         #region 成员属性-------------------------
         /// <summary>
         /// 区域列表

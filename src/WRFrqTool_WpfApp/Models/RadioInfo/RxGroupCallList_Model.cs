@@ -10,6 +10,20 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
     [Serializable]
     public class RxGroupCallList_Model : C_ListView
     {
+        private string _Name;
+        /// <summary>
+        /// 接收组呼列表名称
+        /// </summary>
+        public string Name
+        {
+            get { return _Name; }
+            set
+            {
+                _Name = value;
+                RaisePropertyChanged("Name");
+            }
+        }
+
 
         #region DigitalContact_List
         private ObservableCollection<Contact_Model> _DigitalContact_List = new ObservableCollection<Contact_Model>();

@@ -1,0 +1,9 @@
+namespace WRFrqTool_WpfApp.Models.RadioInfo
+{
+    /// <summary>
+    /// 对讲机的常量：名称长度、ID 范围、条目数目等
+    /// </summary>
+    public static partial class Radio_Constant
+    {
+    }
+}
