@@ -362,6 +362,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             this.SaveTunerToolDataFileCommand = new DelegateCommand(this.SaveTunerToolDataFileCommandExecute);
             this.UpdataComportStatueCommand = new DelegateCommand(this.UpdataComportStatueCommandExecute);
 
+            Globals.NVConfigModel = this;
             this.ShowPageBUFF = new ObservableCollection<LayoutDocument>();
             this.AppConfigInfo = new AppConfigInfo_ViewModel();
             this.RadioSettingsTreeviewModel = new RadioSettingsTreeviewItemViewModel();

@@ -1,3 +1,5 @@
+using WRFrqTool_WpfApp.ViewModels;
+
 namespace WRFrqTool_WpfApp.Models.RadioInfo
 {
     /// <summary>
@@ -5,5 +7,9 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
     /// </summary>
     public static partial class Globals
     {
+        /// <summary>
+        /// 对讲机的配置数据：主窗体VM持有的各页面模型与列表
+        /// </summary>
+        public static MainWindowViewModel NVConfigModel { get; set; }
     }
 }
