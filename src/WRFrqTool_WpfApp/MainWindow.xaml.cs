@@ -296,7 +296,7 @@ namespace WRFrqTool_WpfApp
             ReturnValue.FM_RX_StopPoint = 410000000;
             ReturnValue.FM_RX_StepPoint = 0;
 
-            ReturnValue.Model = "RT94";
+            ReturnValue.ModelName = "RT94";
             ReturnValue.FM_Step = 2;
 
             ReturnValue.ChannelInfoAppInfo = "D";

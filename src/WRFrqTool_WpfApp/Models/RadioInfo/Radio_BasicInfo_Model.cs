@@ -13,6 +13,27 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         #region 所有变量
 
         /// <summary>
+        /// 发射/接收频率的偏移限制（如 "+70K"）与起止、步进频点（Hz）
+        /// </summary>
+        public string TxFM_StartFrq_Limit { get; set; }
+        public string TxFM_EndFrq_Limit { get; set; }
+        public string RxFM_StartFrq_Limit { get; set; }
+        public string RxFM_EndFrq_Limit { get; set; }
+        public int FM_TX_StartPoint { get; set; }
+        public int FM_TX_StopPoint { get; set; }
+        public int FM_TX_StepPoint { get; set; }
+        public int FM_RX_StartPoint { get; set; }
+        public int FM_RX_StopPoint { get; set; }
+        public int FM_RX_StepPoint { get; set; }
+        public int FM_Step { get; set; }
+        public string ChannelInfoAppInfo { get; set; }
+        public string power_level { get; set; }
+        public bool EnableBattery { get; set; }
+        public bool EnableCall { get; set; }
+        public int tx_dtmf_time { get; set; }
+        public int tx_dtmf_delay { get; set; }
+
+        /// <summary>
         /// Index of the first frequency range; it changes only with a different value, so setting
         /// the same value raises no notification.
         /// </summary>
