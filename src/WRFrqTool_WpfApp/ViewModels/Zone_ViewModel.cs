@@ -3,6 +3,7 @@ namespace WRFrqTool_WpfApp.ViewModels
     using WRFrqTool_WpfApp.Models.RadioInfo;
     using Microsoft.Practices.Prism.ViewModel;
     using System;
+    using System.Collections;
     using System.Collections.ObjectModel;
     using System.Collections.Generic;
 
@@ -119,26 +120,26 @@ namespace WRFrqTool_WpfApp.ViewModels
         public static int ZoneHashtableADD(RadioZone_Model ZoneInfo, int index, RadioZoneHashtable_Model ZoneHashtable)
         {
             // 删除原始值
-            ZoneHashtable.Zone_Content.Remove(ZoneInfo.ZoneName.ZoneName.ToUpper());
+            ZonetHashtableDelete(ZoneInfo, index, ZoneHashtable);
 
-            // The name's own entry is removed first, so re-adding the same name for the same zone
+            // The zone's own entry is removed first, so re-adding the same name for the same zone
             // is not reported as a duplicate. Returns 1 for an empty name, 2 when another zone
             // already has the name, and 0 after adding.
-            if (string.IsNullOrEmpty(ZoneInfo.ZoneName.ZoneName))
+            if (string.IsNullOrEmpty(ZoneInfo.ZoneName))
             {
                 return 1;
             }
             else
             {
                 // Keys are upper-cased, so "North" and "NORTH" count as the same name.
-                if (ZoneHashtable.Zone_Content.ContainsKey(ZoneInfo.ZoneName.ZoneName.ToUpper()))
+                if (ZoneHashtable.Zone_Content.ContainsKey(ZoneInfo.ZoneName.ToUpper()))
                 {
                     // 判断名称已存在
                     return 2;
                 }
                 else
                 {
-                    ZoneHashtable.Zone_Content.Add(ZoneInfo.ZoneName.ZoneName.ToUpper(), index);
+                    ZoneHashtable.Zone_Content.Add(ZoneInfo.ZoneName.ToUpper(), index);
 
                     return 0;
                 }
@@ -217,11 +218,16 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// <returns></returns>
         public static int ZonetHashtableDelete(RadioZone_Model ZoneInfo, int index, RadioZoneHashtable_Model ZoneHashtable)
         {
-            // 删除原始值
-            ZoneHashtable.Zone_Content.Remove(ZoneInfo.ZoneName.ZoneName.ToUpper());
-
-            // Always returns 0, whether or not the name was present. The index argument is not
-            // used.
+            // 删除原始值: the entry that maps to this zone's index, whatever its name is now.
+            // Always returns 0, whether or not an entry was present.
+            foreach (DictionaryEntry entry in ZoneHashtable.Zone_Content)
+            {
+                if (entry.Value.Equals(index))
+                {
+                    ZoneHashtable.Zone_Content.Remove(entry.Key);
+                    break;
+                }
+            }
             return 0;
         }
 
@@ -254,12 +260,12 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// <returns></returns>
         public static int All_Zone_PresetChNumCount(Zone_ViewModel ZoneInfo)
         {
-            // Adds up PresetChFlagCount over the first 250 zones and clears both counters on each.
-            // Zone_List must hold at least 250 entries. Because both counters are cleared, calling
-            // All_Zone_CurrentChNumCount afterwards returns 0.
+            // Adds up PresetChFlagCount over the zones held and clears both counters on each.
+            // Because both counters are cleared, calling All_Zone_CurrentChNumCount afterwards
+            // returns 0.
             int count = 0;
 
-            for (int i = 0; i < 250; i++)
+            for (int i = 0; i < ZoneInfo.Zone_List.Count; i++)
             {
                 count = count + ZoneInfo.Zone_List[i].PresetChFlagCount;
 
@@ -277,11 +283,11 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// <returns></returns>
         public static int All_Zone_CurrentChNumCount(Zone_ViewModel ZoneInfo)
         {
-            // Mirror of All_Zone_PresetChNumCount: it sums CurrentChFlagCount over 250 zones and
+            // Mirror of All_Zone_PresetChNumCount: it sums CurrentChFlagCount over the zones and
             // also clears both counters, so only the first of the two calls gets a nonzero total.
             int count = 0;
 
-            for (int i = 0; i < 250; i++)
+            for (int i = 0; i < ZoneInfo.Zone_List.Count; i++)
             {
                 count = count + ZoneInfo.Zone_List[i].CurrentChFlagCount;
 

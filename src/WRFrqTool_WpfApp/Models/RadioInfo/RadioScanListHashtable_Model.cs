@@ -69,6 +69,43 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
 			}
 		}
 
+		/// <summary>
+		/// 已使用的默认名称：即 DefaultNameFlag
+		/// </summary>
+		public byte[] ScanListName_Default
+		{
+			get { return DefaultNameFlag; }
+			set { DefaultNameFlag = value; }
+		}
+
+		public bool ContainsKey(string name)
+		{
+			return NameHashtable.ContainsKey(name);
+		}
+
+		/// <summary>
+		/// 添加名称：空名称返回 Hashtable_EmptyNull，重名返回 Hashtable_NameRepeat
+		/// </summary>
+		public int Add(string name, int index)
+		{
+			if (string.IsNullOrEmpty(name))
+			{
+				return Hashtable_EmptyNull;
+			}
+			if (NameHashtable.ContainsKey(name))
+			{
+				return Hashtable_NameRepeat;
+			}
+			NameHashtable.Add(name, index);
+			return Hashtable_OK;
+		}
+
+		public int Remove(string name)
+		{
+			NameHashtable.Remove(name);
+			return Hashtable_OK;
+		}
+
 
 
 	}

@@ -52,6 +52,20 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             set { originalhashtable = value; }
         }
 
+        /// <summary>
+        /// 区域名称表：即 NameHashtable
+        /// </summary>
+        public Hashtable Zone_Content
+        {
+            get { return NameHashtable; }
+            set { NameHashtable = value; }
+        }
+
+        /// <summary>
+        /// 已使用的默认区域名称
+        /// </summary>
+        public Hashtable Zone_DefaultNameFlag = new Hashtable();
+
         public RadioZoneHashtable_Model()
         {
         }

@@ -80,6 +80,16 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 this._ChannelNumCount = value;
             }
         }
+
+        /// <summary>
+        /// 删除区域时统计的预置信道数目
+        /// </summary>
+        public int PresetChFlagCount { get; set; }
+
+        /// <summary>
+        /// 删除区域时统计的当前信道数目
+        /// </summary>
+        public int CurrentChFlagCount { get; set; }
         #endregion
     }
 }
