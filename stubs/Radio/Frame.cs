@@ -8,7 +8,7 @@ namespace RadioStandIn
     public static class Frame
     {
         public const byte Head0 = 0xAA, Head1 = 0x55, Tail = 0xED;
-        public const byte OptRead = 0x01, OptWrite = 0x02;
+        public const byte OptRead = 0x01, OptWrite = 0x02, OptCommand = 0x03;
         public const byte AckOK = 0x00, AckFail = 0x01;
         /// <summary>Frame bytes beside the payload.</summary>
         public const int FixLen = 10;

@@ -7,7 +7,7 @@ using System.Threading;
 
 namespace RadioStandIn
 {
-    public class Radio
+    public partial class Radio
     {
         /// <summary>The radio behind the USB cable (LibUsbDotNet stand-in).</summary>
         public static readonly Radio Shared = new Radio();
@@ -100,6 +100,8 @@ namespace RadioStandIn
         /// </summary>
         private byte[] Answer(byte mode, byte opt, byte area, byte[] data)
         {
+            if (opt == Frame.OptCommand)
+                return Command(mode, area, data);
             if (data.Length < 2)
                 return null;
             int index = data[0] << 8 | data[1];

@@ -8,7 +8,7 @@ using System;
  *   2       1     Type         mode: 0x90 read/write radio, 0x91 tuner, 0x92 update, 0xF0 file, 0xF2 LCD image
  *   3       2     DataLen      N, the payload length, big-endian
  *   5       2     VerifyCode   16-bit sum of Type, both DataLen bytes, Opt, FuncIndex and the payload, big-endian
- *   7       1     Opt          0x01 read, 0x02 write
+ *   7       1     Opt          0x01 read, 0x02 write, 0x03 command
  *   8       1     FuncIndex    the area (or function) of the mode
  *   9       N     Data         the payload (a 497-byte packet or a 496-byte page, ...)
  *   9+N     1     TailFixCode  Protocol.END_SET (0xED); SerialPortModel.ComReceive takes a chunk ending in it as the answer
@@ -19,6 +19,12 @@ using System;
  *                   radio: Opt 0x01, Data = i, the area's packet count, packet i (empty when i >= count)
  *   write packet i  PC:    Opt 0x02, Data = i, the area's packet count, packet i
  *                   radio: Opt 0x02, Data = i, AckOK (0x00) stored / AckFail (0x01) not stored (i >= count)
+ * Commands (WRChipModel.MsgBase, sent by LockMac.Command over USB), mode 0x90, FuncIndex = client:
+ *   PC:    Opt 0x03, Data = OpCode, ValueType, values (numbers 2 bytes, names GB2312)
+ *   radio, zone client (0x41, and the channel client 0x40 for adding a channel to the zone):
+ *          Opt 0x03, Data = OpCode, ValueType, current zone number (1 on; 0 when there is none),
+ *          zone count, the zone's name (16 bytes), its channel numbers
+ *   The zone client's OpCodes are WRChipModel.FinalValue.CommandCode_CHL.
  * A frame with a wrong head, tail or check is not answered.
  */
 namespace WRFrqTool_WpfApp.Models.Serial_Models
@@ -37,7 +43,7 @@ namespace WRFrqTool_WpfApp.Models.Serial_Models
         public byte TailFixCode;
         public byte[] Data;
 
-        public const byte OptRead = 0x01, OptWrite = 0x02;
+        public const byte OptRead = 0x01, OptWrite = 0x02, OptCommand = 0x03;
         public const byte AckOK = 0x00, AckFail = 0x01;
         /// <summary>帧中数据以外的字节数</summary>
         public const int FixLen = 10;
