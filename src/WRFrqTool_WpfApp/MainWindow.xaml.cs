@@ -29,6 +29,8 @@ namespace WRFrqTool_WpfApp
     using WRFrqTool_WpfApp.Models.USBPortModel;
     using WRFrqTool_WpfApp.Models.USBPortModel.STDFU_Model;
     using WRFrqTool_WpfApp.Resources.Windows;
+    using WRFrqTool_WpfApp.Models.Serial_Models;
+    using Xceed.Wpf.AvalonDock;
     using System.Windows.Input;
 
 
@@ -937,8 +939,22 @@ namespace WRFrqTool_WpfApp
         /// <returns></returns>
         public int CheckData(byte[] data, int index)
         {
-
-            return 0;
+            // data holds index received bytes. Returns the length of the whole, checked frame at
+            // its start, 0 while it is incomplete, -1 when its start is not a good frame.
+            if (index < COMM_PROTOCOL.FixLen)
+            {
+                return 0;
+            }
+            int length = COMM_PROTOCOL.FixLen + (data[3] << 8 | data[4]);
+            if (data[0] != 0xAA || data[1] != 0x55)
+            {
+                return -1;
+            }
+            if (index < length)
+            {
+                return 0;
+            }
+            return COMM_PROTOCOL.Parse(data, 0, length) != null ? length : -1;
         }
 
         /// <summary>
@@ -949,7 +965,9 @@ namespace WRFrqTool_WpfApp
         /// <returns></returns>
         private int RWFreq_Send_ReportData_Handle(byte[] data, int index)
         {
-            return 0;
+            // A write answer: handed to the write waiting for it.
+            MainViewModel.RadioInfoRWViewModel.RadioInfoRW_WriteACKQueue.Enqueue(COMM_PROTOCOL.Parse(data, 0, index));
+            return index;
         }
         /// <summary>
         /// 解析RWFreq的结构变量中Read信息
@@ -959,7 +977,8 @@ namespace WRFrqTool_WpfApp
         /// <returns></returns>
         private int RWFreq_Read_ReportData_Handle(byte[] data, int index)
         {
-            return 0;
+            MainViewModel.RadioInfoRWViewModel.RadioInfoRW_ReadACKQueue.Enqueue(COMM_PROTOCOL.Parse(data, 0, index));
+            return index;
         }
 
         /// <summary>
@@ -991,7 +1010,8 @@ namespace WRFrqTool_WpfApp
         /// <returns></returns>
         private int Update_Send_ReportData_Handle(byte[] data, int index)
         {
-            return 0;
+            MainViewModel.ToolUpdateModel.WriteEnqueue(COMM_PROTOCOL.Parse(data, 0, index));
+            return index;
         }
         /// <summary>
         /// 解析固件更新的结构变量中Read信息
@@ -1001,7 +1021,8 @@ namespace WRFrqTool_WpfApp
         /// <returns></returns>
         private int Update_Read_ReportData_Handle(byte[] data, int index)
         {
-            return 0;
+            MainViewModel.ToolUpdateModel.ReadEnqueue(COMM_PROTOCOL.Parse(data, 0, index));
+            return index;
         }
         /// <summary>
         /// 解析文件模块的结构变量中Send信息
@@ -1083,8 +1104,15 @@ namespace WRFrqTool_WpfApp
         /// <returns></returns>
         private int MCUDataHandle(byte[] data, int index)
         {
-
-            return 0;
+            // One checked frame of index bytes: its mode picks the handler pair, its Opt the
+            // read or the write answer.
+            int funcIndex = GetHandleFuncIndex(data[2]);
+            if (funcIndex < 0 || CurrentDataHandle[funcIndex] == null)
+            {
+                return 0;
+            }
+            DataHandle handle = CurrentDataHandle[funcIndex];
+            return data[7] == COMM_PROTOCOL.OptWrite ? handle.Send(data, index) : handle.Read(data, index);
         }
 
         /// <summary>
@@ -1092,7 +1120,45 @@ namespace WRFrqTool_WpfApp
         /// </summary>
         private void DataProcessing()
         {
-            
+            CurrentDataHandle = new DataHandle[6];
+            CurrentDataHandle[0] = new DataHandle { Send = RWFreq_Send_ReportData_Handle, Read = RWFreq_Read_ReportData_Handle };
+            CurrentDataHandle[1] = new DataHandle { Send = TUNER_TEST_Send_ReportData_Handle, Read = TUNER_TEST_Read_ReportData_Handle };
+            CurrentDataHandle[2] = new DataHandle { Send = Update_Send_ReportData_Handle, Read = Update_Read_ReportData_Handle };
+            CurrentDataHandle[4] = new DataHandle { Send = File_Send_ReportData_Handle, Read = File_Read_ReportData_Handle };
+            CurrentDataHandle[5] = new DataHandle { Send = LCDImage_Send_ReportData_Handle, Read = LCDImage_Read_ReportData_Handle };
+
+            SerialPortModel.Record += text => Dispatcher.BeginInvoke(new Action(() => ProgramLogOutput_textBlock.Text = text));
+
+            _ComRec = new Thread(ComRecThread) { IsBackground = true };
+            _ComRec.Start();
+        }
+
+        /// <summary>
+        /// 接收处理线程：把串口收到的数据拼成帧，逐帧交给 MCUDataHandle
+        /// </summary>
+        private void ComRecThread()
+        {
+            byte[] received = new byte[0];
+            while (true)
+            {
+                if (MainViewModel.SerialPortModel.ReceiveQueue.Count == 0)
+                {
+                    Thread.Sleep(5);
+                    continue;
+                }
+                byte[] chunk = (byte[])MainViewModel.SerialPortModel.ComDequeue();
+                received = received.Concat(chunk).ToArray();
+                int length;
+                while ((length = CheckData(received, received.Length)) != 0)
+                {
+                    if (length > 0)
+                    {
+                        MCUDataHandle(received, length);
+                    }
+                    // A bad start is dropped a byte at a time until a frame head lines up.
+                    received = received.Skip(Math.Max(length, 1)).ToArray();
+                }
+            }
         }
 
         /// <summary>
@@ -1137,7 +1203,8 @@ namespace WRFrqTool_WpfApp
         /// <param name="cnt"></param>
         private byte[] SetDataAreaHead(byte type, int nums, int cnt)
         {
-            return null;
+            // Packet cnt of the nums packets of area type: both numbers 2 bytes, big-endian.
+            return new byte[] { (byte)(cnt >> 8), (byte)cnt, (byte)(nums >> 8), (byte)nums };
         }
 
         /// <summary>
@@ -1150,8 +1217,11 @@ namespace WRFrqTool_WpfApp
         /// <returns></returns>
         public byte[] GetContinueWriteData(byte type, int nums, int cnt, MainWindowViewModel input, byte[] AllPackDatabuff)
         {
-
-            return null;
+            // The write frame of packet cnt: the area head, then the cnt-th of the nums equal
+            // packets of AllPackDatabuff.
+            int packLen = AllPackDatabuff.Length / nums;
+            byte[] data = SetDataAreaHead(type, nums, cnt).Concat(AllPackDatabuff.Skip(cnt * packLen).Take(packLen)).ToArray();
+            return COMM_PROTOCOL.Build(0x90, COMM_PROTOCOL.OptWrite, type, data);
         }
 
         /// <summary>
@@ -1161,8 +1231,8 @@ namespace WRFrqTool_WpfApp
         /// <returns></returns>
         public byte[] GetReadPackHandleData(byte[] data)
         {
-
-            return null;
+            // A read answer's data: packet number and count (2 bytes each), then the packet.
+            return data.Skip(4).ToArray();
         }
 
         /// <summary>
@@ -1175,7 +1245,8 @@ namespace WRFrqTool_WpfApp
         /// <returns></returns>
         public byte[] GetNextPackData(byte type, int nums, int cnt)
         {
-            return null;
+            // The read request of packet cnt of area type.
+            return COMM_PROTOCOL.Build(0x90, COMM_PROTOCOL.OptRead, type, new byte[] { (byte)(cnt >> 8), (byte)cnt });
         }
 
         /// <summary>
@@ -1185,6 +1256,7 @@ namespace WRFrqTool_WpfApp
         /// <param name="e"></param>
         private void ButtonClick_ReadRadioInfo(object sender, RoutedEventArgs e)
         {
+            StartRadioInfoRW(e_RadioInfoRW.UART_Read_Mode);
         }
 
         /// <summary>
@@ -1194,6 +1266,7 @@ namespace WRFrqTool_WpfApp
         /// <param name="e"></param>
         private void ButtonClick_WriteRadioInfo(object sender, RoutedEventArgs e)
         {
+            StartRadioInfoRW(e_RadioInfoRW.UART_Write_Mode);
         }
 
         private void Language_Unchecked(object sender, RoutedEventArgs e)

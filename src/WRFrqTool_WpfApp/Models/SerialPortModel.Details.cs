@@ -1,6 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
+using System.Threading;
 using System.Windows.Threading;
 using WRFrqTool_WpfApp.Models.Serial_Models;
 
@@ -47,6 +48,17 @@ namespace WRFrqTool_WpfApp.Models
         {
             Trace.WriteLine(text);
             Record?.Invoke(text);
+        }
+
+        /// <summary>
+        /// 在发送线程中发送设置数据（发送后等待设置应答）
+        /// </summary>
+        public void SendSetting(byte[] data)
+        {
+            SendSetBytes = data;
+            _ComSend = new Thread(SendBytes);
+            _ComSend.Start();
+            _ComSend.Join();
         }
 
         /// <summary>

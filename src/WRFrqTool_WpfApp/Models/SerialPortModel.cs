@@ -84,7 +84,7 @@ namespace WRFrqTool_WpfApp.Models
         private string _receivedata = " ";
 
         //队列形式的接收数据缓冲
-        private Queue _recqueue = new Queue();
+        private Queue _recqueue = Queue.Synchronized(new Queue());
 
         //是否允许将接收数据写入队列
         private bool _isrecqueueinput = true;
@@ -791,6 +791,13 @@ namespace WRFrqTool_WpfApp.Models
                 
                 //记录接收到的数据的个数
                 ReceiveBytesCounter += n;
+                //接收到的数据交给接收处理线程
+                if (IsReceiveQueueInput && n > 0)
+                {
+                    byte[] chunk = new byte[n];
+                    Array.Copy(buf, chunk, n);
+                    ComEnqueue(chunk);
+                }
                 //记录串口通信协议的状态
                 int NType = Protocol.NUll;
                 // WaitMCUACK alone decides how bytes are matched. With None, every chunk falls

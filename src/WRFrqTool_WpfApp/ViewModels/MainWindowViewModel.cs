@@ -368,6 +368,8 @@ namespace WRFrqTool_WpfApp.ViewModels
             this.RadioSettingsTreeviewModel = new RadioSettingsTreeviewItemViewModel();
             this.ToolTunermodel = new ToolTuner_ViewModel();
             this.USBPortmodel = new USBPort_Model();
+            this.RadioInfoRWViewModel = new RadioInfoRW_ViewModel();
+            this.ToolUpdateModel = new ToolUpdate_ViewModel();
 
             // 串口：上次保存的串口与波特率
             this.STUSBPortModel = new STUSBPortModel();
@@ -377,6 +379,28 @@ namespace WRFrqTool_WpfApp.ViewModels
             this.SerialPortModel.SelectedPort = STUSBPortModel.DefaultUsrConfigInfo.Com_Selected;
             this.SerialPortModel.PortBaudRate = STUSBPortModel.DefaultUsrConfigInfo.Com_Boardrate;
             this.SerialPortModel.RefreshDetails();
+        }
+
+        private bool _RadioInfoRWEnable = true;
+        /// <summary>
+        /// 读频/写频菜单是否可用（读写进行中不可用）
+        /// </summary>
+        public bool RadioInfoRWEnable
+        {
+            get { return _RadioInfoRWEnable; }
+            set
+            {
+                _RadioInfoRWEnable = value;
+                this.RaisePropertyChanged("RadioInfoRWEnable");
+            }
+        }
+
+        /// <summary>
+        /// 串口出错或等待超时后，恢复读频/写频菜单
+        /// </summary>
+        public void ResetBtnStatus()
+        {
+            RadioInfoRWEnable = true;
         }
 
         /// <summary>

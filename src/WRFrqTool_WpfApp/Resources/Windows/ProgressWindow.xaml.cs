@@ -35,6 +35,26 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         public ProgressWoindow(MainWindow main_Window)
         {
             InitializeComponent();
+            MainWindow = main_Window;
+        }
+
+        private MainWindow MainWindow;
+
+        private BackgroundWorker Worker;
+
+        /// <summary>
+        /// 在后台开始读频或写频，进度显示在进度条上
+        /// </summary>
+        public void Start(e_RadioInfoRW mode)
+        {
+            Title = mode == e_RadioInfoRW.UART_Read_Mode ? "读频" : "写频";
+            Worker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            Worker.DoWork += backgroundWorker_DoWork;
+            Worker.ProgressChanged += backgroundWorker_ProgressChanged;
+            Worker.RunWorkerCompleted += backgroundWorker_RunWorkerCompleted;
+            MainWindow.MainViewModel.RadioInfoRWViewModel.RadioInfoRW_ProgressBackgroundWorker = Worker;
+            MainWindow.MainViewModel.RadioInfoRWViewModel.IsProgressWindowOpen = true;
+            Worker.RunWorkerAsync(mode);
         }
         /// <summary>
         /// 返回模拟器的界面图片信息
@@ -113,7 +133,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         }
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            
+            e.Result = MainWindow.RadioInfoRW_Transfer((e_RadioInfoRW)e.Argument, (BackgroundWorker)sender);
         }
         private void backgroundWorker_USBRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         { 
@@ -121,16 +141,22 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         }
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-           
+            string error = e.Error != null ? e.Error.Message : (string)e.Result;
+            MainWindow.MainViewModel.RadioInfoRWViewModel.IsProgressWindowOpen = false;
+            MainWindow.MainViewModel.ResetBtnStatus();
+            Close();
+            MessageBox.Show(MainWindow, error ?? Title + "成功", Title);
         }
         private void backgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            RadioInfoRW_ProgressBar.Value = e.ProgressPercentage;
         }
         /// <summary>
-        /// Closing the window does not stop or cancel any worker.
+        /// Closing the window cancels the transfer between two areas.
         /// </summary>
         private void Window_Closed(object sender, EventArgs e)
         {
+            Worker?.CancelAsync();
         }
     }
 }
