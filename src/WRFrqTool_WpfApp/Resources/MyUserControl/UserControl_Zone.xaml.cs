@@ -10,7 +10,6 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using WRFrqTool_WpfApp.Models.RadioInfo;
-using WRFrqTool_WpfApp.Windows;
 using System.Globalization;
 using System.ComponentModel;
 using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
@@ -59,7 +58,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         {
             InitializeComponent();
             /*default zone is zone1*/
-            this.TextBlock_CurrentZoneIndex.Text = WRChipModel.StaticValue.CurrentZoneName;
+            this.TextBlock_CurrentZoneIndex.Text = WRChipModel.StaticValue.CurrentZoneIndex.ToString();
 
             /*当前区域对应列表*/
             DataContext = WRChipModel.RadioModel.Instance.CurrentZoneChannalLists;
@@ -72,11 +71,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             MyChannel_Listview.Filter = filter.FilterItem;
             LeftListBox_ZoneAvailableChannelList.ItemsSource = MyChannel_Listview;
 
-            // The B-section view is filtered, but the B-section left list box is given no
-            // ItemsSource until the first B-section add or remove.
             BsectionChannel_Listview = (CollectionViewSource.GetDefaultView(MainWindow.AllBSectionRadioModelChannel_List) as ICollectionView);
             Bsectionfilter = new ZoneChannelFilter(MainWindow.AllBSectionRadioModelChannel_List);
             BsectionChannel_Listview.Filter = Bsectionfilter.FilterItem;
+            B_SectionLeftListBox_ZoneAvailableChannelList.ItemsSource = BsectionChannel_Listview;
 
             // Subscribes to model updates from the device; nothing shown unsubscribes, so the
             // command object keeps this control alive.
@@ -93,7 +91,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         {
             InitializeComponent();
             /*default zone is zone1*/
-            this.TextBlock_CurrentZoneIndex.Text = WRChipModel.StaticValue.CurrentZoneName;
+            this.TextBlock_CurrentZoneIndex.Text = WRChipModel.StaticValue.CurrentZoneIndex.ToString();
 
             /*当前区域对应列表*/
             DataContext = WRChipModel.RadioModel.Instance.CurrentZoneChannalLists;
@@ -107,9 +105,40 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             BsectionChannel_Listview = (CollectionViewSource.GetDefaultView(MainWindow.AllBSectionRadioModelChannel_List) as ICollectionView);
             Bsectionfilter = new ZoneChannelFilter(MainWindow.AllBSectionRadioModelChannel_List);
             BsectionChannel_Listview.Filter = Bsectionfilter.FilterItem;
+            B_SectionLeftListBox_ZoneAvailableChannelList.ItemsSource = BsectionChannel_Listview;
             LockMac.Command.Inst.Zone_RadioModelUpdate += Zone_RadioModelUpdate;
         }
 #region listview update
+        /// <summary>
+        /// 电台应答区域命令后刷新：区域号、区域数目、名称与两段的信道
+        /// </summary>
+        private void Zone_RadioModelUpdate(string name, List<int> numbers)
+        {
+            RadioZone_Model zone = WRChipModel.RadioModel.Instance.CurrentZoneChannalLists;
+            zone.ZoneName = name;
+            ZoneChannelsFill(zone.Channel_List, MainWindow.AllRadioModelChannel_List, numbers);
+            ZoneChannelsFill(zone.B_Section_Channel_List, MainWindow.AllBSectionRadioModelChannel_List, numbers);
+            TextBlock_CH_ZoneName.Text = TextBox_CH_ZoneName.Text = name;
+            TextBlock_CurrentZoneIndex.Text = WRChipModel.StaticValue.CurrentZoneIndex.ToString();
+            TextBlock_ZoneListNumber.Text = WRChipModel.StaticValue.ZoneMaxNum.ToString();
+        }
+
+        /// <summary>
+        /// 区域的信道：按电台给出的信道号从可选信道中取
+        /// </summary>
+        private static void ZoneChannelsFill(ObservableCollection<RadioChannel_Model> zoneChannels, ObservableCollection<RadioChannel_Model> all, List<int> numbers)
+        {
+            zoneChannels.Clear();
+            foreach (int number in numbers)
+            {
+                RadioChannel_Model channel = all.FirstOrDefault(c => c.ChannelNum == number);
+                if (channel != null)
+                {
+                    zoneChannels.Add(channel);
+                }
+            }
+        }
+
         private void RightListBox_ZoneChannelList_SourceUpdated(object sender, EventArgs e) 
         {
         }
@@ -131,24 +160,24 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 // Selection moves one below the current one; with no selection SelectedIndex is
                 // -1, so this selects index 0.
                 int ScrollIndex = RightListBox_CurrentZoneChannelList.SelectedIndex + 1;
-                foreach (WRChipModel.Channel Item in LeftListBox_ZoneAvailableChannelList.SelectedItems)
+                foreach (RadioChannel_Model Item in LeftListBox_ZoneAvailableChannelList.SelectedItems)
                 {
-                    // A channel is only sent when its section and radio mode match the channel
-                    // being edited; any other channel gets a message box, once per channel.
-                    if (MainWindow.MainMainWindow.CurrentChlModel.CH_Section.Equals(Item.Section) && MainWindow.MainMainWindow.CurrentChlModel.RadioMode == Item.RadioMode)
+                    // A channel is only sent when its channel type matches the radio's current
+                    // channel; any other channel gets a message box, once per channel.
+                    if (MainWindow.MainMainWindow.CurrentChlModel.ChannelType == Item.ChannelType)
                     {
                         // Duplicate check against the local zone list; a channel whose add is
                         // still pending on the device is not caught.
-                        if (WRChipModel.RadioModel.Instance.CurrentZoneChannalLists.Channels.Contains(Item))
+                        if (WRChipModel.RadioModel.Instance.CurrentZoneChannalLists.Channel_List.Contains(Item))
                         {
-                            MessageBox.Show(Item.CH_NAME + "is already exist in Zone");
+                            MessageBox.Show(Item.ChannelName + "is already exist in Zone");
                         }
                         else
                         {
                             MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_CHL)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_ADD_TO_ZONE)
                                                                       .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                                                      .SetChannelNumber(Item.CH_Index));
+                                                                      .SetChannelNumber(Item.ChannelNum));
 
                             // Blocks the UI thread for 200 ms per channel to space the commands
                             // out, so adding 10 channels freezes the window for about 2 seconds.
@@ -187,12 +216,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 int ScrollIndex = RightListBox_CurrentZoneChannelList.SelectedIndex - 1;
                 // Enumerates SelectedItems while commands go out; if a device reply changed the
                 // selection during the loop, the enumeration would throw.
-                foreach (WRChipModel.Channel Item in RightListBox_CurrentZoneChannelList.SelectedItems)
+                foreach (RadioChannel_Model Item in RightListBox_CurrentZoneChannelList.SelectedItems)
                 {
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
                                                                       .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                                                      .SetChannelNumber(Item.CH_Index));
+                                                                      .SetChannelNumber(Item.ChannelNum));
                     Thread.Sleep(200);
 
                 }
@@ -214,20 +243,20 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
                 // A selection of -1 becomes index 0, as in the A-section add.
                 int ScrollIndex = B_Section_RightListBox_CurrentZoneChannelList.SelectedIndex + 1;
-                foreach (WRChipModel.Channel Item in B_SectionLeftListBox_ZoneAvailableChannelList.SelectedItems)
+                foreach (RadioChannel_Model Item in B_SectionLeftListBox_ZoneAvailableChannelList.SelectedItems)
                 {
-                    if (MainWindow.MainMainWindow.CurrentChlModel.CH_Section.Equals(Item.Section) && MainWindow.MainMainWindow.CurrentChlModel.RadioMode == Item.RadioMode)
+                    if (MainWindow.MainMainWindow.CurrentChlModel.ChannelType == Item.ChannelType)
                     {
-                        if (WRChipModel.RadioModel.Instance.CurrentZoneChannalLists.Channels.Contains(Item))
+                        if (WRChipModel.RadioModel.Instance.CurrentZoneChannalLists.B_Section_Channel_List.Contains(Item))
                         {
-                            MessageBox.Show(Item.CH_NAME + "is already exist in Zone");
+                            MessageBox.Show(Item.ChannelName + "is already exist in Zone");
                         }
                         else
                         {
                             MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_CHL)
                                 .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_ADD_TO_ZONE)
                                 .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                .SetChannelNumber(Item.CH_Index));
+                                .SetChannelNumber(Item.ChannelNum));
 
                             Thread.Sleep(200);
                         }
@@ -245,8 +274,6 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
                 /*强制更新*/
                 this.B_Section_RightListBox_CurrentZoneChannelList.Items.Refresh();
-                // The first B-section button press is what connects the B-section left list box to
-                // its filtered view.
                 this.B_SectionLeftListBox_ZoneAvailableChannelList.ItemsSource = BsectionChannel_Listview;
         }
         /// <summary>
@@ -256,12 +283,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         private void B_Section_Button_Remove_Click(object sender, RoutedEventArgs e)
         {
                 int ScrollIndex = B_Section_RightListBox_CurrentZoneChannelList.SelectedIndex - 1;
-                foreach (WRChipModel.Channel Item in B_Section_RightListBox_CurrentZoneChannelList.SelectedItems)
+                foreach (RadioChannel_Model Item in B_Section_RightListBox_CurrentZoneChannelList.SelectedItems)
                 {
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
                                                                       .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                                                      .SetChannelNumber(Item.CH_Index));
+                                                                      .SetChannelNumber(Item.ChannelNum));
                     Thread.Sleep(200);
 
                 }
@@ -355,9 +382,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 return;
             }
 
-            // Compares two constants, so this guard either always returns or never returns,
-            // whatever the UI state.
-            if (-1 == WRChipModel.FinalValue.MsgEmptyValue)
+            // No page turns before the radio has told its zone count.
+            if (WRChipModel.StaticValue.ZoneMaxNum == WRChipModel.FinalValue.MsgEmptyValue)
             {
                 return;
             }
@@ -383,7 +409,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             {
                 return;
             }
-            if (-1 == WRChipModel.FinalValue.MsgEmptyValue)
+            if (WRChipModel.StaticValue.ZoneMaxNum == WRChipModel.FinalValue.MsgEmptyValue)
             {
                 return;
             }
@@ -423,8 +449,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                         // name, but the name command is still sent below with that restored name.
                         if (string.IsNullOrEmpty(TextBox_CH_ZoneName.Text) == true)
                         {
-                            MainWindow.MainMainWindow.Macro_ERROR(LockMac.Command.Inst.QtHelp.LanguageTranslator("ZONE_DISPLAY_NAME_EMPTY"));
-                            TextBlock_CH_ZoneName.Text = TextBox_CH_ZoneName.Text = (DataContext as WRChipModel.MyZone).ZONE_NAME;
+                            MainWindow.MainMainWindow.Macro_ERROR(TextManage.FindValue("ZONE_DISPLAY_NAME_EMPTY"));
+                            TextBlock_CH_ZoneName.Text = TextBox_CH_ZoneName.Text = (DataContext as RadioZone_Model).ZoneName;
                         }
                         else
                         {
@@ -434,14 +460,14 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
                     }
                     /*get alias*/
-                    WRFrqTool_WpfApp.WRChipModel.RadioModel.Instance.CurrentZoneChannalLists.ZONE_NAME = TextBlock_CH_ZoneName.Text;
+                    WRFrqTool_WpfApp.WRChipModel.RadioModel.Instance.CurrentZoneChannalLists.ZoneName = TextBlock_CH_ZoneName.Text;
                     /*发送命令*/
-                    LockMac.Command.Inst.QtHelp.Log("------press <Enter> key--------------UserControl_Zone----------------" + TextBlock_CH_ZoneName.Text);
+                    System.Diagnostics.Trace.WriteLine("------press <Enter> key--------------UserControl_Zone----------------" + TextBlock_CH_ZoneName.Text);
                     // The name is sent GB2312-encoded, matching the text box type used for entry.
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                        .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_ZONE_NAME)
                        .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                       .SetGB2312(WRChipModel.RadioModel.Instance.CurrentZoneChannalLists.ZONE_NAME));
+                       .SetGB2312(WRChipModel.RadioModel.Instance.CurrentZoneChannalLists.ZoneName));
                 }
             }
            
@@ -579,23 +605,41 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             }
 
         }
+
+        /// <summary>
+        /// 拖动多选：鼠标经过的信道按按下时的方向选中 (Tag 1) 或取消 (Tag -1)
+        /// </summary>
+        private HitTestResultBehavior HitTestCallback(HitTestResult result)
+        {
+            DependencyObject hit = result.VisualHit;
+            while (hit != null && !(hit is ListBoxItem))
+            {
+                hit = VisualTreeHelper.GetParent(hit);
+            }
+            if (hit != null)
+            {
+                ListBox list = BSection_inMouseSelectionMode ? B_Section_RightListBox_CurrentZoneChannelList : RightListBox_CurrentZoneChannelList;
+                ((ListBoxItem)hit).IsSelected = Convert.ToInt32(list.Tag) == 1;
+            }
+            return HitTestResultBehavior.Stop;
+        }
 #endregion
 
 #region Add ALl and Remove All
 
         /// <summary>
-        /// Adds every item in the B-section left list without the duplicate or section check used
-        /// by the single add. It throws if ItemsSource has not been set yet.
+        /// Adds every item in the B-section left list without the duplicate or type check used
+        /// by the single add.
         /// </summary>
         private void B_Section_Button_ADDALL_Click(object sender, RoutedEventArgs e)
         {
 
-            foreach (WRChipModel.Channel Item in B_SectionLeftListBox_ZoneAvailableChannelList.Items)
+            foreach (RadioChannel_Model Item in B_SectionLeftListBox_ZoneAvailableChannelList.Items)
             {
                 MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_CHL)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_ADD_TO_ZONE)
                                                                       .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                                                      .SetChannelNumber(Item.CH_Index));
+                                                                      .SetChannelNumber(Item.ChannelNum));
 
                 Thread.Sleep(200);
             }
@@ -612,20 +656,20 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         private void Button_ADDALL_Click(object sender, RoutedEventArgs e)
         {
 
-            foreach (WRChipModel.Channel Item in LeftListBox_ZoneAvailableChannelList.Items)
+            foreach (RadioChannel_Model Item in LeftListBox_ZoneAvailableChannelList.Items)
             {
                 
 
-                    if (WRChipModel.RadioModel.Instance.CurrentZoneChannalLists.Channels.Contains(Item))
+                    if (WRChipModel.RadioModel.Instance.CurrentZoneChannalLists.Channel_List.Contains(Item))
                     {
-                        MessageBox.Show(Item.CH_NAME + "is already exist in Zone");
+                        MessageBox.Show(Item.ChannelName + "is already exist in Zone");
                     }
                     else
                     {
                         MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_CHL)
                                                                               .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_ADD_TO_ZONE)
                                                                               .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                                                              .SetChannelNumber(Item.CH_Index));
+                                                                              .SetChannelNumber(Item.ChannelNum));
 
                         Thread.Sleep(200);
                     }
@@ -643,12 +687,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
          /// </summary>
          private void Button_RemoveALL_Click(object sender, RoutedEventArgs e)
         {
-            foreach (WRChipModel.Channel Item in RightListBox_CurrentZoneChannelList.Items)
+            foreach (RadioChannel_Model Item in RightListBox_CurrentZoneChannelList.Items)
             {
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
                                                                       .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                                                      .SetChannelNumber(Item.CH_Index));
+                                                                      .SetChannelNumber(Item.ChannelNum));
                     Thread.Sleep(200);
             }
 
@@ -660,12 +704,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         private void B_Section_Button_RemoveALL_Click(object sender, RoutedEventArgs e)
         {
 
-                foreach (WRChipModel.Channel Item in B_Section_RightListBox_CurrentZoneChannelList.Items)
+                foreach (RadioChannel_Model Item in B_Section_RightListBox_CurrentZoneChannelList.Items)
                 {
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
                                                                       .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                                                      .SetChannelNumber(Item.CH_Index));
+                                                                      .SetChannelNumber(Item.ChannelNum));
                     Thread.Sleep(200);
 
                 }
