@@ -2,6 +2,7 @@ namespace WRFrqTool_WpfApp.ViewModels
 {
     using Microsoft.Practices.Prism.ViewModel;
     using System;
+    using System.Collections;
     using System.Collections.ObjectModel;
     using WRFrqTool_WpfApp.Models.RadioInfo;
 
@@ -175,6 +176,11 @@ namespace WRFrqTool_WpfApp.ViewModels
         }
 
         /// <summary>
+        /// 默认扫描表名称的前缀，后接数字
+        /// </summary>
+        public const string ScanListDefaultName = "ScanList";
+
+        /// <summary>
         /// 扫描表HashAdd
         /// </summary>
         public static int ScanListHashtableADD(RadioScanList_Model ScanListInfo, int index, RadioScanListHashtable_Model ScanListHashtable)
@@ -257,13 +263,23 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public static void ScanListHashtableUpdate(ScanList_ViewModel ScanListInfo)
         {
-
+            // Rebuilt from the lists held, so a renamed or deleted list leaves no old name or index.
+            ScanListInfo.ScanListHashtable.NameHashtable.Clear();
+            for (int i = 0; i < ScanListInfo.ScanList_List.Count; i++)
+            {
+                ScanListHashtableADD(ScanListInfo.ScanList_List[i], i, ScanListInfo.ScanListHashtable);
+            }
         }
 
 
         public ScanList_ViewModel()
         {
-
+            // Names are compared ignoring case; default-name slots are the digits 0-9.
+            ScanListHashtable = new RadioScanListHashtable_Model
+            {
+                NameHashtable = new Hashtable(StringComparer.OrdinalIgnoreCase),
+                DefaultNameFlag = new byte[10],
+            };
         }
     }
 }

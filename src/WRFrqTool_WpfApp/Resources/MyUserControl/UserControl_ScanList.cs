@@ -24,7 +24,9 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// </summary>
     private uint _type;/*用来区分是对一个信道列表进行查询还是所有的信道查询：这个是标志当前模式下单个信道列表查询还是全部的信道查询*/
     public ScanListChannelFilter(ObservableCollection<RadioChannel_Model> list)
-    { }
+    {
+      CurrentSacnListChannelListFiler.AddRange(list);
+    }
     /// <summary>
     /// 过滤器:判断是否为扫描列表
     /// </summary>
@@ -32,8 +34,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// <returns></returns>
     public bool FilterItem(Object item)
     {
-      // Accepts every item for now, so the view shows all channels.
-      return true;
+      // Type 0: the channels of the scan list; otherwise all channels.
+      return _type != 0 || CurrentSacnListChannelListFiler.Contains(item as RadioChannel_Model);
     }
     /// <summary>
     /// 类型
