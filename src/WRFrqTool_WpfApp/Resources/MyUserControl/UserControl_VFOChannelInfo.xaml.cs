@@ -1,10 +1,12 @@
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows.Controls;
 using System.Windows;
 using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
 using WRFrqTool_WpfApp.Models.RadioInfo;
 using WRFrqTool_WpfApp.Models;
 using System.Windows.Input;
+using WRFrqTool_WpfApp.ViewModels;
 
 
 namespace WRFrqTool_WpfApp.Resources.MyUserControl
@@ -28,7 +30,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// the number of choices changes with the type.
     /// </summary>
     public ObservableCollection<ComoboxItem> Tx_AdmitCriteria_List { get; set; }/*用于处理chtype发生变化时，该列表的绑定导致di折射数目发生变化；需要再刷新TXC就产生异常；所以需要进行处理*/
-    public UserControl_VFOChannelInfo()
+    /// <summary>
+    /// VFO页VM：主窗体VM持有的那一个；其 A、B 两段是 VFO_SectionList 的头两项
+    /// </summary>
+    private VFO_ViewModel VFOInfo;
+    private MainWindow VFO_main_Window;
+    public UserControl_VFOChannelInfo() : this(MainWindow.MainMainWindow)
     {
     }
     /// <summary>
@@ -38,16 +45,57 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// <returns></returns>
     private ObservableCollection<ComoboxItem> CreateAdmitCriteria_ComoboxItemList(int chtype)
     {
-      // Takes the channel type from ComboBox_ChannelMode's Tag, where 0 is digital and 1 is
-      // analog.
-      return null;
+      // Takes the channel type from ComboBox_ChannelMode's Tag, where 0 is analog and 1 is
+      // digital, as elsewhere.
+      return new ObservableCollection<ComoboxItem>(VFO_main_Window.CreateAdmitCriteria_ComoboxItemList(chtype));
     }
 
     /// <summary>
-    /// Wired in XAML to ComboBox_ChannelMode, whose item Tags are 0 for digital and 1 for analog.
+    /// Wired in XAML to ComboBox_ChannelMode, whose item Tags are 0 for analog and 1 for digital.
     /// </summary>
     public UserControl_VFOChannelInfo(MainWindow main_Window)
     {
+      InitializeComponent();
+      VFO_main_Window = main_Window;
+      VFOInfo = main_Window.MainViewModel.VFOViewModel;
+      if (VFOInfo.VFO_SectionList == null)
+      {
+        if (VFOInfo.VFO_B_Section == null)
+        {
+          VFOInfo.VFO_B_Section = new Radio_VFO_DataModel();
+        }
+        VFOInfo.VFO_SectionList = new ObservableCollection<Radio_VFO_DataModel> { VFOInfo.VFO_A_Section, VFOInfo.VFO_B_Section };
+      }
+      // 色码 0-15
+      ColorCodeComboxItem_List = new ObservableCollection<ComoboxItem>(Enumerable.Range(0, 16).Select(i => new ComoboxItem(i, i.ToString())));
+      ComboBox_DigitalChannel_RxColorCode.ItemsSource = ComboBox_DigitalChannel_TxColorCode.ItemsSource = ComboBox_DigitalChannel_ColorCode.ItemsSource = ColorCodeComboxItem_List;
+      ShowVFO(0);
+    }
+
+    /// <summary>
+    /// 显示第 index 段 VFO (0 为 A 段)
+    /// </summary>
+    private void ShowVFO(int index)
+    {
+      int count = VFOInfo.VFO_SectionList.Count;
+      index = System.Math.Max(0, System.Math.Min(index, count - 1));
+      VFOInfo.VFO_Current_Section_Index = index;
+      VFOInfo.VFO_Current_Section_Count = count;
+      VFOInfo.VFO_Current_Section = count > 0 ? VFOInfo.VFO_SectionList[index] : null;
+      DataContext = VFOInfo.VFO_Current_Section;
+      if (VFOInfo.VFO_Current_Section != null)
+      {
+        // 亚音码表：CDCSS 制式用 CDCSS 表，否则 CTCSS 表
+        Channel_ViewModel channels = VFO_main_Window.MainViewModel.ChannelViewModel;
+        ComboBox_AnalogChannel_RxCTCSS_CDCSS.ItemsSource = VFOInfo.VFO_Current_Section.RxCTCSS_CDCSS_Type == 2 ? channels.Subvioce_CDCSS_List : channels.Subvioce_CTCSS_List;
+        ComboBox_AnalogChannel_TxCTCSS_CDCSS.ItemsSource = VFOInfo.VFO_Current_Section.TxCTCSS_CDCSS_Type == 2 ? channels.Subvioce_CDCSS_List : channels.Subvioce_CTCSS_List;
+        ComboBox_AnalogChannel_RxCTCSS_CDCSS.SelectedIndex = VFOInfo.VFO_Current_Section.RxCTCSS_CDCSS_Dec;
+        ComboBox_AnalogChannel_TxCTCSS_CDCSS.SelectedIndex = VFOInfo.VFO_Current_Section.TxCTCSS_CDCSS_Enc;
+        Tx_AdmitCriteria_List = CreateAdmitCriteria_ComoboxItemList(VFOInfo.VFO_Current_Section.ChannelType);
+        ComboBox_AdmitCriteria.ItemsSource = Tx_AdmitCriteria_List;
+      }
+      TextBlock_VFO_Current_SectionListIndex.Text = TextManage.FindValue("VFO_CurrentIndex") + (index + 1);
+      TextBlock_ChannelListNumber.Text = TextManage.FindValue("VFO_Number") + count;
     }
     /// <summary>
     /// 锁定当前模拟信道接收亚音
@@ -56,6 +104,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// <param name="e"></param>
     private void ComboBox_AnalogChannel_TxCTCSS_CDCSS_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
+      if (VFOInfo.VFO_Current_Section != null && ComboBox_AnalogChannel_TxCTCSS_CDCSS.SelectedIndex >= 0)
+        VFOInfo.VFO_Current_Section.TxCTCSS_CDCSS_Enc = ComboBox_AnalogChannel_TxCTCSS_CDCSS.SelectedIndex;
     }
     /// <summary>
     /// 锁定当前模拟信道发射亚音
@@ -64,6 +114,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// <param name="e"></param>
     private void ComboBox_AnalogChannel_RxCTCSS_CDCSS_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
+      if (VFOInfo.VFO_Current_Section != null && ComboBox_AnalogChannel_RxCTCSS_CDCSS.SelectedIndex >= 0)
+        VFOInfo.VFO_Current_Section.RxCTCSS_CDCSS_Dec = ComboBox_AnalogChannel_RxCTCSS_CDCSS.SelectedIndex;
     }
     /// <summary>
     /// 检查RxFreq 输入是否在范围内
@@ -72,6 +124,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// <param name="e"></param>
     private void Rx_FreqPointTextBox_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
     {
+      TextBox_Rx_FreqPoint.NumbericTextBoxLostFocus(sender, e);
+      VFOInfo.VFO_Current_Section.Rx_FreqPoint = TextBox_Rx_FreqPoint.Text;
     }
 
     /// <summary>
@@ -88,6 +142,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// <param name="e"></param>
     private void Tx_FreqPointTextBox_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
     {
+      TextBox_Tx_FreqPoint.NumbericTextBoxLostFocus(sender, e);
+      VFOInfo.VFO_Current_Section.Tx_FreqPoint = TextBox_Tx_FreqPoint.Text;
     }
     /// <summary>
     /// 改变ChannelMode选项
@@ -96,6 +152,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// <param name="e"></param>
     private void ComboBox_ChannelMode_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
+      if (VFOInfo == null || VFOInfo.VFO_Current_Section == null || ComboBox_ChannelMode.SelectedIndex < 0)
+        return;
+      Tx_AdmitCriteria_List = CreateAdmitCriteria_ComoboxItemList(ComboBox_ChannelMode.SelectedIndex);
+      ComboBox_AdmitCriteria.ItemsSource = Tx_AdmitCriteria_List;
     }
     /// <summary>
     /// 查找第一个VFO信道信息
@@ -104,6 +164,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// <param name="e"></param>
     private void Button_Jumphome_Click(object sender, RoutedEventArgs e)
     {
+      ShowVFO(0);
     }
     /// <summary>
     /// 查找上一个VFO信道信息
@@ -112,6 +173,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// <param name="e"></param>
     private void Button_PageUp_Click(object sender, RoutedEventArgs e)
     {
+      ShowVFO(VFOInfo.VFO_Current_Section_Index - 1);
     }
     /// <summary>
     /// 查找下一个VFO信道信息
@@ -120,6 +182,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// <param name="e"></param>
     private void Button_Pageown_Click(object sender, RoutedEventArgs e)
     {
+      ShowVFO(VFOInfo.VFO_Current_Section_Index + 1);
     }
     /// <summary>
     /// 查找最后一个VFO信道信息
@@ -128,6 +191,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// <param name="e"></param>
     private void Button_Jumpback_Click(object sender, RoutedEventArgs e)
     {
+      ShowVFO(VFOInfo.VFO_SectionList.Count - 1);
     }
 
     /// <summary>
@@ -136,14 +200,19 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// </summary>
     private void Button_ChannelListADD_Click(object sender, RoutedEventArgs e)
     {
+      VFOInfo.VFO_SectionList.Add(new Radio_VFO_DataModel());
+      ShowVFO(VFOInfo.VFO_SectionList.Count - 1);
     }
 
     private void Button_ChannelListDelete_Click(object sender, RoutedEventArgs e)
     {
+      VFOInfo.VFO_SectionList.Remove(VFOInfo.VFO_Current_Section);
+      ShowVFO(VFOInfo.VFO_Current_Section_Index);
     }
 
     private void TextBox_ChannelName_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
     {
+      VFOInfo.VFO_Current_Section.ChannelName = TextBox_ChannelName.Text.Trim();
     }
   }
 }
