@@ -71,8 +71,8 @@ namespace WRFrqTool_WpfApp.ViewModels
             return ret;
         }
         /// <summary>
-        /// Returns -1 if the name clashes with a free default slot, -1 if every slot is taken, else
-        /// the index of the slot it claimed.
+        /// Returns -1 if every slot is taken, else the index of the slot it claimed: a default name
+        /// claims its own slot when free.
         /// </summary>
         public static int ContactDefaultNameFlagADD(String name, ContactHashtable_Model ContactHashtable) //添加联系人名称标志位
         {
@@ -83,22 +83,21 @@ namespace WRFrqTool_WpfApp.ViewModels
                 // Slot i matches the default name with suffix i + 1, so slot 0 pairs with suffix
                 // 1.
                 for (i = 0; i < Radio_Constant.CAllMaxCount; i++)
-                    if ((ContactHashtable.ContactDefaultNameFlag[i] == 0) &&
+                    if ((ContactHashtable.DefaultNameFlag[i] == 0) &&
                         (name.Equals(Radio_Constant.StrCall_AddDefault + (i + 1))))
                     {
-                        ContactHashtable.ContactDefaultNameFlag[i] = 1;//若名称不能重复，匹配对应的默认名称，设置标志位，返回异常
-                        ret = -1;
-                        break;
+                        ContactHashtable.DefaultNameFlag[i] = 1;//匹配对应的默认名称，设置标志位，返回其位置
+                        return i;
                     }
             }
-            // Runs only when no clash was found, claiming the first free slot.
+            // Claims the first free slot.
             if (ret >= 0) //ret=0,没有发现问题，默认标志位
             {
                 for (i = 0; i < Radio_Constant.CAllMaxCount; i++)
                 {
-                    if ((ContactHashtable.ContactDefaultNameFlag[i] == 0))
+                    if ((ContactHashtable.DefaultNameFlag[i] == 0))
                     {
-                        ContactHashtable.ContactDefaultNameFlag[i] = 1;//查找没有联系人名称标志位
+                        ContactHashtable.DefaultNameFlag[i] = 1;//查找没有联系人名称标志位
                         ret = i;
                         break;
                     }
@@ -114,15 +113,15 @@ namespace WRFrqTool_WpfApp.ViewModels
             return ret; //返回结果
         }
         /// <summary>
-        /// Marks ID as used for this tone; returns -1 on a duplicate. A non-numeric ID throws from
-        /// int.Parse.
+        /// Marks ID as used for this call type; returns -1 on a duplicate. A non-numeric ID throws
+        /// from int.Parse.
         /// </summary>
         public static int ContactIDFlagADD(Contact_Model Contact, int index, ContactHashtable_Model ContactHashtable)//添加联系人ID标志位
         {
             int ret = 0;
-            if (ContactHashtable.ContactIDFlag[Contact.RecTone, int.Parse(Contact.ID)] == 0)
+            if (ContactHashtable.ContactIDFlag[Contact.Type, int.Parse(Contact.ID)] == 0)
             {
-                ContactHashtable.ContactIDFlag[Contact.RecTone, int.Parse(Contact.ID)] = 1;//联系人ID是否重复
+                ContactHashtable.ContactIDFlag[Contact.Type, int.Parse(Contact.ID)] = 1;//联系人ID是否重复
             }
             else//ero,返回异常
             {
@@ -143,10 +142,8 @@ namespace WRFrqTool_WpfApp.ViewModels
         {
             int ret = 0;
             if (Contact.Name.Contains(Radio_Constant.StrCall_AddDefault) == false)//联系人的名字本身开头已经是呼叫默认名称，这里默认设置为不重名
-                ContactHashtable.ContactNameHashtable[Contact.Name] = true; //直接设置联系人Name的Hashtable哈希表中
-            // Key joins tone and ID as text, so tone 1 with ID 23 gives "123", the same as tone 12
-            // with ID 3.
-            ContactHashtable.ContactIDHashtable[Contact.RecTone + Contact.ID] = true;//设置联系人ID的Hashtable哈希表中
+                ContactHashtable.NameHashtable[Contact.Name] = true; //直接设置联系人Name的Hashtable哈希表中
+            ContactHashtable.ContactIDHashtable[Contact.Type + Contact.ID] = true;//设置联系人ID的Hashtable哈希表中
             ContactHashtable.ContactDefaultNameHashtable[Contact.Name] = index; //设置默认名称Hashtable哈希表中
             return ret;
         }
@@ -167,13 +164,11 @@ namespace WRFrqTool_WpfApp.ViewModels
                 for (int i = 0; i < Radio_Constant.CAllMaxCount; i++)
                 {
                     RadioContactSetting.ContactHashtable.ContactDefaultName_ID[i] = "";
-                    RadioContactSetting.ContactHashtable.ContactDefaultNameFlag[i] = 0;
+                    RadioContactSetting.ContactHashtable.DefaultNameFlag[i] = 0;
                 }
-                // The ID flag table is sized 2 by 256, so tones beyond 1 or IDs beyond 255 would
-                // overflow.
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < RadioContactSetting.ContactHashtable.ContactIDFlag.GetLength(0); i++)
                 {
-                    for (int j = 0; j < 256; j++)
+                    for (int j = 0; j < RadioContactSetting.ContactHashtable.ContactIDFlag.GetLength(1); j++)
                         RadioContactSetting.ContactHashtable.ContactIDFlag[i, j] = 0;
                 }
             }
@@ -188,10 +183,10 @@ namespace WRFrqTool_WpfApp.ViewModels
             if (name.Contains(Radio_Constant.StrCall_AddCaption) == false) //若不包含当前加入呼叫，使用默认名称
             {
                 for (i = 0; i < Radio_Constant.CAllMaxCount; i++)
-                    if ((ContactHashtable.ContactDefaultNameFlag[i] == 1) &&
+                    if ((ContactHashtable.DefaultNameFlag[i] == 1) &&
                         (name.Equals(Radio_Constant.StrCall_AddDefault + (i + 1))))
                     {
-                        ContactHashtable.ContactDefaultNameFlag[i] = 0;//清除联系人名称标志位
+                        ContactHashtable.DefaultNameFlag[i] = 0;//清除联系人名称标志位
                         ret = 1;
                         break;
                     }
@@ -205,13 +200,13 @@ namespace WRFrqTool_WpfApp.ViewModels
         public static int ContactIDFlagDelete(Contact_Model Contact, int index,ContactHashtable_Model ContactHashtable)//清除添加联系人ID标志位
         {
             int ret = 0;
-            if (ContactHashtable.ContactIDFlag[Contact.RecTone, int.Parse(Contact.ID)] == 1)
+            if (ContactHashtable.ContactIDFlag[Contact.Type, int.Parse(Contact.ID)] == 1)
             {
-                ContactHashtable.ContactIDFlag[Contact.RecTone, int.Parse(Contact.ID)] = 0;//清除联系人ID是否重复标志
+                ContactHashtable.ContactIDFlag[Contact.Type, int.Parse(Contact.ID)] = 0;//清除联系人ID是否重复标志
             }
             else//ero,设置为默认值，返回异常
             {
-                ContactHashtable.ContactIDFlag[Contact.RecTone, int.Parse(Contact.ID)] = 0;
+                ContactHashtable.ContactIDFlag[Contact.Type, int.Parse(Contact.ID)] = 0;
                 ret = -1;
             }
             return ret;
@@ -229,8 +224,8 @@ namespace WRFrqTool_WpfApp.ViewModels
         {
             int ret = 0;
             if (Contact.Name.Contains(Radio_Constant.StrCall_AddDefault) == false)//联系人的名字本身开头已经是呼叫默认名称，这里默认设置为不重名
-                ContactHashtable.ContactNameHashtable[Contact.Name] = false; //直接清除联系人Name
-            ContactHashtable.ContactIDHashtable[Contact.RecTone + Contact.ID] = false;//清除联系人ID
+                ContactHashtable.NameHashtable[Contact.Name] = false; //直接清除联系人Name
+            ContactHashtable.ContactIDHashtable[Contact.Type + Contact.ID] = false;//清除联系人ID
             // Removing a name not present is allowed and does nothing.
             ContactHashtable.ContactDefaultNameHashtable.Remove(Contact.Name);//清除默认名称
             return ret;

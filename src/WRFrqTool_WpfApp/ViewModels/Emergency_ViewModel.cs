@@ -7,13 +7,13 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using System.Text.RegularExpressions;
+using System.Xml.Serialization;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.ViewModel;
 
 using System.Security.Cryptography;
 
 using System.Management;
-using WRFrqTool_WpfApp.Resources.Windows;
 using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
 
 
@@ -34,7 +34,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         /* 紧急表编辑的显示项  */
         private Digital_Emergency_Model _CurrentEmergencyList;
         /* 紧急表列表  */
-        private ObservableCollection<Digital_Emergency_Model> _EmergencyList_List;
+        private ObservableCollection<Digital_Emergency_Model> _EmergencyList_List = new ObservableCollection<Digital_Emergency_Model>();
 
         /* 紧急表通用参数配置 */
         /* 不礼貌重试最大次数 */
@@ -47,8 +47,9 @@ namespace WRFrqTool_WpfApp.ViewModels
         private int _EmergencyHotMicMaxTime;
         private int _EmergencyHotMicMinTime;
 
-        private Digital_EmergencyHashtable_Model _EmergencyListHashtable;
+        private Digital_EmergencyHashtable_Model _EmergencyListHashtable = new Digital_EmergencyHashtable_Model();
 
+        [XmlIgnore]
         public Digital_EmergencyHashtable_Model EmergencyListHashtable
         {
             get
@@ -243,12 +244,11 @@ namespace WRFrqTool_WpfApp.ViewModels
                     value3.EmergencyName = EmergencyListInfo.EmergencyName;
                     value3.EmergencyFlag = EmergencyListInfo.EmergencyFlag;
                     // Talk-back is kept only when the Mcu_Version_Inf_SurportTalk_BackMode
-                    // application resource is not "0". If that resource key is missing, the
-                    // indexer returns null and the ToString call throws.
+                    // application resource is not "0"; a missing key reads as the key itself.
                     bool isTalkBackEnable = EmergencyListInfo.IsTalkBackEnable != 0u;
                     if (isTalkBackEnable)
                     {
-                        value3.IsTalkBackEnable = ((Application.Current.Resources["Mcu_Version_Inf_SurportTalk_BackMode"].ToString() != "0") ? 1u : 0u);
+                        value3.IsTalkBackEnable = ((TextManage.FindValue("Mcu_Version_Inf_SurportTalk_BackMode") != "0") ? 1u : 0u);
                     }
                     else
                     {
@@ -259,7 +259,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                     value3.EmergencyPoliteRetries = EmergencyListInfo.EmergencyPoliteRetries;
                     value3.Alert_Tone = EmergencyListInfo.Alert_Tone;
                     value3.Tx_Time = EmergencyListInfo.Tx_Time;
-                    value3.Hot_Mic_Time = EmergencyListInfo.Hot_Mic_Time;
+                    value3.EmergencyHotMic = EmergencyListInfo.EmergencyHotMic;
                     value3.ReplyOKTone = EmergencyListInfo.ReplyOKTone;
                     value3.EmergencyConChannelGroupList_1 = EmergencyListInfo.EmergencyConChannelGroupList_1;
                     value3.EmergencyConChannelGroupList_2 = EmergencyListInfo.EmergencyConChannelGroupList_2;
@@ -274,7 +274,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                     // The copy is appended to the global list before it is hashed. Its position
                     // there is assumed to match the index argument, which later deletion relies
                     // on.
-                    Globals.NVConfigModel.Digital_EmergencyList_List.Add(value3);
+                    Globals.NVConfigModel.RadioDigital_Emergency.Add(value3);
                     Digital_Emergency_Hashtable_Node value4 = new Digital_Emergency_Hashtable_Node();
                     value4.Index = index;
                     value4.EmergencyList_Model = value3;
@@ -422,39 +422,39 @@ namespace WRFrqTool_WpfApp.ViewModels
                     int predefinedFrequencyzone = EmergencyListInfo.PredefinedFrequencyzone;
                     if (predefinedFrequencyzone == 0)
                     {
-                        Globals.NVConfigModel.Digital_EmergencyList_List.Remove(Globals.NVConfigModel.Digital_EmergencyList_List[index]);
+                        Globals.NVConfigModel.RadioDigital_Emergency.Remove(Globals.NVConfigModel.RadioDigital_Emergency[index]);
                     }
                     else
                     {
                         int predefinedFrequencyzone2 = EmergencyListInfo.PredefinedFrequencyzone;
                         if (predefinedFrequencyzone2 == 1)
                         {
-                            Globals.NVConfigModel.Digital_EmergencyList_List.Remove(Globals.NVConfigModel.Digital_EmergencyList_List[index]);
+                            Globals.NVConfigModel.RadioDigital_Emergency.Remove(Globals.NVConfigModel.RadioDigital_Emergency[index]);
                         }
                         else
                         {
                             int predefinedFrequencyzone3 = EmergencyListInfo.PredefinedFrequencyzone;
                             if (predefinedFrequencyzone3 == 2)
                             {
-                                Globals.NVConfigModel.Digital_EmergencyList_List.Remove(Globals.NVConfigModel.Digital_EmergencyList_List[index]);
+                                Globals.NVConfigModel.RadioDigital_Emergency.Remove(Globals.NVConfigModel.RadioDigital_Emergency[index]);
                             }
                             else
                             {
                                 int predefinedFrequencyzone4 = EmergencyListInfo.PredefinedFrequencyzone;
                                 if (predefinedFrequencyzone4 == 3)
                                 {
-                                    Globals.NVConfigModel.Digital_EmergencyList_List.Remove(Globals.NVConfigModel.Digital_EmergencyList_List[index]);
+                                    Globals.NVConfigModel.RadioDigital_Emergency.Remove(Globals.NVConfigModel.RadioDigital_Emergency[index]);
                                 }
                                 else
                                 {
                                     int predefinedFrequencyzone5 = EmergencyListInfo.PredefinedFrequencyzone;
                                     if (predefinedFrequencyzone5 == 4)
                                     {
-                                        Globals.NVConfigModel.Digital_EmergencyList_List.Remove(Globals.NVConfigModel.Digital_EmergencyList_List[index]);
+                                        Globals.NVConfigModel.RadioDigital_Emergency.Remove(Globals.NVConfigModel.RadioDigital_Emergency[index]);
                                     }
                                     else
                                     {
-                                        Globals.NVConfigModel.Digital_EmergencyList_List.Remove(Globals.NVConfigModel.Digital_EmergencyList_List[index]);
+                                        Globals.NVConfigModel.RadioDigital_Emergency.Remove(Globals.NVConfigModel.RadioDigital_Emergency[index]);
                                     }
                                 }
                             }
@@ -482,13 +482,13 @@ namespace WRFrqTool_WpfApp.ViewModels
             {
                 EmergencyListInfo.EmergencyListHashtable.htable[i].Clear();
             }
-            for (int j = 0; j < Globals.NVConfigModel.Digital_EmergencyList_List.Count; j++)
+            for (int j = 0; j < Globals.NVConfigModel.RadioDigital_Emergency.Count; j++)
             {
                 Digital_Emergency_Hashtable_Node digital_Emergency_Hashtable_Node = new Digital_Emergency_Hashtable_Node();
                 digital_Emergency_Hashtable_Node.Index = j;
-                digital_Emergency_Hashtable_Node.EmergencyList_Model = Globals.NVConfigModel.Digital_EmergencyList_List[j];
-                EmergencyListInfo.EmergencyListHashtable.htable[Globals.NVConfigModel.Digital_EmergencyList_List[j].EmergencyName.GetHashCode() & 7].Add(digital_Emergency_Hashtable_Node);
-                Emergency_ViewModel.EmergencyListDefaultNameFlagADD(Globals.NVConfigModel.Digital_EmergencyList_List[j].EmergencyName, EmergencyListInfo.EmergencyListHashtable);
+                digital_Emergency_Hashtable_Node.EmergencyList_Model = Globals.NVConfigModel.RadioDigital_Emergency[j];
+                EmergencyListInfo.EmergencyListHashtable.htable[Globals.NVConfigModel.RadioDigital_Emergency[j].EmergencyName.GetHashCode() & 7].Add(digital_Emergency_Hashtable_Node);
+                Emergency_ViewModel.EmergencyListDefaultNameFlagADD(Globals.NVConfigModel.RadioDigital_Emergency[j].EmergencyName, EmergencyListInfo.EmergencyListHashtable);
             }
         }
 

@@ -6,6 +6,7 @@ using WRFrqTool_WpfApp.Models.RadioInfo;
 using WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting;
 using Microsoft.Practices.Prism.ViewModel;
 using System.Collections;
+using System.Xml.Serialization;
 
 namespace WRFrqTool_WpfApp.ViewModels
 {
@@ -25,8 +26,9 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// <summary>
         /// 当前选中的列表
         /// </summary>
-        private ObservableCollection<RxGroupCallList_Model> _RxGroupCallList_List;
+        private ObservableCollection<RxGroupCallList_Model> _RxGroupCallList_List = new ObservableCollection<RxGroupCallList_Model>();
 
+        [XmlIgnore]
         public RxGroupCallListHashtable_Model GroupCallListHashtable
         {
             get
@@ -74,7 +76,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                     this.RaisePropertyChanged("CurrentRxGroupCallList_Index");
                     // A change is also raised under the resource name so that a view bound by that
                     // name refreshes with the selection.
-                    this.RaisePropertyChanged(WinformCPSResource.Common_Name);
+                    this.RaisePropertyChanged(TextManage.FindValue("Common_Name"));
                 }
             }
         }
@@ -121,7 +123,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             }
         }
         #endregion
-        private RxGroupCallListHashtable_Model _GroupCallListHashtable;
+        private RxGroupCallListHashtable_Model _GroupCallListHashtable = new RxGroupCallListHashtable_Model();
         private int _GroupCallListName_LEN_MaxValue;
         #region 功能函数-------------------------
         /// <summary>
@@ -144,12 +146,12 @@ namespace WRFrqTool_WpfApp.ViewModels
             else
             {
                 //是默认组呼列表名
-                name = "_Default_" + RxGroupCallList.GroupCallListDefaultNameFlag.ToString();
+                name = ChannelCommon._RxGroupCallListDefaultName + RxGroupCallList.GroupCallListDefaultNameFlag.ToString();
             }
 
-            if (!RxGroupCallListHashtable.ContainsKey(name))
+            if (!RxGroupCallListHashtable.NameHashtable.ContainsKey(name))
             {
-                RxGroupCallListHashtable.Add(name, index);
+                RxGroupCallListHashtable.NameHashtable.Add(name, index);
                 return 1;
             }
             else
@@ -216,9 +218,9 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// <returns></returns>
         public static int RxGroupCallListDefaultNameFlagADD(String name, RxGroupCallListHashtable_Model RxGroupCallListHashtable)
         {
-            if (!RxGroupCallListHashtable.ContainsKey(name))
+            if (!RxGroupCallListHashtable.NameHashtable.ContainsKey(name))
             {
-                RxGroupCallListHashtable.Add(name, 1);
+                RxGroupCallListHashtable.NameHashtable.Add(name, 1);
                 return 1;
             }
             else
@@ -236,9 +238,9 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// <returns></returns>
         public static int RxGroupCallListDefaultNameFlagDelete(String name, RxGroupCallListHashtable_Model RxGroupCallListHashtable)
         {
-            if (RxGroupCallListHashtable.ContainsKey(name))
+            if (RxGroupCallListHashtable.NameHashtable.ContainsKey(name))
             {
-                RxGroupCallListHashtable.Remove(name);
+                RxGroupCallListHashtable.NameHashtable.Remove(name);
                 return 1;
             }
             else
@@ -266,15 +268,15 @@ namespace WRFrqTool_WpfApp.ViewModels
             else
             {
                 //将此区域名从哈希表中删除
-                RxGroupCallListHashtable.Remove(name);
+                RxGroupCallListHashtable.NameHashtable.Remove(name);
             }
 
             //改变区域名以下的区域名哈希表中所对应的序号--
-            foreach (DictionaryEntry de in new ArrayList(RxGroupCallListHashtable))
+            foreach (DictionaryEntry de in new ArrayList(RxGroupCallListHashtable.NameHashtable))
             {
                 if ((int)(de.Value) > index)
                 {
-                    RxGroupCallListHashtable[de.Key] = (int)(de.Value) - 1;
+                    RxGroupCallListHashtable.NameHashtable[de.Key] = (int)(de.Value) - 1;
                 }
             }
 
@@ -287,7 +289,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// <param name="RxGroupCallList"></param>
         public static void RxGroupCallListHashtableUpdate(RxGroupCallList_ViewModel RxGroupCallList)
         {
-            RxGroupCallList.GroupCallListHashtable.Clear();
+            RxGroupCallList.GroupCallListHashtable.NameHashtable.Clear();
             RxGroupCallList.CurrentRxGroupCallList_Count = RxGroupCallList.RxGroupCallList_List.Count;
             for (int j = 0; j < RxGroupCallList.CurrentRxGroupCallList_Count; j++)
             {

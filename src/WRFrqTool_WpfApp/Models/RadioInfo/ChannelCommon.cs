@@ -5,5 +5,9 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
     /// </summary>
     public static partial class ChannelCommon
     {
+        /// <summary>
+        /// 默认接收组呼列表名称的前缀，后接 GROUPCALLType 的值
+        /// </summary>
+        public const string _RxGroupCallListDefaultName = "RxGroupList";
     }
 }

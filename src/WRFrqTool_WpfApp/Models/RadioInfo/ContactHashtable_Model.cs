@@ -70,5 +70,37 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
 
         public bool IsCallAllContactExist
         { get; set; }
+
+        /// <summary>
+        /// 默认名称位置对应的联系人 ID
+        /// </summary>
+        public string[] ContactDefaultName_ID;
+
+        /// <summary>
+        /// 联系人 ID 是否已用，按 [呼叫类型, ID] 索引；类型 0 私呼、1 组呼、2 全呼
+        /// </summary>
+        public byte[,] ContactIDFlag;
+
+        /// <summary>
+        /// 键为呼叫类型与 ID 连成的文字
+        /// </summary>
+        public Hashtable ContactIDHashtable
+        { get; set; }
+
+        /// <summary>
+        /// 每个联系人名称对应其默认名称位置
+        /// </summary>
+        public Hashtable ContactDefaultNameHashtable
+        { get; set; }
+
+        public ContactHashtable_Model()
+        {
+            DefaultNameFlag = new byte[Radio_Constant.CAllMaxCount];
+            ContactDefaultName_ID = new string[Radio_Constant.CAllMaxCount];
+            ContactIDFlag = new byte[3, Radio_Constant.CAllID_MaxValue + 1];
+            NameHashtable = new Hashtable();
+            ContactIDHashtable = new Hashtable();
+            ContactDefaultNameHashtable = new Hashtable();
+        }
     }
 }

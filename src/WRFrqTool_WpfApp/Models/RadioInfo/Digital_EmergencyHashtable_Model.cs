@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace WRFrqTool_WpfApp.Models.RadioInfo
 {
@@ -33,5 +35,20 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             get { return this._NameHashtable; }
             set { this._NameHashtable = value; }
         }
+
+        /// <summary>
+        /// 8 个名称散列桶，按 EmergencyName.GetHashCode() &amp; 7 索引
+        /// </summary>
+        public List<Digital_Emergency_Hashtable_Node>[] htable = Enumerable.Range(0, 8).Select(i => new List<Digital_Emergency_Hashtable_Node>()).ToArray();
+    }
+
+    /// <summary>
+    /// 散列桶中的一项：应急系统与其在列表中的序号
+    /// </summary>
+    [Serializable]
+    public class Digital_Emergency_Hashtable_Node
+    {
+        public int Index { get; set; }
+        public Digital_Emergency_Model EmergencyList_Model { get; set; }
     }
 }

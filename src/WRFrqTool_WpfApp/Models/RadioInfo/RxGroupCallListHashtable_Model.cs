@@ -35,6 +35,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         public byte[] DefaultNameFlag;
 
         public Hashtable NameHashtable
-        { get; set; }
+        { get; set; } = new Hashtable();
     }
 }

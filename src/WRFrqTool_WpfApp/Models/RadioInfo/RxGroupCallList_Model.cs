@@ -24,6 +24,10 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             }
         }
 
+        /// <summary>
+        /// 0 表示自定义名称，n 大于 0 表示第 n 个默认名称
+        /// </summary>
+        public int GroupCallListDefaultNameFlag { get; set; }
 
         #region DigitalContact_List
         private ObservableCollection<Contact_Model> _DigitalContact_List = new ObservableCollection<Contact_Model>();
@@ -36,5 +40,20 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         }
         #endregion
 
+    }
+
+    /// <summary>
+    /// 默认接收组呼列表名称的序号，0 留作“非默认名称”
+    /// </summary>
+    public enum GROUPCALLType
+    {
+        _GROUPCALL_A = 1,
+        _GROUPCALL_B,
+        _GROUPCALL_C,
+        _GROUPCALL_D,
+        _GROUPCALL_E,
+        _GROUPCALL_F,
+        _GROUPCALL_G,
+        _GROUPCALL_H
     }
 }
