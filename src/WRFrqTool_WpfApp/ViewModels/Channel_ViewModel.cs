@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using WRFrqTool_WpfApp;
 using WRFrqTool_WpfApp.Models;
 using Microsoft.Practices.Prism.ViewModel;
@@ -19,7 +21,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// Name table shared by the static channel-name helpers below, which take it as a
         /// parameter.
         /// </summary>
-        RadioChannelHashtable_Model _ChannelHashtable;
+        RadioChannelHashtable_Model _ChannelHashtable = new RadioChannelHashtable_Model();
         ObservableCollection<RadioChannel_Model> _Channel_List = new ObservableCollection<RadioChannel_Model>();
         ObservableCollection<C_ListView> _TreeviewChannel_List = new ObservableCollection<C_ListView>();
         List<ComoboxItem> _TxSubvioce_List ;
@@ -205,44 +207,43 @@ namespace WRFrqTool_WpfApp.ViewModels
                         new ComoboxItem() { CodeKey ="88",DisplayInfo="D032I"},new ComoboxItem() { CodeKey ="89",DisplayInfo="D036I"},
                         new ComoboxItem() { CodeKey ="90",DisplayInfo="D043I"},new ComoboxItem() { CodeKey ="91",DisplayInfo="D047I"},
                         new ComoboxItem() { CodeKey ="92",DisplayInfo="D051I"},new ComoboxItem() { CodeKey ="93",DisplayInfo="D054I"},
-                        new ComoboxItem() { CodeKey ="94",DisplayInfo="D064I"},new ComoboxItem() { CodeKey ="95",DisplayInfo="D065I"},
-                        new ComoboxItem() { CodeKey ="96",DisplayInfo="D071I"},new ComoboxItem() { CodeKey ="97",DisplayInfo="D072I"},
-                        new ComoboxItem() { CodeKey ="98",DisplayInfo="D073I"},new ComoboxItem() { CodeKey ="99",DisplayInfo="D074I"},
-                        new ComoboxItem() { CodeKey ="100",DisplayInfo="D114I"},new ComoboxItem() { CodeKey ="101",DisplayInfo="D115I"},
-                        new ComoboxItem() { CodeKey ="102",DisplayInfo="D125I"},new ComoboxItem() { CodeKey ="103",DisplayInfo="D131I"},
-                        new ComoboxItem() { CodeKey ="104",DisplayInfo="D132I"},new ComoboxItem() { CodeKey ="105",DisplayInfo="D134I"},
-                        new ComoboxItem() { CodeKey ="106",DisplayInfo="D143I"},new ComoboxItem() { CodeKey ="107",DisplayInfo="D145I"},
-                        new ComoboxItem() { CodeKey ="108",DisplayInfo="D152I"},new ComoboxItem() { CodeKey ="109",DisplayInfo="D155I"},
-                        new ComoboxItem() { CodeKey ="110",DisplayInfo="D156I"},new ComoboxItem() { CodeKey ="111",DisplayInfo="D162I"},
-                        new ComoboxItem() { CodeKey ="112",DisplayInfo="D165I"},new ComoboxItem() { CodeKey ="113",DisplayInfo="D172I"},
-                        new ComoboxItem() { CodeKey ="114",DisplayInfo="D174I"},new ComoboxItem() { CodeKey ="115",DisplayInfo="D205I"},
-                        new ComoboxItem() { CodeKey ="116",DisplayInfo="D223I"},new ComoboxItem() { CodeKey ="117",DisplayInfo="D226I"},
-                        new ComoboxItem() { CodeKey ="118",DisplayInfo="D243I"},new ComoboxItem() { CodeKey ="119",DisplayInfo="D244I"},
-                        new ComoboxItem() { CodeKey ="120",DisplayInfo="D245I"},new ComoboxItem() { CodeKey ="121",DisplayInfo="D251I"},
-                        new ComoboxItem() { CodeKey ="122",DisplayInfo="D261I"},new ComoboxItem() { CodeKey ="123",DisplayInfo="D263I"},
-                        new ComoboxItem() { CodeKey ="124",DisplayInfo="D265I"},new ComoboxItem() { CodeKey ="125",DisplayInfo="D271I"},
-                        new ComoboxItem() { CodeKey ="126",DisplayInfo="D306I"},new ComoboxItem() { CodeKey ="127",DisplayInfo="D311I"},
-                        new ComoboxItem() { CodeKey ="128",DisplayInfo="D315I"},new ComoboxItem() { CodeKey ="129",DisplayInfo="D331I"},
-                        new ComoboxItem() { CodeKey ="130",DisplayInfo="D343I"},new ComoboxItem() { CodeKey ="131",DisplayInfo="D346I"},
-                        new ComoboxItem() { CodeKey ="132",DisplayInfo="D351I"},new ComoboxItem() { CodeKey ="133",DisplayInfo="D364I"},
-                        new ComoboxItem() { CodeKey ="134",DisplayInfo="D365I"},new ComoboxItem() { CodeKey ="135",DisplayInfo="D371I"},
-                        new ComoboxItem() { CodeKey ="136",DisplayInfo="D411I"},new ComoboxItem() { CodeKey ="137",DisplayInfo="D412I"},
-                        new ComoboxItem() { CodeKey ="138",DisplayInfo="D413I"},new ComoboxItem() { CodeKey ="139",DisplayInfo="D423I"},
-                        new ComoboxItem() { CodeKey ="140",DisplayInfo="D431I"},new ComoboxItem() { CodeKey ="141",DisplayInfo="D432I"},
-                        new ComoboxItem() { CodeKey ="142",DisplayInfo="D445I"},new ComoboxItem() { CodeKey ="143",DisplayInfo="D464I"},
-                        new ComoboxItem() { CodeKey ="144",DisplayInfo="D465I"},new ComoboxItem() { CodeKey ="145",DisplayInfo="D466I"},
-                        new ComoboxItem() { CodeKey ="146",DisplayInfo="D503I"},new ComoboxItem() { CodeKey ="147",DisplayInfo="D506I"},
-                        new ComoboxItem() { CodeKey ="148",DisplayInfo="D516I"},new ComoboxItem() { CodeKey ="149",DisplayInfo="D532I"},
-                        new ComoboxItem() { CodeKey ="150",DisplayInfo="D546I"},new ComoboxItem() { CodeKey ="151",DisplayInfo="D565I"},
-                        new ComoboxItem() { CodeKey ="152",DisplayInfo="D606I"},new ComoboxItem() { CodeKey ="153",DisplayInfo="D612I"},
-                        new ComoboxItem() { CodeKey ="154",DisplayInfo="D624I"},new ComoboxItem() { CodeKey ="155",DisplayInfo="D627I"},
-                        new ComoboxItem() { CodeKey ="156",DisplayInfo="D631I"},new ComoboxItem() { CodeKey ="157",DisplayInfo="D632I"},
-                        new ComoboxItem() { CodeKey ="158",DisplayInfo="D654I"},new ComoboxItem() { CodeKey ="159",DisplayInfo="D662I"},
-                        new ComoboxItem() { CodeKey ="160",DisplayInfo="D664I"},new ComoboxItem() { CodeKey ="161",DisplayInfo="D703I"},
-                        new ComoboxItem() { CodeKey ="162",DisplayInfo="D712I"},new ComoboxItem() { CodeKey ="163",DisplayInfo="D723I"},
-                        new ComoboxItem() { CodeKey ="164",DisplayInfo="D731I"},new ComoboxItem() { CodeKey ="165",DisplayInfo="D732I"},
-                        new ComoboxItem() { CodeKey ="166",DisplayInfo="D734I"},new ComoboxItem() { CodeKey ="167",DisplayInfo="D743I"},
-                        new ComoboxItem() { CodeKey ="168",DisplayInfo="D754I"},
+                        new ComoboxItem() { CodeKey ="94",DisplayInfo="D065I"},new ComoboxItem() { CodeKey ="95",DisplayInfo="D071I"},
+                        new ComoboxItem() { CodeKey ="96",DisplayInfo="D072I"},new ComoboxItem() { CodeKey ="97",DisplayInfo="D073I"},
+                        new ComoboxItem() { CodeKey ="98",DisplayInfo="D074I"},new ComoboxItem() { CodeKey ="99",DisplayInfo="D114I"},
+                        new ComoboxItem() { CodeKey ="100",DisplayInfo="D115I"},new ComoboxItem() { CodeKey ="101",DisplayInfo="D125I"},
+                        new ComoboxItem() { CodeKey ="102",DisplayInfo="D131I"},new ComoboxItem() { CodeKey ="103",DisplayInfo="D132I"},
+                        new ComoboxItem() { CodeKey ="104",DisplayInfo="D134I"},new ComoboxItem() { CodeKey ="105",DisplayInfo="D143I"},
+                        new ComoboxItem() { CodeKey ="106",DisplayInfo="D145I"},new ComoboxItem() { CodeKey ="107",DisplayInfo="D152I"},
+                        new ComoboxItem() { CodeKey ="108",DisplayInfo="D155I"},new ComoboxItem() { CodeKey ="109",DisplayInfo="D156I"},
+                        new ComoboxItem() { CodeKey ="110",DisplayInfo="D162I"},new ComoboxItem() { CodeKey ="111",DisplayInfo="D165I"},
+                        new ComoboxItem() { CodeKey ="112",DisplayInfo="D172I"},new ComoboxItem() { CodeKey ="113",DisplayInfo="D174I"},
+                        new ComoboxItem() { CodeKey ="114",DisplayInfo="D205I"},new ComoboxItem() { CodeKey ="115",DisplayInfo="D223I"},
+                        new ComoboxItem() { CodeKey ="116",DisplayInfo="D226I"},new ComoboxItem() { CodeKey ="117",DisplayInfo="D243I"},
+                        new ComoboxItem() { CodeKey ="118",DisplayInfo="D244I"},new ComoboxItem() { CodeKey ="119",DisplayInfo="D245I"},
+                        new ComoboxItem() { CodeKey ="120",DisplayInfo="D251I"},new ComoboxItem() { CodeKey ="121",DisplayInfo="D261I"},
+                        new ComoboxItem() { CodeKey ="122",DisplayInfo="D263I"},new ComoboxItem() { CodeKey ="123",DisplayInfo="D265I"},
+                        new ComoboxItem() { CodeKey ="124",DisplayInfo="D271I"},new ComoboxItem() { CodeKey ="125",DisplayInfo="D306I"},
+                        new ComoboxItem() { CodeKey ="126",DisplayInfo="D311I"},new ComoboxItem() { CodeKey ="127",DisplayInfo="D315I"},
+                        new ComoboxItem() { CodeKey ="128",DisplayInfo="D331I"},new ComoboxItem() { CodeKey ="129",DisplayInfo="D343I"},
+                        new ComoboxItem() { CodeKey ="130",DisplayInfo="D346I"},new ComoboxItem() { CodeKey ="131",DisplayInfo="D351I"},
+                        new ComoboxItem() { CodeKey ="132",DisplayInfo="D364I"},new ComoboxItem() { CodeKey ="133",DisplayInfo="D365I"},
+                        new ComoboxItem() { CodeKey ="134",DisplayInfo="D371I"},new ComoboxItem() { CodeKey ="135",DisplayInfo="D411I"},
+                        new ComoboxItem() { CodeKey ="136",DisplayInfo="D412I"},new ComoboxItem() { CodeKey ="137",DisplayInfo="D413I"},
+                        new ComoboxItem() { CodeKey ="138",DisplayInfo="D423I"},new ComoboxItem() { CodeKey ="139",DisplayInfo="D431I"},
+                        new ComoboxItem() { CodeKey ="140",DisplayInfo="D432I"},new ComoboxItem() { CodeKey ="141",DisplayInfo="D445I"},
+                        new ComoboxItem() { CodeKey ="142",DisplayInfo="D464I"},new ComoboxItem() { CodeKey ="143",DisplayInfo="D465I"},
+                        new ComoboxItem() { CodeKey ="144",DisplayInfo="D466I"},new ComoboxItem() { CodeKey ="145",DisplayInfo="D503I"},
+                        new ComoboxItem() { CodeKey ="146",DisplayInfo="D506I"},new ComoboxItem() { CodeKey ="147",DisplayInfo="D516I"},
+                        new ComoboxItem() { CodeKey ="148",DisplayInfo="D532I"},new ComoboxItem() { CodeKey ="149",DisplayInfo="D546I"},
+                        new ComoboxItem() { CodeKey ="150",DisplayInfo="D565I"},new ComoboxItem() { CodeKey ="151",DisplayInfo="D606I"},
+                        new ComoboxItem() { CodeKey ="152",DisplayInfo="D612I"},new ComoboxItem() { CodeKey ="153",DisplayInfo="D624I"},
+                        new ComoboxItem() { CodeKey ="154",DisplayInfo="D627I"},new ComoboxItem() { CodeKey ="155",DisplayInfo="D631I"},
+                        new ComoboxItem() { CodeKey ="156",DisplayInfo="D632I"},new ComoboxItem() { CodeKey ="157",DisplayInfo="D654I"},
+                        new ComoboxItem() { CodeKey ="158",DisplayInfo="D662I"},new ComoboxItem() { CodeKey ="159",DisplayInfo="D664I"},
+                        new ComoboxItem() { CodeKey ="160",DisplayInfo="D703I"},new ComoboxItem() { CodeKey ="161",DisplayInfo="D712I"},
+                        new ComoboxItem() { CodeKey ="162",DisplayInfo="D723I"},new ComoboxItem() { CodeKey ="163",DisplayInfo="D731I"},
+                        new ComoboxItem() { CodeKey ="164",DisplayInfo="D732I"},new ComoboxItem() { CodeKey ="165",DisplayInfo="D734I"},
+                        new ComoboxItem() { CodeKey ="166",DisplayInfo="D743I"},new ComoboxItem() { CodeKey ="167",DisplayInfo="D754I"},
                     };
             }
             set
@@ -358,40 +359,125 @@ namespace WRFrqTool_WpfApp.ViewModels
             }
         }
 
-        //创建默认名称通道
-        public static RadioChannel_Model CreateDefaultNameChannel(int chtype, RadioChannelHashtable_Model ChannelHashtable, MainWindowViewModel MainViewModel)
+        //模拟信道视图：信道列表中的模拟信道（同一批信道对象），打开亚音自动设置前由 SetAnalogChannel_ListView 生成
+        public static ObservableCollection<RadioChannel_Model> Analog_ChannelList_View { get; set; } = new ObservableCollection<RadioChannel_Model>();
+        //模拟信道视图中当前选中的位置，-1 为未选中
+        public static int Analog_ChannelList_SelectedIndex { get; set; } = -1;
+
+        //由信道列表生成模拟信道视图，选中 selected 所在的位置
+        public static void SetAnalogChannel_ListView(IEnumerable<RadioChannel_Model> channels, RadioChannel_Model selected)
         {
-            return null;
+            Analog_ChannelList_View = new ObservableCollection<RadioChannel_Model>(channels.Where(c => c.ChannelType == 0));
+            Analog_ChannelList_SelectedIndex = Analog_ChannelList_View.IndexOf(selected);
         }
-        //增加Hashtable中该名称计数值,返回此通道的编号,ChConut++
-        public static int ChannelNameHashtableADD(RadioChannel_Model Channel, int index, RadioChannelHashtable_Model ChannelHashtable)
+        //模拟信道视图的选中位置，未选中或超出视图时为 -1
+        public static int GetAnalogChannel_ListIstatus()
         {
-            return 0;
+            return Analog_ChannelList_SelectedIndex < Analog_ChannelList_View.Count ? Analog_ChannelList_SelectedIndex : -1;
         }
-        //判断是不是通道默认名称
-        public static int JudgeIsChannelDefaultName(String name)
+        //通道ID（列表行序号 indexid）在模拟信道视图中的位置，没有时为 -1
+        public static int GetAnalogChannel_ListIndex_By_Channel_ID(int id)
         {
-            return 0;
-        }
-        //Hashtable已经存在默认名称(name)的通道号(ChannelDefaultNameFlag)自加
-        public static int ChannelDefaultNameFlagADD(String name, RadioChannelHashtable_Model ChannelHashtable)
-        {
-            return 0;
-        }
-        //Hashtable删除默认名称(name)的通道号(ChannelDefaultNameFlag)自加
-        public static int ChannelNameDefaultNameFlagDelete(String name, RadioChannelHashtable_Model ChannelHashtable)
-        {
-            return 0;
-        }
-        //删除Channel时,Hashtable名称减1
-        public static int ChannelNameHashtableDelete(RadioChannel_Model Channel, int index, RadioChannelHashtable_Model ChannelHashtable)
-        {
-            return 0;
+            return Analog_ChannelList_View.ToList().FindIndex(c => c.indexid == id);
         }
 
-        //解析ListView通道到通道
+        //创建默认名称通道：取第一个未用的默认名称（ChannelCommon._ChannelDefaultName + 1..CHMaxCount），都已用时返回 null
+        public static RadioChannel_Model CreateDefaultNameChannel(int chtype, RadioChannelHashtable_Model ChannelHashtable, MainWindowViewModel MainViewModel)
+        {
+            for (int i = 1; i <= Radio_Constant.CHMaxCount; i++)
+            {
+                if (ChannelDefaultNameFlagADD(ChannelCommon._ChannelDefaultName + i.ToString(), ChannelHashtable) == 1)
+                {
+                    return new RadioChannel_Model() { ChannelType = chtype, ChannelName = ChannelCommon._ChannelDefaultName + i.ToString() };
+                }
+            }
+            return null;
+        }
+        //Hashtable中加入该通道名称及其序号：返回1；名称已存在：返回0
+        public static int ChannelNameHashtableADD(RadioChannel_Model Channel, int index, RadioChannelHashtable_Model ChannelHashtable)
+        {
+            if (!ChannelHashtable.NameHashtable.ContainsKey(Channel.ChannelName))
+            {
+                ChannelHashtable.NameHashtable.Add(Channel.ChannelName, index);
+                return 1;
+            }
+            else
+            {
+                return 0;
+            }
+        }
+        //判断是不是通道默认名称：是则返回其编号（1..CHMaxCount），否则返回0
+        public static int JudgeIsChannelDefaultName(String name)
+        {
+            for (int i = 1; i <= Radio_Constant.CHMaxCount; i++)
+            {
+                if (name.Equals(ChannelCommon._ChannelDefaultName + i.ToString()))
+                {
+                    return i;
+                }
+            }
+            return 0;
+        }
+        //Hashtable尚无默认名称(name)时加入：返回1；已存在：返回0
+        public static int ChannelDefaultNameFlagADD(String name, RadioChannelHashtable_Model ChannelHashtable)
+        {
+            if (!ChannelHashtable.NameHashtable.ContainsKey(name))
+            {
+                ChannelHashtable.NameHashtable.Add(name, 1);
+                return 1;
+            }
+            else
+            {
+                return 0;
+            }
+        }
+        //Hashtable删除默认名称(name)：返回1；不存在：返回0
+        public static int ChannelNameDefaultNameFlagDelete(String name, RadioChannelHashtable_Model ChannelHashtable)
+        {
+            if (ChannelHashtable.NameHashtable.ContainsKey(name))
+            {
+                ChannelHashtable.NameHashtable.Remove(name);
+                return 1;
+            }
+            else
+            {
+                return 0;
+            }
+        }
+        //删除Channel时,Hashtable删除其名称,其后通道的序号减1
+        public static int ChannelNameHashtableDelete(RadioChannel_Model Channel, int index, RadioChannelHashtable_Model ChannelHashtable)
+        {
+            int defaultChannelNameFlagValue = JudgeIsChannelDefaultName(Channel.ChannelName);
+
+            if (defaultChannelNameFlagValue != 0)
+            {
+                ChannelNameDefaultNameFlagDelete(ChannelCommon._ChannelDefaultName + defaultChannelNameFlagValue.ToString(), ChannelHashtable);
+            }
+            else
+            {
+                ChannelHashtable.NameHashtable.Remove(Channel.ChannelName);
+            }
+
+            foreach (DictionaryEntry de in new ArrayList(ChannelHashtable.NameHashtable))
+            {
+                if ((int)(de.Value) > index)
+                {
+                    ChannelHashtable.NameHashtable[de.Key] = (int)(de.Value) - 1;
+                }
+            }
+
+            return 1;
+        }
+
+        //解析ListView通道到通道：按通道列表重建名称Hashtable
         public static void ChannelListHashtableUpdate(Channel_ViewModel Channel)
         {
+            Channel.ChannelHashtable.NameHashtable.Clear();
+            Channel.CurrentChannel_Count = Channel.Channel_List.Count;
+            for (int j = 0; j < Channel.CurrentChannel_Count; j++)
+            {
+                ChannelNameHashtableADD(Channel.Channel_List[j], j, Channel.ChannelHashtable);
+            }
         }
     }
 }

@@ -21,10 +21,10 @@ namespace WRFrqTool_WpfApp.Models.ChannelModelsAutoSet
         private int _StartChannel_Index;
         private int _EndChannel_Index;
         /// <summary>
-        /// Both step directions default to on.
+        /// The two step directions exclude each other; increase is the default.
         /// </summary>
         private bool _IsIncrease_Index = true;
-        private bool _IsReduction_Index = true;
+        private bool _IsReduction_Index = false;
         /// <summary>
         /// 0 Non CTC/CDC
         /// 1 CTCSS
@@ -113,7 +113,7 @@ namespace WRFrqTool_WpfApp.Models.ChannelModelsAutoSet
         }
 
         /// <summary>
-        /// Key Left Left Redcutuin default: ture
+        /// Key Left Left Redcutuin default: false
         /// </summary>
         public bool IsReduction_Index
         {

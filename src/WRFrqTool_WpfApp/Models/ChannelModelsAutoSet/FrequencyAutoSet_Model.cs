@@ -29,10 +29,10 @@ namespace WRFrqTool_WpfApp.Models.ChannelModelsAutoSet
         /// </summary>
         private int _ChannelStep = 0;//0:25k 1:12.5k 2:6.25k
         /// <summary>
-        /// Both modes start enabled; the model does not keep them exclusive.
+        /// The two modes exclude each other; increase is the default.
         /// </summary>
         private bool _IsIncrease_Index = true;//是否自增
-        private bool _IsReduction_Index = true;//是否系列
+        private bool _IsReduction_Index = false;//是否系列
         /// <summary>
         /// Tx and Rx both start enabled, so by default a fill sets both frequencies.
         /// </summary>

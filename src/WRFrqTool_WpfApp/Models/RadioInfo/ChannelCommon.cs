@@ -5,5 +5,9 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
     /// </summary>
     public static partial class ChannelCommon
     {
+        /// <summary>
+        /// 信道默认名称前缀：默认名称为前缀加编号，如 CH1
+        /// </summary>
+        public const string _ChannelDefaultName = "CH";
     }
 }

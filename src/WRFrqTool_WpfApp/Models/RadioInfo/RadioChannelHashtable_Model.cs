@@ -35,6 +35,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         /// A non-generic Hashtable checks no key or value types, so readers must cast.
         /// </summary>
         public Hashtable NameHashtable
-        { get; set; }
+        { get; set; } = new Hashtable();
     }
 }

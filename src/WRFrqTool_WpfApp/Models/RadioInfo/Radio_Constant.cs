@@ -5,5 +5,9 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
     /// </summary>
     public static partial class Radio_Constant
     {
+        /// <summary>
+        /// 信道数目上限，也是信道默认名称编号的上限
+        /// </summary>
+        public const int CHMaxCount = 1024;
     }
 }
