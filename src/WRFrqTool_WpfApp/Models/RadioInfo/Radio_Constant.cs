@@ -30,5 +30,10 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         /// 新加入呼叫的标题：含此文字的名称不匹配默认名称，直接取第一个空闲位置
         /// </summary>
         public const string StrCall_AddCaption = "<New Call>";
+
+        /// <summary>
+        /// 信道数目上限，也是信道默认名称编号的上限
+        /// </summary>
+        public const int CHMaxCount = 1024;
     }
 }
