@@ -204,7 +204,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             set
             {
                 this._DTMFTx_PreTime = value;
-                this.OnPropertyChanged("DTMFTx_PreTime");
 
                 // Values below the minimum are stored as the minimum, e.g. setting 20 keeps 60.
                 // The inclusive range is 60..1000.
@@ -218,6 +217,8 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 {
                     this._DTMFTx_PreTime = this.PreTimeMaxValue;
                 }
+
+                this.OnPropertyChanged("DTMFTx_PreTime");
             }
         }
 
@@ -256,7 +257,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             set
             {
                 this._DTMFCodeDigitDurationTime = value;
-                this.OnPropertyChanged("DTMFCodeDigitDurationTime");
 
                 // The inclusive range is 40..100. For example, 30 is stored as 40 and 150 as 100.
                 if (value < this.DTMFCodeDigitDurationTimeMinValue)
@@ -268,6 +268,8 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 {
                     this._DTMFCodeDigitDurationTime = this.DTMFCodeDigitDurationTimeMaxValue;
                 }
+
+                this.OnPropertyChanged("DTMFCodeDigitDurationTime");
             }
         }
 
@@ -305,7 +307,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             set
             {
                 this._DTMFCodeDigitIntervalTime = value;
-                this.OnPropertyChanged("DTMFCodeDigitIntervalTime");
 
                 // The inclusive range is 40..100, the same as the digit duration. For example, 10
                 // is stored as 40.
@@ -318,6 +319,8 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 {
                     this._DTMFCodeDigitIntervalTime = this.DTMFCodeDigitIntervalTimeMaxValue;
                 }
+
+                this.OnPropertyChanged("DTMFCodeDigitIntervalTime");
             }
         }
 
@@ -354,7 +357,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             set
             {
                 this._DTMFSpecialCodeDelayTime = value;
-                this.OnPropertyChanged("DTMFSpecialCodeDelayTime");
 
                 // The inclusive range is 100..8000. For example, 9000 is stored as 8000 and 50 as
                 // 100.
@@ -367,6 +369,8 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 {
                     this._DTMFSpecialCodeDelayTime = this.DTMFSpecialCodeDelayTimeMaxValue;
                 }
+
+                this.OnPropertyChanged("DTMFSpecialCodeDelayTime");
             }
         }
 
@@ -403,7 +407,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             set
             {
                 this._DTMF_RestorationTime = value;
-                this.OnPropertyChanged("DTMF_RestorationTime");
 
                 // The inclusive range is 50..1000. For example, 20 is stored as 50 and 1200 as
                 // 1000.
@@ -416,6 +419,8 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 {
                     this._DTMF_RestorationTime = this.DTMF_RestorationTimeMaxValue;
                 }
+
+                this.OnPropertyChanged("DTMF_RestorationTime");
             }
         }
 
