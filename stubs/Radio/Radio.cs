@@ -26,6 +26,22 @@ namespace RadioStandIn
         private readonly List<byte> tx = new List<byte>();
         private readonly object sync = new object();
 
+        /// <summary>
+        /// The factory block: area 0 of mode 0x93, one packet of a 14-byte header and the block
+        /// (the program's UsbHidRecvDataIndex). A radio leaves the factory with its band limits set:
+        /// 806-824 MHz and 851-869 MHz, little-endian Hz; the texts and settings are blank.
+        /// </summary>
+        public const byte FactoryMode = 0x93;
+
+        public Radio()
+        {
+            byte[] factory = new byte[141];
+            uint[] limits = { 806000000, 824000000, 851000000, 869000000 };
+            for (int i = 0; i < limits.Length; i++)
+                BitConverter.GetBytes(limits[i]).CopyTo(factory, 14 + 4 * i);
+            Area(FactoryMode, 0).Add(factory);
+        }
+
         public List<byte[]> Area(byte mode, byte area)
         {
             List<byte[]> packets;

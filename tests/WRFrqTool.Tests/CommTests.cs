@@ -8,6 +8,7 @@ using Xunit;
 
 namespace WRFrqTool.Tests
 {
+    [Collection("Radio.Shared")]
     public class CommTests
     {
         static byte[] Packet(int seed, int length)

@@ -8,8 +8,6 @@ using System.Windows.Input;
 
 using System.Windows.Threading;
 
-using System.Management;
-
 using System.IO.Ports;
 using System.ComponentModel;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -20,12 +18,12 @@ using WRFrqTool_WpfApp.Models;
 using WRFrqTool_WpfApp.ViewModels;
 using WRFrqTool_WpfApp.Models.Serial_Models;
 using WRFrqTool_WpfApp.Models.RadioInfo;
+using WRFrqTool_WpfApp.Models.USBPortModel;
 using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
 
 using LibUsbDotNet;
 using LibUsbDotNet.Main;
 
-using System.Management.Instrumentation;
 using System.Windows.Markup;
 
 namespace WRFrqTool_WpfApp.Resources.Windows
@@ -90,7 +88,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
 
         /// <summary>
         /// EventFlag is set to 1 before the null check, so it changes even when nothing is loaded.
-        /// The fields are filled from the cached factory model, not from the device.
+        /// The request goes to the radio; its answer fills the fields when the worker finishes.
         /// </summary>
         private void Button_FactoryRead(object sender, RoutedEventArgs e)
         {
@@ -98,37 +96,45 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             bool flag = Globals.NVConfigModel != null;
             if (flag)
             {
-                this.TextBox_Frequency_Range1_Min.Text = Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMin;
-                this.TextBox_Frequency_Range1_Max.Text = Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMax;
-                this.TextBox_Frequency_Range2_Min.Text = Globals.VP_RadioInformation_Model.Factory.FreqRange[1].FreqMin;
-                this.TextBox_Frequency_Range2_Max.Text = Globals.VP_RadioInformation_Model.Factory.FreqRange[1].FreqMax;
-
-                // Each fixed-length field is read from the device padded with NUL characters.
-                // Stripping them keeps the padding out of the text boxes; a null field shows as
-                // empty.
-                this.TextBox_Serial_Number.Text = Globals.VP_RadioInformation_Model.Factory.SN !=null ? Globals.VP_RadioInformation_Model.Factory.SN.Replace("\0", string.Empty): "";
-                this.TextBox_Model_Name.Text = Globals.VP_RadioInformation_Model.Factory.Name != null ? Globals.VP_RadioInformation_Model.Factory.Name.Replace("\0", string.Empty) : "";
-                this.TextBox_Firmware_Versions.Text = Globals.VP_RadioInformation_Model.Factory.ApplicationSoftware != null ? Globals.VP_RadioInformation_Model.Factory.ApplicationSoftware.Replace("\0", string.Empty) : "";
-                this.TextBox_Software_Versions.Text = Globals.VP_RadioInformation_Model.Factory.SRUdata != null ? Globals.VP_RadioInformation_Model.Factory.SRUdata.Replace("\0", string.Empty) : "";
-                this.TextBox_ProgramTime.Text = Globals.VP_RadioInformation_Model.Factory.Date != null ? Globals.VP_RadioInformation_Model.Factory.Date.Replace("\0", string.Empty) : "";
-                this.CheckBox_SysPrintf.IsChecked = Globals.VP_RadioInformation_Model.Factory.SwitchEnable.SysPrintf != 0;
-                this.CheckBox_Digital_RadioEnableDecode.IsChecked = Globals.VP_RadioInformation_Model.Factory.SwitchEnable.RadioEnableDecode != 0;
-                // Clear Program Password is always shown checked and Update Date unchecked after a
-                // read. Neither value comes from the radio.
-                this.CheckBox_IsClearProgramPassWord.IsChecked = true;
-                this.CheckBox_IsUpdateDate.IsChecked = false;
-
-                // The combo indices come straight from the radio. A value beyond the item count
-                // leaves that box with no selection (-1).
-                this.ComboBox_LCDDirIndex.SelectedIndex = Globals.VP_RadioInformation_Model.Factory.FunSet.LCDDirIndex;
-                this.CheckBox_IsSetSectionCHNum.IsChecked = Globals.VP_RadioInformation_Model.Factory.FunSet.IsSetSectionCHNum != 0;
-                this.ComboBox_Radio_CHDisplayModeA.SelectedIndex = Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].CHDisplayMode;
-                this.ComboBox_Radio_ZoneIndex.SelectedIndex = Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].ZoneIndex;
-                this.ComboBox_Radio_PresetCH_1_CH.SelectedIndex = Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].PresetChA;
-                this.ComboBox_Radio_CHDisplayModeB.SelectedIndex = Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].CHDisplayMode;
-                this.ComboBox_Radio_BZoneIndex.SelectedIndex = Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].ZoneIndex;
-                this.ComboBox_Radio_BPresetCH_1_CH.SelectedIndex = Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].PresetChA;
+                this.SendFactoryEvent();
             }
+        }
+
+        /// <summary>
+        /// Fills the fields from the factory model.
+        /// </summary>
+        private void ShowFactory()
+        {
+            this.TextBox_Frequency_Range1_Min.Text = Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMin;
+            this.TextBox_Frequency_Range1_Max.Text = Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMax;
+            this.TextBox_Frequency_Range2_Min.Text = Globals.VP_RadioInformation_Model.Factory.FreqRange[1].FreqMin;
+            this.TextBox_Frequency_Range2_Max.Text = Globals.VP_RadioInformation_Model.Factory.FreqRange[1].FreqMax;
+
+            // Each fixed-length field is read from the device padded with NUL characters.
+            // Stripping them keeps the padding out of the text boxes; a null field shows as
+            // empty.
+            this.TextBox_Serial_Number.Text = Globals.VP_RadioInformation_Model.Factory.SN !=null ? Globals.VP_RadioInformation_Model.Factory.SN.Replace("\0", string.Empty): "";
+            this.TextBox_Model_Name.Text = Globals.VP_RadioInformation_Model.Factory.Name != null ? Globals.VP_RadioInformation_Model.Factory.Name.Replace("\0", string.Empty) : "";
+            this.TextBox_Firmware_Versions.Text = Globals.VP_RadioInformation_Model.Factory.ApplicationSoftware != null ? Globals.VP_RadioInformation_Model.Factory.ApplicationSoftware.Replace("\0", string.Empty) : "";
+            this.TextBox_Software_Versions.Text = Globals.VP_RadioInformation_Model.Factory.SRUdata != null ? Globals.VP_RadioInformation_Model.Factory.SRUdata.Replace("\0", string.Empty) : "";
+            this.TextBox_ProgramTime.Text = Globals.VP_RadioInformation_Model.Factory.Date != null ? Globals.VP_RadioInformation_Model.Factory.Date.Replace("\0", string.Empty) : "";
+            this.CheckBox_SysPrintf.IsChecked = Globals.VP_RadioInformation_Model.Factory.SwitchEnable.SysPrintf != 0;
+            this.CheckBox_Digital_RadioEnableDecode.IsChecked = Globals.VP_RadioInformation_Model.Factory.SwitchEnable.RadioEnableDecode != 0;
+            // Clear Program Password is always shown checked and Update Date unchecked after a
+            // read. Neither value comes from the radio.
+            this.CheckBox_IsClearProgramPassWord.IsChecked = true;
+            this.CheckBox_IsUpdateDate.IsChecked = false;
+
+            // The combo indices come straight from the radio. A value beyond the item count
+            // leaves that box with no selection (-1).
+            this.ComboBox_LCDDirIndex.SelectedIndex = Globals.VP_RadioInformation_Model.Factory.FunSet.LCDDirIndex;
+            this.CheckBox_IsSetSectionCHNum.IsChecked = Globals.VP_RadioInformation_Model.Factory.FunSet.IsSetSectionCHNum != 0;
+            this.ComboBox_Radio_CHDisplayModeA.SelectedIndex = Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].CHDisplayMode;
+            this.ComboBox_Radio_ZoneIndex.SelectedIndex = Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].ZoneIndex;
+            this.ComboBox_Radio_PresetCH_1_CH.SelectedIndex = Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].PresetChA;
+            this.ComboBox_Radio_CHDisplayModeB.SelectedIndex = Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].CHDisplayMode;
+            this.ComboBox_Radio_BZoneIndex.SelectedIndex = Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].ZoneIndex;
+            this.ComboBox_Radio_BPresetCH_1_CH.SelectedIndex = Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].PresetChA;
         }
 
         /// <summary>
@@ -195,69 +201,80 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                 Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].ZoneIndex = this.ComboBox_Radio_BZoneIndex.SelectedIndex;
                 Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].PresetChA = this.ComboBox_Radio_BPresetCH_1_CH.SelectedIndex;
                 
-                // The header is the event flag followed by fixed bytes. Byte 5 is later read as
-                // the button state. UsbHidSendData must be at least 14 bytes long.
-                byte[] dstArray = new byte[]
-                {
-                    Convert.ToByte(Globals.VP_RadioInformation_Model.Factory.EventFlag),
-                    68, 2, 0, 0, 0, 0, 0x00, 0x34, 0x00, 0x00, 0x00, 0x00, 0x00
-                };
-
-                Array.Copy(dstArray, Globals.UsbHidSendData, dstArray.Length);
+                Globals.VP_RadioInformation_Model.Factory.ToIO().ToByteArray().CopyTo(Globals.UsbHidSendData, 0);
 
                 this.CheckBox_IsClearProgramPassWord.IsChecked = false;
                 this.CheckBox_IsUpdateDate.IsChecked = false;
 
+                this.SendFactoryEvent();
+            }
+        }
+
+        /// <summary>
+        /// Sends the factory event in EventFlag with UsbHidSendData and waits for the radio's
+        /// answer on a background worker.
+        /// </summary>
+        private void SendFactoryEvent()
+        {
+            // The header is the event flag followed by fixed bytes. Byte 5 is later read as
+            // the button state. UsbHidSendData must be at least 14 bytes long.
+            byte[] dstArray = new byte[]
+            {
+                Convert.ToByte(Globals.VP_RadioInformation_Model.Factory.EventFlag),
+                68, 2, 0, 0, 0, 0, 0x00, 0x34, 0x00, 0x00, 0x00, 0x00, 0x00
+            };
+
+            Array.Copy(dstArray, Globals.UsbHidSendData, dstArray.Length);
+
+            base.Cursor = System.Windows.Input.Cursors.ArrowCD;
+
+            if (!Globals.UHS.IsWorkingFlag)
+            {
                 // Both buttons stay disabled until the worker finishes. When the USB layer is
-                // already busy they are never re-enabled in this method.
+                // already busy nothing is sent and they stay enabled.
                 this.Button_Read.IsEnabled = false;
                 this.Button_Write.IsEnabled = false;
-                base.Cursor = System.Windows.Input.Cursors.ArrowCD;
+                base.Cursor = System.Windows.Input.Cursors.Wait;
 
-                if (!Globals.UHS.IsWorkingFlag)
+                Globals.UHS.IsSetNvWriteFlag = true;
+                UsbHid.UsbHid_ButtonState = Convert.ToInt32(Globals.UsbHidSendData[5]);
+
+                Globals.UHS.SendData(Globals.UsbHidSendData);
+
+                // Only one of the two acknowledgement flags is set, to match the event being
+                // sent.
+                switch (Globals.VP_RadioInformation_Model.Factory.EventFlag)
                 {
-                    base.Cursor = System.Windows.Input.Cursors.Wait;
+                    case Globals.EventFlagFactoryInfo_WRITE:
+                        Globals.UHS.IsWaitingACKForWrite = true;
+                        Globals.UHS.IsWaitingACKForRead = false;
+                        break;
 
-                    Globals.UHS.IsSetNvWriteFlag = true;
-                    UsbHid.UsbHid_ButtonState = Convert.ToInt32(Globals.UsbHidSendData[5]);
+                    case Globals.EventFlagFactoryInfo_READ:
+                        Globals.UHS.IsWaitingACKForWrite = false;
+                        Globals.UHS.IsWaitingACKForRead = true;
+                        break;
 
-                    Globals.UHS.SendData(Globals.UsbHidSendData);
-
-                    // Only one of the two acknowledgement flags is set, to match the event being
-                    // sent.
-                    switch (Globals.VP_RadioInformation_Model.Factory.EventFlag)
-                    {
-                        case Globals.EventFlagFactoryInfo_WRITE:
-                            Globals.UHS.IsWaitingACKForWrite = true;
-                            Globals.UHS.IsWaitingACKForRead = false;
-                            break;
-
-                        case Globals.EventFlagFactoryInfo_READ:
-                            Globals.UHS.IsWaitingACKForWrite = false;
-                            Globals.UHS.IsWaitingACKForRead = true;
-                            break;
-
-                        default:
-                            break;
-                    }
-
-                    // The wait runs on a background worker so the UI thread is not blocked during
-                    // the up-to-5-second acknowledgement wait.
-                    BackgroundWorker backgroundWorker = new BackgroundWorker();
-                    backgroundWorker.DoWork += this.backgroundWorker_DoWork;
-                    backgroundWorker.ProgressChanged += this.backgroundWorker_ProgressChanged;
-                    backgroundWorker.RunWorkerCompleted += this.backgroundWorker_RunWorkerCompleted;
-                    backgroundWorker.RunWorkerAsync();
+                    default:
+                        break;
                 }
+
+                // The wait runs on a background worker so the UI thread is not blocked during
+                // the up-to-5-second acknowledgement wait.
+                BackgroundWorker backgroundWorker = new BackgroundWorker();
+                backgroundWorker.DoWork += this.backgroundWorker_DoWork;
+                backgroundWorker.ProgressChanged += this.backgroundWorker_ProgressChanged;
+                backgroundWorker.RunWorkerCompleted += this.backgroundWorker_RunWorkerCompleted;
+                backgroundWorker.RunWorkerAsync();
             }
         }
 
         /// <summary>
         /// Parses a received factory packet. It changes the caller's array in place: byte 5 loses
-        /// bit 7, so 0x85 becomes 0x05. The returned bytes come from the parsed model, not from the
-        /// input.
+        /// bit 7, so 0x85 becomes 0x05. The parsed model becomes the factory model; the returned
+        /// bytes come from it, not from the input.
         /// </summary>
-        public byte[] GetReadPackHandleData(byte[] data)
+        public static byte[] GetReadPackHandleData(byte[] data)
         {
             data[5] = Convert.ToByte(data[5] & 0xff7f);
             
@@ -307,6 +324,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             FactoryInfo_IO_Model_object.Channel2Set.ChannelCfg_3 = data[UsbHidRecvDataIndex.B_ChannelCfg_3];
             FactoryInfo_IO_Model_object.Channel2Set.ChannelCfg_4 = data[UsbHidRecvDataIndex.B_ChannelCfg_4];
 
+            Globals.VP_RadioInformation_Model.Factory.Load(FactoryInfo_IO_Model_object);
             return (from e in FactoryInfo_IO_Model_object.ToByteArray() select (byte)e).ToArray();
         }
 
@@ -335,13 +353,19 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         }
 
         /// <summary>
-        /// Raised on the UI thread, so the cursor and buttons can be reset here directly.
+        /// Raised on the UI thread, so the cursor and buttons can be reset here directly. A read
+        /// that the radio answered fills the fields.
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             base.Cursor = System.Windows.Input.Cursors.ArrowCD;
             this.Button_Read.IsEnabled = true;
             this.Button_Write.IsEnabled = true;
+            if (Globals.VP_RadioInformation_Model.Factory.EventFlag == Globals.EventFlagFactoryInfo_READ && Globals.UHS.RecvData != null)
+            {
+                GetReadPackHandleData(Globals.UHS.RecvData);
+                this.ShowFactory();
+            }
         }
 
         /// <summary>

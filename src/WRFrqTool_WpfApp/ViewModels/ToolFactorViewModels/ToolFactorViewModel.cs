@@ -4,7 +4,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows;
 using WRFrqTool_WpfApp.Models.RadioInfo;
-using WRFrqTool_WpfApp.Resources.Windows;
 
 namespace WRFrqTool_WpfApp.ViewModels.ToolFactorViewModels
 {
@@ -36,16 +35,13 @@ namespace WRFrqTool_WpfApp.ViewModels.ToolFactorViewModels
         /// </summary>
         public bool IsClearPassword
         {
-            // The getter always returns true whatever was set, so bindings always see the option
-            // as checked and the backing field is never read.
-            get { return true; }
+            get { return _IsClearPassword; }
             set { _IsClearPassword = value; }
         }
 
         public bool IsSetSectionCHNum
         {
-            // Always returns true regardless of the value assigned, as with IsClearPassword.
-            get { return true; }
+            get { return _IsSetSectionCHNum; }
             set { _IsSetSectionCHNum = value; }
         }
 
