@@ -12,7 +12,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
     /// time.
     /// </summary>
     [Serializable]
-    public class RadioChannel_Model:C_ListView
+    public partial class RadioChannel_Model:C_ListView
     {
         private string _ChannelName;
         /// <summary>

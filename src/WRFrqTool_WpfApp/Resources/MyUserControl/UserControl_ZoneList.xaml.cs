@@ -50,6 +50,13 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             //默认应用值
             MaxChNum = int.Parse(TextBlock_MaxCh.Text);
 
+            //区域列表的行
+            if (main_Window != null)
+            {
+                DataContext = main_Window.MainViewModel;
+                main_Window.MainViewModel.RadioChannelControlHash_Model.RadioChannel_ListLoad();
+            }
+
             // Called with null arguments so the double-click logic runs once at start-up; the null
             // event skips the selected-cell copying and the Handled flag.
             dataGrid_MouseDoubleClick(null, null);
@@ -84,10 +91,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             ZoneList_dataGrid.CommitEdit();
 
             //获取VM
-            MainWindowViewModel viewmodel = Zone_main_Window.m_viewmodel;
+            MainWindowViewModel viewmodel = Zone_main_Window.MainViewModel;
 
             //获取value名
-            string value_name = app.Current.Resources["ViewInfo_ZoneList_DefaultName"].ToString();
+            string value_name = TextManage.FindValue("ViewInfo_ZoneList_DefaultName").ToString();
 
             //加入到列表末尾
             viewmodel.RadioChannelControlHash_Model.ZoneCreate("", value_name, " ");
@@ -113,7 +120,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             ZoneList_dataGrid.CommitEdit();
 
             //获取VM
-            MainWindowViewModel viewmodel = Zone_main_Window.m_viewmodel;
+            MainWindowViewModel viewmodel = Zone_main_Window.MainViewModel;
 
             //选中数量
             int selectedNum = ZoneList_dataGrid.SelectedItems.Count;
@@ -191,7 +198,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 ZoneList_dataGrid.CommitEdit();
 
                 //获取VM
-                MainWindowViewModel viewmodel = Zone_main_Window.m_viewmodel;
+                MainWindowViewModel viewmodel = Zone_main_Window.MainViewModel;
 
                 //尝试将当前对象类型转化为 DataGridCell 
                 DataGridCell combox = sender as DataGridCell;
@@ -200,8 +207,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 // still clears the edit flag.
                 if (combox != null)
                 {
-                    //获取当前的值
-                    string new_str = (combox.Content as ContentPresenter).Content as string;
+                    //获取当前的值: the text of the cell's combo box
+                    string new_str = (combox.Content as ContentPresenter).FindVisualChild<ComboBox>().Text;
 
                     //获取数据对象
                     if(ZoneList_dataGrid.CurrentItem is RadioChannel_Model)
@@ -238,7 +245,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 ZoneList_dataGrid.CommitEdit();
 
                 //获取VM
-                MainWindowViewModel viewmodel = Zone_main_Window.m_viewmodel;
+                MainWindowViewModel viewmodel = Zone_main_Window.MainViewModel;
 
                 //尝试将当前对象类型转化为 DataGridCell 
                 DataGridCell combox = sender as DataGridCell;
@@ -247,8 +254,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 // then the list is reloaded so the grid shows the checked value.
                 if (combox != null)
                 {
-                    //获取当前的值
-                    string new_str = (combox.Content as ContentPresenter).Content as string;
+                    //获取当前的值: the text of the cell's combo box
+                    string new_str = (combox.Content as ContentPresenter).FindVisualChild<ComboBox>().Text;
 
                     //获取数据对象
                     RadioChannel_Model view_data = (ZoneList_dataGrid.CurrentItem as RadioChannel_Model);
@@ -290,7 +297,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             ZoneList_dataGrid.CommitEdit();
 
             //获取VM
-            MainWindowViewModel viewmodel = Zone_main_Window.m_viewmodel;
+            MainWindowViewModel viewmodel = Zone_main_Window.MainViewModel;
 
             //选中数量
             int selectedNum = ZoneList_dataGrid.SelectedItems.Count;
@@ -338,7 +345,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private void CHCreate(ObservableCollection<RadioChannel_Model> itemList, MainWindowViewModel viewmodel)
         {
-            byte ii;
+            int ii;
             string add_str, addclass_str;
             int rightCount;
             // Holds the column indexes already present in the channel list; only indexes missing
@@ -352,7 +359,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             string create_name;
 
             //触发生成ZoneList里面的定义号
-            if (System.Windows.MessageBox.Show(app.Current.Resources["ViewInfo_ContactList_Msg1"].ToString(), "", MessageBoxButton.OKCancel) == MessageBoxResult.OK)
+            if (System.Windows.MessageBox.Show(TextManage.FindValue("ViewInfo_ZoneList_Msg0").ToString(), "", MessageBoxButton.OKCancel) == MessageBoxResult.OK)
             {
                 // Nothing runs unless the user confirms the prompt.
                 foreach (RadioChannel_Model item in itemList)
@@ -416,9 +423,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                                                         {
                                                             viewmodel.RadioChannelControlHash_Model.Program_CutShortRadioModelCH(chIndex2);
                                                         }
-                                                        // ii is a byte, so a channel list with more than 255
-                                                        // entries cannot be fully scanned by this loop.
-                                                        viewmodel.RadioChannelControlHash_Model[chIndex2].RemoveAt(ii);
+                                                                                        viewmodel.RadioChannelControlHash_Model[chIndex2].RemoveAt(ii);
                                                     }
                                                 }
 
@@ -444,7 +449,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                         {
                             // Rejects an index above ArryMax and stops the whole run; the message
                             // shows the index, the maximum and the count, for example "17 15(16)".
-                            System.Windows.MessageBox.Show(app.Current.Resources["ViewInfo_ZoneList_Err3"] +  item.CH_ZoneNum_Obj.Arryindex + " " + item.CH_ZoneNum_Obj.ArryMax + "(" + (item.CH_ZoneNum_Obj.ArryMax + 1) + ")");
+                            System.Windows.MessageBox.Show(TextManage.FindValue("ViewInfo_ZoneList_Err3") +  item.CH_ZoneNum_Obj.Arryindex + " " + item.CH_ZoneNum_Obj.ArryMax + "(" + (item.CH_ZoneNum_Obj.ArryMax + 1) + ")");
 
                             return;
                         }
@@ -458,8 +463,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                         //判断是否已经有这个类了，有则告警
                         if (viewmodel.RadioChannelControlHash_Model[addclass_str] != null)
                         {
-                            if (System.Windows.MessageBox.Show(app.Current.Resources["ViewInfo_ZoneList_Msg1"] + item.ZontNameFlag + 
-                                app.Current.Resources["ViewInfo_ZoneList_Msg2"], "", MessageBoxButton.OKCancel) == MessageBoxResult.Cancel)
+                            if (System.Windows.MessageBox.Show(TextManage.FindValue("ViewInfo_ZoneList_Msg1") + item.ZontNameFlag + 
+                                TextManage.FindValue("ViewInfo_ZoneList_Msg2"), "", MessageBoxButton.OKCancel) == MessageBoxResult.Cancel)
                             {
                                 // Cancelling skips only this item; the other items are still
                                 // generated.
@@ -556,11 +561,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                                                     }
                                                 }
                                             }
-                                            // Incremented once per copied column, so the cap of
-                                            // three counts columns rather than members.
-                                            rightCount++;
                                         }
                                     }
+                                    // One more member merged into the new zone.
+                                    rightCount++;
                                 }
                             }
                         }
@@ -575,7 +579,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
                 // Shown after every confirmed run, including when items were skipped or nothing
                 // changed.
-                System.Windows.MessageBox.Show(app.Current.Resources["ViewInfo_OperateEnd_Msg1"] + "");
+                System.Windows.MessageBox.Show(TextManage.FindValue("ViewInfo_OperateEnd_Msg1") + "");
 
             }
         }
@@ -625,9 +629,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
                             if (abc != null && abc.Content != null && ((ContentPresenter)abc.Content).Content != null)
                             {
-                                // Requires a DataGridComboBoxColumn; the template columns in this
-                                // grid make this cast return null and throw.
-                                string column_binding_str = (abc.Column as DataGridComboBoxColumn).SelectedItemBinding.ToString() + "";
+                                // The name of the combo box in the clicked cell's template.
+                                string column_binding_str = ((ContentPresenter)abc.Content).FindVisualChild<ComboBox>().Name + "";
 
                                 ComboBox cob = ((DataGridRow)abc.Parent).FindVisualChildByName<ComboBox>(column_binding_str);
 
@@ -640,6 +643,9 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                                     cob.FindVisualChild<Control>().Focus();
                                     cob.IsDropDownOpen = true;
 
+
+                                    //编辑开始：失去焦点时检查
+                                    LostKeyboardFocus_flag = 1;
 
                                     //进入之前记录当前的combox选中值
                                     if (cob.Name.Contains(str1))
@@ -706,8 +712,17 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
         }
 
+        /// <summary>
+        /// 区域详情：电台当前区域的区域页与其信道表
+        /// </summary>
         private void ZoneDetailClick(object sender, RoutedEventArgs e)
         {
+            if (Zone_main_Window == null)
+                return;
+            StackPanel detail = new StackPanel();
+            detail.Children.Add(new UserControl_Zone(Zone_main_Window));
+            detail.Children.Add(new UserControl_Zone_ChList(Zone_main_Window));
+            new Window { Owner = Zone_main_Window, Title = TextManage.FindValue("ViewInfo_ZoneList_Detail"), Content = detail }.Show();
         }
 
 
@@ -720,8 +735,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             // string.
             switch (index)
             {
-                case 0: return app.Current.Resources["ViewInfo_ZoneList_RxMode0"] + "";
-                case 1: return app.Current.Resources["ViewInfo_ZoneList_RxMode1"] + "";
+                case 0: return TextManage.FindValue("ViewInfo_ZoneList_RxMode0") + "";
+                case 1: return TextManage.FindValue("ViewInfo_ZoneList_RxMode1") + "";
                 default: return "";
             }
         }
@@ -731,10 +746,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         {
             // Matching falls back to any "0" or "1" digit in the text; text matching neither gives
             // 0.
-            if (str.Contains(app.Current.Resources["ViewInfo_ZoneList_RxMode0"].ToString()) || str.Contains("0"))
+            if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_RxMode0").ToString()) || str.Contains("0"))
             {
                 return 0;
-            } else if (str.Contains(app.Current.Resources["ViewInfo_ZoneList_RxMode1"].ToString()) || str.Contains("1"))
+            } else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_RxMode1").ToString()) || str.Contains("1"))
             {
                 return 1;
             }
@@ -750,8 +765,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             // 0 and 1 map to the two bandwidth texts; other indexes give an empty string.
             switch (index)
             {
-                case 0: return app.Current.Resources["ViewInfo_ZoneList_BandWidth0"] + "";
-                case 1: return app.Current.Resources["ViewInfo_ZoneList_BandWidth1"] + "";
+                case 0: return TextManage.FindValue("ViewInfo_ZoneList_BandWidth0") + "";
+                case 1: return TextManage.FindValue("ViewInfo_ZoneList_BandWidth1") + "";
                 default: return "";
             }
         }
@@ -760,11 +775,11 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         private int GetBandWidthIndex(string str)
         {
             // Texts are tested in order, so a string containing both a "0" and a "1" returns 0.
-            if (str.Contains(app.Current.Resources["ViewInfo_ZoneList_BandWidth0"].ToString()) || str.Contains("0"))
+            if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_BandWidth0").ToString()) || str.Contains("0"))
             {
                 return 0;
             }
-            else if (str.Contains(app.Current.Resources["ViewInfo_ZoneList_BandWidth1"].ToString()) || str.Contains("1"))
+            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_BandWidth1").ToString()) || str.Contains("1"))
             {
                 return 1;
             }
@@ -781,11 +796,11 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         {
             switch (index)
             {
-                case 0: return app.Current.Resources["ViewInfo_ZoneList_SubvoiceType0"] + "";
-                case 1: return app.Current.Resources["ViewInfo_ZoneList_SubvoiceType1"] + "";
-                case 2: return app.Current.Resources["ViewInfo_ZoneList_SubvoiceType2"] + "";
-                case 3: return app.Current.Resources["ViewInfo_ZoneList_SubvoiceType3"] + "";
-                case 4: return app.Current.Resources["ViewInfo_ZoneList_SubvoiceType4"] + "";
+                case 0: return TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType0") + "";
+                case 1: return TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType1") + "";
+                case 2: return TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType2") + "";
+                case 3: return TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType3") + "";
+                case 4: return TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType4") + "";
                 default: return "";
             }
         }
@@ -793,23 +808,23 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         private int GetSubvoiceTypeIndex(string str)
         {
             // Tested in order 0 to 4, so the first match wins; unmatched text gives 0.
-            if (str.Contains(app.Current.Resources["ViewInfo_ZoneList_SubvoiceType0"].ToString()) || str.Contains("0"))
+            if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType0").ToString()) || str.Contains("0"))
             {
                 return 0;
             }
-            else if (str.Contains(app.Current.Resources["ViewInfo_ZoneList_SubvoiceType1"].ToString()) || str.Contains("1"))
+            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType1").ToString()) || str.Contains("1"))
             {
                 return 1;
             }
-            else if (str.Contains(app.Current.Resources["ViewInfo_ZoneList_SubvoiceType2"].ToString()) || str.Contains("2"))
+            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType2").ToString()) || str.Contains("2"))
             {
                 return 2;
             }
-            else if (str.Contains(app.Current.Resources["ViewInfo_ZoneList_SubvoiceType3"].ToString()) || str.Contains("3"))
+            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType3").ToString()) || str.Contains("3"))
             {
                 return 3;
             }
-            else if (str.Contains(app.Current.Resources["ViewInfo_ZoneList_SubvoiceType4"].ToString()) || str.Contains("4"))
+            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType4").ToString()) || str.Contains("4"))
             {
                 return 4;
             }
@@ -821,21 +836,21 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
 
         /// <summary>
-        /// Types 1, 2 and 4 look the code up in the CTCSS table and type 3 in the CDCSS table; any
-        /// other type gives 0.
+        /// Types 1 to 4 look the code up in the tone code list (Transform: CTCSS and CDCSS together);
+        /// any other type gives 0.
         /// </summary>
         private int GetSubvoiceCodeIndex(int type, string str)
         {
             switch (type)
             {
                 case 1:
-                    return GlobalAssistant.ctrl_DataPacket.GetCTCSSIndex(str);
+                    return Models.RadioInfo.Transform.CTCSS_CDCSS_CodeList.FindIndex(c => c.DisplayInfo == str);
                 case 2:
-                    return GlobalAssistant.ctrl_DataPacket.GetCTCSSIndex(str);
+                    return Models.RadioInfo.Transform.CTCSS_CDCSS_CodeList.FindIndex(c => c.DisplayInfo == str);
                 case 3:
-                    return GlobalAssistant.ctrl_DataPacket.GetCDCSSIndex(str);
+                    return Models.RadioInfo.Transform.CTCSS_CDCSS_CodeList.FindIndex(c => c.DisplayInfo == str);
                 case 4:
-                    return GlobalAssistant.ctrl_DataPacket.GetCTCSSIndex(str); 
+                    return Models.RadioInfo.Transform.CTCSS_CDCSS_CodeList.FindIndex(c => c.DisplayInfo == str); 
                 default: return 0;
             }
         }
@@ -848,8 +863,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         {
             switch (index)
             {
-                case 0: return app.Current.Resources["ViewInfo_ZoneList_TxPower1"] + "";
-                case 1: return app.Current.Resources["ViewInfo_ZoneList_TxPower0"] + "";
+                case 0: return TextManage.FindValue("ViewInfo_ZoneList_TxPower1") + "";
+                case 1: return TextManage.FindValue("ViewInfo_ZoneList_TxPower0") + "";
                 default: return "";
             }
         }
@@ -857,11 +872,11 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         private int GetTxPowerIndex(string str)
         {
             // Mirrors GetTxPowerStr: TxPower1 text or a "0" gives 0.
-            if (str.Contains(app.Current.Resources["ViewInfo_ZoneList_TxPower1"].ToString()) || str.Contains("0"))
+            if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_TxPower1").ToString()) || str.Contains("0"))
             {
                 return 0;
             }
-            else if (str.Contains(app.Current.Resources["ViewInfo_ZoneList_TxPower0"].ToString()) || str.Contains("1"))
+            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_TxPower0").ToString()) || str.Contains("1"))
             {
                 return 1;
             }
@@ -891,14 +906,14 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             //选择保存的路径
             SaveFileDialog saveFileDialog = new SaveFileDialog
             {
-                Filter = "扩频读写对讲机联系人Csv文件 (*.CsvContact)|*.CsvContact",
-                FileName = "通讯录导出文件" + DateTime.Now.ToString(@"yyyyMMdd") + ".CsvContact",
+                Filter = ZoneListFileFilter,
+                FileName = "区域导出文件" + DateTime.Now.ToString(@"yyyyMMdd") + ".CsvZone",
                 AddExtension = true
             };
             if (saveFileDialog.ShowDialog() == true)
             {
                 //获取VM
-                MainWindowViewModel viewmodel = Zone_main_Window.m_viewmodel;
+                MainWindowViewModel viewmodel = Zone_main_Window.MainViewModel;
 
                 //导出为CSV文件格式
                 Stream ZWfile = new FileStream(saveFileDialog.FileName, FileMode.Create, FileAccess.Write);
@@ -921,11 +936,14 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 StreamWriter1.Close();
 
                 //完成告知用户
-                System.Windows.MessageBox.Show(app.Current.Resources["ViewInfo_ContactList_Msg4"] + "");
+                System.Windows.MessageBox.Show(TextManage.FindValue("ViewInfo_ZoneList_Msg4") + "");
             }
         }
+        private const string ZoneListFileFilter = "区域列表Csv文件 (*.CsvZone)|*.CsvZone";
+
         /// <summary>
-        /// Only an existing file clears the channel list; nothing from the file is read.
+        /// An existing file replaces the zones: each line after the header is a zone name and a
+        /// channel number, as the export writes them.
         /// </summary>
         private void ZoneList_Import_Click(object sender, RoutedEventArgs e)
         {
@@ -942,7 +960,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             OpenFileDialog Dialog1 = new OpenFileDialog
             {
                 FilterIndex = 1,
-                Filter = @"扩频读写对讲机通讯录Csv文件 (*.CsvX)|*.CsvX"
+                Filter = ZoneListFileFilter
             };
             if (Dialog1.ShowDialog() == true)
             {
@@ -955,10 +973,19 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 {
 
                     //获取VM
-                    MainWindowViewModel viewmodel = Zone_main_Window.m_viewmodel;
+                    MainWindowViewModel viewmodel = Zone_main_Window.MainViewModel;
 
-                    //清除联系人列表
+                    //清除区域列表
                     viewmodel.RadioChannelControlHash_Model.RadioChannelList.Clear();
+                    viewmodel.RadioChannelZone.Clear();
+
+                    //按行建立区域并加入信道
+                    foreach (string line in File.ReadAllLines(filename, Encoding.GetEncoding("GB2312")).Skip(1))
+                    {
+                        string[] f = line.Split(',');
+                        viewmodel.RadioChannelControlHash_Model.ZoneCreate(f[0], f[0], f[1]);
+                    }
+                    viewmodel.RadioChannelControlHash_Model.RadioChannel_ListLoad();
                 }
             }
         }
