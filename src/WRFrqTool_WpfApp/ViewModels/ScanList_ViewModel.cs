@@ -4,6 +4,7 @@ namespace WRFrqTool_WpfApp.ViewModels
     using System;
     using System.Collections;
     using System.Collections.ObjectModel;
+    using System.Xml.Serialization;
     using WRFrqTool_WpfApp.Models.RadioInfo;
 
     /// <summary>
@@ -56,6 +57,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// Name to index table shared by the static helpers below. It is null until assigned, and
         /// every helper dereferences it without a check.
         /// </summary>
+        [XmlIgnore]
         public RadioScanListHashtable_Model ScanListHashtable
         {
             get;

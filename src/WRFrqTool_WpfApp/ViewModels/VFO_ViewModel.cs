@@ -2,12 +2,15 @@ using System;
 using System.Collections.ObjectModel;
 using Microsoft.Practices.Prism.ViewModel;
 using WRFrqTool_WpfApp.Models;
+using System.Xml.Serialization;
 namespace WRFrqTool_WpfApp.ViewModels
 {
     /// <summary>
     /// VFO_A_Section, VFO_B_Section, VFO_Current_Section and the index and count setters raise no
     /// change notification, so bindings only see values set before the view reads them.
-    /// VFO_SectionList is the only property that notifies.
+    /// VFO_SectionList is the only property that notifies. The page builds VFO_SectionList from the A
+    /// and B sections; it and the current section are not kept in the file, so a loaded file's A and
+    /// B sections are the ones the page edits.
     /// </summary>
     [Serializable]
     public class VFO_ViewModel : NotificationObject
@@ -26,6 +29,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             set { _VFO_B_Section = value; }
         }
         private ObservableCollection<Models.RadioInfo.Radio_VFO_DataModel> _VFO_SectionList;
+        [XmlIgnore]
         public ObservableCollection<Models.RadioInfo.Radio_VFO_DataModel> VFO_SectionList
         {
             get { return _VFO_SectionList; }
@@ -33,6 +37,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         }
 
         private Models.RadioInfo.Radio_VFO_DataModel _VFO_Current_Section;
+        [XmlIgnore]
         public Models.RadioInfo.Radio_VFO_DataModel VFO_Current_Section
         {
             get { return _VFO_Current_Section; }

@@ -6,6 +6,7 @@ namespace WRFrqTool_WpfApp.ViewModels
     using System.Collections;
     using System.Collections.ObjectModel;
     using System.Collections.Generic;
+    using System.Xml.Serialization;
 
     /// <summary>
     /// View-model state for the zone page: the zone list, the selected zone and its index, and the
@@ -19,6 +20,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// index, and Zone_DefaultNameFlag records which default names are in use.
         /// </summary>
         private RadioZoneHashtable_Model _ZoneHashtable;
+        [XmlIgnore]
         public RadioZoneHashtable_Model ZoneHashtable
         {
             get
