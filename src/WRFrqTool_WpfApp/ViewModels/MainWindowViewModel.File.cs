@@ -1,0 +1,161 @@
+namespace WRFrqTool_WpfApp.ViewModels
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.Collections.ObjectModel;
+    using System.IO;
+    using System.Reflection;
+    using System.Xml.Serialization;
+    using WRFrqTool_WpfApp.Models.RadioInfo;
+    using WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting;
+
+    /// <summary>
+    /// 配置文件保存的类型
+    /// </summary>
+    public enum DataFoldType
+    {
+        Radio,
+    }
+
+    /// <summary>
+    /// 配置文件（codeplug）：主窗体VM持有的对讲机数据，以 XML 保存
+    /// </summary>
+    public class Codeplug
+    {
+        public Radio_BasicInfo_Model RadioObj { get; set; }
+        public GeneralSettings_Model RadioSettings_PageModel { get; set; }
+        public Button_Model RadioSettings_BottonModel { get; set; }
+        public TONEANDLED_Model RadioSettings_OtherModel { get; set; }
+        public RadioMenuItems_Model RadioSettings_MenuItemModel { get; set; }
+        public DMR_Services_Model RadioSettings_DigitalModel { get; set; }
+        public Radio_DTMF_Model RadioSettings_DTMFSettingModel { get; set; }
+        public Radio_VFO_DataModel RadioSettings_VFOSettingModel { get; set; }
+        public ObservableCollection<QuickTextData_Model> TextList { get; set; }
+        public ObservableCollection<Contact_Model> DigitalContact_List { get; set; }
+        public ObservableCollection<RadioChannel_Model> RadioChannelList { get; set; }
+        public ObservableCollection<RadioZone_Model> RadioChannelZone { get; set; }
+        public ObservableCollection<RadioScanList_Model> RadioScanList { get; set; }
+        public ObservableCollection<RxGroupCallList_Model> RadioRxGroupCallList { get; set; }
+        public ObservableCollection<Digital_Emergency_Model> RadioDigital_Emergency { get; set; }
+    }
+
+    /// <summary>
+    /// 主窗体VM - 配置文件的新建、打开与保存
+    /// </summary>
+    public partial class MainWindowViewModel
+    {
+        /// <summary>
+        /// 要显示的列表页面，与树中的信道列表
+        /// </summary>
+        public List<C_ListView> tabList { get; set; } = new List<C_ListView>();
+        public List<C_ListView> foldList { get; set; } = new List<C_ListView>();
+
+        /// <summary>
+        /// 当前配置文件的名称、路径，以及是否已打开配置
+        /// </summary>
+        public string HamDataTitle { get; set; }
+        public string FilePath { get; set; }
+        public bool IsOpenedConfig { get; set; }
+
+        /// <summary>
+        /// 全部信道
+        /// </summary>
+        public IEnumerable<RadioChannel_Model> Channels
+        {
+            get { return RadioChannelList; }
+        }
+
+        /// <summary>
+        /// 当前数据组成的配置文件（引用本VM中的实例）
+        /// </summary>
+        private Codeplug GetCodeplug()
+        {
+            return new Codeplug
+            {
+                RadioObj = RadioObj,
+                RadioSettings_PageModel = RadioSettings_PageModel,
+                RadioSettings_BottonModel = RadioSettings_BottonModel,
+                RadioSettings_OtherModel = RadioSettings_OtherModel,
+                RadioSettings_MenuItemModel = RadioSettings_MenuItemModel,
+                RadioSettings_DigitalModel = RadioSettings_DigitalModel,
+                RadioSettings_DTMFSettingModel = RadioSettings_DTMFSettingModel,
+                RadioSettings_VFOSettingModel = RadioSettings_VFOSettingModel,
+                TextList = MessageViewModel.TextList,
+                DigitalContact_List = ContactViewModel.DigitalContact_List,
+                RadioChannelList = RadioChannelList,
+                RadioChannelZone = RadioChannelZone,
+                RadioScanList = RadioScanList,
+                RadioRxGroupCallList = RadioRxGroupCallList,
+                RadioDigital_Emergency = RadioDigital_Emergency,
+            };
+        }
+
+        /// <summary>
+        /// 读入配置文件：其中的值写入本VM的各个实例，打开的页面随之显示
+        /// </summary>
+        public void LoadHamData(string path)
+        {
+            using (FileStream stream = File.OpenRead(path))
+            {
+                CopyValues(new XmlSerializer(typeof(Codeplug)).Deserialize(stream), GetCodeplug());
+            }
+            HamDataTitle = Path.GetFileName(path);
+            FilePath = path;
+            IsOpenedConfig = true;
+        }
+
+        /// <summary>
+        /// 把本VM的对讲机数据写入配置文件
+        /// </summary>
+        public void ExportHamData(string path, DataFoldType type)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (FileStream stream = File.Create(path))
+            {
+                new XmlSerializer(typeof(Codeplug)).Serialize(stream, GetCodeplug());
+            }
+        }
+
+        /// <summary>
+        /// 新建配置：各模型恢复默认值
+        /// </summary>
+        public void NewHamData()
+        {
+            CopyValues(new MainWindowViewModel.DefaultData().GetCodeplug(), GetCodeplug());
+        }
+
+        /// <summary>
+        /// 把 from 的可读写属性值复制到 to：列表替换其中的项，模型逐个属性复制
+        /// </summary>
+        private static void CopyValues(object from, object to)
+        {
+            foreach (PropertyInfo property in from.GetType().GetProperties())
+            {
+                if (!property.CanRead || property.GetIndexParameters().Length > 0)
+                {
+                    continue;
+                }
+                object value = property.GetValue(from, null);
+                object target = property.GetValue(to, null);
+                if (value is IList && target is IList)
+                {
+                    IList list = (IList)target;
+                    list.Clear();
+                    foreach (object item in (IList)value)
+                    {
+                        list.Add(item);
+                    }
+                }
+                else if (value != null && target != null && from is Codeplug)
+                {
+                    CopyValues(value, target);
+                }
+                else if (property.CanWrite)
+                {
+                    property.SetValue(to, value, null);
+                }
+            }
+        }
+    }
+}
