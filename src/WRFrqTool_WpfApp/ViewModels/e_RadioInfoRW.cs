@@ -8,7 +8,8 @@ using WRFrqTool_WpfApp.Services;
 namespace WRFrqTool_WpfApp.ViewModels
 {
     /// <summary>
-    /// Direction of a radio information transfer: read from or write to.
+    /// Direction of a radio information transfer over the serial port (UART): read from or write
+    /// to.
     /// </summary>
-    public enum e_RadioInfoRW { Read, Write }
+    public enum e_RadioInfoRW { UART_Read_Mode, UART_Write_Mode }
 }

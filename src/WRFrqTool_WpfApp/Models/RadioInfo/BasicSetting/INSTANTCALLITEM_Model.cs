@@ -83,5 +83,37 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting
             get { return _OneTouchCallTypeComoboxList; }
             set { _OneTouchCallTypeComoboxList = value; }
         }
+
+        private string _InstantCallName;
+        private string _InstantCallID;
+        private bool _InstantCallNameLocked;
+        private bool _InstantCallIDLocked;
+
+        /// <summary>
+        /// 即时呼叫的名称与ID，及两者是否锁定
+        /// </summary>
+        public string InstantCallName
+        {
+            get { return _InstantCallName; }
+            set { _InstantCallName = value; }
+        }
+
+        public string InstantCallID
+        {
+            get { return _InstantCallID; }
+            set { _InstantCallID = value; }
+        }
+
+        public bool InstantCallNameLocked
+        {
+            get { return _InstantCallNameLocked; }
+            set { _InstantCallNameLocked = value; }
+        }
+
+        public bool InstantCallIDLocked
+        {
+            get { return _InstantCallIDLocked; }
+            set { _InstantCallIDLocked = value; }
+        }
     }
 }
