@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows;
@@ -119,13 +121,13 @@ namespace WRFrqTool_WpfApp.ViewModels
             // Array.Clear gets a negative count when the UTF-8 text is longer than its field, and
             // then it throws. The name must stay within 16 bytes, the versions and ID within 8.
             // Non-ASCII characters take more than one byte each.
-            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.Name);
+            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.ModelName);
             Array.Copy(bufftmp, 0, buff, 0, bufftmp.Length);
             Array.Clear(buff, bufftmp.Length, 16 - bufftmp.Length);
 
             Array.Clear(buff, 64, 16);
             additonoffset = 80;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.SoftwareVersion);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.SoftwareVersions);
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
 
@@ -150,29 +152,31 @@ namespace WRFrqTool_WpfApp.ViewModels
         {
             byte[] ret = new byte[496];
             Array.Clear(ret, 0, ret.Length);
-            ret[0] = (byte)input.RadioSettings_PageModel.VoxLevelValue;
+            ret[0] = (byte)input.RadioSettings_PageModel.Radio_VOXLevel;
             ret[1] = (byte)input.RadioSettings_PageModel.Scan;
             ret[2] = (byte)input.RadioSettings_PageModel.RX_Low_Battery_Interval;
-            ret[3] = (byte)input.RadioSettings_PageModel.ColorOffTimerValue;
+            ret[3] = (byte)input.RadioSettings_PageModel.Radio_BacklightTiming;
             ret[4] = (byte)input.RadioSettings_PageModel.ButtonTone;
             ret[5] = (byte)input.RadioSettings_PageModel.NormalRxAllowTx;
             ret[6] = (byte)input.RadioSettings_PageModel.EmergenceRxAllowTx;
-            ret[7] = (byte)input.RadioSettings_PageModel.PublicZone;
+            ret[7] = (byte)(input.RadioSettings_PageModel.IsPublicZoneEnable ? 1 : 0);
 
             ret[8] = (byte)input.RadioSettings_PageModel.BatteryIndex;
             // The timeout is stored in 15-unit steps counted from 15. For example, 60 is written
-            // as (60-15)/15 = 3, and 3 reads back as 3*15+15 = 60. Zero is written as 0, the same
-            // byte as 15.
-            if (input.RadioSettings_PageModel.TxTOTValue == 0)
+            // as (60-15)/15 = 3, and 3 reads back as 3*15+15 = 60. Byte 0 is 15, so zero is
+            // written as 0xFF.
+            if (input.RadioSettings_PageModel.Radio_TOT == 0)
             {
-                ret[9] = 0;
+                ret[9] = 0xFF;
             }
             else
             {
-                ret[9] = (byte)((input.RadioSettings_PageModel.TxTOTValue - 15) / 15);
+                ret[9] = (byte)(((int)input.RadioSettings_PageModel.Radio_TOT - 15) / 15);
             }
             ret[10] = (byte)input.RadioSettings_PageModel.Tx_TOT_AlertTone;
-            ret[11] = (byte)input.RadioSettings_PageModel.TX_TOT_ReKey_Interval;
+            int reKeyDelay;
+            int.TryParse(input.RadioSettings_PageModel.Radio_TOTRekeyDelay, out reKeyDelay);
+            ret[11] = (byte)reKeyDelay;
             ret[12] = (byte)input.RadioSettings_PageModel.TX_ReKey_Countdown;
             ret[13] = (byte)input.RadioSettings_PageModel.TX_TOT_ReKey_Resets_Timeout;
             ret[14] = (byte)input.RadioSettings_PageModel.TxTimerEarlyWarning;
@@ -186,38 +190,58 @@ namespace WRFrqTool_WpfApp.ViewModels
             ret[22] = (byte)input.RadioSettings_PageModel.GPS_Installed_Options;
             ret[23] = (byte)input.RadioSettings_PageModel.RandomSortValue;
             ret[24] = (byte)input.RadioSettings_PageModel.ChannelSpacingGroupCheck;
-            // Frequencies are packed big-endian, high byte first. TryParse sets frqutil to 0 when
-            // the text is not a plain unsigned whole number, and that includes text with a decimal
-            // point. The reader inserts a point five digits from the right, so this text must have
-            // it removed first.
+            // Frequencies are packed big-endian, high byte first, in units of 10 Hz. The text is in
+            // MHz as the reader shows it, so "400.12500" is written as 40012500.
             uint frqutil = 0x00;
-            uint.TryParse(input.RadioSettings_PageModel.UHFMinFrq, out frqutil);
+            frqutil = FrqTextToValue(input.RadioSettings_PageModel.UHFMinFrq);
             ret[25] = (byte)((frqutil & 0xff000000) >> 24);
             ret[26] = (byte)((frqutil & 0x00ff0000) >> 16);
             ret[27] = (byte)((frqutil & 0x0000ff00) >> 8);
             ret[28] = (byte)(frqutil & 0x000000ff);
             frqutil = 0x00;
-            uint.TryParse(input.RadioSettings_PageModel.UHFMaxFrq, out frqutil);
+            frqutil = FrqTextToValue(input.RadioSettings_PageModel.UHFMaxFrq);
             ret[29] = (byte)((frqutil & 0xff000000) >> 24);
             ret[30] = (byte)((frqutil & 0x00ff0000) >> 16);
             ret[31] = (byte)((frqutil & 0x0000ff00) >> 8);
             ret[32] = (byte)(frqutil & 0x000000ff);
             frqutil = 0x00;
-            uint.TryParse(input.RadioSettings_PageModel.VHFMinFrq, out frqutil);
+            frqutil = FrqTextToValue(input.RadioSettings_PageModel.VHFMinFrq);
             ret[33] = (byte)((frqutil & 0xff000000) >> 24);
             ret[34] = (byte)((frqutil & 0x00ff0000) >> 16);
             ret[35] = (byte)((frqutil & 0x0000ff00) >> 8);
             ret[36] = (byte)(frqutil & 0x000000ff);
             frqutil = 0x00;
-            uint.TryParse(input.RadioSettings_PageModel.VHFMaxFrq, out frqutil);
+            frqutil = FrqTextToValue(input.RadioSettings_PageModel.VHFMaxFrq);
             ret[37] = (byte)((frqutil & 0xff000000) >> 24);
             ret[38] = (byte)((frqutil & 0x00ff0000) >> 16);
             ret[39] = (byte)((frqutil & 0x0000ff00) >> 8);
             ret[40] = (byte)(frqutil & 0x000000ff);
             ret[41] = (byte)input.RadioSettings_PageModel.FlashlightGrade;
-            ret[42] = (byte)input.RadioSettings_PageModel.SOSMode;
+            // SOS mode in the low four bits, MolyDetectTime in the high four, as the reader splits
+            // them.
+            ret[42] = (byte)((input.RadioSettings_PageModel.MolyDetectTime << 4) | (input.RadioSettings_PageModel.SOSMode & 0x0f));
 
             return ret;
+        }
+
+        /// <summary>
+        /// Frequency text in MHz to the radio's unit of 10 Hz: "400.12500" gives 40012500. Text
+        /// that is not a number gives 0.
+        /// </summary>
+        private static uint FrqTextToValue(string text)
+        {
+            decimal mhz;
+            decimal.TryParse(text, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out mhz);
+            return (uint)(mhz * 100000);
+        }
+
+        /// <summary>
+        /// The radio's frequency in units of 10 Hz to text in MHz with five decimal digits:
+        /// 40012500 gives "400.12500".
+        /// </summary>
+        private static string FrqValueToText(uint value)
+        {
+            return (value / 100000m).ToString("0.00000", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -229,33 +253,33 @@ namespace WRFrqTool_WpfApp.ViewModels
             byte[] ret = new byte[496];
             Array.Clear(ret, 0, ret.Length);
             ret[0] = 31;//monitor
-            ret[1] = (byte)input.RadioSettings_BottonModel.MonitorButton.Choosed;
+            ret[1] = (byte)input.RadioSettings_BottonModel.MonitorButton;
             ret[3] = 32;//lamp
-            ret[4] = (byte)input.RadioSettings_BottonModel.LampButton.Choosed;
+            ret[4] = (byte)input.RadioSettings_BottonModel.LampButton;
             ret[6] = 33;//scan
-            ret[7] = (byte)input.RadioSettings_BottonModel.ScanButton.Choosed;
+            ret[7] = (byte)input.RadioSettings_BottonModel.ScanButton;
             ret[9] = 34;//zone
-            ret[10] = (byte)input.RadioSettings_BottonModel.ZoneButton.Choosed;
+            ret[10] = (byte)input.RadioSettings_BottonModel.ZoneButton;
             ret[12] = 35;//DTMF
-            ret[13] = (byte)input.RadioSettings_BottonModel.DTMFButton.Choosed;
+            ret[13] = (byte)input.RadioSettings_BottonModel.DTMFButton;
             ret[15] = 36;//RPT
-            ret[16] = (byte)input.RadioSettings_BottonModel.RPTButton.Choosed;
+            ret[16] = (byte)input.RadioSettings_BottonModel.RPTButton;
             ret[18] = 37;//GPS
-            ret[19] = (byte)input.RadioSettings_BottonModel.GPSButton.Choosed;
+            ret[19] = (byte)input.RadioSettings_BottonModel.GPSButton;
             ret[21] = 38;//drive mode
-            ret[22] = (byte)input.RadioSettings_BottonModel.DriveButton.Choosed;
+            ret[22] = (byte)input.RadioSettings_BottonModel.DriveButton;
             ret[24] = 39;//A/B
-            ret[25] = (byte)input.RadioSettings_BottonModel.A_BButton.Choosed;
+            ret[25] = (byte)input.RadioSettings_BottonModel.A_BButton;
             ret[27] = 40;//PWR
-            ret[28] = (byte)input.RadioSettings_BottonModel.PWRButton.Choosed;
+            ret[28] = (byte)input.RadioSettings_BottonModel.PWRButton;
             ret[30] = 41;//T/R
-            ret[31] = (byte)input.RadioSettings_BottonModel.T_RButton.Choosed;
+            ret[31] = (byte)input.RadioSettings_BottonModel.T_RButton;
             ret[33] = 42;//SOS
-            ret[34] = (byte)input.RadioSettings_BottonModel.SOSButton.Choosed;
+            ret[34] = (byte)input.RadioSettings_BottonModel.SOSButton;
             ret[36] = 43;//bluetooth
-            ret[37] = (byte)input.RadioSettings_BottonModel.BluetoothButton.Choosed;
+            ret[37] = (byte)input.RadioSettings_BottonModel.BluetoothButton;
             ret[39] = 44;//other
-            ret[40] = (byte)input.RadioSettings_BottonModel.OtherButton.Choosed;
+            ret[40] = (byte)input.RadioSettings_BottonModel.OtherButton;
 
             return ret;
         }
@@ -322,7 +346,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             ret[3] = (byte)input.RadioSettings_MenuItemModel.AnalogChDispMode;
             ret[4] = (byte)input.RadioSettings_MenuItemModel.DigitalChDispMode;
             ret[5] = (byte)input.RadioSettings_MenuItemModel.DisplayTimeSett;
-            ret[6] = (byte)input.RadioSettings_MenuItemModel.MenuOperationTimer;
+            ret[6] = (byte)input.RadioSettings_MenuItemModel.MenuSuspendTimes;
             ret[7] = (byte)input.RadioSettings_MenuItemModel.EncyDispMode;
             ret[8] = (byte)input.RadioSettings_MenuItemModel.ConnDisp;
             ret[9] = (byte)input.RadioSettings_MenuItemModel.CallDispMode;
@@ -419,7 +443,8 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// <summary>
         /// Ten message slots, 19 bytes apart starting at 1: three fixed bytes 0x55 0x0c 0x06, then
         /// up to 16 bytes of text. For example, slot 2 header is at 20–22 and its text at 23–38.
-        /// Text longer than 16 bytes spills into the next slot's header.
+        /// Text longer than 16 bytes spills into the next slot's header. The texts are the quick
+        /// texts of the message page in list order; slots past the end of the list are empty.
         /// </summary>
         public static byte[] GetRadioDigitalMessage(MainWindowViewModel input)
         {
@@ -430,64 +455,73 @@ namespace WRFrqTool_WpfApp.ViewModels
             ret[1] = 0x55;
             ret[2] = 0x0c;
             ret[3] = 0x06;
-            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine1);
+            byte[] bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 0));
             Array.Copy(bufftmp, 0, ret, 4, bufftmp.Length);
 
             ret[20] = 0x55;
             ret[21] = 0x0c;
             ret[22] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine2);
+            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 1));
             Array.Copy(bufftmp, 0, ret, 23, bufftmp.Length);
 
             ret[39] = 0x55;
             ret[40] = 0x0c;
             ret[41] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine3);
+            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 2));
             Array.Copy(bufftmp, 0, ret, 42, bufftmp.Length);
 
             ret[58] = 0x55;
             ret[59] = 0x0c;
             ret[60] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine4);
+            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 3));
             Array.Copy(bufftmp, 0, ret, 61, bufftmp.Length);
 
             ret[77] = 0x55;
             ret[78] = 0x0c;
             ret[79] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine5);
+            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 4));
             Array.Copy(bufftmp, 0, ret, 80, bufftmp.Length);
 
             ret[96] = 0x55;
             ret[97] = 0x0c;
             ret[98] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine6);
+            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 5));
             Array.Copy(bufftmp, 0, ret, 99, bufftmp.Length);
 
             ret[115] = 0x55;
             ret[116] = 0x0c;
             ret[117] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine7);
+            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 6));
             Array.Copy(bufftmp, 0, ret, 118, bufftmp.Length);
 
             ret[134] = 0x55;
             ret[135] = 0x0c;
             ret[136] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine8);
+            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 7));
             Array.Copy(bufftmp, 0, ret, 137, bufftmp.Length);
 
             ret[153] = 0x55;
             ret[154] = 0x0c;
             ret[155] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine9);
+            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 8));
             Array.Copy(bufftmp, 0, ret, 156, bufftmp.Length);
 
             ret[172] = 0x55;
             ret[173] = 0x0c;
             ret[174] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DigitalModel.Predefine10);
+            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 9));
             Array.Copy(bufftmp, 0, ret, 175, bufftmp.Length);
 
             return ret;
+        }
+
+        /// <summary>
+        /// Text of quick text i of the message page, or "" when the list has no row i.
+        /// </summary>
+        private static string QuickText(MainWindowViewModel input, int i)
+        {
+            ObservableCollection<QuickTextData_Model> list = input.RadioSettings_DigitalModel.QuikMessageList.TextList;
+            return i < list.Count && list[i].QuickText != null ? list[i].QuickText : "";
         }
 
         /// <summary>
@@ -531,7 +565,23 @@ namespace WRFrqTool_WpfApp.ViewModels
         }
 
         /// <summary>
-        /// One 497-byte packet per list row whose indexid is not 0, with the selected name in its
+        /// Hex text to bytes in text order, the inverse of the reader's
+        /// BitConverter.ToString(..).Replace("-", ""): "0A1B" gives 0A 1B. The result holds at
+        /// least 2 bytes; text shorter than 4 digits leaves the rest 0, and an odd last digit is
+        /// ignored.
+        /// </summary>
+        private static byte[] StringToHex(string hex)
+        {
+            byte[] ret = new byte[Math.Max(2, hex.Length / 2)];
+            for (int i = 0; i < hex.Length / 2; i++)
+            {
+                ret[i] = Convert.ToByte(hex.Substring(i * 2, 2), 16);
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// One 497-byte packet per list row whose indexid is not 0, with the row's name in its
         /// first 16 bytes. Rows with indexid 0 produce no packet and do not move the offset.
         /// MaxPacks must cover the remaining row count.
         /// </summary>
@@ -547,7 +597,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                 {
                     continue;
                 }
-                bufftmp = Encoding.UTF8.GetBytes(item.item5.GetValue(item.item5.SelectedIndex).ToString());
+                bufftmp = Encoding.UTF8.GetBytes(item.Name);
                 Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
                 Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
                 additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
@@ -568,7 +618,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                     continue;
                 }
 
-                bufftmp = Encoding.UTF8.GetBytes(item.item5.GetValue(item.item5.SelectedIndex).ToString());
+                bufftmp = Encoding.UTF8.GetBytes(item.ZoneName);
                 Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
                 Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
                 additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
@@ -599,7 +649,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                     continue;
                 }
 
-                bufftmp = Encoding.UTF8.GetBytes(item.item5.GetValue(item.item5.SelectedIndex).ToString());
+                bufftmp = Encoding.UTF8.GetBytes(item.ScanListName);
                 Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
                 Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
                 additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
@@ -620,7 +670,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                     continue;
                 }
 
-                bufftmp = Encoding.UTF8.GetBytes(item.item5.GetValue(item.item5.SelectedIndex).ToString());
+                bufftmp = Encoding.UTF8.GetBytes(item.ChannelName);
                 Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
                 Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
                 additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
@@ -641,7 +691,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                     continue;
                 }
 
-                bufftmp = Encoding.UTF8.GetBytes(item.item5.GetValue(item.item5.SelectedIndex).ToString());
+                bufftmp = Encoding.UTF8.GetBytes(item.EmergencyName);
                 Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
                 Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
                 additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
@@ -681,12 +731,12 @@ namespace WRFrqTool_WpfApp.ViewModels
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.TransmitDigitTime);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFCodeDigitDurationTime.ToString());
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.TransmitDigitInterval);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFCodeDigitIntervalTime.ToString());
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
@@ -705,40 +755,32 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             byte[] bufftmp;
 
-            // A null VFO value is replaced by "0" on the model itself before packing, so calling
-            // this method changes the model.
-            if (input.RadioSettings_VFOSettingModel.VfoMinFrequency == null)
-            {
-                input.RadioSettings_VFOSettingModel.VfoMinFrequency = "0";
-            }
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_VFOSettingModel.VfoMinFrequency);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_VFOSettingModel.Channel_MinFreqPoint.ToString());
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            if (input.RadioSettings_VFOSettingModel.VfoMaxFrequency == null)
-            {
-                input.RadioSettings_VFOSettingModel.VfoMaxFrequency = "0";
-            }
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_VFOSettingModel.VfoMaxFrequency);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_VFOSettingModel.Channel_MaxFreqPoint.ToString());
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            if (input.RadioSettings_VFOSettingModel.VfoTxSetFreqValue == null)
+            // A null VFO frequency is replaced by "0" on the model itself before packing, so
+            // calling this method changes the model.
+            if (input.RadioSettings_VFOSettingModel.Tx_FreqPoint == null)
             {
-                input.RadioSettings_VFOSettingModel.VfoTxSetFreqValue = "0";
+                input.RadioSettings_VFOSettingModel.Tx_FreqPoint = "0";
             }
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_VFOSettingModel.VfoTxSetFreqValue);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_VFOSettingModel.Tx_FreqPoint);
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            if (input.RadioSettings_VFOSettingModel.VfoRxSetFreqValue == null)
+            if (input.RadioSettings_VFOSettingModel.Rx_FreqPoint == null)
             {
-                input.RadioSettings_VFOSettingModel.VfoRxSetFreqValue = "0";
+                input.RadioSettings_VFOSettingModel.Rx_FreqPoint = "0";
             }
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_VFOSettingModel.VfoRxSetFreqValue);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_VFOSettingModel.Rx_FreqPoint);
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
 
@@ -847,9 +889,9 @@ namespace WRFrqTool_WpfApp.ViewModels
         public static bool SetRadioInfoData(MainWindowViewModel input, byte[] data)
         {
             Array.Copy(data, 0, input.RadioObj.Name_Buff, 0, 16);
-            input.RadioObj.Name = System.Text.Encoding.Default.GetString(input.RadioObj.Name_Buff).TrimEnd('\0');
+            input.RadioObj.ModelName = System.Text.Encoding.Default.GetString(input.RadioObj.Name_Buff).TrimEnd('\0');
             Array.Copy(data, 80, input.RadioObj.SoftwareVersion_Buff, 0, 16);
-            input.RadioObj.SoftwareVersion = System.Text.Encoding.Default.GetString(input.RadioObj.SoftwareVersion_Buff).TrimEnd('\0');
+            input.RadioObj.SoftwareVersions = System.Text.Encoding.Default.GetString(input.RadioObj.SoftwareVersion_Buff).TrimEnd('\0');
             Array.Copy(data, 128, input.RadioObj.CodePlug_Version_Buff, 0, 8);
             input.RadioObj.CodePlug_Version = System.Text.Encoding.Default.GetString(input.RadioObj.CodePlug_Version_Buff).TrimEnd('\0');
             Array.Copy(data, 144, input.RadioObj.RadioID_Buff, 0, 8);
@@ -863,30 +905,30 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public static bool SetRadioSettings_PageData(MainWindowViewModel input, byte[] data)
         {
-            input.RadioSettings_PageModel.VoxLevelValue = (int)data[0];
+            input.RadioSettings_PageModel.Radio_VOXLevel = data[0];
             input.RadioSettings_PageModel.Scan = (int)data[1];
             input.RadioSettings_PageModel.RX_Low_Battery_Interval = (int)data[2];
-            input.RadioSettings_PageModel.ColorOffTimerValue = (int)data[3];
+            input.RadioSettings_PageModel.Radio_BacklightTiming = data[3];
             input.RadioSettings_PageModel.ButtonTone = (int)data[4];
             input.RadioSettings_PageModel.NormalRxAllowTx = (int)data[5];
             input.RadioSettings_PageModel.EmergenceRxAllowTx = (int)data[6];
-            input.RadioSettings_PageModel.PublicZone = (int)data[7];
+            input.RadioSettings_PageModel.IsPublicZoneEnable = data[7] != 0;
 
             input.RadioSettings_PageModel.BatteryIndex = (int)data[8];
-            input.RadioSettings_PageModel.TxTOTValue = (int)data[9] * 15 + 15;
-            input.RadioSettings_PageModel.Tx_TOT_AlertTone = (int)data[10];
-            input.RadioSettings_PageModel.TX_TOT_ReKey_Interval = (int)data[11];
-            input.RadioSettings_PageModel.TX_ReKey_Countdown = (int)data[12];
-            input.RadioSettings_PageModel.TX_TOT_ReKey_Resets_Timeout = (int)data[13];
-            input.RadioSettings_PageModel.TxTimerEarlyWarning = (int)data[14];
-            if (input.RadioSettings_PageModel.TxTimerEarlyWarning == 0)
+            // 0xFF is a timeout of 0, as GetRadioSettings_PageData writes it.
+            if (data[9] == 0xFF)
             {
-                input.RadioSettings_PageModel.TxTimerEarlyVisibility = Visibility.Hidden;
+                input.RadioSettings_PageModel.Radio_TOT = 0;
             }
             else
             {
-                input.RadioSettings_PageModel.TxTimerEarlyVisibility = Visibility.Visible;
+                input.RadioSettings_PageModel.Radio_TOT = (uint)((int)data[9] * 15 + 15);
             }
+            input.RadioSettings_PageModel.Tx_TOT_AlertTone = (int)data[10];
+            input.RadioSettings_PageModel.Radio_TOTRekeyDelay = data[11].ToString();
+            input.RadioSettings_PageModel.TX_ReKey_Countdown = (int)data[12];
+            input.RadioSettings_PageModel.TX_TOT_ReKey_Resets_Timeout = (int)data[13];
+            input.RadioSettings_PageModel.TxTimerEarlyWarning = (int)data[14];
 
             input.RadioSettings_PageModel.TxTimerEarlyTime = (int)data[15];
             input.RadioSettings_PageModel.Tx_Low_Battery_Interval = (int)data[16];
@@ -902,28 +944,24 @@ namespace WRFrqTool_WpfApp.ViewModels
             // The UHF range is marked locked when the two 4-byte words at 25 and 29 are equal.
             uint ui_Max = (uint)(data[25] * 0x1000000 + data[26] * 0x10000 + data[27] * 0x100 + data[28]);
             uint ui_Min = (uint)(data[29] * 0x1000000 + data[30] * 0x10000 + data[31] * 0x100 + data[32]);
-            input.RadioSettings_PageModel.UHFlockVisibility = Visibility.Hidden;
             input.RadioSettings_PageModel.UHFlockValue = false;
             if (ui_Max == ui_Min)
             {
                 input.RadioSettings_PageModel.UHFlockValue = true;
-                input.RadioSettings_PageModel.UHFlockVisibility = Visibility.Visible;
             }
             string strUHFMin;
-            // Shown in units with five decimal digits. For example, 40012500 becomes "400.12500".
-            // A value with fewer than five digits makes Insert get a negative index, and it
-            // throws.
-            strUHFMin = ((data[25] << 24) + (data[26] << 16) + (data[27] << 8) + data[28]).ToString();
-            input.RadioSettings_PageModel.UHFMinFrq = strUHFMin.Insert(strUHFMin.Length - 5, ".");
-            input.RadioSettings_PageModel.UHFMinFrqLocked = strUHFMin.Insert(strUHFMin.Length - 5, ".");
-            strUHFMin = ((data[29] << 24) + (data[30] << 16) + (data[31] << 8) + data[32]).ToString();
-            input.RadioSettings_PageModel.UHFMaxFrq = strUHFMin.Insert(strUHFMin.Length - 5, ".");
-            input.RadioSettings_PageModel.UHFMaxFrqLocked = strUHFMin.Insert(strUHFMin.Length - 5, ".");
+            // Shown in MHz with five decimal digits. For example, 40012500 becomes "400.12500".
+            strUHFMin = FrqValueToText((uint)((data[25] << 24) + (data[26] << 16) + (data[27] << 8) + data[28]));
+            input.RadioSettings_PageModel.UHFMinFrq = strUHFMin;
+            input.RadioSettings_PageModel.UHFMinFrqLocked = strUHFMin;
+            strUHFMin = FrqValueToText((uint)((data[29] << 24) + (data[30] << 16) + (data[31] << 8) + data[32]));
+            input.RadioSettings_PageModel.UHFMaxFrq = strUHFMin;
+            input.RadioSettings_PageModel.UHFMaxFrqLocked = strUHFMin;
             string strVhfMin, strVhfMax;
-            strVhfMin = ((data[33] << 24) + (data[34] << 16) + (data[35] << 8) + data[36]).ToString();
-            input.RadioSettings_PageModel.VHFMinFrq = strVhfMin.Insert(strVhfMin.Length - 5, ".");
-            strVhfMax = ((data[37] << 24) + (data[38] << 16) + (data[39] << 8) + data[40]).ToString();
-            input.RadioSettings_PageModel.VHFMaxFrq = strVhfMax.Insert(strVhfMax.Length - 5, ".");
+            strVhfMin = FrqValueToText((uint)((data[33] << 24) + (data[34] << 16) + (data[35] << 8) + data[36]));
+            input.RadioSettings_PageModel.VHFMinFrq = strVhfMin;
+            strVhfMax = FrqValueToText((uint)((data[37] << 24) + (data[38] << 16) + (data[39] << 8) + data[40]));
+            input.RadioSettings_PageModel.VHFMaxFrq = strVhfMax;
 
             input.RadioSettings_PageModel.FlashlightGrade = (int)data[41];
             // Byte 42 is split: the low four bits are the SOS mode and the high four bits are
@@ -935,9 +973,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         }
 
         /// <summary>
-        /// The same buffer is read three ways: services at 0–13, messages at 4–191, and privacy at
-        /// 0–34. Byte 0 sets OpenVoice, MessagesEnable and Privacy, and byte 1 sets both
-        /// TDMA_Enable and PrivacyType.
+        /// Mirror of GetRadioDigitalSettings: bytes 0–13 of the digital-settings page.
         /// </summary>
         public static bool SetRadioDigitalServicesSettings(MainWindowViewModel input, byte[] data)
         {
@@ -955,31 +991,41 @@ namespace WRFrqTool_WpfApp.ViewModels
             input.RadioSettings_DigitalModel.UTCTimeOffset = (int)data[12];
             input.RadioSettings_DigitalModel.Nct_dmr = (int)data[13];
 
+            return true;
+        }
+
+        /// <summary>
+        /// Mirror of GetRadioDigitalMessage: byte 0, and the ten 16-byte texts at 4, 23 … 175.
+        /// The texts replace the message page's quick text list, one row per text that is not
+        /// empty. The list is changed on the UI thread after this method has returned true.
+        /// </summary>
+        public static bool SetRadioDigitalMessage(MainWindowViewModel input, byte[] data)
+        {
             input.RadioSettings_DigitalModel.MessagesEnable = (int)data[0];
-            // Copies 17 (0x11) bytes from each text start, one more than the 16-byte text field.
-            // The target buffers must hold at least 17 bytes.
-            Array.Copy(data, 4, input.RadioSettings_DigitalModel.Predefine1_buff, 0, 0x11);
-            Array.Copy(data, 23, input.RadioSettings_DigitalModel.Predefine2_buff, 0, 0x11);
-            Array.Copy(data, 42, input.RadioSettings_DigitalModel.Predefine3_buff, 0, 0x11);
-            Array.Copy(data, 61, input.RadioSettings_DigitalModel.Predefine4_buff, 0, 0x11);
-            Array.Copy(data, 80, input.RadioSettings_DigitalModel.Predefine5_buff, 0, 0x11);
-            Array.Copy(data, 99, input.RadioSettings_DigitalModel.Predefine6_buff, 0, 0x11);
-            Array.Copy(data, 118, input.RadioSettings_DigitalModel.Predefine7_buff, 0, 0x11);
-            Array.Copy(data, 137, input.RadioSettings_DigitalModel.Predefine8_buff, 0, 0x11);
-            Array.Copy(data, 156, input.RadioSettings_DigitalModel.Predefine9_buff, 0, 0x11);
-            Array.Copy(data, 175, input.RadioSettings_DigitalModel.Predefine10_buff, 0, 0x11);
 
-            input.RadioSettings_DigitalModel.Predefine1 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine1_buff).TrimEnd('\0');
-            input.RadioSettings_DigitalModel.Predefine2 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine2_buff).TrimEnd('\0');
-            input.RadioSettings_DigitalModel.Predefine3 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine3_buff).TrimEnd('\0');
-            input.RadioSettings_DigitalModel.Predefine4 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine4_buff).TrimEnd('\0');
-            input.RadioSettings_DigitalModel.Predefine5 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine5_buff).TrimEnd('\0');
-            input.RadioSettings_DigitalModel.Predefine6 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine6_buff).TrimEnd('\0');
-            input.RadioSettings_DigitalModel.Predefine7 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine7_buff).TrimEnd('\0');
-            input.RadioSettings_DigitalModel.Predefine8 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine8_buff).TrimEnd('\0');
-            input.RadioSettings_DigitalModel.Predefine9 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine9_buff).TrimEnd('\0');
-            input.RadioSettings_DigitalModel.Predefine10 = System.Text.Encoding.Default.GetString(input.RadioSettings_DigitalModel.Predefine10_buff).TrimEnd('\0');
+            Action action = () =>
+            {
+                ObservableCollection<QuickTextData_Model> list = input.RadioSettings_DigitalModel.QuikMessageList.TextList;
+                list.Clear();
+                for (int i = 0; i < 10; i++)
+                {
+                    string text = System.Text.Encoding.Default.GetString(data, 4 + i * 19, 16).TrimEnd('\0');
+                    if (text != "")
+                    {
+                        list.Add(new QuickTextData_Model() { QuickText = text });
+                    }
+                }
+            };
+            Application.Current.Dispatcher.BeginInvoke(action, System.Windows.Threading.DispatcherPriority.Normal, null);
 
+            return true;
+        }
+
+        /// <summary>
+        /// Mirror of GetRadioDigitalPrivacySetting: bytes 0–34 of the privacy page.
+        /// </summary>
+        public static bool SetRadioDigitalPrivacySetting(MainWindowViewModel input, byte[] data)
+        {
             input.RadioSettings_DigitalModel.Privacy = data[0];
             input.RadioSettings_DigitalModel.PrivacyType = data[1];
             // Any byte other than 2 is shown as "ARC4".
@@ -1025,10 +1071,9 @@ namespace WRFrqTool_WpfApp.ViewModels
                         continue;
                     }
                     // Each name is read from the first 16 bytes of a 497-byte packet, skipping
-                    // rows with indexid 0, matching the writer. Names are appended to item5, so a
-                    // repeated read adds them again.
+                    // rows with indexid 0, matching the writer. It replaces the row's name.
                     Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
-                    item.item5.Add(System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0'));
+                    item.Name = System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0');
                     addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
                 }
             };
@@ -1050,7 +1095,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                         continue;
                     }
                     Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
-                    item.item5.Add(System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0'));
+                    item.ZoneName = System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0');
                     addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
                 }
             };
@@ -1072,7 +1117,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                         continue;
                     }
                     Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
-                    item.item5.Add(System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0'));
+                    item.ChannelName = System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0');
                     addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
                 }
             };
@@ -1094,7 +1139,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                         continue;
                     }
                     Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
-                    item.item5.Add(System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0'));
+                    item.ScanListName = System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0');
                     addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
                 }
             };
@@ -1121,7 +1166,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                         continue;
                     }
                     Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
-                    item.item5.Add(System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0'));
+                    item.EmergencyName = System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0');
                     addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
                 }
             };
@@ -1131,8 +1176,8 @@ namespace WRFrqTool_WpfApp.ViewModels
         }
 
         /// <summary>
-        /// DTMF values are read 16 bytes apart at 0, 16 … 96. The data must be in that layout, and
-        /// at least 112 bytes long.
+        /// DTMF values are read one per 497-byte packet, as GetDTMFSettingData writes them. The
+        /// data must hold the seven packets, at least 6 × 497 + 16 bytes.
         /// </summary>
         public static bool SetDTMFSettingData(MainWindowViewModel input, byte[] data)
         {
@@ -1146,24 +1191,28 @@ namespace WRFrqTool_WpfApp.ViewModels
             {
                 input.RadioSettings_DTMFSettingModel.DTMFID = strs[0] + "-" + strs[1];
             }
-            Array.Copy(data, 16, input.RadioSettings_DTMFSettingModel.DTMFMaxDigits_Buff, 0, 16);
+            Array.Copy(data, RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.DTMFMaxDigits_Buff, 0, 16);
             input.RadioSettings_DTMFSettingModel.DTMFMaxDigits = System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.DTMFMaxDigits_Buff).TrimEnd('\0');
-            Array.Copy(data, 32, input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime_Buff, 0, 16);
+            Array.Copy(data, 2 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime_Buff, 0, 16);
             input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime = System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime_Buff).TrimEnd('\0');
-            Array.Copy(data, 48, input.RadioSettings_DTMFSettingModel.GroupCallHoldTime_Buff, 0, 16);
+            Array.Copy(data, 3 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.GroupCallHoldTime_Buff, 0, 16);
             input.RadioSettings_DTMFSettingModel.GroupCallHoldTime = System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.GroupCallHoldTime_Buff).TrimEnd('\0');
-            Array.Copy(data, 64, input.RadioSettings_DTMFSettingModel.TransmitDigitTime_Buff, 0, 16);
-            input.RadioSettings_DTMFSettingModel.TransmitDigitTime = System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.TransmitDigitTime_Buff).TrimEnd('\0');
-            Array.Copy(data, 80, input.RadioSettings_DTMFSettingModel.TransmitDigitInterval_Buff, 0, 16);
-            input.RadioSettings_DTMFSettingModel.TransmitDigitInterval = System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.TransmitDigitInterval_Buff).TrimEnd('\0');
-            Array.Copy(data, 96, input.RadioSettings_DTMFSettingModel.SelfID_Buff, 0, 16);
+            int digitTime;
+            Array.Copy(data, 4 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.TransmitDigitTime_Buff, 0, 16);
+            int.TryParse(System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.TransmitDigitTime_Buff).TrimEnd('\0'), out digitTime);
+            input.RadioSettings_DTMFSettingModel.DTMFCodeDigitDurationTime = digitTime;
+            Array.Copy(data, 5 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.TransmitDigitInterval_Buff, 0, 16);
+            int.TryParse(System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.TransmitDigitInterval_Buff).TrimEnd('\0'), out digitTime);
+            input.RadioSettings_DTMFSettingModel.DTMFCodeDigitIntervalTime = digitTime;
+            Array.Copy(data, 6 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.SelfID_Buff, 0, 16);
             input.RadioSettings_DTMFSettingModel.SelfID = System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.SelfID_Buff).TrimEnd('\0');
 
-            // Runs later on the UI thread. The locks are cleared, then each name and ID is written
-            // back with the same value.
+            // Runs later on the UI thread. The locks of the instant calls (the one-touch calls of
+            // the button page) are cleared, then each name and ID is written back with the same
+            // value.
             Action action = () =>
             {
-                foreach (INSTANTCALLITEM_Model item in input.RadioSettings_DTMFSettingModel.INSTANTCALLSET)
+                foreach (INSTANTCALLITEM_Model item in input.RadioSettings_BottonModel.OneTouchCall)
                 {
                     item.InstantCallNameLocked = false;
                     item.InstantCallIDLocked = false;
@@ -1177,27 +1226,31 @@ namespace WRFrqTool_WpfApp.ViewModels
         }
 
         /// <summary>
-        /// The four VFO values are read 16 bytes apart, and the one 16-byte buffer is reused for
-        /// each of them.
+        /// The four VFO values are read one per 497-byte packet, as GeVFOSettingData writes them,
+        /// and the one 16-byte buffer is reused for each of them.
         /// </summary>
         public static bool SetVFOSettingData(MainWindowViewModel input, byte[] data)
         {
             byte[] bufftmp = new byte[16];
+            uint freqPoint;
             Array.Copy(data, 0, bufftmp, 0, 16);
-            input.RadioSettings_VFOSettingModel.VfoMinFrequency = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0');
-            Array.Copy(data, 16, bufftmp, 0, 16);
-            input.RadioSettings_VFOSettingModel.VfoMaxFrequency = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0');
-            Array.Copy(data, 32, bufftmp, 0, 16);
-            input.RadioSettings_VFOSettingModel.VfoTxSetFreqValue = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0');
-            Array.Copy(data, 48, bufftmp, 0, 16);
-            input.RadioSettings_VFOSettingModel.VfoRxSetFreqValue = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0');
+            uint.TryParse(System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0'), out freqPoint);
+            input.RadioSettings_VFOSettingModel.Channel_MinFreqPoint = freqPoint;
+            Array.Copy(data, RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, bufftmp, 0, 16);
+            uint.TryParse(System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0'), out freqPoint);
+            input.RadioSettings_VFOSettingModel.Channel_MaxFreqPoint = freqPoint;
+            Array.Copy(data, 2 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, bufftmp, 0, 16);
+            input.RadioSettings_VFOSettingModel.Tx_FreqPoint = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0');
+            Array.Copy(data, 3 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, bufftmp, 0, 16);
+            input.RadioSettings_VFOSettingModel.Rx_FreqPoint = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0');
 
             return true;
         }
 
         /// <summary>
-        /// The seven flags are read 16 bytes apart. Only the exact text "1" counts as true, and
-        /// anything else, including an empty field, is false.
+        /// The seven flags are read one per 497-byte packet, as GeGPSSettingData writes them.
+        /// Only the exact text "1" counts as true, and anything else, including an empty field,
+        /// is false.
         /// </summary>
         public static bool SetGPSSettingData(MainWindowViewModel input, byte[] data)
         {
@@ -1206,22 +1259,22 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             Array.Copy(data, 0, bufftmp, 0, 16);
             input.RadioSettings_GPSSettingModel.PositioningEnbaled = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
-            addoffset += 16;
+            addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
             input.RadioSettings_GPSSettingModel.SatelliteSystemBds = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
-            addoffset += 16;
+            addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
             input.RadioSettings_GPSSettingModel.SatelliteSystemGps = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
-            addoffset += 16;
+            addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
             input.RadioSettings_GPSSettingModel.SatelliteSystemGlonass = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
-            addoffset += 16;
+            addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
             input.RadioSettings_GPSSettingModel.SatelliteSystemGalileo = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
-            addoffset += 16;
+            addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
             input.RadioSettings_GPSSettingModel.AntennaBuilt = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
-            addoffset += 16;
+            addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
             input.RadioSettings_GPSSettingModel.AntennaExternal = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
 

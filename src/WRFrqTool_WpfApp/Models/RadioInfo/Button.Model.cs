@@ -420,6 +420,108 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 RaisePropertyChanged(() => this.KeysAccessContactsComoboxList);
             }
         }
+
+        /// <summary>
+        /// 写入电台的按键页：每个功能按键所选的项（监听、照明、扫描、区域、DTMF、中继、GPS、驾驶模式、
+        /// A/B、功率、收发、SOS、蓝牙、其他）
+        /// </summary>
+        private int _MonitorButton;
+        public int MonitorButton
+        {
+            get { return _MonitorButton; }
+            set { _MonitorButton = value; RaisePropertyChanged(() => MonitorButton); }
+        }
+
+        private int _LampButton;
+        public int LampButton
+        {
+            get { return _LampButton; }
+            set { _LampButton = value; RaisePropertyChanged(() => LampButton); }
+        }
+
+        private int _ScanButton;
+        public int ScanButton
+        {
+            get { return _ScanButton; }
+            set { _ScanButton = value; RaisePropertyChanged(() => ScanButton); }
+        }
+
+        private int _ZoneButton;
+        public int ZoneButton
+        {
+            get { return _ZoneButton; }
+            set { _ZoneButton = value; RaisePropertyChanged(() => ZoneButton); }
+        }
+
+        private int _DTMFButton;
+        public int DTMFButton
+        {
+            get { return _DTMFButton; }
+            set { _DTMFButton = value; RaisePropertyChanged(() => DTMFButton); }
+        }
+
+        private int _RPTButton;
+        public int RPTButton
+        {
+            get { return _RPTButton; }
+            set { _RPTButton = value; RaisePropertyChanged(() => RPTButton); }
+        }
+
+        private int _GPSButton;
+        public int GPSButton
+        {
+            get { return _GPSButton; }
+            set { _GPSButton = value; RaisePropertyChanged(() => GPSButton); }
+        }
+
+        private int _DriveButton;
+        public int DriveButton
+        {
+            get { return _DriveButton; }
+            set { _DriveButton = value; RaisePropertyChanged(() => DriveButton); }
+        }
+
+        private int _A_BButton;
+        public int A_BButton
+        {
+            get { return _A_BButton; }
+            set { _A_BButton = value; RaisePropertyChanged(() => A_BButton); }
+        }
+
+        private int _PWRButton;
+        public int PWRButton
+        {
+            get { return _PWRButton; }
+            set { _PWRButton = value; RaisePropertyChanged(() => PWRButton); }
+        }
+
+        private int _T_RButton;
+        public int T_RButton
+        {
+            get { return _T_RButton; }
+            set { _T_RButton = value; RaisePropertyChanged(() => T_RButton); }
+        }
+
+        private int _SOSButton;
+        public int SOSButton
+        {
+            get { return _SOSButton; }
+            set { _SOSButton = value; RaisePropertyChanged(() => SOSButton); }
+        }
+
+        private int _BluetoothButton;
+        public int BluetoothButton
+        {
+            get { return _BluetoothButton; }
+            set { _BluetoothButton = value; RaisePropertyChanged(() => BluetoothButton); }
+        }
+
+        private int _OtherButton;
+        public int OtherButton
+        {
+            get { return _OtherButton; }
+            set { _OtherButton = value; RaisePropertyChanged(() => OtherButton); }
+        }
         #endregion
     }
 }

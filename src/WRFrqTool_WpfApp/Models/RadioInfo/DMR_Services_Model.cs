@@ -290,5 +290,181 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             get { return _Digital_Privacy_ByteLen; }
             set { _Digital_Privacy_ByteLen = value; base.RaisePropertyChanged("Digital_Privacy_ByteLen"); }
         }
+
+        // 写入电台的数字设置、短信与隐私页中本模型其余成员没有的项：
+        // 数字设置（CCRX、CCTX 为十进制文字）、短信开关、隐私开关与类型、加密算法名，
+        // 以及十六个隐私密钥（各为 4 位十六进制文字，如 "0A1B"）
+        private int _OpenVoice;
+        public int OpenVoice
+        {
+            get { return _OpenVoice; }
+            set { _OpenVoice = value; base.RaisePropertyChanged("OpenVoice"); }
+        }
+        private int _TDMA_Enable;
+        public int TDMA_Enable
+        {
+            get { return _TDMA_Enable; }
+            set { _TDMA_Enable = value; base.RaisePropertyChanged("TDMA_Enable"); }
+        }
+        private int _TDMA_ChannelReqCount;
+        public int TDMA_ChannelReqCount
+        {
+            get { return _TDMA_ChannelReqCount; }
+            set { _TDMA_ChannelReqCount = value; base.RaisePropertyChanged("TDMA_ChannelReqCount"); }
+        }
+        private int _CCIsEnable;
+        public int CCIsEnable
+        {
+            get { return _CCIsEnable; }
+            set { _CCIsEnable = value; base.RaisePropertyChanged("CCIsEnable"); }
+        }
+        private int _UTCTimeOffset;
+        public int UTCTimeOffset
+        {
+            get { return _UTCTimeOffset; }
+            set { _UTCTimeOffset = value; base.RaisePropertyChanged("UTCTimeOffset"); }
+        }
+        private int _Nct_dmr;
+        public int Nct_dmr
+        {
+            get { return _Nct_dmr; }
+            set { _Nct_dmr = value; base.RaisePropertyChanged("Nct_dmr"); }
+        }
+        private int _MessagesEnable;
+        public int MessagesEnable
+        {
+            get { return _MessagesEnable; }
+            set { _MessagesEnable = value; base.RaisePropertyChanged("MessagesEnable"); }
+        }
+        private int _Privacy;
+        public int Privacy
+        {
+            get { return _Privacy; }
+            set { _Privacy = value; base.RaisePropertyChanged("Privacy"); }
+        }
+        private int _PrivacyType;
+        public int PrivacyType
+        {
+            get { return _PrivacyType; }
+            set { _PrivacyType = value; base.RaisePropertyChanged("PrivacyType"); }
+        }
+        private string _CCRX;
+        public string CCRX
+        {
+            get { return _CCRX; }
+            set { _CCRX = value; base.RaisePropertyChanged("CCRX"); }
+        }
+        private string _CCTX;
+        public string CCTX
+        {
+            get { return _CCTX; }
+            set { _CCTX = value; base.RaisePropertyChanged("CCTX"); }
+        }
+        private string _CryptoAlgorithm;
+        public string CryptoAlgorithm
+        {
+            get { return _CryptoAlgorithm; }
+            set { _CryptoAlgorithm = value; base.RaisePropertyChanged("CryptoAlgorithm"); }
+        }
+        private string _EncryptionKey;
+        public string EncryptionKey
+        {
+            get { return _EncryptionKey; }
+            set { _EncryptionKey = value; base.RaisePropertyChanged("EncryptionKey"); }
+        }
+        private string _EncryptionKey1;
+        public string EncryptionKey1
+        {
+            get { return _EncryptionKey1; }
+            set { _EncryptionKey1 = value; base.RaisePropertyChanged("EncryptionKey1"); }
+        }
+        private string _EncryptionKey2;
+        public string EncryptionKey2
+        {
+            get { return _EncryptionKey2; }
+            set { _EncryptionKey2 = value; base.RaisePropertyChanged("EncryptionKey2"); }
+        }
+        private string _EncryptionKey3;
+        public string EncryptionKey3
+        {
+            get { return _EncryptionKey3; }
+            set { _EncryptionKey3 = value; base.RaisePropertyChanged("EncryptionKey3"); }
+        }
+        private string _EncryptionKey4;
+        public string EncryptionKey4
+        {
+            get { return _EncryptionKey4; }
+            set { _EncryptionKey4 = value; base.RaisePropertyChanged("EncryptionKey4"); }
+        }
+        private string _EncryptionKey5;
+        public string EncryptionKey5
+        {
+            get { return _EncryptionKey5; }
+            set { _EncryptionKey5 = value; base.RaisePropertyChanged("EncryptionKey5"); }
+        }
+        private string _EncryptionKey6;
+        public string EncryptionKey6
+        {
+            get { return _EncryptionKey6; }
+            set { _EncryptionKey6 = value; base.RaisePropertyChanged("EncryptionKey6"); }
+        }
+        private string _EncryptionKey7;
+        public string EncryptionKey7
+        {
+            get { return _EncryptionKey7; }
+            set { _EncryptionKey7 = value; base.RaisePropertyChanged("EncryptionKey7"); }
+        }
+        private string _EncryptionKey8;
+        public string EncryptionKey8
+        {
+            get { return _EncryptionKey8; }
+            set { _EncryptionKey8 = value; base.RaisePropertyChanged("EncryptionKey8"); }
+        }
+        private string _EncryptionKey9;
+        public string EncryptionKey9
+        {
+            get { return _EncryptionKey9; }
+            set { _EncryptionKey9 = value; base.RaisePropertyChanged("EncryptionKey9"); }
+        }
+        private string _EncryptionKey10;
+        public string EncryptionKey10
+        {
+            get { return _EncryptionKey10; }
+            set { _EncryptionKey10 = value; base.RaisePropertyChanged("EncryptionKey10"); }
+        }
+        private string _EncryptionKey11;
+        public string EncryptionKey11
+        {
+            get { return _EncryptionKey11; }
+            set { _EncryptionKey11 = value; base.RaisePropertyChanged("EncryptionKey11"); }
+        }
+        private string _EncryptionKey12;
+        public string EncryptionKey12
+        {
+            get { return _EncryptionKey12; }
+            set { _EncryptionKey12 = value; base.RaisePropertyChanged("EncryptionKey12"); }
+        }
+        private string _EncryptionKey13;
+        public string EncryptionKey13
+        {
+            get { return _EncryptionKey13; }
+            set { _EncryptionKey13 = value; base.RaisePropertyChanged("EncryptionKey13"); }
+        }
+        private string _EncryptionKey14;
+        public string EncryptionKey14
+        {
+            get { return _EncryptionKey14; }
+            set { _EncryptionKey14 = value; base.RaisePropertyChanged("EncryptionKey14"); }
+        }
+        private string _EncryptionKey15;
+        public string EncryptionKey15
+        {
+            get { return _EncryptionKey15; }
+            set { _EncryptionKey15 = value; base.RaisePropertyChanged("EncryptionKey15"); }
+        }
+        /// <summary>
+        /// 读电台时十六个密钥的 32 字节
+        /// </summary>
+        public byte[] EncryptionKey_buff { get; set; } = new byte[32];
     }
 }

@@ -21,6 +21,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         private int _EmergencyImpoliteRetries = 0; //非礼应急重试
         private int _EmergencyPoliteRetries = 0; //礼貌应急重试
         private int _EmergencyHotMic = 0; //热麦应急
+        private string _EmergencyName; //应急系统名称
 
         public int EmergencyType
         {
@@ -85,6 +86,15 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             {
                 _EmergencyHotMic = value;
                 RaisePropertyChanged("EmergencyHotMic");
+            }
+        }
+        public string EmergencyName
+        {
+            get { return _EmergencyName; }
+            set
+            {
+                _EmergencyName = value;
+                RaisePropertyChanged("EmergencyName");
             }
         }
     }

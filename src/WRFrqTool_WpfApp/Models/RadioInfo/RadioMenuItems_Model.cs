@@ -1197,5 +1197,104 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         }
 
         #endregion
+
+        #region 写入电台的菜单设置页
+
+        /// <summary>
+        /// 菜单设置页中本模型其余成员没有的项，两个密码以外各占一字节；与上面的开关一样不发出变更通知
+        /// </summary>
+        private int _ProperyChn;
+        private int _HomeChn;
+        private int _GroupNameShow;
+        private int _AnalogChDispMode;
+        private int _DigitalChDispMode;
+        private int _DisplayTimeSett;
+        private int _EncyDispMode;
+        private int _ConnDisp;
+        private int _CallDispMode;
+        private int _MicGain;
+        private int _MicGainDTMF;
+        private int _TxDelayTime;
+        private int _IntroPicture;
+        private int _T_EndDelay;
+        private int _T_EndTransmit;
+        private int _Mobile_PTT_ID_Rx_Delay;
+        private int _Mobile_PTT_ID_Rx_DecodingResponse;
+        private int _Mobile_PTT_ID_Tx_Delay;
+        private int _Mobile_PTT_ID_Tx_Type;
+        private int _Mobile_PTT_ID_Tx_Data;
+        private int _Radio_Kill_Revive_Mode;
+        private int _Radio_Kill_Revive_Answer_Back;
+        private int _Kill_reviveID_DigitalEncodeForASCII_Size;
+        private int _Kill_reviveID_DigitalEncodeForASCII_ASCII1;
+        private int _Kill_reviveID_DigitalEncodeForASCII_ASCII2;
+        private int _Kill_reviveID_DigitalEncodeForASCII_ASCII3;
+        private int _Kill_reviveID_DigitalEncodeForASCII_ASCII4;
+        private int _Kill_reviveID_DigitalEncodeForASCII_ASCII5;
+        private int _Kill_reviveID_DigitalEncodeForASCII_ASCII6;
+        private int _Radio_Check_Process_Mode;
+        private int _Radio_Check_Process_Answer_Back;
+        private int _checkprocessID_DigitalEncodeForASCII_Size;
+        private int _checkprocessID_DigitalEncodeForASCII_ASCII1;
+        private int _checkprocessID_DigitalEncodeForASCII_ASCII2;
+        private int _checkprocessID_DigitalEncodeForASCII_ASCII3;
+        private int _checkprocessID_DigitalEncodeForASCII_ASCII4;
+        private int _checkprocessID_DigitalEncodeForASCII_ASCII5;
+        private int _checkprocessID_DigitalEncodeForASCII_ASCII6;
+        private int _Silence_Enable;
+        private int _Silence_Period;
+        private int _VoxHangTime;
+        private int _PcPassword_Enable;
+        private string _PcPassword;
+        private int _RadioPass_Enable;
+        private string _RadioPass;
+
+        public int ProperyChn { get { return _ProperyChn; } set { _ProperyChn = value; } }
+        public int HomeChn { get { return _HomeChn; } set { _HomeChn = value; } }
+        public int GroupNameShow { get { return _GroupNameShow; } set { _GroupNameShow = value; } }
+        public int AnalogChDispMode { get { return _AnalogChDispMode; } set { _AnalogChDispMode = value; } }
+        public int DigitalChDispMode { get { return _DigitalChDispMode; } set { _DigitalChDispMode = value; } }
+        public int DisplayTimeSett { get { return _DisplayTimeSett; } set { _DisplayTimeSett = value; } }
+        public int EncyDispMode { get { return _EncyDispMode; } set { _EncyDispMode = value; } }
+        public int ConnDisp { get { return _ConnDisp; } set { _ConnDisp = value; } }
+        public int CallDispMode { get { return _CallDispMode; } set { _CallDispMode = value; } }
+        public int MicGain { get { return _MicGain; } set { _MicGain = value; } }
+        public int MicGainDTMF { get { return _MicGainDTMF; } set { _MicGainDTMF = value; } }
+        public int TxDelayTime { get { return _TxDelayTime; } set { _TxDelayTime = value; } }
+        public int IntroPicture { get { return _IntroPicture; } set { _IntroPicture = value; } }
+        public int T_EndDelay { get { return _T_EndDelay; } set { _T_EndDelay = value; } }
+        public int T_EndTransmit { get { return _T_EndTransmit; } set { _T_EndTransmit = value; } }
+        public int Mobile_PTT_ID_Rx_Delay { get { return _Mobile_PTT_ID_Rx_Delay; } set { _Mobile_PTT_ID_Rx_Delay = value; } }
+        public int Mobile_PTT_ID_Rx_DecodingResponse { get { return _Mobile_PTT_ID_Rx_DecodingResponse; } set { _Mobile_PTT_ID_Rx_DecodingResponse = value; } }
+        public int Mobile_PTT_ID_Tx_Delay { get { return _Mobile_PTT_ID_Tx_Delay; } set { _Mobile_PTT_ID_Tx_Delay = value; } }
+        public int Mobile_PTT_ID_Tx_Type { get { return _Mobile_PTT_ID_Tx_Type; } set { _Mobile_PTT_ID_Tx_Type = value; } }
+        public int Mobile_PTT_ID_Tx_Data { get { return _Mobile_PTT_ID_Tx_Data; } set { _Mobile_PTT_ID_Tx_Data = value; } }
+        public int Radio_Kill_Revive_Mode { get { return _Radio_Kill_Revive_Mode; } set { _Radio_Kill_Revive_Mode = value; } }
+        public int Radio_Kill_Revive_Answer_Back { get { return _Radio_Kill_Revive_Answer_Back; } set { _Radio_Kill_Revive_Answer_Back = value; } }
+        public int Kill_reviveID_DigitalEncodeForASCII_Size { get { return _Kill_reviveID_DigitalEncodeForASCII_Size; } set { _Kill_reviveID_DigitalEncodeForASCII_Size = value; } }
+        public int Kill_reviveID_DigitalEncodeForASCII_ASCII1 { get { return _Kill_reviveID_DigitalEncodeForASCII_ASCII1; } set { _Kill_reviveID_DigitalEncodeForASCII_ASCII1 = value; } }
+        public int Kill_reviveID_DigitalEncodeForASCII_ASCII2 { get { return _Kill_reviveID_DigitalEncodeForASCII_ASCII2; } set { _Kill_reviveID_DigitalEncodeForASCII_ASCII2 = value; } }
+        public int Kill_reviveID_DigitalEncodeForASCII_ASCII3 { get { return _Kill_reviveID_DigitalEncodeForASCII_ASCII3; } set { _Kill_reviveID_DigitalEncodeForASCII_ASCII3 = value; } }
+        public int Kill_reviveID_DigitalEncodeForASCII_ASCII4 { get { return _Kill_reviveID_DigitalEncodeForASCII_ASCII4; } set { _Kill_reviveID_DigitalEncodeForASCII_ASCII4 = value; } }
+        public int Kill_reviveID_DigitalEncodeForASCII_ASCII5 { get { return _Kill_reviveID_DigitalEncodeForASCII_ASCII5; } set { _Kill_reviveID_DigitalEncodeForASCII_ASCII5 = value; } }
+        public int Kill_reviveID_DigitalEncodeForASCII_ASCII6 { get { return _Kill_reviveID_DigitalEncodeForASCII_ASCII6; } set { _Kill_reviveID_DigitalEncodeForASCII_ASCII6 = value; } }
+        public int Radio_Check_Process_Mode { get { return _Radio_Check_Process_Mode; } set { _Radio_Check_Process_Mode = value; } }
+        public int Radio_Check_Process_Answer_Back { get { return _Radio_Check_Process_Answer_Back; } set { _Radio_Check_Process_Answer_Back = value; } }
+        public int checkprocessID_DigitalEncodeForASCII_Size { get { return _checkprocessID_DigitalEncodeForASCII_Size; } set { _checkprocessID_DigitalEncodeForASCII_Size = value; } }
+        public int checkprocessID_DigitalEncodeForASCII_ASCII1 { get { return _checkprocessID_DigitalEncodeForASCII_ASCII1; } set { _checkprocessID_DigitalEncodeForASCII_ASCII1 = value; } }
+        public int checkprocessID_DigitalEncodeForASCII_ASCII2 { get { return _checkprocessID_DigitalEncodeForASCII_ASCII2; } set { _checkprocessID_DigitalEncodeForASCII_ASCII2 = value; } }
+        public int checkprocessID_DigitalEncodeForASCII_ASCII3 { get { return _checkprocessID_DigitalEncodeForASCII_ASCII3; } set { _checkprocessID_DigitalEncodeForASCII_ASCII3 = value; } }
+        public int checkprocessID_DigitalEncodeForASCII_ASCII4 { get { return _checkprocessID_DigitalEncodeForASCII_ASCII4; } set { _checkprocessID_DigitalEncodeForASCII_ASCII4 = value; } }
+        public int checkprocessID_DigitalEncodeForASCII_ASCII5 { get { return _checkprocessID_DigitalEncodeForASCII_ASCII5; } set { _checkprocessID_DigitalEncodeForASCII_ASCII5 = value; } }
+        public int checkprocessID_DigitalEncodeForASCII_ASCII6 { get { return _checkprocessID_DigitalEncodeForASCII_ASCII6; } set { _checkprocessID_DigitalEncodeForASCII_ASCII6 = value; } }
+        public int Silence_Enable { get { return _Silence_Enable; } set { _Silence_Enable = value; } }
+        public int Silence_Period { get { return _Silence_Period; } set { _Silence_Period = value; } }
+        public int VoxHangTime { get { return _VoxHangTime; } set { _VoxHangTime = value; } }
+        public int PcPassword_Enable { get { return _PcPassword_Enable; } set { _PcPassword_Enable = value; } }
+        public string PcPassword { get { return _PcPassword; } set { _PcPassword = value; } }
+        public int RadioPass_Enable { get { return _RadioPass_Enable; } set { _RadioPass_Enable = value; } }
+        public string RadioPass { get { return _RadioPass; } set { _RadioPass = value; } }
+
+        #endregion
     }
 }

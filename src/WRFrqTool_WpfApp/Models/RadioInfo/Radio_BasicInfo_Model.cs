@@ -577,6 +577,51 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             }
         }
 
+        /// <summary>
+        /// 电台信息中的编程数据版本与电台ID（写读电台时各 8 字节）
+        /// </summary>
+        private string _CodePlug_Version;
+        public string CodePlug_Version
+        {
+            get
+            {
+                return this._CodePlug_Version;
+            }
+            set
+            {
+                if (this._CodePlug_Version != value)
+                {
+                    this._CodePlug_Version = value;
+                    this.RaisePropertyChanged("CodePlug_Version");
+                }
+            }
+        }
+
+        private string _RadioID;
+        public string RadioID
+        {
+            get
+            {
+                return this._RadioID;
+            }
+            set
+            {
+                if (this._RadioID != value)
+                {
+                    this._RadioID = value;
+                    this.RaisePropertyChanged("RadioID");
+                }
+            }
+        }
+
+        /// <summary>
+        /// 读电台时各项文字的字节：型号名称与软件版本各 16 字节，编程数据版本与电台ID各 8 字节
+        /// </summary>
+        public byte[] Name_Buff { get; set; } = new byte[16];
+        public byte[] SoftwareVersion_Buff { get; set; } = new byte[16];
+        public byte[] CodePlug_Version_Buff { get; set; } = new byte[8];
+        public byte[] RadioID_Buff { get; set; } = new byte[8];
+
         #endregion
 
 

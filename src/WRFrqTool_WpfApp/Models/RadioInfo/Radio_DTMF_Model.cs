@@ -49,6 +49,12 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         private int _DTMFSpecialCodeDelayTimeMinValue;
         private int _DTMF_RestorationTimeMaxValue;
         private int _DTMF_RestorationTimeMinValue;
+
+        private string _DTMFID;
+        private string _DTMFMaxDigits;
+        private string _DTMFFirstCodeTime;
+        private string _GroupCallHoldTime;
+        private string _SelfID;
         
         #endregion
 
@@ -442,6 +448,81 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 this.OnPropertyChanged("DTMF_RestorationTimeMinValue");
             }
         }
+
+        /// <summary>
+        /// DTMF ID，形如 "123-456"
+        /// </summary>
+        public String DTMFID
+        {
+            get { return _DTMFID; }
+            set
+            {
+                this._DTMFID = value;
+                this.OnPropertyChanged("DTMFID");
+            }
+        }
+
+        /// <summary>
+        /// DTMF 最大位数
+        /// </summary>
+        public String DTMFMaxDigits
+        {
+            get { return _DTMFMaxDigits; }
+            set
+            {
+                this._DTMFMaxDigits = value;
+                this.OnPropertyChanged("DTMFMaxDigits");
+            }
+        }
+
+        /// <summary>
+        /// DTMF 首码时间
+        /// </summary>
+        public String DTMFFirstCodeTime
+        {
+            get { return _DTMFFirstCodeTime; }
+            set
+            {
+                this._DTMFFirstCodeTime = value;
+                this.OnPropertyChanged("DTMFFirstCodeTime");
+            }
+        }
+
+        /// <summary>
+        /// DTMF 组呼保持时间
+        /// </summary>
+        public String GroupCallHoldTime
+        {
+            get { return _GroupCallHoldTime; }
+            set
+            {
+                this._GroupCallHoldTime = value;
+                this.OnPropertyChanged("GroupCallHoldTime");
+            }
+        }
+
+        /// <summary>
+        /// DTMF 本机ID
+        /// </summary>
+        public String SelfID
+        {
+            get { return _SelfID; }
+            set
+            {
+                this._SelfID = value;
+                this.OnPropertyChanged("SelfID");
+            }
+        }
+
+        /// <summary>
+        /// 读电台时各项文字的 16 字节
+        /// </summary>
+        public byte[] DTMFMaxDigits_Buff { get; set; } = new byte[16];
+        public byte[] DTMFFirstCodeTime_Buff { get; set; } = new byte[16];
+        public byte[] GroupCallHoldTime_Buff { get; set; } = new byte[16];
+        public byte[] TransmitDigitTime_Buff { get; set; } = new byte[16];
+        public byte[] TransmitDigitInterval_Buff { get; set; } = new byte[16];
+        public byte[] SelfID_Buff { get; set; } = new byte[16];
 
         #endregion
     }

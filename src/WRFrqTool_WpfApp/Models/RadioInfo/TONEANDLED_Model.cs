@@ -62,6 +62,16 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         private bool _Radio_TXLED = true;
         private bool _Radio_CHHangLED = true;
 
+        //写入电台的提示音与LED页
+        private int _StartTone;
+        private int _RecvBeepTone;
+        private int _PCProRecvTone;
+        private int _StartPowerupCheckDis;
+        private bool _LeftLED;
+        private bool _RightLED;
+        private int _RespondLED;
+        private int _ResponseType;
+
         public int Radio_Profiles { get => _Radio_Profiles; set => _Radio_Profiles = value; }
         public int Radio_AllToneVolume { get => _Radio_AllToneVolume; set => _Radio_AllToneVolume = value; }
         public int Radio_VoiceAnnouncements { get => _Radio_VoiceAnnouncements; set => _Radio_VoiceAnnouncements = value; }
@@ -95,5 +105,14 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         public bool Radio_RXLED { get => _Radio_RXLED; set => _Radio_RXLED = value; }
         public bool Radio_TXLED { get => _Radio_TXLED; set => _Radio_TXLED = value; }
         public bool Radio_CHHangLED { get => _Radio_CHHangLED; set => _Radio_CHHangLED = value; }
+
+        public int StartTone { get => _StartTone; set => _StartTone = value; }
+        public int RecvBeepTone { get => _RecvBeepTone; set => _RecvBeepTone = value; }
+        public int PCProRecvTone { get => _PCProRecvTone; set => _PCProRecvTone = value; }
+        public int StartPowerupCheckDis { get => _StartPowerupCheckDis; set => _StartPowerupCheckDis = value; }
+        public bool LeftLED { get => _LeftLED; set => _LeftLED = value; }
+        public bool RightLED { get => _RightLED; set => _RightLED = value; }
+        public int RespondLED { get => _RespondLED; set => _RespondLED = value; }
+        public int ResponseType { get => _ResponseType; set => _ResponseType = value; }
     }
 }

@@ -258,6 +258,75 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting
 		public int Radio_LoneWorkerReminder { get; set; }
 
 		/// <summary>
+		/// 写入电台的基本设置页（RadioInfoRW_ViewModel）中本页其余成员没有的项，各占一字节
+		/// </summary>
+		public int Scan { get; set; }
+
+		public int RX_Low_Battery_Interval { get; set; }
+
+		public int ButtonTone { get; set; }
+
+		public int NormalRxAllowTx { get; set; }
+
+		public int EmergenceRxAllowTx { get; set; }
+
+		public int BatteryIndex { get; set; }
+
+		public int Tx_TOT_AlertTone { get; set; }
+
+		public int TX_ReKey_Countdown { get; set; }
+
+		public int TX_TOT_ReKey_Resets_Timeout { get; set; }
+
+		public int TxTimerEarlyWarning { get; set; }
+
+		public int TxTimerEarlyTime { get; set; }
+
+		public int Tx_Low_Battery_Interval { get; set; }
+
+		public int TxTimerValue { get; set; }
+
+		public int PTTIdInfoValue { get; set; }
+
+		public int PTTIdToneIndex { get; set; }
+
+		public int APRO_Installed_Options { get; set; }
+
+		public int Bluetooth_Installed_Options { get; set; }
+
+		public int GPS_Installed_Options { get; set; }
+
+		public int RandomSortValue { get; set; }
+
+		public int ChannelSpacingGroupCheck { get; set; }
+
+		/// <summary>
+		/// UHF/VHF 频率范围，以 MHz 为单位的文字（如 "400.12500"）；UHF 上下限相同时为锁定
+		/// </summary>
+		public string UHFMinFrq { get; set; }
+
+		public string UHFMaxFrq { get; set; }
+
+		public string VHFMinFrq { get; set; }
+
+		public string VHFMaxFrq { get; set; }
+
+		public string UHFMinFrqLocked { get; set; }
+
+		public string UHFMaxFrqLocked { get; set; }
+
+		public bool UHFlockValue { get; set; }
+
+		public int FlashlightGrade { get; set; }
+
+		/// <summary>
+		/// SOS 模式与 MolyDetectTime 同占一字节：低四位与高四位，各 0 到 15
+		/// </summary>
+		public int SOSMode { get; set; }
+
+		public int MolyDetectTime { get; set; }
+
+		/// <summary>
 		/// Leaves every setting at its type default: null strings, zero numbers, false flags.
 		/// Limits such as Radio_ID_MaxValue are therefore 0 until a caller assigns them.
 		/// </summary>
