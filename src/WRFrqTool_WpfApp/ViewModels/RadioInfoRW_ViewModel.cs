@@ -23,8 +23,9 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public const Int32 RadioInfoRW_Pack_LEN = 497;
         /// <summary>
-        /// All MaxPack counts start at 0. The matching Get method allocates count × 497 bytes, so
-        /// with a count of 0 its first Array.Copy throws. Set the count before packing.
+        /// Packet counts per area. RadioInfoRW_SetMaxPacks sets them from the data, and every Get
+        /// that allocates count × 497 bytes calls it first, so after a Get its area's count is the
+        /// number of packets in the buffer it returned.
         /// </summary>
         public static int RadioInfoRW_RadioInfoMaxPack = 0;
         public static int RadioInfoRW_BasicSettingsMaxPack = 0;
@@ -38,6 +39,28 @@ namespace WRFrqTool_WpfApp.ViewModels
         public static int RadioInfoRW_DTMFSettingMaxPacks = 0;
         public static int RadioInfoRW_VFOSettingMaxPacks = 0;
         public static int RadioInfoRW_GPSSettingMaxPacks = 0;        
+
+        /// <summary>
+        /// Sets the packet counts from the data: one packet per list row whose indexid is not 0;
+        /// one for the device info; seven DTMF values, four VFO values and seven GPS flags, one
+        /// packet each. The basic-settings area is four 496-byte pages (general, buttons, tone and
+        /// LED, menu) and the digital-service area three (settings, messages, privacy), one packet
+        /// each. The LM list holds no data and stays 0.
+        /// </summary>
+        public static void RadioInfoRW_SetMaxPacks(MainWindowViewModel input)
+        {
+            RadioInfoRW_RadioInfoMaxPack = 1;
+            RadioInfoRW_BasicSettingsMaxPack = 4;
+            RadioInfoRW_DigitalServiceMaxPack = 3;
+            RadioInfoRW_RxGroupCallListMaxPacks = input.RadioRxGroupCallList.Count(item => item.indexid != 0);
+            RadioInfoRW_ChannelZoneListMaxPacks = input.RadioChannelZone.Count(item => item.indexid != 0);
+            RadioInfoRW_ScanListMaxPacks = input.RadioScanList.Count(item => item.indexid != 0);
+            RadioInfoRW_ChannelListMaxPacks = input.RadioChannelList.Count(item => item.indexid != 0);
+            RadioInfoRW_EmergencyListMaxPacks = input.RadioDigital_Emergency.Count(item => item.indexid != 0);
+            RadioInfoRW_DTMFSettingMaxPacks = 7;
+            RadioInfoRW_VFOSettingMaxPacks = 4;
+            RadioInfoRW_GPSSettingMaxPacks = 7;
+        }
 
         private Queue _RadioInfoRW_ReadACKQueue = new Queue();
         public Queue RadioInfoRW_ReadACKQueue 
@@ -110,11 +133,11 @@ namespace WRFrqTool_WpfApp.ViewModels
 
         /// <summary>
         /// Device-info layout: name at 0 (16 bytes), 64–79 zeroed, software version at 80 (16),
-        /// code-plug version at 128 (8), radio ID at 144 (8). The buffer must be at least 152
-        /// bytes, so RadioInfoMaxPack must be at least 1.
+        /// code-plug version at 128 (8), radio ID at 144 (8), in one 497-byte packet.
         /// </summary>
         public static byte[] GetRadioInfoData(MainWindowViewModel input)
         {
+            RadioInfoRW_SetMaxPacks(input);
             byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_RadioInfoMaxPack * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
             int additonoffset = 0;
 
@@ -583,10 +606,11 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// <summary>
         /// One 497-byte packet per list row whose indexid is not 0, with the row's name in its
         /// first 16 bytes. Rows with indexid 0 produce no packet and do not move the offset.
-        /// MaxPacks must cover the remaining row count.
+        /// RadioInfoRW_SetMaxPacks counts the other rows.
         /// </summary>
         public static byte[] GetRadioRxGroupCallListData(MainWindowViewModel input)
         {
+            RadioInfoRW_SetMaxPacks(input);
             byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_RxGroupCallListMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
             int additonoffset = 0;
 
@@ -607,6 +631,7 @@ namespace WRFrqTool_WpfApp.ViewModels
 
         public static byte[] GetChannelZoneSettingListData(MainWindowViewModel input)
         {
+            RadioInfoRW_SetMaxPacks(input);
             byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_ChannelZoneListMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
             int additonoffset = 0;
 
@@ -638,6 +663,7 @@ namespace WRFrqTool_WpfApp.ViewModels
 
         public static byte[] GetScanListData(MainWindowViewModel input)
         {
+            RadioInfoRW_SetMaxPacks(input);
             byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_ScanListMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
             int additonoffset = 0;
 
@@ -659,6 +685,7 @@ namespace WRFrqTool_WpfApp.ViewModels
 
         public static byte[] GetChannelListData(MainWindowViewModel input)
         {
+            RadioInfoRW_SetMaxPacks(input);
             byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_ChannelListMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
             int additonoffset = 0;
 
@@ -680,6 +707,7 @@ namespace WRFrqTool_WpfApp.ViewModels
 
         public static byte[] GetEmergencyListData(MainWindowViewModel input)
         {
+            RadioInfoRW_SetMaxPacks(input);
             byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_EmergencyListMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
             int additonoffset = 0;
 
@@ -701,6 +729,7 @@ namespace WRFrqTool_WpfApp.ViewModels
 
         public static byte[] GetDTMFSettingData(MainWindowViewModel input)
         {
+            RadioInfoRW_SetMaxPacks(input);
             byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_DTMFSettingMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
             int additonoffset = 0;
 
@@ -750,6 +779,7 @@ namespace WRFrqTool_WpfApp.ViewModels
 
         public static byte[] GeVFOSettingData(MainWindowViewModel input)
         {
+            RadioInfoRW_SetMaxPacks(input);
             byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_VFOSettingMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
             int additonoffset = 0;
 
@@ -789,6 +819,7 @@ namespace WRFrqTool_WpfApp.ViewModels
 
         public static byte[] GeGPSSettingData(MainWindowViewModel input)
         {
+            RadioInfoRW_SetMaxPacks(input);
             byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_GPSSettingMaxPacks * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
             int additonoffset = 0;
 
