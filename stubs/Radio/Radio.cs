@@ -1,6 +1,7 @@
 // Stand-in for the DMR radio: its memory and the answers its firmware gives to the program's frames
-// (Frame.cs). Bytes from the program go in through Receive (serial) or ReceiveUsb (one USB transfer);
-// the answers computed from the memory queue up for ReadReply.
+// (Frame.cs). Bytes from the program go in through Receive (serial) or ReceiveUsb (one USB transfer),
+// DFU blocks through DfuDownload (stubs/STDFU); the answers computed from the memory queue up for
+// ReadReply.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -14,6 +15,19 @@ namespace RadioStandIn
 
         /// <summary>USB IDs of the radio's data cable (pid.codes test IDs).</summary>
         public const int UsbVid = 0x1209, UsbPid = 0x0001;
+
+        /// <summary>USB IDs of the radio in its DFU boot loader (ST's DFU IDs).</summary>
+        public const int DfuVid = 0x0483, DfuPid = 0xDF11;
+
+        /// <summary>
+        /// Mode byte of the firmware update. Its areas are the firmware image, one per file type
+        /// (0 LCD app, 1 app, 2 boot, 3 font, 4 picture, 5 power-on voice), written over the serial
+        /// frames or by DFU (DfuDownload).
+        /// </summary>
+        public const byte UpdateMode = 0x92;
+
+        /// <summary>The update area that the last update handshake named.</summary>
+        private byte updateArea;
 
         /// <summary>
         /// The memory: areas keyed by mode (frame Type) << 8 | area (FuncIndex), each a list of
@@ -100,10 +114,18 @@ namespace RadioStandIn
         /// </summary>
         private byte[] Answer(byte mode, byte opt, byte area, byte[] data)
         {
+            // Update: FuncIndex 255 (handshake) names the file's area in data[0], 254 ends the update;
+            // the packets between them (FuncIndex 1 write, 0 read) move that area.
+            if (mode == UpdateMode && area >= 254 && data.Length > 0)
+            {
+                if (area == 255)
+                    updateArea = data[0];
+                return Frame.Build(mode, opt, area, new byte[] { data[0], Frame.AckOK });
+            }
             if (data.Length < 2)
                 return null;
             int index = data[0] << 8 | data[1];
-            List<byte[]> packets = Area(mode, area);
+            List<byte[]> packets = Area(mode, mode == UpdateMode ? updateArea : area);
             byte[] answer;
             if (opt == Frame.OptRead)
             {
@@ -134,6 +156,27 @@ namespace RadioStandIn
             answer[0] = data[0];
             answer[1] = data[1];
             return Frame.Build(mode, opt, area, answer);
+        }
+
+        /// <summary>
+        /// One DFU download block (the ST DFU stand-in) for alternate setting alt, kept as packet
+        /// `block` of update area alt; an empty block ends the image there.
+        /// </summary>
+        public void DfuDownload(byte alt, int block, byte[] data)
+        {
+            lock (sync)
+            {
+                List<byte[]> packets = Area(UpdateMode, alt);
+                if (data.Length == 0)
+                {
+                    if (block < packets.Count)
+                        packets.RemoveRange(block, packets.Count - block);
+                    return;
+                }
+                while (packets.Count <= block)
+                    packets.Add(new byte[0]);
+                packets[block] = data;
+            }
         }
     }
 }
