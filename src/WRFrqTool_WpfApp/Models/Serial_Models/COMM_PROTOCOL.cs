@@ -20,6 +20,12 @@ using System;
  *   write packet i  PC:    Opt 0x02, Data = i, the area's packet count, packet i
  *                   radio: Opt 0x02, Data = i, AckOK (0x00) stored / AckFail (0x01) not stored (i >= count)
  * A frame with a wrong head, tail or check is not answered.
+ *
+ * Update (mode 0x92, ToolUpdate_ViewModel.SerialUpdate): FuncIndex is the update state
+ * (Window_UpdateTool.e_DataRW_State), Opt 0x02:
+ *   255 handshake   PC: Data = the file type          radio: Data = the file type, AckOK
+ *   1   packet i    as "write packet i" above, into the area of the file type the handshake named
+ *   254 end         PC: Data = the file type          radio: Data = the file type, AckOK
  */
 namespace WRFrqTool_WpfApp.Models.Serial_Models
 {

@@ -1,7 +1,10 @@
 using Microsoft.Practices.Prism.ViewModel;
+using System;
 using System.Collections;
 using System.ComponentModel;
 using System.IO;
+using System.Threading;
+using WRFrqTool_WpfApp.Models.Serial_Models;
 
 namespace WRFrqTool_WpfApp.ViewModels.ToolUpdateViewModels
 {
@@ -27,11 +30,10 @@ namespace WRFrqTool_WpfApp.ViewModels.ToolUpdateViewModels
         public int AddrOffset = 0;
 
         /// <summary>
-        /// Plain non-generic Queue with no locking; if the worker thread and the UI thread both use
-        /// it, the caller must synchronise.
+        /// Synchronised: the receive thread fills them and the update worker empties them.
         /// </summary>
-        private Queue _ToolUpdate_ReadACKQueue = new Queue();
-        private Queue _ToolUpdate_WriteACKQueue = new Queue();
+        private Queue _ToolUpdate_ReadACKQueue = Queue.Synchronized(new Queue());
+        private Queue _ToolUpdate_WriteACKQueue = Queue.Synchronized(new Queue());
         /// <summary>
         /// 升级线程
         /// </summary>
@@ -90,9 +92,85 @@ namespace WRFrqTool_WpfApp.ViewModels.ToolUpdateViewModels
             }
         }
 
+        /// <summary>
+        /// 升级帧的模式字节 (COMM_PROTOCOL.Type)
+        /// </summary>
+        public const byte UpdateMode = 0x92;
+        /// <summary>
+        /// 升级文件每包的字节数
+        /// </summary>
+        public const int PackLen = 1024;
+        /// <summary>
+        /// 等待电台应答的毫秒数
+        /// </summary>
+        public int ACKTimeout = 3000;
+
         public ToolUpdate_ViewModel()
         {
 
+        }
+
+        /// <summary>
+        /// 文件按 PackLen 分成的包数
+        /// </summary>
+        public static int PackNums(byte[] file)
+        {
+            return (file.Length + PackLen - 1) / PackLen;
+        }
+
+        /// <summary>
+        /// 文件的第 index 包
+        /// </summary>
+        public static byte[] Pack(byte[] file, int index)
+        {
+            byte[] pack = new byte[Math.Min(PackLen, file.Length - index * PackLen)];
+            Array.Copy(file, index * PackLen, pack, 0, pack.Length);
+            return pack;
+        }
+
+        /// <summary>
+        /// 串口升级：握手报出文件类型，逐包写入（包号、包数、包），结束。帧的 FuncIndex 是升级状态
+        /// (Window_UpdateTool.e_DataRW_State)；每帧由 send 发出，等电台在 WriteACKQueue 中的应答。
+        /// progress 收到已写入的百分比，返回 false 时升级停止
+        /// </summary>
+        public bool SerialUpdate(Action<byte[]> send, byte fileType, byte[] file, Func<int, bool> progress)
+        {
+            int nums = PackNums(file);
+            _ToolUpdate_WriteACKQueue.Clear();
+            DataRW_State = 255;//DATATYPE_Handshake
+            bool ok = Exchange(send, new byte[] { fileType });
+            DataRW_State = 1;//DATATYPE_WriteBin
+            for (int i = 0; ok && i < nums; i++)
+            {
+                byte[] pack = Pack(file, i);
+                byte[] data = new byte[4 + pack.Length];
+                data[0] = (byte)(i >> 8);
+                data[1] = (byte)i;
+                data[2] = (byte)(nums >> 8);
+                data[3] = (byte)nums;
+                pack.CopyTo(data, 4);
+                ok = Exchange(send, data) && progress(100 * (i + 1) / nums);
+            }
+            DataRW_State = 254;//DATATYPE_RW_OVER
+            return ok && Exchange(send, new byte[] { fileType });
+        }
+
+        /// <summary>
+        /// 发出 FuncIndex 为当前升级状态的帧，等电台应答：同一状态，最后一字节为 AckOK
+        /// </summary>
+        private bool Exchange(Action<byte[]> send, byte[] data)
+        {
+            send(COMM_PROTOCOL.Build(UpdateMode, COMM_PROTOCOL.OptWrite, (byte)DataRW_State, data));
+            for (int waited = 0; _ToolUpdate_WriteACKQueue.Count == 0; waited += 10)
+            {
+                if (waited >= ACKTimeout)
+                {
+                    return false;
+                }
+                Thread.Sleep(10);
+            }
+            COMM_PROTOCOL ack = (COMM_PROTOCOL)WriteDequeue();
+            return ack.FuncIndex == DataRW_State && ack.Data[ack.Data.Length - 1] == COMM_PROTOCOL.AckOK;
         }
 
         /// <summary>
