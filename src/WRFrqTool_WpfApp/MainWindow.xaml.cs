@@ -991,6 +991,7 @@ namespace WRFrqTool_WpfApp
         /// <returns></returns>
         private int Update_Send_ReportData_Handle(byte[] data, int index)
         {
+            MainViewModel.ToolUpdateModel.WriteEnqueue(Models.Serial_Models.COMM_PROTOCOL.Parse(data, index, data.Length - index));
             return 0;
         }
         /// <summary>
@@ -1001,6 +1002,7 @@ namespace WRFrqTool_WpfApp
         /// <returns></returns>
         private int Update_Read_ReportData_Handle(byte[] data, int index)
         {
+            MainViewModel.ToolUpdateModel.ReadEnqueue(Models.Serial_Models.COMM_PROTOCOL.Parse(data, index, data.Length - index));
             return 0;
         }
         /// <summary>

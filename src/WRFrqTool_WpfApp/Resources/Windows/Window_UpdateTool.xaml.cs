@@ -1,14 +1,20 @@
 using Microsoft.Win32;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.IO.Ports;
+using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using WRFrqTool_WpfApp.Commands.SendUSBCommands;
+using WRFrqTool_WpfApp.Models;
+using WRFrqTool_WpfApp.Models.Serial_Models;
+using WRFrqTool_WpfApp.Models.USBPortModel.STDFU_Model;
 using WRFrqTool_WpfApp.Models.USBPortModel.STDFU_Model.STDFUAPI;
 using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
 using WRFrqTool_WpfApp.ViewModels;
+using WRFrqTool_WpfApp.ViewModels.ToolUpdateViewModels;
 
 namespace WRFrqTool_WpfApp.Resources.Windows
 {
@@ -46,6 +52,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// </summary>
         int UpdateDataBaudrate = 115200;
 
+        private readonly MainWindowViewModel MainViewModel = MainWindow.Instance.MainViewModel;
 
         /// <summary>
         /// Chains to the main-window overload with null, so that constructor must tolerate a
@@ -57,6 +64,121 @@ namespace WRFrqTool_WpfApp.Resources.Windows
 
         public Window_UpdateTool(MainWindow main_Window)
         {
+            InitializeComponent();
+            Owner = main_Window;
+            AppFileFixHead = "NB176_92x_App";
+            BootFileFixHead = "NB176_92x_Boot";
+            MainViewModel.ToolUpdateModel = new ToolUpdate_ViewModel();
+            MainViewModel.ST_DFU = new MYST_DFU();
+            FillMenu(COMPortMenu, MainViewModel.SerialPortModel.PortNamesList, MainViewModel.SerialPortModel.SelectedPort);
+            FillMenu(COM_Baudrate, MainViewModel.SerialPortModel.PortBaudrateList, UpdateDataBaudrate.ToString());
+        }
+
+        /// <summary>
+        /// 选择升级文件（默认文件名为路径框中的名字）：有固定文件头时，文件开头与之相符才可升级
+        /// </summary>
+        /// <returns>文件开头0x100字节；未选文件时为null</returns>
+        private byte[] OpenFile(TextBox pathBox, Button updateButton, string fixHead)
+        {
+            OpenFileDialog dialog = new OpenFileDialog { FileName = pathBox.Text, Filter = "*.bin|*.bin" };
+            if (dialog.ShowDialog() != true)
+            {
+                return null;
+            }
+            byte[] head = new byte[0x100];
+            using (FileStream fs = File.OpenRead(dialog.FileName))
+            {
+                fs.Read(head, 0, head.Length);
+            }
+            updateButton.IsEnabled = fixHead == null || CompareArray(head, Encoding.ASCII.GetBytes(fixHead), fixHead.Length) == 0;
+            if (updateButton.IsEnabled)
+            {
+                pathBox.Text = dialog.FileName;
+            }
+            else
+            {
+                MessageBox.Show(TextManage.FindValue("UpdateTool_WrongHead"));
+            }
+            return head;
+        }
+
+        /// <summary>
+        /// 升级路径框中的文件：勾选“APP运行”时经串口交给运行中的应用程序，否则经 ST DFU 交给引导程序
+        /// </summary>
+        private void UpdateFile(TextBox pathBox, byte fileType)
+        {
+            WR_files_buff = File.ReadAllBytes(pathBox.Text);
+            UsrPragram_FileType = fileType;
+            BackgroundWorker worker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            worker.ProgressChanged += backgroundWorker_ProgressChanged;
+            if (CheckBox_APPRunning.IsChecked == true)
+            {
+                // 以升级的波特率重新打开串口，主窗体的波特率留给它下次打开
+                SerialPortModel port = MainViewModel.SerialPortModel;
+                int baudRate = port.PortBaudRate;
+                port.ClosePort();
+                port.PortBaudRate = UpdateDataBaudrate;
+                bool opened = port.OpenPort();
+                port.PortBaudRate = baudRate;
+                if (!opened)
+                {
+                    TextBlock_Update.Text = port.ErrorMsg;
+                    return;
+                }
+                worker.DoWork += backgroundWorker_DoWork;
+                worker.RunWorkerCompleted += backgroundWorker_RunWorkerCompleted;
+            }
+            else
+            {
+                if (MainViewModel.STUSBPortModel.hdev == null)
+                {
+                    TextBlock_Update.Text = TextManage.FindValue("UpdateTool_NoDfuDevice");
+                    return;
+                }
+                worker.DoWork += ST_DFU_backgroundWorker_DoWork;
+                worker.RunWorkerCompleted += ST_DFU_backgroundWorker_RunWorkerCompleted;
+            }
+            MainViewModel.ToolUpdateModel.UpdateBackgroundWorker = worker;
+            IsEnabled = false;
+            worker.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// 升级的进度报给 worker；worker 被取消（窗口关闭）时返回 false，升级停止
+        /// </summary>
+        private static Func<int, bool> Progress(BackgroundWorker worker)
+        {
+            return percent =>
+            {
+                worker.ReportProgress(percent);
+                return !worker.CancellationPending;
+            };
+        }
+
+        /// <summary>
+        /// 用列表填充菜单，勾选与 selected 相同的一项
+        /// </summary>
+        private static void FillMenu(MenuItem menu, IEnumerable<PortNamesMenuItem> list, string selected)
+        {
+            menu.Items.Clear();
+            foreach (PortNamesMenuItem item in list)
+            {
+                menu.Items.Add(new MenuItem { Header = item.PortNames, IsCheckable = true, IsChecked = item.PortNames == selected });
+            }
+        }
+
+        /// <summary>
+        /// 菜单中只留 checkedItem 勾选
+        /// </summary>
+        private static void CheckOnly(MenuItem menu, MenuItem checkedItem)
+        {
+            foreach (MenuItem item in menu.Items)
+            {
+                if (item != checkedItem)
+                {
+                    item.IsChecked = false;
+                }
+            }
         }
 
         /// <summary>
@@ -66,6 +188,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// <param name="e"></param>
         private void Button_OpenFile_Click(object sender, RoutedEventArgs e)
         {
+            AppFileFixHeadDatabuf = OpenFile(TextBox_FilePath, Button_UpdateFile, AppFileFixHead);
         }
 
         /// <summary>
@@ -75,6 +198,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// <param name="e"></param>
         private void Button_UpdateFile_Click(object sender, RoutedEventArgs e)
         {
+            UpdateFile(TextBox_FilePath, 1);
         }
 
         /// <summary>
@@ -84,6 +208,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// <param name="e"></param>
         private void Button_OpenFontFile_Click(object sender, RoutedEventArgs e)
         {
+            OpenFile(TextBox_FontFilePath, Button_UpdateFontFile, null);
         }
 
         /// <summary>
@@ -93,6 +218,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// <param name="e"></param>
         private void Button_UpdateFontFile_Click(object sender, RoutedEventArgs e)
         {
+            UpdateFile(TextBox_FontFilePath, 3);
         }
 
         /// <summary>
@@ -102,18 +228,22 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// <param name="e"></param>
         private void Button_OpenImageFile_Click(object sender, RoutedEventArgs e)
         {
+            OpenFile(TextBox_ImageFilePath, Button_WriteImageFile, null);
         }
 
         private void Button_WriteImageFile_Click(object sender, RoutedEventArgs e)
         {
+            UpdateFile(TextBox_ImageFilePath, 4);
         }
 
         private void Button_OpenPowerOnVoice_Click(object sender, RoutedEventArgs e)
         {
+            OpenFile(TextBox_PowerOnVoiceFilePath, Button_WritePowerOnVoiceFile, null);
         }
 
         private void Button_WritePowerOnVoiceFile_Click(object sender, RoutedEventArgs e)
         {
+            UpdateFile(TextBox_PowerOnVoiceFilePath, 5);
         }
 
 
@@ -125,6 +255,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// <param name="e">后台处理程序</param>
         private void ST_DFU_backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
+            e.Result = MainViewModel.ST_DFU.Download(MainViewModel.STUSBPortModel.hdev.DevicePath, UsrPragram_FileType, WR_files_buff, Progress((BackgroundWorker)sender));
         }
 
         /// <summary>
@@ -133,12 +264,15 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// </summary>
         private void ST_DFU_backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            IsEnabled = true;
+            TextBlock_Update.Text = e.Error != null ? e.Error.Message : TextManage.FindValue((bool)e.Result ? "UpdateTool_Done" : "UpdateTool_Failed");
         }
         #endregion
 
         #region 恩智浦芯片升级方式
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
+            e.Result = MainViewModel.ToolUpdateModel.SerialUpdate(MainViewModel.SerialPortModel.PortSend, UsrPragram_FileType, WR_files_buff, Progress((BackgroundWorker)sender));
         }
         /// <summary>
         /// 下载完成后处理程序
@@ -146,6 +280,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            MainViewModel.SerialPortModel.ClosePort();
+            ST_DFU_backgroundWorker_RunWorkerCompleted(sender, e);
         }
 
         /// <summary>
@@ -155,28 +291,38 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// <param name="e"></param>
         private void backgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
+            Down_ProgressBar.Value = e.ProgressPercentage;
+            TextBlock_Update.Text = e.ProgressPercentage + "%";
         }
 
         #endregion
 
         /// <summary>
-        /// Runs when the window closes; any open port or running worker would need to be released
-        /// here.
+        /// Runs when the window closes: a running update stops, and its end closes the port.
         /// </summary>
         private void Window_Closed(object sender, EventArgs e)
         {
+            MainViewModel.ToolUpdateModel.UpdateBackgroundWorker?.CancelAsync();
         }
 
         private void Button_OpenBootFile_Click(object sender, RoutedEventArgs e)
         {
+            BootFileFixHeadDatabuf = OpenFile(TextBox_BootFilePath, Button_UpdateBootFile, BootFileFixHead);
         }
 
         /// <summary>
-        /// Compares the first len bytes of two arrays; both must hold at least len bytes. The
-        /// result is currently always 0.
+        /// Compares the first len bytes of two arrays; both must hold at least len bytes. 0 when
+        /// they are equal, else the difference of the first pair that differs.
         /// </summary>
         public int CompareArray(byte[] bt1, byte[] bt2, int len)
         {
+            for (int i = 0; i < len; i++)
+            {
+                if (bt1[i] != bt2[i])
+                {
+                    return bt1[i] - bt2[i];
+                }
+            }
             return 0;
         }
 
@@ -187,6 +333,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// <param name="e"></param>
         private void Button_UpdateBootFile_Click(object sender, RoutedEventArgs e)//升级
         {
+            UpdateFile(TextBox_BootFilePath, 2);
         }
 
         /// <summary>
@@ -194,6 +341,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// </summary>
         private void COMPort_Checked(object sender, RoutedEventArgs e)
         {
+            CheckOnly(COMPortMenu, (MenuItem)sender);
+            MainViewModel.SerialPortModel.SelectedPort = ((MenuItem)sender).Header.ToString();
         }
 
         /// <summary>
@@ -201,6 +350,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// </summary>
         private void Baudrate_Checked(object sender, RoutedEventArgs e)
         {
+            CheckOnly(COM_Baudrate, (MenuItem)sender);
+            UpdateDataBaudrate = int.Parse(((MenuItem)sender).Header.ToString());
         }
 
         /// <summary>
@@ -208,14 +359,18 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// </summary>
         private void MenuCOMPort_Click(object sender, MouseButtonEventArgs e)
         {
+            MainViewModel.UpdataComportStatueCommand.Execute(null);
+            FillMenu(COMPortMenu, MainViewModel.SerialPortModel.PortNamesList, MainViewModel.SerialPortModel.SelectedPort);
         }
 
         private void Button_LCDAPPUpdateFile_Click(object sender, RoutedEventArgs e)
         {
+            UpdateFile(TextBox_LCDAppFilePath, 0);
         }
 
         private void Button_LCDOpenFile_Click(object sender, RoutedEventArgs e)
         {
+            OpenFile(TextBox_LCDAppFilePath, Button_LCDAppUpdateFile, null);
         }
 
         /// <summary>
