@@ -34,16 +34,19 @@ namespace WRFrqTool_WpfApp.Resources.Windows
     public partial class FactoryTool_Window : Window, IComponentConnector
     {
         /// <summary>
-        /// Both constructors only load the XAML. The MainWindow argument is not kept.
+        /// Both constructors load the XAML and fill the preset channel lists. The MainWindow
+        /// argument is not kept.
         /// </summary>
         public FactoryTool_Window()
         {
             this.InitializeComponent();
+            this.FrequencyComboBox_SelectionChanged(this, null);
         }
 
         public FactoryTool_Window(MainWindow main_Window)
         {
             this.InitializeComponent();
+            this.FrequencyComboBox_SelectionChanged(this, null);
         }
 
         /// <summary>
