@@ -13,6 +13,17 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         /// </summary>
         public static MainWindowViewModel NVConfigModel { get; set; }
 
+        /// <summary>
+        /// 默认应急系统名称的正则表达式，及其个数
+        /// </summary>
+        public static string[] RegexDefaultEmergencyNameList = { "^Emergency[0-9]+$" };
+        public static int LenOfRegexDefaultEmergencyNameList = RegexDefaultEmergencyNameList.Length;
+
+        /// <summary>
+        /// 对讲机的工厂区数据（工厂工具读写）
+        /// </summary>
+        public static RadioInformation_Model VP_RadioInformation_Model { get; set; } = new RadioInformation_Model();
+
         #region 出厂信息 (FactoryTool_Window)
         /// <summary>
         /// 出厂信息的事件：读 1 / 写 2，即报文第0字节，与帧的 Opt 相同
@@ -28,14 +39,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         public const int LenOfFactoryApplicationSoftware = UsbHidRecvDataIndex.TextLen;
         public const int LenOfFactorySRUdata = UsbHidRecvDataIndex.TextLen;
         public const int LenOfFactoryDate = UsbHidRecvDataIndex.TextLen;
-
-        /// <summary>
-        /// 电台信息：出厂信息块
-        /// </summary>
-        public static class VP_RadioInformation_Model
-        {
-            public static FactoryInfo_Model Factory = new FactoryInfo_Model();
-        }
 
         public static class Constkey
         {
@@ -64,5 +67,23 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             get { return _UHS ?? (_UHS = new UsbHid(NVConfigModel.USBPortmodel)); }
         }
         #endregion
+    }
+
+    /// <summary>
+    /// 对讲机信息：工厂区
+    /// </summary>
+    public class RadioInformation_Model
+    {
+        public FactoryInfo_Model Factory { get; set; } = new FactoryInfo_Model();
+    }
+
+    /// <summary>
+    /// 信道显示模式，与工厂工具 A/B 显示模式下拉框的序号相同
+    /// </summary>
+    public enum CHDisplayModeEnum
+    {
+        NORMAL,
+        DIGITAL_CH,
+        ANALOG_CH,
     }
 }
