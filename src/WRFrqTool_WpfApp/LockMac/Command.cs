@@ -23,10 +23,7 @@ namespace WRFrqTool_WpfApp.LockMac
 
         public void Send_Command(USBPort_Model usb, MsgBase msg)
         {
-            if (usb.CurrentOpenUsbDevice == null)
-            {
-                usb.CurrentOpenUsbDevice = UsbDevice.OpenUsbDevice(new UsbDeviceFinder(ProductInfoConfig.VID_DataCable, ProductInfoConfig.PID_DataCable));
-            }
+            usb.OpenDataCable();
             byte[] frame = msg.ToFrame();
             usb.DataSend_Limit(usb.CurrentOpenUsbDevice, WriteEndpointID.Ep01, frame, frame.Length, ProductInfoConfig._WriteTimeout, frame.Length);
 

@@ -81,6 +81,18 @@ namespace WRFrqTool_WpfApp.Models.USBPortModel
         }
 
         /// <summary>
+        /// 连接数据线：未打开时打开它，一次传输最多 64 字节 (USB_ComMaxLen)
+        /// </summary>
+        public void OpenDataCable()
+        {
+            if (CurrentOpenUsbDevice == null)
+            {
+                CurrentOpenUsbDevice = UsbDevice.OpenUsbDevice(new UsbDeviceFinder(ProductInfoConfig.VID_DataCable, ProductInfoConfig.PID_DataCable));
+                USB_ComMaxLen = 64;
+            }
+        }
+
+        /// <summary>
         /// 发送数据
         /// </summary>
         /// <param name="OpenUsbDevice"></param>

@@ -1,5 +1,4 @@
 using System.Linq;
-using LibUsbDotNet;
 using LibUsbDotNet.Main;
 using WRFrqTool_WpfApp.Models.Serial_Models;
 
@@ -15,10 +14,6 @@ namespace WRFrqTool_WpfApp.Models.USBPortModel
         /// 出厂信息的帧模式字节 (COMM_PROTOCOL.Type)
         /// </summary>
         public const byte Mode = 0x93;
-        /// <summary>
-        /// 一次USB传输的最大数据长度
-        /// </summary>
-        public const int ComMaxLen = 64;
 
         /// <summary>
         /// 最近发送的报文第5字节
@@ -47,11 +42,7 @@ namespace WRFrqTool_WpfApp.Models.USBPortModel
         /// </summary>
         public void SendData(byte[] data)
         {
-            if (Port.CurrentOpenUsbDevice == null)
-            {
-                Port.CurrentOpenUsbDevice = UsbDevice.OpenUsbDevice(new UsbDeviceFinder(ProductInfoConfig.VID_DataCable, ProductInfoConfig.PID_DataCable));
-                Port.USB_ComMaxLen = ComMaxLen;
-            }
+            Port.OpenDataCable();
             byte[] packet = data[0] == COMM_PROTOCOL.OptWrite ? new byte[] { 0, 0, 0, 1 }.Concat(data).ToArray() : new byte[] { 0, 0 };
             byte[] frame = COMM_PROTOCOL.Build(Mode, data[0], 0, packet);
             IsWorkingFlag = true;
