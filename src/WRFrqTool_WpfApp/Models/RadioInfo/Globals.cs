@@ -19,10 +19,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         public static string[] RegexDefaultEmergencyNameList = { "^Emergency[0-9]+$" };
         public static int LenOfRegexDefaultEmergencyNameList = RegexDefaultEmergencyNameList.Length;
 
-        /// <summary>
-        /// 对讲机的工厂区数据（工厂工具读写）
-        /// </summary>
-        public static RadioInformation_Model VP_RadioInformation_Model { get; set; } = new RadioInformation_Model();
 
         #region 出厂信息 (FactoryTool_Window)
         /// <summary>
@@ -39,6 +35,14 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         public const int LenOfFactoryApplicationSoftware = UsbHidRecvDataIndex.TextLen;
         public const int LenOfFactorySRUdata = UsbHidRecvDataIndex.TextLen;
         public const int LenOfFactoryDate = UsbHidRecvDataIndex.TextLen;
+
+        /// <summary>
+        /// 电台信息：出厂信息块
+        /// </summary>
+        public static class VP_RadioInformation_Model
+        {
+            public static FactoryInfo_Model Factory = new FactoryInfo_Model();
+        }
 
         public static class Constkey
         {
@@ -67,14 +71,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             get { return _UHS ?? (_UHS = new UsbHid(NVConfigModel.USBPortmodel)); }
         }
         #endregion
-    }
-
-    /// <summary>
-    /// 对讲机信息：工厂区
-    /// </summary>
-    public class RadioInformation_Model
-    {
-        public FactoryInfo_Model Factory { get; set; } = new FactoryInfo_Model();
     }
 
     /// <summary>
