@@ -1,6 +1,8 @@
 namespace WRFrqTool_WpfApp.ViewModels
 {
+    using System.Collections.Generic;
     using System.Collections.ObjectModel;
+    using System.Linq;
     using System.Windows;
     using System.Xml.Serialization;
     using WRFrqTool_WpfApp.Models.RadioInfo;
@@ -401,6 +403,29 @@ namespace WRFrqTool_WpfApp.ViewModels
         public void ResetBtnStatus()
         {
             RadioInfoRWEnable = true;
+        }
+
+        /// <summary>
+        /// 发射准入条件：ArrayIndex 为信道类型（0 模拟，1 数字），SelfNumber/SelfNumberStr 为条件的值与文字
+        /// </summary>
+        public class AdmitCriteria
+        {
+            public int ArrayIndex { get; set; }
+            public int SelfNumber { get; set; }
+            public string SelfNumberStr { get; set; }
+        }
+
+        /// <summary>
+        /// 模拟与数字信道的发射准入条件（来自信道VM的两个列表）
+        /// </summary>
+        public IList<AdmitCriteria> ListAdmitCriteria
+        {
+            get
+            {
+                return ChannelViewModel.AnalogTx_AdmitCriteria_List.Select(c => new AdmitCriteria { ArrayIndex = 0, SelfNumber = c.ID, SelfNumberStr = c.info })
+                    .Concat(ChannelViewModel.DigitalTx_AdmitCriteria_List.Select(c => new AdmitCriteria { ArrayIndex = 1, SelfNumber = c.ID, SelfNumberStr = c.info }))
+                    .ToList();
+            }
         }
 
         /// <summary>
