@@ -389,6 +389,9 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         private void SaveTunerToolDataFileCommandExecute()
         {
+            SaveFileDialog dialog = new SaveFileDialog { Filter = TextManage.FindValue("Tuner_DataFileFilter") };
+            if (dialog.ShowDialog() == true)
+                System.IO.File.WriteAllBytes(dialog.FileName, ToolTuner_ViewModel.ToBytes(this.ToolTunermodel));
         }
 
         /// <summary>
@@ -396,6 +399,9 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         private void OpenTunerToolDataFileCommandExecute()
         {
+            OpenFileDialog dialog = new OpenFileDialog { Filter = TextManage.FindValue("Tuner_DataFileFilter") };
+            if (dialog.ShowDialog() == true)
+                this.ToolTunermodel = ToolTuner_ViewModel.FromBytes(System.IO.File.ReadAllBytes(dialog.FileName));
         }
 
 

@@ -7,6 +7,12 @@ using Microsoft.Win32;
 using System.Collections.ObjectModel;
 using WRFrqTool_WpfApp.ViewModels.ToolTunerViewModels;
 using System.Security;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using WRFrqTool_WpfApp.Models.Tuner_Models;
+using WRFrqTool_WpfApp.Models.USBPortModel;
+using WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl;
 
 
 
@@ -67,60 +73,156 @@ namespace WRFrqTool_WpfApp.Windows
 
         public ViewModels.ToolTuner_ViewModel CMP_ToolTunermodel;
 
+        /// <summary>
+        /// 当前频段的频点：频点列表、发射功率页与 12.5K 亚音页的行
+        /// </summary>
+        public static ObservableCollection<TunerSetItem> TunerSetList;
+
+        /// <summary>
+        /// 校准工具的USB端口：主窗体VM的 USBPortmodel
+        /// </summary>
+        public USBPort_Model USBPort_Model;
+
         #endregion
 
         public Window_Tuner()
         {
+            InitializeComponent();
         }
-
-        public Window_Tuner(MainWindow main_Window)
-        {
-
-        }
-
-
 
         /// <summary>
-        /// Returns null as written, so any caller binding the result must handle a null collection.
+        /// 打开数据线，装入校准数据；打开数据文件或全部读取换掉校准数据后重新装入
+        /// </summary>
+        public Window_Tuner(MainWindow main_Window)
+        {
+            InitializeComponent();
+            DataContext = main_Window.MainViewModel;
+            USBPort_Model = main_Window.MainViewModel.USBPortmodel;
+            main_Window.TunerModel.Connect(USBPort_Model);
+            TextBlock_Log.DataContext = main_Window.TunerModel.mLogRecord_Model;
+            main_Window.MainViewModel.PropertyChanged += MainViewModel_PropertyChanged;
+            LoadTunerData();
+        }
+
+        private void MainViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "ToolTunermodel")
+                LoadTunerData();
+        }
+
+        private void LoadTunerData()
+        {
+            CMP_ToolTunermodel = MainWindow.Instance.ViewModelTuner;
+            TunerPageManager.Items.Clear();
+            treeTunerTool.ItemsSource = BuildTunerItemListTree();
+            ComboBox_FreqBand.ItemsSource = CMP_ToolTunermodel.SetInfo.FreqBandComoboxList;
+            ComboBox_FreqBand.SelectedIndex = CMP_ToolTunermodel.SetInfo.TunerFreqBandList_Index;
+        }
+
+        /// <summary>
+        /// 树：基本设置（其下为各频段的频点表）、发射、接收各项；节点的 header 是其枚举名
         /// </summary>
         private ObservableCollection<C_ListView> BuildTunerItemListTree()
         {
-            return null;
+            ObservableCollection<C_ListView> tree = TreeNodes(typeof(e_Tuner2Tree));
+            tree[(int)e_Tuner2Tree.Basic_Settings].ChildrenList = BuildTunerFreqBandItemListTree();
+            tree[(int)e_Tuner2Tree.Tuner_TX].ChildrenList = TreeNodes(typeof(e_TunerTxTree));
+            tree[(int)e_Tuner2Tree.Tuner_RX].ChildrenList = TreeNodes(typeof(e_TunerRxTree));
+            return tree;
+        }
+
+        private static ObservableCollection<C_ListView> TreeNodes(Type tree)
+        {
+            return new ObservableCollection<C_ListView>(Enum.GetNames(tree).Select(name => new C_ListView { header = name, TypeName = TextManage.FindValue("TunerTree_" + name) }));
         }
 
         /// <summary>
-        /// Returns null as written, so callers must not enumerate the result without a null check.
+        /// 各频段的节点，indexID 是频段的下标
         /// </summary>
         private ObservableCollection<C_ListView> BuildTunerFreqBandItemListTree()
         {
-            return null;
+            return new ObservableCollection<C_ListView>(CMP_ToolTunermodel.SetInfo.FreqBandComoboxList.Select(band => new C_ListView { indexID = band.CodeKey, TypeName = band.info }));
         }
 
-
+        /// <summary>
+        /// 打开节点的页面；已打开时切换到它
+        /// </summary>
         private void Create_TabItem(C_ListView newlist)
         {
+            TabItem tab = TunerPageManager.Items.Cast<TabItem>().FirstOrDefault(item => item.Tag == newlist);
+            if (tab == null)
+            {
+                UserControl page = CreatePage(newlist);
+                if (page == null)
+                    return;
+                tab = new TabItem { Header = newlist.TypeName, Content = page, Tag = newlist };
+                TunerPageManager.Items.Add(tab);
+            }
+            tab.IsSelected = true;
+        }
 
+        private UserControl CreatePage(C_ListView node)
+        {
+            if (node.indexID != null)
+            {
+                // 频段节点：切换到该频段，打开其频点表
+                ComboBox_FreqBand.SelectedIndex = int.Parse(node.indexID);
+                return new UserControl_Tuner_Info(this);
+            }
+            switch (node.header)
+            {
+                case nameof(e_Tuner2Tree.Basic_Settings): return new UserControl_Tuner_CommonConfig(this);
+                case nameof(e_TunerTxTree.T_TX_FreqAdjust): return new UserControl_Tuner_TxFreqAdjust(this);
+                case nameof(e_TunerTxTree.T_TX_Power): return new UserControl_Tuner_TX_Power(this);
+                case nameof(e_TunerTxTree.T_DigitalTxMOD): return new UserControl_Tuner_TxDigitalMod(this);
+                case nameof(e_TunerTxTree.T_AnalogTXMOD): return new UserControl_Tuner_TxAnalogMod(this);
+                case nameof(e_TunerTxTree.T_TXSubVoiceMOD): return new UserControl_Tuner_SubVoiceMod(this);
+                case nameof(e_TunerTxTree.T_TXSubVoiceMOD_25K): return new UserControl_Tuner_TxSubVoiceMod_25K(this);
+                case nameof(e_TunerTxTree.T_TXSubVoiceMOD_12_5K): return new UserControl_Tuner_TxSubVoiceMod_12_5K(this);
+                case nameof(e_TunerRxTree.T_RX_TVSET): return new UserControl_Tuner_RX_TVSET(this);
+                case nameof(e_TunerRxTree.T_RX_SQ_25K): return new UserControl_Tuner_SQ_25K(this);
+                case nameof(e_TunerRxTree.T_RX_SQ_12_5K): return new UserControl_Tuner_SQ_12_5K(this);
+                default: return null;
+            }
         }
 
         #region "Action & Button event"
 
-        //讀取調平機資料
+        //讀取調平機資料：電台 TunerData 區的整份校準數據換掉當前的
         private void ReadALLTunerDATA_Click(System.Object sender, RoutedEventArgs e)
         {
-            // Returns at once, so clicking read sends nothing to the device and changes no data.
-            return;
+            byte[] data = MainWindow.Instance.TunerModel.ReadArea((byte)e_Tuner_Val_Type.TunerData);
+            if (data == null || data.Length == 0)
+            {
+                MessageBox.Show(TextManage.FindValue("Tuner_ReadFail"), Title);
+                return;
+            }
+            MainWindow.Instance.MainViewModel.ToolTunermodel = ToolTuner_ViewModel.FromBytes(data);
         }
 
 
         private void SendALLTunerDATA_Click(System.Object sender, RoutedEventArgs e)
         {
-            return;
+            SendArea(e_Tuner_Val_Type.TunerData, CMP_ToolTunermodel);
+        }
+
+        /// <summary>
+        /// 把 data（整份校准数据或公共配置）写入电台的 area 区域，提示结果
+        /// </summary>
+        public static void SendArea(e_Tuner_Val_Type area, object data)
+        {
+            bool stored = MainWindow.Instance.TunerModel.WriteArea((byte)area, ToolTuner_ViewModel.ToBytes(data));
+            MessageBox.Show(TextManage.FindValue(stored ? "Tuner_WriteOK" : "Tuner_WriteFail"));
         }
 
 
+        /// <summary>
+        /// 重启电台的MCU：电台退出调试
+        /// </summary>
         public void RestartMCU(ViewModels.MainWindowViewModel viewmodel)
         {
-
+            viewmodel.ToolTunermodel.SetInfo.TunerFreqBandCurrent.TunerStart = false;
+            MainWindow.Instance.TunerModel.WriteValue((byte)e_Tuner_Val_Type.RestartMCU, 0, 1);
         }
 
 
@@ -133,8 +235,20 @@ namespace WRFrqTool_WpfApp.Windows
 
         }
 
+        /// <summary>
+        /// 选频段：填频点列表；已打开的页面是原频段的，关掉
+        /// </summary>
         private void ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            int index = ComboBox_FreqBand.SelectedIndex;
+            // 换下拉表时先清掉选择 (-1)
+            if (index < 0)
+                return;
+            CMP_ToolTunermodel.SetInfo.TunerFreqBandList_Index = index;
+            CMP_ToolTunermodel.SetInfo.TunerFreqBandCurrent = CMP_ToolTunermodel.FreqBandList[index];
+            TunerSetList = CMP_ToolTunermodel.SetInfo.TunerFreqBandCurrent.FrequencyBandShow.Show_List;
+            ListView_FrequencyPoint.ItemsSource = TunerSetList;
+            TunerPageManager.Items.Clear();
         }
 
         private void Image_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
@@ -153,41 +267,68 @@ namespace WRFrqTool_WpfApp.Windows
 
         private void SaveTunerToolDataFile()
         {
-
+            MainWindow.Instance.MainViewModel.SaveTunerToolDataFileCommand.Execute(null);
         }
 
+        /// <summary>
+        /// 关闭时提示保存校准数据
+        /// </summary>
         private void Window_Closed(object sender, EventArgs e)
         {
-
-
+            MainWindow.Instance.MainViewModel.PropertyChanged -= MainViewModel_PropertyChanged;
+            if (MessageBox.Show(TextManage.FindValue("Tuner_SaveRemind"), Title, MessageBoxButton.YesNo) == MessageBoxResult.Yes)
+                SaveTunerToolDataFile();
         }
 
+        /// <summary>
+        /// 输入完的值在焦点离开、绑定更新之后发送：如同在输入框上松开鼠标
+        /// </summary>
         private void NumbericTextBox_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
+            glbobject = (WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl.NumbericTextBox)sender;
+            Dispatcher.BeginInvoke(new Action(() => glbobject.RaiseEvent(new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left) { RoutedEvent = PreviewMouseLeftButtonUpEvent })));
         }
 
         private void treeDigitalRadio_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
         {
+            if (e.NewValue != null)
+                Create_TabItem((C_ListView)e.NewValue);
         }
 
+        /// <summary>
+        /// 双击选中的节点：重新打开其页面
+        /// </summary>
         private void treeDigitalRadio_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
+            if (treeTunerTool.SelectedItem != null)
+                Create_TabItem((C_ListView)treeTunerTool.SelectedItem);
         }
 
+        /// <summary>
+        /// 选中的节点展开
+        /// </summary>
         private void treeDigitalRadio_Selected(object sender, RoutedEventArgs e)
         {
+            ((TreeViewItem)e.OriginalSource).IsExpanded = true;
         }
+
         private void Button_STOP_Click(object sender, RoutedEventArgs e)
         {
+            RestartMCU(MainWindow.Instance.MainViewModel);
         }
 
 
 
         #region 可攜模組版
         #region 關閉偶發造成的區域鎖死
+        /// <summary>
+        /// 导出电台的校准数据映像（全部写入时写到电台 TunerData 区的内容）
+        /// </summary>
         private void Button_ExportFile_bin_Click(object sender, RoutedEventArgs e)
         {
-
+            SaveFileDialog dialog = new SaveFileDialog { Filter = "bin (*.bin)|*.bin" };
+            if (dialog.ShowDialog() == true)
+                File.WriteAllBytes(dialog.FileName, ToolTuner_ViewModel.ToBytes(CMP_ToolTunermodel));
         }
 
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.ObjectModel;
 using System.Runtime.Serialization.Formatters.Binary;
 using Microsoft.Practices.Prism.ViewModel;
 
@@ -94,6 +95,40 @@ namespace WRFrqTool_WpfApp.Models.Tuner_Models
             }
         }
 
+        /// <summary>
+        /// 行号：该行的值在电台区域中的行
+        /// </summary>
+        public int No { get; set; }
+
+        /// <summary>
+        /// 本行的调试值（滑动条与输入框）
+        /// </summary>
+        public int SetValue
+        {
+            get => _SetValue;
+            set
+            {
+                _SetValue = value;
+                RaisePropertyChanged("SetValue");
+            }
+        }
+
+        /// <summary>
+        /// 电台应答中的标志字节：1 表示电台已存有本行的值，超时后为 0
+        /// </summary>
+        public byte FlagTemplate { get; set; }
+
+        /// <summary>
+        /// 本行在电台中的记录：值 (1 字节) 与已存标志 1
+        /// </summary>
+        public byte[] ArrayData => new byte[] { (byte)SetValue, 1 };
+
+        /// <summary>
+        /// 各亚音值，按 e_Tuner_SubVioceVal_Type 排列
+        /// </summary>
+        public ObservableCollection<SeriesValueMode> SubVioceValList { get; set; }
+
+        private int _SetValue;
         private string _str_Freq;
         private uint _SetVal1;
         private bool _IsEnableSetVal1;

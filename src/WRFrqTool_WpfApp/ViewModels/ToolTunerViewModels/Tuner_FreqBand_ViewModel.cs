@@ -5,8 +5,6 @@ using Microsoft.Practices.Prism.Commands;
 using WRFrqTool_WpfApp.Models.RadioInfo;
 using System.Windows;
 using WRFrqTool_WpfApp.Resources;
-using WRFrqTool_WpfApp.Windows;
-using WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl;
 using System.Windows.Controls;
 
 
@@ -54,20 +52,18 @@ namespace WRFrqTool_WpfApp.ViewModels.ToolTunerViewModels
         /// </summary>
         public bool TunerStart
         {
-            // Setters raise no PropertyChanged. A bound view only reads these values when its
-            // binding is evaluated, not when they are reassigned later.
             get { return this._TunerStart; }
-            set {  this._TunerStart= value; }
+            set {  this._TunerStart= value; RaisePropertyChanged("TunerStart"); }
         }
         public bool IsTunerTxRxModeAnalog
         {
             get { return this._IsTunerTxRxModeAnalog; }
-            set { this._IsTunerTxRxModeAnalog = value; }
+            set { this._IsTunerTxRxModeAnalog = value; RaisePropertyChanged("IsTunerTxRxModeAnalog"); }
         }
         public bool IsTunerTxRxModeDigital
         {
             get { return this._IsTunerTxRxModeDigital; }
-            set { this._IsTunerTxRxModeDigital = value; }
+            set { this._IsTunerTxRxModeDigital = value; RaisePropertyChanged("IsTunerTxRxModeDigital"); }
         }
         
 

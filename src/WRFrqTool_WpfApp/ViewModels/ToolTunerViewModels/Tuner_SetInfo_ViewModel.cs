@@ -1,5 +1,4 @@
 using WRFrqTool_WpfApp.Models;
-using WRFrqTool_WpfApp.Windows;
 using System;
 using System.Collections.ObjectModel;
 using Microsoft.Practices.Prism.ViewModel;

@@ -1,6 +1,5 @@
 using WRFrqTool_WpfApp.Models;
 using WRFrqTool_WpfApp.Models.Tuner_Models;
-using WRFrqTool_WpfApp.Windows;
 using Microsoft.Practices.Prism.ViewModel;
 using System;
 using System.Collections.ObjectModel;

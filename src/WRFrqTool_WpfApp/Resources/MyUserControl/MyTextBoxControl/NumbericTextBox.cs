@@ -93,6 +93,19 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl
             set { SetValue(CommandParameterProperty, value); }
         }
 
+        /// <summary>
+        /// 文本的整数值；不是整数时为 0
+        /// </summary>
+        public int Val
+        {
+            get
+            {
+                int value;
+                int.TryParse(Text, out value);
+                return value;
+            }
+        }
+
         public NumbericTextBox()
         {
             PreviewTextInput += NumbericTextBoxPreviewTextInput;

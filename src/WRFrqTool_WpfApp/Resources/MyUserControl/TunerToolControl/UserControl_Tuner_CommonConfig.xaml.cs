@@ -61,11 +61,11 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
                     ushort val = (ushort)((buffer[5] << 8) + buffer[4]);
                     // Only selected rows are searched, so with no battery row selected the reading
                     // is dropped. The first match wins.
-                    foreach (ComAdjustSetItem item in Tuner_Battery_Set_ListView_DataGrid.SelectedItems)
+                    foreach (SeriesValueMode item in Tuner_Battery_Set_ListView_DataGrid.SelectedItems)
                     {
-                        if (item.Point == 0x00)
+                        if (item.ID == 0x00)
                         {
-                            item.SetValue = val;
+                            item.Value = val;
                             break;
                         }
                     }
@@ -84,11 +84,11 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
                     // The ET reply holds the value little-endian in bytes 0 and 1, without the USB
                     // header.
                     ushort val = (ushort)((buffer[1] << 8) + buffer[0]);
-                    foreach (ComAdjustSetItem item in Tuner_Battery_Set_ListView_DataGrid.SelectedItems)
+                    foreach (SeriesValueMode item in Tuner_Battery_Set_ListView_DataGrid.SelectedItems)
                     {
-                        if (item.Point == 0x00)
+                        if (item.ID == 0x00)
                         {
-                            item.SetValue = val;
+                            item.Value = val;
                             break;
                         }
                     }
@@ -105,13 +105,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
                 MainWindow.Instance.TunerModel.Delegate_ResponeCmd = (buffer) =>
                 {
                     ushort val = (ushort)((buffer[5] << 8) + buffer[4]);
-                    foreach (ComAdjustSetItem item in VoxThreshlod_DataGrid.SelectedItems)
+                    foreach (SeriesValueMode item in VoxThreshlod_DataGrid.SelectedItems)
                     {
-                        // Matches the VOX check row by a string key, while battery matching
-                        // compares Point with 0.
-                        if (item.Point == "VoxCheckADC")//VOX开关机检测ADC值Set
+                        // The VOX check row is found by its name, the battery row by its ID.
+                        if (item.name == "VoxCheckADC")//VOX开关机检测ADC值Set
                         {
-                            item.SetValue = val;
+                            item.Value = val;
                             break;
                         }
                     }
@@ -127,11 +126,11 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
                     // Also keeps the raw ET reply in a shared buffer before decoding.
                     u_VoxADCCheckTestRes.Buffer = buffer;
                     ushort val = (ushort)((buffer[1] << 8) + buffer[0]);
-                    foreach (ComAdjustSetItem item in VoxThreshlod_DataGrid.SelectedItems)
+                    foreach (SeriesValueMode item in VoxThreshlod_DataGrid.SelectedItems)
                     {
-                        if (item.Point == "VoxCheckADC")//VOX开关机检测ADC值Set
+                        if (item.name == "VoxCheckADC")//VOX开关机检测ADC值Set
                         {
-                            item.SetValue = val;
+                            item.Value = val;
                             break;
                         }
                     }
@@ -149,6 +148,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void Button_WriteComValue_Click(object sender, RoutedEventArgs e)
         {
+            Window_Tuner.SendArea(e_Tuner_Val_Type.CommonConfig, MainWindow.Instance.ViewModelTuner.CommonConfig);
         }
     }
 }

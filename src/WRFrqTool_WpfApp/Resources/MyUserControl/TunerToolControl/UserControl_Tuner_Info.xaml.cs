@@ -20,9 +20,13 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The table is the current band's frequency points.
+        /// </summary>
         public UserControl_Tuner_Info(WRFrqTool_WpfApp.Windows.Window_Tuner main_Window)
         {
             InitializeComponent();    
+            DataContext = MainWindow.Instance.ViewModelTuner.SetInfo.TunerFreqBandCurrent.FrequencyBandShow;
         }
 
         /// <summary>
@@ -31,19 +35,25 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// </summary>
         private void Button_Click_Add(object sender, RoutedEventArgs e)
         {
-          
+            // The new point follows the row and starts as its copy.
+            TunerSetItem point = (TunerSetItem)((FrameworkElement)sender).DataContext;
+            ((FrequencyBand)DataContext).InsertPoint(point.No + 1, point);
         }
 
         private void Button_Click_Delete(object sender, RoutedEventArgs e)
         {
-          
+            ((FrequencyBand)DataContext).RemovePoint((TunerSetItem)((FrameworkElement)sender).DataContext);
         }
 
         /// <summary>
-        /// Fires for the type combo box of any row, not one fixed control.
+        /// Fires for the type combo box of any row, not one fixed control: a picked type becomes
+        /// the row's type.
         /// </summary>
         private void ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            ComboBox box = (ComboBox)sender;
+            if (box.SelectedItem != null)
+                ((TunerSetItem)box.DataContext).TypeName = (string)box.SelectedItem;
         }
     }
 }

@@ -15,11 +15,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
     public partial class UserControl_Tuner_RX_TVSET : System.Windows.Controls.UserControl
     {
         /// <summary>
-        /// Bounds for the RSSI box. Both start at 0, so until they are set any positive entry is
-        /// clamped down to 0.
+        /// Bounds for the RSSI box: 0 to 255.
         /// </summary>
         public int MinVal = 0;
-        public int MaxVal = 0;
+        public int MaxVal = 255;
         public bool Tuner_BER_En = false;
 
         #region 构造函数
@@ -40,8 +39,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
 
             //绑定集合
              BindingOperations.SetBinding(this.ListViewRX_TVSET, ListView.ItemsSourceProperty, new Binding() { Path = new PropertyPath("Data_TV_SET"), Mode = BindingMode.TwoWay });
-             // Both arrows use one handler, which only re-reads the selected item and does not
-             // send the new value.
+             // Both arrows use one handler, which writes the selected row and reads it back.
              StepNum.ClickUpArrowCall += new WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl.NumbericTextBox.ClickingArrowHandle(SendRx_TVSET_NumbericTextBox_MouseLeftButtonUp);
              StepNum.ClickDownArrowCall += new WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl.NumbericTextBox.ClickingArrowHandle(SendRx_TVSET_NumbericTextBox_MouseLeftButtonUp);
 
@@ -56,9 +54,9 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
              TextBox_Tuner_RSSI.PreviewTextInput += (s, arg) =>
              {
                  string strData;
-                 // The typed text is appended by hand, so the text box may also insert it itself
-                 // and the character can appear twice.
+                 // The typed text is appended by hand, so the text box must not insert it too.
                  TextBox_Tuner_RSSI.Text = TextBox_Tuner_RSSI.Text + arg.Text;
+                 arg.Handled = true;
                  strData = TextBox_Tuner_RSSI.Text;
                  if (strData.Length > 0)
                  {
@@ -127,10 +125,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
             {
                 switch (datatype)
                 {
-                    // The case label is the constant 0x1C, the write-RAM subcommand; any other
-                    // datatype sends nothing.
-                    case 0x20 - 4:
-                        MainWindow.Instance.TunerModel.Hid_SendData(Cmd.WRITE_RAM, 0x56, item.ArrayData, false);
+                    // Subcommand 4 of command 0x20 writes the row to RAM; any other datatype sends
+                    // nothing.
+                    case 4:
+                        MainWindow.Instance.TunerModel.Hid_SendData(Cmd.WRITE_RAM, (ushort)item.No, item.ArrayData, false);
                         break;
                     default: break;
                 }
@@ -153,29 +151,25 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
             if (ItemStart >= 0)
             {
                 TunerSetItem item = this.ListViewRX_TVSET.SelectedItem as TunerSetItem;
+                Send_Rx_TVSET(4, item);
                 if (UserControlList.Tuner_ToolCommObject.MyMode == "USB")
                 {
                     if (item != null)
                     {
-                        // In USB mode a read is sent only when the item flag is non-zero; ET mode
-                        // reads regardless.
-                        if (item.FlagTemplate > 0)
+                        // The written row is read back; its flag tells whether the radio holds it.
+                        // The response and timeout callbacks are shared on TunerModel, so setting
+                        // them here replaces those of any request still pending.
+                        MainWindow.Instance.TunerModel.Delegate_ResponeCmd = (buffer) =>
                         {
-                            // The response and timeout callbacks are shared on TunerModel, so
-                            // setting them here replaces those of any request still pending.
-                            MainWindow.Instance.TunerModel.Delegate_ResponeCmd = (buffer) =>
-                            {
 
-                                // Byte 5 of the reply carries the flag; a shorter buffer would
-                                // throw.
-                                u_TestSend.FlagTemplate = buffer[5];
-                                item.FlagTemplate = u_TestSend.FlagTemplate;
-                            };
-                            MainWindow.Instance.TunerModel.Delegate_OverTimeCmd = (str) => { item.FlagTemplate = 0x00; };//超时直接将内存区域清零
+                            // Byte 5 of the reply carries the flag; a shorter buffer would throw.
+                            u_TestSend.FlagTemplate = buffer[5];
+                            item.FlagTemplate = u_TestSend.FlagTemplate;
+                        };
+                        MainWindow.Instance.TunerModel.Delegate_OverTimeCmd = (str) => { item.FlagTemplate = 0x00; };//超时直接将内存区域清零
 
-                            // Reads one record at address item.No.
-                            MainWindow.Instance.TunerModel.Hid_SendSimpleCommand(Cmd.READ_ONCE, (ushort)(item.No), 1);
-                        }
+                        // Reads one record at address item.No.
+                        MainWindow.Instance.TunerModel.Hid_SendSimpleCommand(Cmd.READ_ONCE, (ushort)(item.No), 1);
                     }
 
 
@@ -210,25 +204,25 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         void SendRx_TVSET_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            // Same flow as the arrow handler, run when the slider is released after dragging.
+            // Same flow as the arrow handler, run when the slider is released after dragging: the
+            // slider's row becomes the selected row, its value is written, then read back.
+            this.ListViewRX_TVSET.SelectedItem = ((FrameworkElement)sender).DataContext;
             int ItemStart = this.ListViewRX_TVSET.SelectedIndex;
             if (ItemStart >= 0)
             {
                 TunerSetItem item = this.ListViewRX_TVSET.SelectedItem as TunerSetItem;
+                Send_Rx_TVSET(4, item);
                 if (UserControlList.Tuner_ToolCommObject.MyMode == "USB")
                 {
                     if (item != null)
                     {
-                        if (item.FlagTemplate > 0)
+                        MainWindow.Instance.TunerModel.Delegate_ResponeCmd = (buffer) =>
                         {
-                            MainWindow.Instance.TunerModel.Delegate_ResponeCmd = (buffer) =>
-                            {
-                                u_TestSend.FlagTemplate = buffer[5];
-                                item.FlagTemplate = u_TestSend.FlagTemplate;
-                            };
-                            MainWindow.Instance.TunerModel.Delegate_OverTimeCmd = (str) => { item.FlagTemplate = 0x00; };//超时直接将内存区域清零
-                            MainWindow.Instance.TunerModel.Hid_SendSimpleCommand(Cmd.READ_ONCE, (ushort)( item.No), 1);
-                        }
+                            u_TestSend.FlagTemplate = buffer[5];
+                            item.FlagTemplate = u_TestSend.FlagTemplate;
+                        };
+                        MainWindow.Instance.TunerModel.Delegate_OverTimeCmd = (str) => { item.FlagTemplate = 0x00; };//超时直接将内存区域清零
+                        MainWindow.Instance.TunerModel.Hid_SendSimpleCommand(Cmd.READ_ONCE, (ushort)( item.No), 1);
                     }
 
                 }

@@ -33,13 +33,15 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         }
 
         /// <summary>
-        /// Overload for callers holding a Window_Tuner. It builds only the control tree.
+        /// Overload for callers holding a Window_Tuner: the rows are the current band's 12.5K SQ
+        /// values.
         /// </summary>
         public UserControl_Tuner_SQ_12_5K(Window_Tuner main_Window)
         {
             // This overload does not chain to the default constructor, so it must call this
             // itself, or the named elements stay null.
             InitializeComponent();
+            ListViewRX_SQ.ItemsSource = MainWindow.Instance.ViewModelTuner.SetInfo.TunerFreqBandCurrent.RX_SQ_ViewModel.SQ1_12_5K_Show_List;
         }
 
         #endregion
@@ -53,7 +55,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="item"></param>
         public void Send_Rx_SQVal(byte datatype, TunerSetItem item)
         {
-           
+            MainWindow.Instance.TunerModel.WriteValue(datatype, item.No, item.SetValue);
         }
 
         #region SQ 12.5k
@@ -65,7 +67,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendSQ_12_5K_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-           
+            Send_Rx_SQVal((byte)e_Tuner_Val_Type.RX_SQ_12_5K, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
 
         /// <summary>
@@ -75,7 +77,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendSQ_12_5K_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-          
+            Send_Rx_SQVal((byte)e_Tuner_Val_Type.RX_SQ_12_5K, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
         #endregion
 

@@ -23,6 +23,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         {
             InitializeComponent();
             _m = main_Window;
+            ListViewRX_SQ.ItemsSource = MainWindow.Instance.ViewModelTuner.SetInfo.TunerFreqBandCurrent.RX_SQ_ViewModel.SQ1_25K_Show_List;
         }
 
 
@@ -40,8 +41,6 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
 
             Byte[] CallComSetSQ = new Byte[MarcoCommand.MaxCommBufLen];    //SQ
             Int32 hexargs = CallComSetSQ.Length;
-
-            Int32 OpType = (Int32)ComSendObjectType.SendObject_Radio;
 
             // Every byte starts at zero so that fields not written below go out as zero rather
             // than leftover data.
@@ -61,61 +60,35 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
             CallComSetSQ[3] = datatype;
 
             {
-                Int32 sqVal = 0;
+                Int32 sqVal = item.SetValue;
 
                 // The slot written depends on which title the item carries: RX SQ fills bytes 14
-                // and 15, RX SQ open fills 12 and 13, TX SQ fills only 13, and TX SQ VOX fills
-                // only 12. An item matching no title sends a frame with all four bytes zero.
-                if (item.ItemName.Equals(ToolContent.Tuner_SQ_25K_RX_SQTitle))
+                // (high) and 15 (low), RX SQ open fills 12 (high) and 13 (low), TX SQ fills only 13,
+                // and TX SQ VOX fills only 12. An item matching no title sends all four bytes zero.
+                if (item.TypeName.Equals(ToolContent.Tuner_SQ_25K_RX_SQTitle))
                 {
-                    DataTools.GetInstance().DataCodeing.IntToByteArray((Int32)item.ItemValue, ref sqVal);
-                    // Only the low byte of sqVal survives the cast, so values above 255 wrap; for
-                    // example 300 goes out as 44.
-                    CallComSetSQ[12 + 2] = (Byte)sqVal;
+                    CallComSetSQ[12 + 2] = (Byte)(sqVal >> 8);
                     CallComSetSQ[12 + 3] = (Byte)sqVal;
                 }
 
-                else if (item.ItemName.Equals(ToolContent.Tuner_SQ_25K_RX_SQ_OPENTitle))
+                else if (item.TypeName.Equals(ToolContent.Tuner_SQ_25K_RX_SQ_OPENTitle))
                 {
-                    DataTools.GetInstance().DataCodeing.IntToByteArray((Int32)item.ItemValue, ref sqVal);
-                    CallComSetSQ[12 + 0] = (Byte)sqVal;
+                    CallComSetSQ[12 + 0] = (Byte)(sqVal >> 8);
                     CallComSetSQ[12 + 1] = (Byte)sqVal;
                 }
-                else if (item.ItemName.Equals(ToolContent.Tuner_SQ_25K_TX_SQTitle))
+                else if (item.TypeName.Equals(ToolContent.Tuner_SQ_25K_TX_SQTitle))
                 {
-                    DataTools.GetInstance().DataCodeing.IntToByteArray((Int32)item.ItemValue, ref sqVal);
                     CallComSetSQ[12 + 1] = (Byte)sqVal;
                 }
-                else if (item.ItemName.Equals(ToolContent.Tuner_SQ_25K_TX_SQ_VOXTitle))
+                else if (item.TypeName.Equals(ToolContent.Tuner_SQ_25K_TX_SQ_VOXTitle))
                 {
-                    DataTools.GetInstance().DataCodeing.IntToByteArray((Int32)item.ItemValue, ref sqVal);
                     CallComSetSQ[12 + 0] = (Byte)sqVal;
                 }
             }
 
-            // The frame is copied into a buffer of the 256-byte call-type length; bytes past the
-            // command buffer are zero-filled, and the loop assumes that length is at least 256.
-            Byte[] btSend25K = new byte[Int20GCallType._CALL_TYPE_256_LEN];
-            for (int jj = 0; jj < 256; jj++)
-            {
-                if (jj < CallComSetSQ.Length)
-                {
-                    btSend25K[jj] = CallComSetSQ[jj];
-                }
-                else
-                {
-                    btSend25K[jj] = 0;
-                }
-            }
-
-            // The write endpoint is chosen from the 256-byte call type offset by the radio
-            // send-object type, so both the buffer length and the endpoint must change together.
-            _m.USBPort_Model.PortSend(_m.USBPort_Model.CurrentOpenUsbDevice,
-                DataTools.GetInstance().SelectUsbPortHelper.SelectUsbDeviceWriteEndPoint(Int20GCallType._CALL_TYPE_256 + OpType),
-                btSend25K,
-                0,
-                btSend25K.Length,
-                ProductInfoConfig._WriteTimeout);
+            // The command buffer goes to the radio through the tuner link (a COMM_PROTOCOL frame of
+            // mode 0x91 over _m.USBPort_Model) as the row's value in the datatype's area.
+            MainWindow.Instance.TunerModel.Write(datatype, item.No, TunerModel.RamRows, CallComSetSQ);
         }
 
         /// <summary>
@@ -124,14 +97,13 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// </summary>
         private void SendSQ_25K_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            // The shared SQ_Item is sent, not the row that raised the event, so the values must
-            // already be bound back into that item before release.
-            Send_Rx_SQVal((Byte)AO25K_COMMAND_INDEX.ComId_TUNER, DataTools.GetInstance().RadioMessage.SQ_Item);
+            // The row whose slider or box was released is sent, as a 25K SQ value.
+            Send_Rx_SQVal((Byte)e_Tuner_Val_Type.RX_SQ_25K, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
 
         private void SendSQ_25K_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            Send_Rx_SQVal((Byte)AO25K_COMMAND_INDEX.ComId_TUNER, DataTools.GetInstance().RadioMessage.SQ_Item);
+            Send_Rx_SQVal((Byte)e_Tuner_Val_Type.RX_SQ_25K, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
     }
 }

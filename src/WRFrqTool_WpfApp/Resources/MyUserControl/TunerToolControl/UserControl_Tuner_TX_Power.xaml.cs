@@ -21,8 +21,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         {
             InitializeComponent();
             // Binds to the tuner window itself, so template bindings resolve against Window_Tuner
-            // members.
+            // members. The rows are the current band's frequency points; StepNum picks one of them.
             this.DataContext = main_Window;
+            ListViewRX_TVSET.ItemsSource = Window_Tuner.TunerSetList;
+            StepNum.MaximumValue = Window_Tuner.TunerSetList.Count - 1;
         }
 
         /// <summary>
@@ -59,8 +61,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendLowPowerVal_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            // StepNum.Val chooses the TunerSetList entry; a value outside the list throws in this
-            // handler, outside the try in Send_Tuner_PowerVal.
+            // StepNum.Val chooses the TunerSetList entry; StepNum keeps it within the list.
             Send_Tuner_PowerVal((byte)e_Send_Tuner_Mesg.Send_Low_Power, Window_Tuner.TunerSetList[StepNum.Val]);
         }
 

@@ -4,7 +4,6 @@ using System.Windows.Input;
 using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
 using WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl;
 using WRFrqTool_WpfApp.Models.Tuner_Models;
-using WRFrqTool_WpfApp.Resources.Windows;
 using WRFrqTool_WpfApp.Models.USBPortModel;
 using WRFrqTool_WpfApp.Models.RadioInfo;
 using WRFrqTool_WpfApp.Windows;
@@ -17,29 +16,33 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
     /// </summary>
     public partial class UserControl_Tuner_TxAnalogMod : UserControl
     {
-        /// <summary>
-        /// Does not call InitializeComponent, so the sliders, text boxes and grids declared in XAML
-        /// are never created.
-        /// </summary>
         public UserControl_Tuner_TxAnalogMod()
-        {
-        }
-
-        /// <summary>
-        /// Only this overload builds the XAML tree; the parameterless constructor leaves the
-        /// control empty.
-        /// </summary>
-        public UserControl_Tuner_TxAnalogMod(WRFrqTool_WpfApp.Windows.Window_Tuner main_Window)
         {
             InitializeComponent();
         }
 
         /// <summary>
-        /// Called with a data type byte and the tuner item to send; nothing is sent from here at
-        /// present, so the slider and text-box handlers have no effect on the radio.
+        /// The page shows the current band's analog modulation values: row 0 of Show_List is the
+        /// 25K value, row 1 the 12.5K value.
+        /// </summary>
+        public UserControl_Tuner_TxAnalogMod(WRFrqTool_WpfApp.Windows.Window_Tuner main_Window)
+        {
+            InitializeComponent();
+            DataContext = MainWindow.Instance.ViewModelTuner.SetInfo.TunerFreqBandCurrent.TxAnalogMod_ViewModel;
+        }
+
+        private TunerSetItem Row(int no)
+        {
+            return ((ViewModels.ToolTunerViewModels.Tuner_TxAnalogMod_ViewModel)DataContext).Show_List[no];
+        }
+
+        /// <summary>
+        /// Called with a data type byte and the tuner item to send: the item's value is written to
+        /// its row of the datatype's area.
         /// </summary>
         public void Send_TxAnalogMod(byte datatype, TunerSetItem item)
         {
+            MainWindow.Instance.TunerModel.WriteValue(datatype, item.No, item.SetValue);
         }
 
         /// <summary>
@@ -48,6 +51,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="sender"></param>
         private void SendTxAnalogMod_25K_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
+            Send_TxAnalogMod((byte)e_Tuner_Val_Type.TxAnalogMod, Row(0));
         }
 
         /// <summary>
@@ -57,6 +61,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendTxAnalogMod_25K_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
+            Send_TxAnalogMod((byte)e_Tuner_Val_Type.TxAnalogMod, Row(0));
         }
 
         /// <summary>
@@ -66,6 +71,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendTxAnalogMod_12_5K_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
+            Send_TxAnalogMod((byte)e_Tuner_Val_Type.TxAnalogMod, Row(1));
         }
 
         /// <summary>
@@ -75,6 +81,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendTxAnalogMod_12_5K_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
+            Send_TxAnalogMod((byte)e_Tuner_Val_Type.TxAnalogMod, Row(1));
         }
     }
 }

@@ -22,38 +22,39 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
             InitializeComponent();
         }
         /// <summary>
-        /// The tuner window argument is not stored. The control gets nothing from it beyond
-        /// InitializeComponent.
+        /// The tuner window argument is not stored. The rows are the current band's digital
+        /// modulation values.
         /// </summary>
         public UserControl_Tuner_TxDigitalMod(Window_Tuner main_Window)
         {
             InitializeComponent();
+            ListViewRX_TVSET.ItemsSource = MainWindow.Instance.ViewModelTuner.SetInfo.TunerFreqBandCurrent.TxDigitalMod_ViewModel.Show_List;
         }
 
         /// <summary>
-        /// The body is empty, so datatype and item have no effect and nothing is sent.
+        /// The item's value is written to its row of the datatype's area.
         /// </summary>
         public void Send_TxDigitalMod(byte datatype, TunerSetItem item)
         {
-            
+            MainWindow.Instance.TunerModel.WriteValue(datatype, item.No, item.SetValue);
         }
 
         #region  第一个滑动条
         #region 滑动条1
         /// <summary>
-        /// These handlers are wired to each row's Slider and NumbericTextBox in the ListView
-        /// template. They are empty, so releasing the mouse has no effect. Buttons often mark
-        /// MouseLeftButtonUp handled, so it may not reach these handlers.
+        /// These handlers are wired to the PreviewMouseLeftButtonUp of each row's Slider and
+        /// NumbericTextBox in the ListView template (the controls mark MouseLeftButtonUp handled);
+        /// they send that row.
         /// </summary>
         private void SendTxDigitalMod_Mode1_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-
+            Send_TxDigitalMod((byte)e_Tuner_Val_Type.TxDigitalMod, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
         #endregion
         #region 文本框1
         private void SendTxDigitalMod_Mode1_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-
+            Send_TxDigitalMod((byte)e_Tuner_Val_Type.TxDigitalMod, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
         #endregion
         #endregion

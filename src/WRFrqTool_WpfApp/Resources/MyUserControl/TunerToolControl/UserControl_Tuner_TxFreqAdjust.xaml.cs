@@ -19,29 +19,25 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The rows are the current band's frequency adjust values.
+        /// </summary>
         public UserControl_Tuner_TxFreqAdjust(Window_Tuner main_Window)
         {
             InitializeComponent();
-
+            ListViewTX_FreqAdjust.ItemsSource = MainWindow.Instance.ViewModelTuner.SetInfo.TunerFreqBandCurrent.TxFreqAdjust_ViewModel.Show_List;
         }
 
         /// <summary>
-        /// Only the long-connection mode is read and sent; datatype and item do not affect the
-        /// packet.
+        /// The item's value is written to its row of the datatype's area.
         /// </summary>
         public void Send_Tuner_FreqAdjust(byte datatype,TunerSetItem item)
         {
             try
             {
-                // The device's current connection mode goes into the packet, so the command
-                // matches the open link.
-                int connectType = USBForm.Instance.LinUSB_SDKWrapper.LongConnection;
-
-                // The reply is not inspected, so a device-side error goes unreported; only thrown
-                // exceptions reach the user.
-                var res2 =
-                    USBForm.Instance.LinUSB_SDKWrapper.SendAndRx64(DataPacket.SendData_AdvancedOperations_WRR6_RT(connectType));
-
+                // The value goes to the radio through the tuner link; its answer shows in the
+                // tuner window's log line.
+                MainWindow.Instance.TunerModel.WriteValue(datatype, item.No, item.SetValue);
             }
             catch (Exception ex)
             {
@@ -53,10 +49,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
 
         public void Sendval_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
+            Send_Tuner_FreqAdjust((byte)e_Tuner_Val_Type.TxFreqAdjust, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
 
         public void Sendval_NumbericTextBoxMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
+            Send_Tuner_FreqAdjust((byte)e_Tuner_Val_Type.TxFreqAdjust, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
     }
 }

@@ -18,19 +18,22 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         }
 
         /// <summary>
-        /// DataContext is the tuner window, as in the TX power control.
+        /// DataContext is the tuner window, as in the TX power control. The rows are the current
+        /// band's frequency points; StepNum picks one of them.
         /// </summary>
         public UserControl_Tuner_TxSubVoiceMod_12_5K(Window_Tuner main_Window)
         {
             InitializeComponent();
             this.DataContext = main_Window;
+            ListViewRX_SQ.ItemsSource = Window_Tuner.TunerSetList;
+            StepNum.MaximumValue = Window_Tuner.TunerSetList.Count - 1;
         }
 
         /// <summary>
         /// Any tunervaltype value outside the six cases leaves subvioce at 0, and a packet with 0
         /// is still sent.
         /// </summary>
-        public void Send_SubVioce_Val(byte datatype ,byte tunervaltype, TunerSetItem item)
+        public static void Send_SubVioce_Val(byte datatype ,byte tunervaltype, TunerSetItem item)
         {
             byte subvioce = 0;
             try
@@ -40,22 +43,22 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
                     case (byte)e_Tuner_SubVioceVal_Type.CTC_Tx:
                         // The enum value is used as the list index, so SubVioceValList must follow
                         // the same order as e_Tuner_SubVioceVal_Type.
-                        subvioce = (byte)item.SubVioceValList[(int)e_Tuner_SubVioceVal_Type.CTC_Tx].Value_Encode;
+                        subvioce = (byte)item.SubVioceValList[(int)e_Tuner_SubVioceVal_Type.CTC_Tx].Value;
                         break;
                     case (byte)e_Tuner_SubVioceVal_Type.CTC_Rx:
-                        subvioce = (byte)item.SubVioceValList[(int)e_Tuner_SubVioceVal_Type.CTC_Rx].Value_Encode;
+                        subvioce = (byte)item.SubVioceValList[(int)e_Tuner_SubVioceVal_Type.CTC_Rx].Value;
                         break;
                     case (byte)e_Tuner_SubVioceVal_Type.CDCSS_Tx:
-                        subvioce = (byte)item.SubVioceValList[(int)e_Tuner_SubVioceVal_Type.CDCSS_Tx].Value_Encode;
+                        subvioce = (byte)item.SubVioceValList[(int)e_Tuner_SubVioceVal_Type.CDCSS_Tx].Value;
                         break;
                     case (byte)e_Tuner_SubVioceVal_Type.CDCSS_Rx:
-                        subvioce = (byte)item.SubVioceValList[(int)e_Tuner_SubVioceVal_Type.CDCSS_Rx].Value_Encode;
+                        subvioce = (byte)item.SubVioceValList[(int)e_Tuner_SubVioceVal_Type.CDCSS_Rx].Value;
                         break;
                     case (byte)e_Tuner_SubVioceVal_Type.CDCSSInvert_Tx:
-                        subvioce = (byte)item.SubVioceValList[(int)e_Tuner_SubVioceVal_Type.CDCSSInvert_Tx].Value_Encode;
+                        subvioce = (byte)item.SubVioceValList[(int)e_Tuner_SubVioceVal_Type.CDCSSInvert_Tx].Value;
                         break;
                     case (byte)e_Tuner_SubVioceVal_Type.CDCSSInvert_Rx:
-                        subvioce = (byte)item.SubVioceValList[(int)e_Tuner_SubVioceVal_Type.CDCSSInvert_Rx].Value_Encode;
+                        subvioce = (byte)item.SubVioceValList[(int)e_Tuner_SubVioceVal_Type.CDCSSInvert_Rx].Value;
                         break;
                     default:
                         break;
@@ -77,8 +80,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendTxCTCSSMod_12_5K_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            // The TunerSetList index is read before Send_SubVioce_Val runs, so an out-of-range
-            // StepNum throws outside its try block.
+            // The TunerSetList index is read before Send_SubVioce_Val runs; StepNum keeps it within
+            // the list.
             Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal, (byte)e_Tuner_SubVioceVal_Type.CTC_Tx, Window_Tuner.TunerSetList[StepNum.Val]);
         }
 

@@ -41,8 +41,9 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         {
             // Required here too, because this overload does not chain to the default constructor.
             // Without it, the named fields stay null and the tunnelling mouse-up handlers on the
-            // Borders never attach.
+            // Borders never attach. The rows are the current band's 25K sub-audio values.
             InitializeComponent();
+            ListViewRX_SQ.ItemsSource = MainWindow.Instance.ViewModelTuner.SetInfo.TunerFreqBandCurrent.TxSubVoiceMod_ViewModel.TxSubvoiceMod_25K_Show_List;
         }
 
         #endregion
@@ -57,6 +58,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="item"></param>
         public void Send_SubVioce_Val(byte datatype, byte tunervaltype, TunerSetItem item)
         {
+            UserControl_Tuner_TxSubVoiceMod_12_5K.Send_SubVioce_Val(datatype, tunervaltype, item);
         }
 
         #region 亚音频模式
@@ -67,7 +69,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendTxCTCSSMod_25K_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-          
+            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal_25K, (byte)e_Tuner_SubVioceVal_Type.CTC_Tx, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
 
         /// <summary>
@@ -77,6 +79,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendTxCTCSSMod_25K_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
+            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal_25K, (byte)e_Tuner_SubVioceVal_Type.CTC_Tx, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
         #endregion
 
@@ -88,7 +91,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendTxCDCSSMod_25K_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-           
+            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal_25K, (byte)e_Tuner_SubVioceVal_Type.CDCSS_Tx, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
 
         /// <summary>
@@ -98,7 +101,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendTxCDCSSMod_25K_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-           
+            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal_25K, (byte)e_Tuner_SubVioceVal_Type.CDCSS_Tx, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
 
         #endregion
@@ -111,8 +114,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendTxCDCSSInvertMod_25K_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-           
-
+            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal_25K, (byte)e_Tuner_SubVioceVal_Type.CDCSSInvert_Tx, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
 
         /// <summary>
@@ -122,7 +124,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendTxCDCSSInvertMod_25K_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-           
+            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal_25K, (byte)e_Tuner_SubVioceVal_Type.CDCSSInvert_Tx, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
         #endregion
 
