@@ -1,19 +1,33 @@
 // Stand-in for the DMR radio: its memory and the answers its firmware gives to the program's frames
-// (Frame.cs). Bytes from the program go in through Receive (serial) or ReceiveUsb (one USB transfer);
-// the answers computed from the memory queue up for ReadReply.
+// (Frame.cs). Bytes from the program go in through Receive (serial) or ReceiveUsb (one USB transfer),
+// DFU blocks through DfuDownload (stubs/STDFU); the answers computed from the memory queue up for
+// ReadReply.
 using System;
 using System.Collections.Generic;
 using System.Threading;
 
 namespace RadioStandIn
 {
-    public class Radio
+    public partial class Radio
     {
         /// <summary>The radio behind the USB cable (LibUsbDotNet stand-in).</summary>
         public static readonly Radio Shared = new Radio();
 
         /// <summary>USB IDs of the radio's data cable (pid.codes test IDs).</summary>
         public const int UsbVid = 0x1209, UsbPid = 0x0001;
+
+        /// <summary>USB IDs of the radio in its DFU boot loader (ST's DFU IDs).</summary>
+        public const int DfuVid = 0x0483, DfuPid = 0xDF11;
+
+        /// <summary>
+        /// Mode byte of the firmware update. Its areas are the firmware image, one per file type
+        /// (0 LCD app, 1 app, 2 boot, 3 font, 4 picture, 5 power-on voice), written over the serial
+        /// frames or by DFU (DfuDownload).
+        /// </summary>
+        public const byte UpdateMode = 0x92;
+
+        /// <summary>The update area that the last update handshake named.</summary>
+        private byte updateArea;
 
         /// <summary>
         /// The memory: areas keyed by mode (frame Type) << 8 | area (FuncIndex), each a list of
@@ -25,6 +39,22 @@ namespace RadioStandIn
         private readonly List<byte> rx = new List<byte>();
         private readonly List<byte> tx = new List<byte>();
         private readonly object sync = new object();
+
+        /// <summary>
+        /// The factory block: area 0 of mode 0x93, one packet of a 14-byte header and the block
+        /// (the program's UsbHidRecvDataIndex). A radio leaves the factory with its band limits set:
+        /// 806-824 MHz and 851-869 MHz, little-endian Hz; the texts and settings are blank.
+        /// </summary>
+        public const byte FactoryMode = 0x93;
+
+        public Radio()
+        {
+            byte[] factory = new byte[141];
+            uint[] limits = { 806000000, 824000000, 851000000, 869000000 };
+            for (int i = 0; i < limits.Length; i++)
+                BitConverter.GetBytes(limits[i]).CopyTo(factory, 14 + 4 * i);
+            Area(FactoryMode, 0).Add(factory);
+        }
 
         public List<byte[]> Area(byte mode, byte area)
         {
@@ -100,10 +130,20 @@ namespace RadioStandIn
         /// </summary>
         private byte[] Answer(byte mode, byte opt, byte area, byte[] data)
         {
+            if (opt == Frame.OptCommand)
+                return Command(mode, area, data);
+            // Update: FuncIndex 255 (handshake) names the file's area in data[0], 254 ends the update;
+            // the packets between them (FuncIndex 1 write, 0 read) move that area.
+            if (mode == UpdateMode && area >= 254 && data.Length > 0)
+            {
+                if (area == 255)
+                    updateArea = data[0];
+                return Frame.Build(mode, opt, area, new byte[] { data[0], Frame.AckOK });
+            }
             if (data.Length < 2)
                 return null;
             int index = data[0] << 8 | data[1];
-            List<byte[]> packets = Area(mode, area);
+            List<byte[]> packets = Area(mode, mode == UpdateMode ? updateArea : area);
             byte[] answer;
             if (opt == Frame.OptRead)
             {
@@ -134,6 +174,27 @@ namespace RadioStandIn
             answer[0] = data[0];
             answer[1] = data[1];
             return Frame.Build(mode, opt, area, answer);
+        }
+
+        /// <summary>
+        /// One DFU download block (the ST DFU stand-in) for alternate setting alt, kept as packet
+        /// `block` of update area alt; an empty block ends the image there.
+        /// </summary>
+        public void DfuDownload(byte alt, int block, byte[] data)
+        {
+            lock (sync)
+            {
+                List<byte[]> packets = Area(UpdateMode, alt);
+                if (data.Length == 0)
+                {
+                    if (block < packets.Count)
+                        packets.RemoveRange(block, packets.Count - block);
+                    return;
+                }
+                while (packets.Count <= block)
+                    packets.Add(new byte[0]);
+                packets[block] = data;
+            }
         }
     }
 }

@@ -49,6 +49,12 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         private int _DTMFSpecialCodeDelayTimeMinValue;
         private int _DTMF_RestorationTimeMaxValue;
         private int _DTMF_RestorationTimeMinValue;
+
+        private string _DTMFID;
+        private string _DTMFMaxDigits;
+        private string _DTMFFirstCodeTime;
+        private string _GroupCallHoldTime;
+        private string _SelfID;
         
         #endregion
 
@@ -204,7 +210,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             set
             {
                 this._DTMFTx_PreTime = value;
-                this.OnPropertyChanged("DTMFTx_PreTime");
 
                 // Values below the minimum are stored as the minimum, e.g. setting 20 keeps 60.
                 // The inclusive range is 60..1000.
@@ -218,6 +223,8 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 {
                     this._DTMFTx_PreTime = this.PreTimeMaxValue;
                 }
+
+                this.OnPropertyChanged("DTMFTx_PreTime");
             }
         }
 
@@ -256,7 +263,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             set
             {
                 this._DTMFCodeDigitDurationTime = value;
-                this.OnPropertyChanged("DTMFCodeDigitDurationTime");
 
                 // The inclusive range is 40..100. For example, 30 is stored as 40 and 150 as 100.
                 if (value < this.DTMFCodeDigitDurationTimeMinValue)
@@ -268,6 +274,8 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 {
                     this._DTMFCodeDigitDurationTime = this.DTMFCodeDigitDurationTimeMaxValue;
                 }
+
+                this.OnPropertyChanged("DTMFCodeDigitDurationTime");
             }
         }
 
@@ -305,7 +313,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             set
             {
                 this._DTMFCodeDigitIntervalTime = value;
-                this.OnPropertyChanged("DTMFCodeDigitIntervalTime");
 
                 // The inclusive range is 40..100, the same as the digit duration. For example, 10
                 // is stored as 40.
@@ -318,6 +325,8 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 {
                     this._DTMFCodeDigitIntervalTime = this.DTMFCodeDigitIntervalTimeMaxValue;
                 }
+
+                this.OnPropertyChanged("DTMFCodeDigitIntervalTime");
             }
         }
 
@@ -354,7 +363,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             set
             {
                 this._DTMFSpecialCodeDelayTime = value;
-                this.OnPropertyChanged("DTMFSpecialCodeDelayTime");
 
                 // The inclusive range is 100..8000. For example, 9000 is stored as 8000 and 50 as
                 // 100.
@@ -367,6 +375,8 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 {
                     this._DTMFSpecialCodeDelayTime = this.DTMFSpecialCodeDelayTimeMaxValue;
                 }
+
+                this.OnPropertyChanged("DTMFSpecialCodeDelayTime");
             }
         }
 
@@ -403,7 +413,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             set
             {
                 this._DTMF_RestorationTime = value;
-                this.OnPropertyChanged("DTMF_RestorationTime");
 
                 // The inclusive range is 50..1000. For example, 20 is stored as 50 and 1200 as
                 // 1000.
@@ -416,6 +425,8 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 {
                     this._DTMF_RestorationTime = this.DTMF_RestorationTimeMaxValue;
                 }
+
+                this.OnPropertyChanged("DTMF_RestorationTime");
             }
         }
 
@@ -442,6 +453,81 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 this.OnPropertyChanged("DTMF_RestorationTimeMinValue");
             }
         }
+
+        /// <summary>
+        /// DTMF ID，形如 "123-456"
+        /// </summary>
+        public String DTMFID
+        {
+            get { return _DTMFID; }
+            set
+            {
+                this._DTMFID = value;
+                this.OnPropertyChanged("DTMFID");
+            }
+        }
+
+        /// <summary>
+        /// DTMF 最大位数
+        /// </summary>
+        public String DTMFMaxDigits
+        {
+            get { return _DTMFMaxDigits; }
+            set
+            {
+                this._DTMFMaxDigits = value;
+                this.OnPropertyChanged("DTMFMaxDigits");
+            }
+        }
+
+        /// <summary>
+        /// DTMF 首码时间
+        /// </summary>
+        public String DTMFFirstCodeTime
+        {
+            get { return _DTMFFirstCodeTime; }
+            set
+            {
+                this._DTMFFirstCodeTime = value;
+                this.OnPropertyChanged("DTMFFirstCodeTime");
+            }
+        }
+
+        /// <summary>
+        /// DTMF 组呼保持时间
+        /// </summary>
+        public String GroupCallHoldTime
+        {
+            get { return _GroupCallHoldTime; }
+            set
+            {
+                this._GroupCallHoldTime = value;
+                this.OnPropertyChanged("GroupCallHoldTime");
+            }
+        }
+
+        /// <summary>
+        /// DTMF 本机ID
+        /// </summary>
+        public String SelfID
+        {
+            get { return _SelfID; }
+            set
+            {
+                this._SelfID = value;
+                this.OnPropertyChanged("SelfID");
+            }
+        }
+
+        /// <summary>
+        /// 读电台时各项文字的 16 字节
+        /// </summary>
+        public byte[] DTMFMaxDigits_Buff { get; set; } = new byte[16];
+        public byte[] DTMFFirstCodeTime_Buff { get; set; } = new byte[16];
+        public byte[] GroupCallHoldTime_Buff { get; set; } = new byte[16];
+        public byte[] TransmitDigitTime_Buff { get; set; } = new byte[16];
+        public byte[] TransmitDigitInterval_Buff { get; set; } = new byte[16];
+        public byte[] SelfID_Buff { get; set; } = new byte[16];
 
         #endregion
     }
