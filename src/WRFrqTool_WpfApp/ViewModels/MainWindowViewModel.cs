@@ -1,6 +1,8 @@
 namespace WRFrqTool_WpfApp.ViewModels
 {
+    using System.Collections.Generic;
     using System.Collections.ObjectModel;
+    using System.Linq;
     using System.Windows;
     using System.Xml.Serialization;
     using WRFrqTool_WpfApp.Models.RadioInfo;
@@ -404,6 +406,29 @@ namespace WRFrqTool_WpfApp.ViewModels
         }
 
         /// <summary>
+        /// 发射准入条件：ArrayIndex 为信道类型（0 模拟，1 数字），SelfNumber/SelfNumberStr 为条件的值与文字
+        /// </summary>
+        public class AdmitCriteria
+        {
+            public int ArrayIndex { get; set; }
+            public int SelfNumber { get; set; }
+            public string SelfNumberStr { get; set; }
+        }
+
+        /// <summary>
+        /// 模拟与数字信道的发射准入条件（来自信道VM的两个列表）
+        /// </summary>
+        public IList<AdmitCriteria> ListAdmitCriteria
+        {
+            get
+            {
+                return ChannelViewModel.AnalogTx_AdmitCriteria_List.Select(c => new AdmitCriteria { ArrayIndex = 0, SelfNumber = c.ID, SelfNumberStr = c.info })
+                    .Concat(ChannelViewModel.DigitalTx_AdmitCriteria_List.Select(c => new AdmitCriteria { ArrayIndex = 1, SelfNumber = c.ID, SelfNumberStr = c.info }))
+                    .ToList();
+            }
+        }
+
+        /// <summary>
         /// 公共数据 - 默认通讯配置与 DFU 设备
         /// </summary>
         public STUSBPortModel STUSBPortModel { get; set; }
@@ -413,6 +438,9 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         private void SaveTunerToolDataFileCommandExecute()
         {
+            SaveFileDialog dialog = new SaveFileDialog { Filter = TextManage.FindValue("Tuner_DataFileFilter") };
+            if (dialog.ShowDialog() == true)
+                System.IO.File.WriteAllBytes(dialog.FileName, ToolTuner_ViewModel.ToBytes(this.ToolTunermodel));
         }
 
         /// <summary>
@@ -420,6 +448,9 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         private void OpenTunerToolDataFileCommandExecute()
         {
+            OpenFileDialog dialog = new OpenFileDialog { Filter = TextManage.FindValue("Tuner_DataFileFilter") };
+            if (dialog.ShowDialog() == true)
+                this.ToolTunermodel = ToolTuner_ViewModel.FromBytes(System.IO.File.ReadAllBytes(dialog.FileName));
         }
 
 
