@@ -47,6 +47,18 @@ namespace WRFrqTool.Tests
         }
 
         [Fact]
+        public void A_zone_command_is_a_command_frame_of_the_zone_client()
+        {
+            byte[] frame = Msg(Op.OPCODE_CHANNEL_DEL_FR_ZONE).SetChannelNumber(0x0102).ToFrame();
+            COMM_PROTOCOL p = COMM_PROTOCOL.Parse(frame, 0, frame.Length);
+
+            Assert.Equal(FinalValue.Mode_RWFreq, p.Type);
+            Assert.Equal(COMM_PROTOCOL.OptCommand, p.Opt);
+            Assert.Equal(FinalValue.Client_ZONE, p.FuncIndex);
+            Assert.Equal(new byte[] { (byte)Op.OPCODE_CHANNEL_DEL_FR_ZONE, FinalValue.Response.VALUE_TYPE_ZONE, 0x01, 0x02 }, p.Data);
+        }
+
+        [Fact]
         public void The_radio_adds_a_channel_once_and_removes_it()
         {
             Radio radio = new Radio();
