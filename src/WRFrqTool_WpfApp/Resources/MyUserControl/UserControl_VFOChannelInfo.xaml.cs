@@ -85,12 +85,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
       DataContext = VFOInfo.VFO_Current_Section;
       if (VFOInfo.VFO_Current_Section != null)
       {
-        // 亚音码表：CDCSS 制式用 CDCSS 表，否则 CTCSS 表
-        Channel_ViewModel channels = VFO_main_Window.MainViewModel.ChannelViewModel;
-        ComboBox_AnalogChannel_RxCTCSS_CDCSS.ItemsSource = VFOInfo.VFO_Current_Section.RxCTCSS_CDCSS_Type == 2 ? channels.Subvioce_CDCSS_List : channels.Subvioce_CTCSS_List;
-        ComboBox_AnalogChannel_TxCTCSS_CDCSS.ItemsSource = VFOInfo.VFO_Current_Section.TxCTCSS_CDCSS_Type == 2 ? channels.Subvioce_CDCSS_List : channels.Subvioce_CTCSS_List;
-        ComboBox_AnalogChannel_RxCTCSS_CDCSS.SelectedIndex = VFOInfo.VFO_Current_Section.RxCTCSS_CDCSS_Dec;
-        ComboBox_AnalogChannel_TxCTCSS_CDCSS.SelectedIndex = VFOInfo.VFO_Current_Section.TxCTCSS_CDCSS_Enc;
+        // 亚音码表 (无、CTCSS、CDCSS)：表中位置即亚音类型与亚音码
+        ComboBox_AnalogChannel_RxCTCSS_CDCSS.ItemsSource = ComboBox_AnalogChannel_TxCTCSS_CDCSS.ItemsSource = Transform.CTCSS_CDCSS_CodeList;
+        ComboBox_AnalogChannel_RxCTCSS_CDCSS.SelectedIndex = Transform.CodeListIndex(VFOInfo.VFO_Current_Section.RxCTCSS_CDCSS_Type, VFOInfo.VFO_Current_Section.RxCTCSS_CDCSS_Dec);
+        ComboBox_AnalogChannel_TxCTCSS_CDCSS.SelectedIndex = Transform.CodeListIndex(VFOInfo.VFO_Current_Section.TxCTCSS_CDCSS_Type, VFOInfo.VFO_Current_Section.TxCTCSS_CDCSS_Enc);
         Tx_AdmitCriteria_List = CreateAdmitCriteria_ComoboxItemList(VFOInfo.VFO_Current_Section.ChannelType);
         ComboBox_AdmitCriteria.ItemsSource = Tx_AdmitCriteria_List;
       }
@@ -104,8 +102,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// <param name="e"></param>
     private void ComboBox_AnalogChannel_TxCTCSS_CDCSS_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
-      if (VFOInfo.VFO_Current_Section != null && ComboBox_AnalogChannel_TxCTCSS_CDCSS.SelectedIndex >= 0)
-        VFOInfo.VFO_Current_Section.TxCTCSS_CDCSS_Enc = ComboBox_AnalogChannel_TxCTCSS_CDCSS.SelectedIndex;
+      int index = ComboBox_AnalogChannel_TxCTCSS_CDCSS.SelectedIndex;
+      if (VFOInfo.VFO_Current_Section != null && index >= 0)
+      {
+        VFOInfo.VFO_Current_Section.TxCTCSS_CDCSS_Type = Transform.CodeListType(index);
+        VFOInfo.VFO_Current_Section.TxCTCSS_CDCSS_Enc = Transform.CodeListCode(index);
+      }
     }
     /// <summary>
     /// 锁定当前模拟信道发射亚音
@@ -114,8 +116,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// <param name="e"></param>
     private void ComboBox_AnalogChannel_RxCTCSS_CDCSS_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
-      if (VFOInfo.VFO_Current_Section != null && ComboBox_AnalogChannel_RxCTCSS_CDCSS.SelectedIndex >= 0)
-        VFOInfo.VFO_Current_Section.RxCTCSS_CDCSS_Dec = ComboBox_AnalogChannel_RxCTCSS_CDCSS.SelectedIndex;
+      int index = ComboBox_AnalogChannel_RxCTCSS_CDCSS.SelectedIndex;
+      if (VFOInfo.VFO_Current_Section != null && index >= 0)
+      {
+        VFOInfo.VFO_Current_Section.RxCTCSS_CDCSS_Type = Transform.CodeListType(index);
+        VFOInfo.VFO_Current_Section.RxCTCSS_CDCSS_Dec = Transform.CodeListCode(index);
+      }
     }
     /// <summary>
     /// 检查RxFreq 输入是否在范围内
