@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Xml.Serialization;
 using Microsoft.Practices.Prism.ViewModel;
 using WRFrqTool_WpfApp.Models;
 using WRFrqTool_WpfApp.Models.RadioInfo;
@@ -13,7 +14,7 @@ namespace WRFrqTool_WpfApp.ViewModels
     [Serializable]
     public class Contact_ViewModel : NotificationObject
     {
-        private ObservableCollection<Contact_Model> _DigitalContact_List;
+        private ObservableCollection<Contact_Model> _DigitalContact_List = new ObservableCollection<Contact_Model>();
         private List<ComoboxItem> _DigitalContactType_ComoboxList;
         private ContactHashtable_Model _ContactHashtable;
         private Int32 _CAllName_LEN_MaxValue = Radio_Constant.CAllName_LEN_MaxValue;
@@ -23,6 +24,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// <summary>
         /// Setting this raises no change notice because it is bookkeeping, not shown in the view.
         /// </summary>
+        [XmlIgnore]
         public ContactHashtable_Model ContactHashtable
         {
             get { return _ContactHashtable; }
@@ -166,11 +168,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                     RadioContactSetting.ContactHashtable.ContactDefaultName_ID[i] = "";
                     RadioContactSetting.ContactHashtable.DefaultNameFlag[i] = 0;
                 }
-                for (int i = 0; i < RadioContactSetting.ContactHashtable.ContactIDFlag.GetLength(0); i++)
-                {
-                    for (int j = 0; j < RadioContactSetting.ContactHashtable.ContactIDFlag.GetLength(1); j++)
-                        RadioContactSetting.ContactHashtable.ContactIDFlag[i, j] = 0;
-                }
+                Array.Clear(RadioContactSetting.ContactHashtable.ContactIDFlag, 0, RadioContactSetting.ContactHashtable.ContactIDFlag.Length);
             }
         }
         /// <summary>
@@ -229,6 +227,65 @@ namespace WRFrqTool_WpfApp.ViewModels
             // Removing a name not present is allowed and does nothing.
             ContactHashtable.ContactDefaultNameHashtable.Remove(Contact.Name);//清除默认名称
             return ret;
+        }
+        /// <summary>
+        /// 登记联系人：ID 须在范围内，名称不可重复，同一呼叫类型的 ID 不可重复；返回
+        /// ContactHashtable_Model.Hashtable_* 结果码，Hashtable_EmptyNull 表示已满
+        /// </summary>
+        public static int ContactADD(Contact_Model Contact, ContactHashtable_Model ContactHashtable)
+        {
+            int id;
+            if (!int.TryParse(Contact.ID, out id) || id < Radio_Constant.CAllID_MinValue || id > Radio_Constant.CAllID_MaxValue)
+                return ContactHashtable_Model.Hashtable_Contact_Err;
+            if (ContactHashtable.ContactDefaultNameHashtable.ContainsKey(Contact.Name))
+                return ContactHashtable_Model.Hashtable_NameRepeat;
+            if (ContactIDFlagADD(Contact, 0, ContactHashtable) < 0)
+                return new[] { ContactHashtable_Model.Hashtable_PrivateIDRepeat, ContactHashtable_Model.Hashtable_GroupIDRepeat, ContactHashtable_Model.Hashtable_AllCallIDRepeat }[Contact.Type];
+            int index = ContactDefaultNameFlagADD(Contact.Name, ContactHashtable);
+            if (index < 0)
+            {
+                ContactIDFlagDelete(Contact, index, ContactHashtable);
+                return ContactHashtable_Model.Hashtable_EmptyNull;
+            }
+            ContactDefaultName_IDFlagADD(Contact, index, ContactHashtable);
+            ContactHashtableADD(Contact, index, ContactHashtable);
+            return ContactHashtable_Model.Hashtable_OK;
+        }
+        /// <summary>
+        /// 注销联系人，释放其名称位置与 ID
+        /// </summary>
+        public static void ContactDelete(Contact_Model Contact, ContactHashtable_Model ContactHashtable)
+        {
+            int index = (int)ContactHashtable.ContactDefaultNameHashtable[Contact.Name];
+            ContactHashtable.DefaultNameFlag[index] = 0;
+            ContactIDFlagDelete(Contact, index, ContactHashtable);
+            ContactDefaultName_IDFlagDelete(Contact, index, ContactHashtable);
+            ContactHashtableDelete(Contact, index, ContactHashtable);
+        }
+        /// <summary>
+        /// 修改联系人：注销原值，登记新值；新值不能登记时重新登记原值。返回新值的登记结果
+        /// </summary>
+        public static int ContactChange(Contact_Model Old, Contact_Model New, ContactHashtable_Model ContactHashtable)
+        {
+            ContactDelete(Old, ContactHashtable);
+            int ret = ContactADD(New, ContactHashtable);
+            if (ret != ContactHashtable_Model.Hashtable_OK)
+                ContactADD(Old, ContactHashtable);
+            return ret;
+        }
+        /// <summary>
+        /// 新联系人：私呼，第一个空闲的默认名称与第一个空闲的私呼 ID
+        /// </summary>
+        public static Contact_Model ContactNew(ContactHashtable_Model ContactHashtable)
+        {
+            int i = 0;
+            while (i < Radio_Constant.CAllMaxCount && (ContactHashtable.DefaultNameFlag[i] != 0 ||
+                   ContactHashtable.ContactDefaultNameHashtable.ContainsKey(Radio_Constant.StrCall_AddDefault + (i + 1))))
+                i++;
+            int id = Radio_Constant.CAllID_MinValue;
+            while (id < Radio_Constant.CAllID_MaxValue && ContactHashtable.ContactIDFlag[0, id] != 0)
+                id++;
+            return new Contact_Model { Name = Radio_Constant.StrCall_AddDefault + (i + 1), ID = id.ToString() };
         }
     }
 }

@@ -31,7 +31,8 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             set { _Type = value; RaisePropertyChanged("Type"); }
         }
         /// <summary>
-        /// ID is kept as text but must parse as an integer in range for the hashtable flag checks.
+        /// ID is kept as text but must parse as an integer in range for the hashtable flag checks;
+        /// Type (0 private, 1 group, 2 all call) is the first index of the ID flag table.
         /// </summary>
         public String ID
         {
@@ -39,9 +40,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             get { return _ID; }
             set { _ID = value; RaisePropertyChanged("ID"); }
         }
-        /// <summary>
-        /// RecTone is also used as the first index of the ID flag table, so it must be 0 or 1.
-        /// </summary>
         public Int32 RecTone
         {
             //获取，设置联系人来电提醒方式
