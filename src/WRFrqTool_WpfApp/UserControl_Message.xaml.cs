@@ -16,6 +16,11 @@ namespace WRFrqTool_WpfApp
     /// </summary>
     public partial class UserControl_Message : UserControl
     {
+        /// <summary>
+        /// 短信页VM：快捷信息列表
+        /// </summary>
+        private MessageViewModel MessageVM;
+
         public UserControl_Message()
         {
             this.InitializeComponent();
@@ -24,14 +29,15 @@ namespace WRFrqTool_WpfApp
         public UserControl_Message(MainWindow main_Window)
         {
             this.InitializeComponent();
+            this.DataContext = this.MessageVM = main_Window.MainViewModel.MessageViewModel;
         }
 
         private void QuickText_ADD_Click(object sender, RoutedEventArgs e)
         {
-            // Caps the grid at 5 rows, counting the rows already in the grid.
-            if (this.QuickText_dataGrid.Items.Count >= 5)
+            // Caps the list at the radio's number of quick texts.
+            if (this.MessageVM.TextList.Count >= this.MessageVM.QuickTextMaxNum)
             {
-                MessageBox.Show("已无信道可添加，最多只能添加5个快捷按键！");
+                MessageBox.Show("已无信道可添加，最多只能添加" + this.MessageVM.QuickTextMaxNum + "个快捷按键！");
 
                 return;
             }
@@ -39,25 +45,26 @@ namespace WRFrqTool_WpfApp
             QuickTextData_Model Node_MesNew = new QuickTextData_Model();
 
             // New rows get the placeholder "{0}", and the loop below renames each placeholder row
-            // to "{0}-n". Earlier rows no longer match the placeholder, so the new row is normally
-            // the only match and becomes "{0}-1".
-            Node_MesNew.Name = "{0}";
+            // to "{0}-n" with the lowest n no other row has.
+            Node_MesNew.QuickText = "{0}";
 
             Node_MesNew.NameFlag = 0;
 
-            // Rows are added straight to Items, so the grid must not have an ItemsSource set, or
-            // WPF throws.
-            this.QuickText_dataGrid.Items.Add(Node_MesNew);
+            this.MessageVM.TextList.Add(Node_MesNew);
 
             int count = 1;
 
-            for (int i = 0; i < this.QuickText_dataGrid.Items.Count; i++)
+            for (int i = 0; i < this.MessageVM.TextList.Count; i++)
             {
-                QuickTextData_Model p = (QuickTextData_Model)this.QuickText_dataGrid.Items[i];
+                QuickTextData_Model p = this.MessageVM.TextList[i];
 
-                if (string.CompareOrdinal(p.Name, "{0}") == 0)
+                if (string.CompareOrdinal(p.QuickText, "{0}") == 0)
                 {
-                    p.Name = "{0}-" + count;
+                    while (this.MessageVM.TextList.Any(q => q.QuickText == "{0}-" + count))
+                    {
+                        count++;
+                    }
+                    p.QuickText = "{0}-" + count;
 
                     count++;
                 }
@@ -78,7 +85,7 @@ namespace WRFrqTool_WpfApp
             // rows are still selected.
             for (int i = (this.QuickText_dataGrid.SelectedItems.Count - 1); i >= 0; i--)
             {
-                this.QuickText_dataGrid.Items.RemoveAt(this.QuickText_dataGrid.SelectedIndex);
+                this.MessageVM.TextList.RemoveAt(this.QuickText_dataGrid.SelectedIndex);
             }
         }
 

@@ -44,9 +44,9 @@ namespace WRFrqTool_WpfApp.ViewModels
         }
 
         /// <summary>
-        /// Maximum number of quick texts.
+        /// Maximum number of quick texts: the radio keeps 10.
         /// </summary>
-        private int _QuickTextMaxNum;
+        private int _QuickTextMaxNum = 10;
 
         public int QuickTextMaxNum
         {

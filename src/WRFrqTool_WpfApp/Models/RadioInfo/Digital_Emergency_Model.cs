@@ -21,6 +21,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         private int _EmergencyImpoliteRetries = 0; //非礼应急重试
         private int _EmergencyPoliteRetries = 0; //礼貌应急重试
         private int _EmergencyHotMic = 0; //热麦应急
+        private string _EmergencyName; //应急系统名称
 
         public int EmergencyType
         {
@@ -33,6 +34,26 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 RaisePropertyChanged("EmergencyType");
             }
         }
+        public int EmergencyIndex { get; set; }
+        /// <summary>
+        /// 预定义频区 0..4
+        /// </summary>
+        public int PredefinedFrequencyzone { get; set; }
+        public int EmergencyFlag { get; set; }
+        /// <summary>
+        /// 1 开启回讲，0 关闭
+        /// </summary>
+        public uint IsTalkBackEnable { get; set; }
+        public int Alert_Tone { get; set; }
+        public int Tx_Time { get; set; }
+        public int ReplyOKTone { get; set; }
+        public int EmergencyConChannelGroupList_1 { get; set; }
+        public int EmergencyConChannelGroupList_2 { get; set; }
+        /// <summary>
+        /// 常规类型与其请求：在全局常规列表中的序号与取值
+        /// </summary>
+        public Digital_ConList_Model Digital_Emergency_ConventionalTypeInfo { get; set; } = new Digital_ConList_Model();
+        public Digital_ConList_Request_Model Digital_Emergency_ConventionalTypeRequestInfo { get; set; } = new Digital_ConList_Request_Model();
         public int EmergencyModeSelect
         {
             get { return _EmergencyModeSelect; }
@@ -87,8 +108,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 RaisePropertyChanged("EmergencyHotMic");
             }
         }
-
-        private string _EmergencyName; //应急系统名称
         public string EmergencyName
         {
             get { return _EmergencyName; }
@@ -98,46 +117,5 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 RaisePropertyChanged("EmergencyName");
             }
         }
-
-        public int EmergencyIndex { get; set; }
-        /// <summary>
-        /// 预定义频区 0..4
-        /// </summary>
-        public int PredefinedFrequencyzone { get; set; }
-        public int EmergencyFlag { get; set; }
-        /// <summary>
-        /// 1 开启回讲，0 关闭
-        /// </summary>
-        public uint IsTalkBackEnable { get; set; }
-        public int Alert_Tone { get; set; }
-        public int Tx_Time { get; set; }
-        public int ReplyOKTone { get; set; }
-        public int EmergencyConChannelGroupList_1 { get; set; }
-        public int EmergencyConChannelGroupList_2 { get; set; }
-        /// <summary>
-        /// 常规类型与其请求：在全局常规列表中的序号与取值
-        /// </summary>
-        public Digital_ConList_Model Digital_Emergency_ConventionalTypeInfo { get; set; } = new Digital_ConList_Model();
-        public Digital_ConList_Request_Model Digital_Emergency_ConventionalTypeRequestInfo { get; set; } = new Digital_ConList_Request_Model();
-    }
-
-    /// <summary>
-    /// 应急系统的常规类型项
-    /// </summary>
-    [Serializable]
-    public class Digital_ConList_Model
-    {
-        public int Index { get; set; }
-        public int Value { get; set; }
-    }
-
-    /// <summary>
-    /// 应急系统的常规类型请求项
-    /// </summary>
-    [Serializable]
-    public class Digital_ConList_Request_Model
-    {
-        public int Index { get; set; }
-        public int Value { get; set; }
     }
 }

@@ -21,12 +21,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             this.InitializeComponent();
         }
         /// <summary>
-        /// The main window argument is accepted but not used. This overload builds the same control
-        /// as the parameterless constructor.
+        /// The page shows the main view model's digital services (DMR_Services_Model).
         /// </summary>
-        public UserControl_DigitalSettings(Windows.MainWindow main_Window)
+        public UserControl_DigitalSettings(MainWindow main_Window)
         {
             this.InitializeComponent();
+            this.DataContext = main_Window.MainViewModel.RadioSettings_DigitalModel;
         }
     }
 }

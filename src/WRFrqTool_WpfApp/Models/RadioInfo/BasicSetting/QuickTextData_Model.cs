@@ -31,5 +31,10 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting
                 _QuickText = value;
             }
         }
+
+        /// <summary>
+        /// 常用信息名称标志，新行为 0
+        /// </summary>
+        public int NameFlag { get; set; }
     }
 }

@@ -44,9 +44,45 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl
             }
         }
 
+        /// <summary>
+        /// 键盘序号（隐私密钥框为 KeyBoardIndexStatic2099）
+        /// </summary>
+        public static int KeyBoardIndexStatic2099 = 2099;
+
+        public object KeyBoardIndex { get; set; }
+
+        /// <summary>
+        /// 最近按下的键，初值 Key.None
+        /// </summary>
+        public Key IsKeyDown { get; set; }
+
+        /// <summary>
+        /// 供 USB 发送的十六进制文字
+        /// </summary>
+        public static readonly DependencyProperty ToHexValueUSBProperty = DependencyProperty.Register(
+            "ToHexValueUSB", typeof(string), typeof(HexStringTextBox), new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault));
+
+        public string ToHexValueUSB
+        {
+            get { return (string)GetValue(ToHexValueUSBProperty); }
+            set { SetValue(ToHexValueUSBProperty, value); }
+        }
+
+        /// <summary>
+        /// 文本框的样式，由 XAML 的 Style Setter 设置
+        /// </summary>
+        public static readonly DependencyProperty MyTextBoxStyleProperty = DependencyProperty.Register(
+            "MyTextBoxStyle", typeof(Style), typeof(HexStringTextBox), new PropertyMetadata(null));
+
+        public Style MyTextBoxStyle
+        {
+            get { return (Style)GetValue(MyTextBoxStyleProperty); }
+            set { SetValue(MyTextBoxStyleProperty, value); }
+        }
+
         public HexStringTextBox()
         {
-           
+            PreviewTextInput += NumbericTextBoxPreviewTextInput;
         }
 
         /// <summary>
@@ -111,7 +147,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl
         /// <param name="e">事件</param>
         public void NumbericTextBoxPreviewTextInput(object sender, TextCompositionEventArgs e)
         {
-           
+            e.Handled = !Regex.IsMatch(e.Text, "^[0-9A-Fa-f]*$");
         }
 
         /// <summary>
