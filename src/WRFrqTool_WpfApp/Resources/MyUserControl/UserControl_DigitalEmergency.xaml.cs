@@ -38,6 +38,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl {
             InitializeComponent();
             DataContext = EmergencyVM = main_Window.MainViewModel.EmergencyViewModel;
             ComboBox_EmergencySystemReverChannel.ItemsSource = main_Window.MainViewModel.RadioChannelList;
+            // The conventional type and request lists follow the systems (a file keeps only these).
+            MainWindowViewModel main = main_Window.MainViewModel;
+            main.DigitalConList_List = EmergencyVM.EmergencyList_List.Select(item => item.Digital_Emergency_ConventionalTypeInfo).ToList();
+            main.DigitalConList_Count = main.DigitalConList_List.Count;
+            main.DigitalConRequestList_List = EmergencyVM.EmergencyList_List.Select(item => item.Digital_Emergency_ConventionalTypeRequestInfo).ToList();
+            main.DigitalConRequestList_Count = main.DigitalConRequestList_List.Count;
             Emergency_ViewModel.EmergencyListHashtableUpdate(EmergencyVM);
             ShowEmergencyList(EmergencyVM.CurrentEmergencyList_Index);
         }

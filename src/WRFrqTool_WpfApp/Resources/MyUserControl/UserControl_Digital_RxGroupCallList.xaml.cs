@@ -54,6 +54,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             ContactList = main_Window.MainViewModel.ContactViewModel.DigitalContact_List;
             Myview = new ListCollectionView(ContactList);
             listview = new ListCollectionView(ContactList);
+            // Members read from a file are copies: each list takes the contacts of the same names.
+            foreach (RxGroupCallList_Model item in RxGroupCallListVM.RxGroupCallList_List)
+            {
+                List<Contact_Model> members = ContactList.Where(contact => item.DigitalContact_List.Any(member => member.Name == contact.Name)).ToList();
+                item.DigitalContact_List = new ObservableCollection<Contact_Model>(members);
+            }
             RxGroupCallList_ViewModel.RxGroupCallListHashtableUpdate(RxGroupCallListVM);
         }
 #pragma warning restore 649
