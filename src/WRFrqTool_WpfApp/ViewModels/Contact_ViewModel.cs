@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Xml.Serialization;
 using Microsoft.Practices.Prism.ViewModel;
 using WRFrqTool_WpfApp.Models;
 using WRFrqTool_WpfApp.Models.RadioInfo;
@@ -14,7 +13,7 @@ namespace WRFrqTool_WpfApp.ViewModels
     [Serializable]
     public class Contact_ViewModel : NotificationObject
     {
-        private ObservableCollection<Contact_Model> _DigitalContact_List = new ObservableCollection<Contact_Model>();
+        private ObservableCollection<Contact_Model> _DigitalContact_List;
         private List<ComoboxItem> _DigitalContactType_ComoboxList;
         private ContactHashtable_Model _ContactHashtable;
         private Int32 _CAllName_LEN_MaxValue = Radio_Constant.CAllName_LEN_MaxValue;
@@ -24,7 +23,6 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// <summary>
         /// Setting this raises no change notice because it is bookkeeping, not shown in the view.
         /// </summary>
-        [XmlIgnore]
         public ContactHashtable_Model ContactHashtable
         {
             get { return _ContactHashtable; }

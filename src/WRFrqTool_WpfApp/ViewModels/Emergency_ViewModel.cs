@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using System.Text.RegularExpressions;
-using System.Xml.Serialization;
 using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.ViewModel;
 
@@ -34,7 +33,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         /* 紧急表编辑的显示项  */
         private Digital_Emergency_Model _CurrentEmergencyList;
         /* 紧急表列表  */
-        private ObservableCollection<Digital_Emergency_Model> _EmergencyList_List = new ObservableCollection<Digital_Emergency_Model>();
+        private ObservableCollection<Digital_Emergency_Model> _EmergencyList_List;
 
         /* 紧急表通用参数配置 */
         /* 不礼貌重试最大次数 */
@@ -49,7 +48,6 @@ namespace WRFrqTool_WpfApp.ViewModels
 
         private Digital_EmergencyHashtable_Model _EmergencyListHashtable = new Digital_EmergencyHashtable_Model();
 
-        [XmlIgnore]
         public Digital_EmergencyHashtable_Model EmergencyListHashtable
         {
             get

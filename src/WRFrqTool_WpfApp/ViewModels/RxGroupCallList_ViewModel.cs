@@ -6,7 +6,6 @@ using WRFrqTool_WpfApp.Models.RadioInfo;
 using WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting;
 using Microsoft.Practices.Prism.ViewModel;
 using System.Collections;
-using System.Xml.Serialization;
 
 namespace WRFrqTool_WpfApp.ViewModels
 {
@@ -26,9 +25,8 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// <summary>
         /// 当前选中的列表
         /// </summary>
-        private ObservableCollection<RxGroupCallList_Model> _RxGroupCallList_List = new ObservableCollection<RxGroupCallList_Model>();
+        private ObservableCollection<RxGroupCallList_Model> _RxGroupCallList_List;
 
-        [XmlIgnore]
         public RxGroupCallListHashtable_Model GroupCallListHashtable
         {
             get
