@@ -122,7 +122,17 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public void NewHamData()
         {
-            CopyValues(new MainWindowViewModel.DefaultData().GetCodeplug(), GetCodeplug());
+            CopyValues(new Codeplug
+            {
+                RadioObj = new Radio_BasicInfo_Model(),
+                RadioSettings_PageModel = new GeneralSettings_Model(),
+                RadioSettings_BottonModel = new Button_Model(),
+                RadioSettings_OtherModel = new TONEANDLED_Model(),
+                RadioSettings_MenuItemModel = new RadioMenuItems_Model(),
+                RadioSettings_DigitalModel = new DMR_Services_Model(),
+                RadioSettings_DTMFSettingModel = new Radio_DTMF_Model(),
+                RadioSettings_VFOSettingModel = new Radio_VFO_DataModel(),
+            }, GetCodeplug());
         }
 
         /// <summary>
@@ -138,11 +148,12 @@ namespace WRFrqTool_WpfApp.ViewModels
                 }
                 object value = property.GetValue(from, null);
                 object target = property.GetValue(to, null);
-                if (value is IList && target is IList)
+                if (target is IList && (value == null || value is IList))
                 {
+                    // A list missing from the file (or from the defaults) is emptied.
                     IList list = (IList)target;
                     list.Clear();
-                    foreach (object item in (IList)value)
+                    foreach (object item in (IList)value ?? new object[0])
                     {
                         list.Add(item);
                     }
