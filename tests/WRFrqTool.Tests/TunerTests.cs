@@ -4,6 +4,7 @@ using WRFrqTool_WpfApp.Models.Tuner_Models.Enum_Tuner;
 using WRFrqTool_WpfApp.Models.USBPortModel;
 using WRFrqTool_WpfApp.ViewModels;
 using WRFrqTool_WpfApp.ViewModels.ToolTunerViewModels;
+using WRFrqTool_WpfApp.WRChipModel;
 using Xunit;
 
 namespace WRFrqTool.Tests
@@ -40,6 +41,20 @@ namespace WRFrqTool.Tests
             link.Hid_SendData(Cmd.WRITE_RAM, (ushort)point.No, point.ArrayData, false);
             byte[] tvset = ReadRow(link, e_Tuner_Val_Type.RX_TVSET, 2);
             Assert.Equal(new byte[] { 77, 1 }, new[] { tvset[4], tvset[5] });
+        }
+
+        [Fact]
+        public void A_sub_audio_register_request_lands_in_its_register_row()
+        {
+            TunerModel link = Link();
+            MsgBase msg = MsgBase.ClearMsg().SetClient((byte)FinalValue.Client.Client_TUNER).SetOpCode((byte)FinalValue.CommandCode_TUNER.TUNER_REQ_SET)
+                .SetValueType((byte)FinalValue.Tuner_ValueType.TUNER_COMMON).SetData(0u).SetData(7u).SetData(5u).SetData(0u).SetData(1u)
+                .SetData((ushort)0x115).SetData((byte)34).SetData((byte)3);
+
+            Assert.True(link.Send_Command(msg));
+            byte[] row = ReadRow(link, e_Tuner_Val_Type.TxSubVoiceMod, 1);
+            Assert.Equal(new byte[] { 1, 0, 0, 0, 0, 0, 0, 0, 0, 7, 0, 0, 0, 5 }, row.Skip(4).Take(14));
+            Assert.Equal(new byte[] { 0x01, 0x15, 34, 3 }, row.Skip(4 + 22).Take(4));
         }
 
         [Fact]

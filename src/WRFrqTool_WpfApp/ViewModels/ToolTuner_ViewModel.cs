@@ -78,6 +78,12 @@ namespace WRFrqTool_WpfApp.ViewModels
             band.TxAnalogMod_ViewModel.Show_List = Rows("25K", "12.5K");
             band.TxAnalogMod_ViewModel.FM_DEV_COEF_List = Rows("25K", "12.5K");
             band.TxSubVoiceMod_ViewModel.TxSubvoiceMod_25K_Show_List = Rows("25K");
+            // 亚音调制寄存器 0 与 CTCSS 调制寄存器 1：寄存器值 = 偏移 << 3 + 级别 (0..7)
+            Tuner_TxSubVoiceMod_ViewModel subVoice = band.TxSubVoiceMod_ViewModel;
+            subVoice.TxSubvoiceMod_ShowList = Rows("0");
+            subVoice.TxSubvoiceMod_CTCSSShowList = Rows("1");
+            subVoice.TxSubvoiceMod_ShowList[0].dwMax = subVoice.TxSubvoiceMod_CTCSSShowList[0].dwMax = 7;
+            subVoice.TxSubvoiceMod_CTCSSShowList[0].dwRegID = 1;
             SetInfo.FreqBandComoboxList.Add(new ComoboxItem(FreqBandList.Count, string.Format("{0}-{1}MHz", min / 1000000, max / 1000000)));
             FreqBandList.Add(band);
             SetInfo.FrequencyBandCounts = (uint)FreqBandList.Count;

@@ -7,6 +7,7 @@ using Microsoft.Practices.Prism.ViewModel;
 using WRFrqTool_WpfApp.Models.Serial_Models;
 using WRFrqTool_WpfApp.Models.Tuner_Models.Enum_Tuner;
 using WRFrqTool_WpfApp.Models.USBPortModel;
+using WRFrqTool_WpfApp.WRChipModel;
 
 namespace WRFrqTool_WpfApp.Models.Tuner_Models
 {
@@ -23,10 +24,6 @@ namespace WRFrqTool_WpfApp.Models.Tuner_Models
         public const byte Mode = 0x91;
         public const int RamRows = 256;
         public const int PacketLen = 497;
-        /// <summary>
-        /// 一次USB传输的最大字节数
-        /// </summary>
-        public const int ComMaxLen = 64;
         /// <summary>
         /// 等应答的时间 (ms)
         /// </summary>
@@ -49,13 +46,12 @@ namespace WRFrqTool_WpfApp.Models.Tuner_Models
         public LogRecord_Model mLogRecord_Model = new LogRecord_Model();
 
         /// <summary>
-        /// 打开数据线；此后的请求都经 port 收发
+        /// 连接数据线；此后的请求都经 port 收发
         /// </summary>
         public void Connect(USBPort_Model port)
         {
             USBPort = port;
-            port.USB_ComMaxLen = ComMaxLen;
-            port.CurrentOpenUsbDevice = UsbDevice.OpenUsbDevice(new UsbDeviceFinder(ProductInfoConfig.VID_DataCable, ProductInfoConfig.PID_DataCable));
+            port.OpenDataCable();
         }
 
         /// <summary>
@@ -141,6 +137,16 @@ namespace WRFrqTool_WpfApp.Models.Tuner_Models
         public void Cmd_ReadVoxCheckADC()
         {
             Read((byte)e_Tuner_Val_Type.VoxCheckADC, 0);
+        }
+
+        /// <summary>
+        /// 校准消息 (MsgBase: 操作码、数值类型、寄存器描述)：写入客户端区域中其寄存器的行；
+        /// 寄存器号是寄存器描述的第 5 个 4 字节数 (dwMin, dwMax, dwUiNumber, dwUiSection, dwRegID, ...)
+        /// </summary>
+        public bool Send_Command(MsgBase msg)
+        {
+            int register = msg.Values[18] << 8 | msg.Values[19];
+            return Write(msg.Client, register, RamRows, new[] { msg.OpCode, msg.ValueType }.Concat(msg.Values).ToArray());
         }
 
         /// <summary>

@@ -128,6 +128,30 @@ namespace WRFrqTool_WpfApp.Models.Tuner_Models
         /// </summary>
         public ObservableCollection<SeriesValueMode> SubVioceValList { get; set; }
 
+        /// <summary>
+        /// 亚音调制寄存器的描述：级别范围、级别、段、寄存器号与值、偏移、宽度与其设置
+        /// </summary>
+        public uint dwMin { get; set; }
+        public uint dwMax { get; set; }
+        public int dwUiNumber
+        {
+            get => _dwUiNumber;
+            set
+            {
+                _dwUiNumber = value;
+                RaisePropertyChanged("dwUiNumber");
+            }
+        }
+        public uint dwUiSection { get; set; }
+        public uint dwRegID { get; set; }
+        public ushort wRegValue { get; set; }
+        public byte btRegOffset { get; set; }
+        public byte btRegWidth { get; set; }
+        public byte btRegSrChoiceValue { get; set; }
+        public byte btCRVCValue { get; set; }
+        public byte btSonic { get; set; }
+
+        private int _dwUiNumber;
         private int _SetValue;
         private string _str_Freq;
         private uint _SetVal1;

@@ -19,34 +19,29 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
             InitializeComponent();
         }
 
+        /// <summary>
+        /// The lists are the current band's sub-audio/DTMF and CTCSS tone modulation registers.
+        /// </summary>
         public UserControl_Tuner_SubVoiceMod(Window_Tuner main_Window)
         {
             InitializeComponent();
+            ViewModels.ToolTunerViewModels.Tuner_TxSubVoiceMod_ViewModel model = MainWindow.Instance.ViewModelTuner.SetInfo.TunerFreqBandCurrent.TxSubVoiceMod_ViewModel;
+            ListViewRX_SQ.ItemsSource = model.TxSubvoiceMod_ShowList;
+            ListViewRX_TVSET.ItemsSource = model.TxSubvoiceMod_CTCSSShowList;
         }
         #region Common 
 
         /// <summary>
-        /// Sends a tuner set request through the tuner window; the datatype argument is only
-        /// logged.
+        /// Sends a tuner set request (the message Send_CTCSSMod_Val builds); the datatype argument
+        /// is only logged.
         /// </summary>
         public void Send_SubVioce_Val(byte datatype, byte tunervaltype, TunerSetItem item)
         {
 
             try
             {
-                Qt.Help.QtHelp.Log("UserControl_Tuner_AudioDevice:Send_Value send_cmd:" + datatype.ToString() + "\n           tunervaltype:" + tunervaltype.ToString());
-                LockMac.Command.Inst.Window_Tuner_Window.Send_Command(FinalValue.DefaultAddrMap,
-                                                                      (byte)FinalValue.CommandCode_TUNER.TUNER_REQ_SET,
-                                                                      tunervaltype,
-                                                                      item.dwMin,
-                                                                      item.dwMax,
-                                                                      (uint)item.dwUiNumber,
-                                                                      item.dwUiSection,
-                                                                      item.dwRegID,
-                                                                      item.wRegValue,
-                                                                      item.btRegOffset,
-                                                                      item.btRegWidth);
-
+                System.Diagnostics.Trace.WriteLine("UserControl_Tuner_AudioDevice:Send_Value send_cmd:" + datatype.ToString() + "\n           tunervaltype:" + tunervaltype.ToString());
+                Send_CTCSSMod_Val(datatype, tunervaltype, item);
             }
             catch (Exception E)
             {
@@ -87,115 +82,115 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         }
 
         /// <summary>
-        /// DataContext of the control, not of the template row, supplies the item, so all sliders
-        /// write to the same TunerSetItem.
+        /// The row of the released slider or box supplies the item (the DataContext of its
+        /// template).
         /// </summary>
         private void SendTxCTCSSMod_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            TunerSetItem item = (this.DataContext as TunerSetItem);
+            TunerSetItem item = (TunerSetItem)((FrameworkElement)sender).DataContext;
             item.dwUiNumber = (int)(sender as Slider).Value;
-            // The register byte is offset shifted left by 3 plus the level. For offset 2 and level
-            // 5 that is 16 + 5 = 21; the byte cast drops any bits above 255.
-            item.wRegValue = (byte)((item.btRegOffset << 3) + (int)(sender as Slider).Value);
+            // The register value is offset shifted left by 3 plus the level. For offset 2 and level
+            // 5 that is 16 + 5 = 21.
+            item.wRegValue = (ushort)((item.btRegOffset << 3) + (int)(sender as Slider).Value);
             Send_CTCSSMod_Val((byte)FinalValue.Response.VALUE_TYPE_COMMON, (byte)FinalValue.Tuner_ValueType.TUNER_COMMON, item);
         }
 
         private void SendTxCTCSSMod_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            TunerSetItem item = (this.DataContext as TunerSetItem);
+            TunerSetItem item = (TunerSetItem)((FrameworkElement)sender).DataContext;
             // The text box path uses dwUiNumber as bound and does not read the slider, so it sends
             // whatever value the binding has already written.
-            item.wRegValue = (byte)((item.btRegOffset << 3) + item.dwUiNumber);
+            item.wRegValue = (ushort)((item.btRegOffset << 3) + item.dwUiNumber);
             Send_CTCSSMod_Val((byte)FinalValue.Response.VALUE_TYPE_COMMON, (byte)FinalValue.Tuner_ValueType.TUNER_COMMON, item);
         }
 
         private void SendTxCDCSSMod_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            TunerSetItem item = (this.DataContext as TunerSetItem);
+            TunerSetItem item = (TunerSetItem)((FrameworkElement)sender).DataContext;
             item.dwUiNumber = (int)(sender as Slider).Value;
-            item.wRegValue = (byte)((item.btRegOffset << 3) + (int)(sender as Slider).Value);
+            item.wRegValue = (ushort)((item.btRegOffset << 3) + (int)(sender as Slider).Value);
             Send_CTCSSMod_Val((byte)FinalValue.Response.VALUE_TYPE_COMMON, (byte)FinalValue.Tuner_ValueType.TUNER_COMMON, item);
         }
 
         private void SendTxCDCSSMod_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            TunerSetItem item = (this.DataContext as TunerSetItem);
-            item.wRegValue = (byte)((item.btRegOffset << 3) + item.dwUiNumber);
+            TunerSetItem item = (TunerSetItem)((FrameworkElement)sender).DataContext;
+            item.wRegValue = (ushort)((item.btRegOffset << 3) + item.dwUiNumber);
             Send_CTCSSMod_Val((byte)FinalValue.Response.VALUE_TYPE_COMMON, (byte)FinalValue.Tuner_ValueType.TUNER_COMMON, item);
         }
 
         private void SendTxCDCSSInvertMod_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            TunerSetItem item = (this.DataContext as TunerSetItem);
+            TunerSetItem item = (TunerSetItem)((FrameworkElement)sender).DataContext;
             item.dwUiNumber = (int)(sender as Slider).Value;
-            item.wRegValue = (byte)((item.btRegOffset << 3) + (int)(sender as Slider).Value);
+            item.wRegValue = (ushort)((item.btRegOffset << 3) + (int)(sender as Slider).Value);
             Send_CTCSSMod_Val((byte)FinalValue.Response.VALUE_TYPE_COMMON, (byte)FinalValue.Tuner_ValueType.TUNER_COMMON, item);
         }
 
         private void SendTxCDCSSInvertMod_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            TunerSetItem item = (this.DataContext as TunerSetItem);
-            item.wRegValue = (byte)((item.btRegOffset << 3) + item.dwUiNumber);
+            TunerSetItem item = (TunerSetItem)((FrameworkElement)sender).DataContext;
+            item.wRegValue = (ushort)((item.btRegOffset << 3) + item.dwUiNumber);
             Send_CTCSSMod_Val((byte)FinalValue.Response.VALUE_TYPE_COMMON, (byte)FinalValue.Tuner_ValueType.TUNER_COMMON, item);
         }
 
         private void SendTxDTMFMod_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            TunerSetItem item = (this.DataContext as TunerSetItem);
+            TunerSetItem item = (TunerSetItem)((FrameworkElement)sender).DataContext;
             item.dwUiNumber = (int)(sender as Slider).Value;
-            item.wRegValue = (byte)((item.btRegOffset << 3) + (int)(sender as Slider).Value);
+            item.wRegValue = (ushort)((item.btRegOffset << 3) + (int)(sender as Slider).Value);
             Send_CTCSSMod_Val((byte)FinalValue.Response.VALUE_TYPE_COMMON, (byte)FinalValue.Tuner_ValueType.TUNER_COMMON, item);
         }
 
         private void SendTxDTMFMod_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            TunerSetItem item = (this.DataContext as TunerSetItem);
-            item.wRegValue = (byte)((item.btRegOffset << 3) + item.dwUiNumber);
+            TunerSetItem item = (TunerSetItem)((FrameworkElement)sender).DataContext;
+            item.wRegValue = (ushort)((item.btRegOffset << 3) + item.dwUiNumber);
             Send_CTCSSMod_Val((byte)FinalValue.Response.VALUE_TYPE_COMMON, (byte)FinalValue.Tuner_ValueType.TUNER_COMMON, item);
         }
 
         private void SendTxCTCSSMod_254_1Hz_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            TunerSetItem item = (this.DataContext as TunerSetItem);
+            TunerSetItem item = (TunerSetItem)((FrameworkElement)sender).DataContext;
             item.dwUiNumber = (int)(sender as Slider).Value;
-            item.wRegValue = (byte)((item.btRegOffset << 3) + (int)(sender as Slider).Value);
+            item.wRegValue = (ushort)((item.btRegOffset << 3) + (int)(sender as Slider).Value);
             Send_CTCSSMod_Val((byte)FinalValue.Response.VALUE_TYPE_COMMON, (byte)FinalValue.Tuner_ValueType.TUNER_COMMON, item);
         }
 
         private void SendTxCTCSSMod_254_1Hz_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            TunerSetItem item = (this.DataContext as TunerSetItem);
-            item.wRegValue = (byte)((item.btRegOffset << 3) + item.dwUiNumber);
+            TunerSetItem item = (TunerSetItem)((FrameworkElement)sender).DataContext;
+            item.wRegValue = (ushort)((item.btRegOffset << 3) + item.dwUiNumber);
             Send_CTCSSMod_Val((byte)FinalValue.Response.VALUE_TYPE_COMMON, (byte)FinalValue.Tuner_ValueType.TUNER_COMMON, item);
         }
 
         private void SendTxCTCSSMod_151_4Hz_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            TunerSetItem item = (this.DataContext as TunerSetItem);
+            TunerSetItem item = (TunerSetItem)((FrameworkElement)sender).DataContext;
             item.dwUiNumber = (int)(sender as Slider).Value;
-            item.wRegValue = (byte)((item.btRegOffset << 3) + (int)(sender as Slider).Value);
+            item.wRegValue = (ushort)((item.btRegOffset << 3) + (int)(sender as Slider).Value);
             Send_CTCSSMod_Val((byte)FinalValue.Response.VALUE_TYPE_COMMON, (byte)FinalValue.Tuner_ValueType.TUNER_COMMON, item);
         }
 
         private void SendTxCTCSSMod_151_4Hz_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            TunerSetItem item = (this.DataContext as TunerSetItem);
-            item.wRegValue = (byte)((item.btRegOffset << 3) + item.dwUiNumber);
+            TunerSetItem item = (TunerSetItem)((FrameworkElement)sender).DataContext;
+            item.wRegValue = (ushort)((item.btRegOffset << 3) + item.dwUiNumber);
             Send_CTCSSMod_Val((byte)FinalValue.Response.VALUE_TYPE_COMMON, (byte)FinalValue.Tuner_ValueType.TUNER_COMMON, item);
         }
 
         private void SendTxCTCSSMod_67Hz_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            TunerSetItem item = (this.DataContext as TunerSetItem);
+            TunerSetItem item = (TunerSetItem)((FrameworkElement)sender).DataContext;
             item.dwUiNumber = (int)(sender as Slider).Value;
-            item.wRegValue = (byte)((item.btRegOffset << 3) + (int)(sender as Slider).Value);
+            item.wRegValue = (ushort)((item.btRegOffset << 3) + (int)(sender as Slider).Value);
             Send_CTCSSMod_Val((byte)FinalValue.Response.VALUE_TYPE_COMMON, (byte)FinalValue.Tuner_ValueType.TUNER_COMMON, item);
         }
 
         private void SendTxCTCSSMod_67Hz_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            TunerSetItem item = (this.DataContext as TunerSetItem);
-            item.wRegValue = (byte)((item.btRegOffset << 3) + item.dwUiNumber);
+            TunerSetItem item = (TunerSetItem)((FrameworkElement)sender).DataContext;
+            item.wRegValue = (ushort)((item.btRegOffset << 3) + item.dwUiNumber);
             Send_CTCSSMod_Val((byte)FinalValue.Response.VALUE_TYPE_COMMON, (byte)FinalValue.Tuner_ValueType.TUNER_COMMON, item);
         }
 
