@@ -47,8 +47,16 @@ namespace RadioStandIn
         /// </summary>
         public const byte FactoryMode = 0x93;
 
+        /// <summary>
+        /// The tuner's readings (mode 0x91; areas as the program's e_Tuner_Val_Type): the battery
+        /// ADC in area 12 and the VOX detector ADC in area 13, one packet each, 2 bytes little-endian.
+        /// </summary>
+        public const byte TunerMode = 0x91, BatteryADC = 12, VoxCheckADC = 13;
+
         public Radio()
         {
+            Area(TunerMode, BatteryADC).Add(new byte[] { 0x00, 0x08 });
+            Area(TunerMode, VoxCheckADC).Add(new byte[] { 0x80, 0x01 });
             byte[] factory = new byte[141];
             uint[] limits = { 806000000, 824000000, 851000000, 869000000 };
             for (int i = 0; i < limits.Length; i++)

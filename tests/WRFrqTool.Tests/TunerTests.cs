@@ -44,6 +44,18 @@ namespace WRFrqTool.Tests
         }
 
         [Fact]
+        public void The_battery_adc_read_answers_the_radio_reading()
+        {
+            TunerModel link = Link();
+            ushort val = 0;
+            link.Delegate_ResponeCmd = buffer => val = (ushort)((buffer[5] << 8) + buffer[4]);
+
+            link.Cmd_ReadBatteryADC();
+
+            Assert.Equal(0x0800, val);
+        }
+
+        [Fact]
         public void A_sub_audio_register_request_lands_in_its_register_row()
         {
             TunerModel link = Link();
