@@ -332,7 +332,7 @@ namespace WRFrqTool_WpfApp
         /// combobox item of number and display text. If nothing matches, an empty list is returned,
         /// never null.
         /// </summary>
-        private List<ComoboxItem> CreateAdmitCriteria_ComoboxItemList(int chtype)
+        public List<ComoboxItem> CreateAdmitCriteria_ComoboxItemList(int chtype)
         {
             List<ComoboxItem> StaticReturnValue = new List<ComoboxItem>();
             for(int index = 0;index < MainViewModel.ListAdmitCriteria.Count;index++)

@@ -359,16 +359,39 @@ namespace WRFrqTool_WpfApp.ViewModels
             }
         }
 
-        //模拟信道视图：信道列表中的模拟信道（同一批信道对象），打开亚音自动设置前由 SetAnalogChannel_ListView 生成
+        //按列表重建名称Hashtable，在列表末尾添加默认名称通道并记入Hashtable，返回该通道；默认名称已用尽时返回 null
+        public RadioChannel_Model AddDefaultNameChannel(int chtype, MainWindowViewModel MainViewModel)
+        {
+            ChannelListHashtableUpdate(this);
+            RadioChannel_Model channel = CreateDefaultNameChannel(chtype, ChannelHashtable, MainViewModel);
+            if (channel != null)
+            {
+                channel.indexid = Channel_List.Count == 0 ? 1 : Channel_List.Max(c => c.indexid) + 1;
+                Channel_List.Add(channel);
+                ChannelNameHashtableADD(channel, Channel_List.Count - 1, ChannelHashtable);
+                CurrentChannel_Count = Channel_List.Count;
+            }
+            return channel;
+        }
+        //删除通道，名称Hashtable随之更新
+        public void DeleteChannel(RadioChannel_Model channel)
+        {
+            int index = Channel_List.IndexOf(channel);
+            ChannelNameHashtableDelete(channel, index, ChannelHashtable);
+            Channel_List.RemoveAt(index);
+            CurrentChannel_Count = Channel_List.Count;
+        }
+
+        //模拟信道视图：信道列表中的模拟信道（同一批信道对象），亚音自动设置时由 SetAnalogChannel_ListView 生成
         public static ObservableCollection<RadioChannel_Model> Analog_ChannelList_View { get; set; } = new ObservableCollection<RadioChannel_Model>();
         //模拟信道视图中当前选中的位置，-1 为未选中
         public static int Analog_ChannelList_SelectedIndex { get; set; } = -1;
 
-        //由信道列表生成模拟信道视图，选中 selected 所在的位置
-        public static void SetAnalogChannel_ListView(IEnumerable<RadioChannel_Model> channels, RadioChannel_Model selected)
+        //由信道生成模拟信道视图，选中其第一个（没有模拟信道时为 -1）
+        public static void SetAnalogChannel_ListView(IEnumerable<RadioChannel_Model> channels)
         {
             Analog_ChannelList_View = new ObservableCollection<RadioChannel_Model>(channels.Where(c => c.ChannelType == 0));
-            Analog_ChannelList_SelectedIndex = Analog_ChannelList_View.IndexOf(selected);
+            Analog_ChannelList_SelectedIndex = Analog_ChannelList_View.Count > 0 ? 0 : -1;
         }
         //模拟信道视图的选中位置，未选中或超出视图时为 -1
         public static int GetAnalogChannel_ListIstatus()
@@ -393,12 +416,13 @@ namespace WRFrqTool_WpfApp.ViewModels
             }
             return null;
         }
-        //Hashtable中加入该通道名称及其序号：返回1；名称已存在：返回0
+        //Hashtable中加入该通道名称（未命名为空名称）及其序号：返回1；名称已存在：返回0
         public static int ChannelNameHashtableADD(RadioChannel_Model Channel, int index, RadioChannelHashtable_Model ChannelHashtable)
         {
-            if (!ChannelHashtable.NameHashtable.ContainsKey(Channel.ChannelName))
+            String name = Channel.ChannelName ?? "";
+            if (!ChannelHashtable.NameHashtable.ContainsKey(name))
             {
-                ChannelHashtable.NameHashtable.Add(Channel.ChannelName, index);
+                ChannelHashtable.NameHashtable.Add(name, index);
                 return 1;
             }
             else
@@ -447,7 +471,8 @@ namespace WRFrqTool_WpfApp.ViewModels
         //删除Channel时,Hashtable删除其名称,其后通道的序号减1
         public static int ChannelNameHashtableDelete(RadioChannel_Model Channel, int index, RadioChannelHashtable_Model ChannelHashtable)
         {
-            int defaultChannelNameFlagValue = JudgeIsChannelDefaultName(Channel.ChannelName);
+            String name = Channel.ChannelName ?? "";
+            int defaultChannelNameFlagValue = JudgeIsChannelDefaultName(name);
 
             if (defaultChannelNameFlagValue != 0)
             {
@@ -455,7 +480,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             }
             else
             {
-                ChannelHashtable.NameHashtable.Remove(Channel.ChannelName);
+                ChannelHashtable.NameHashtable.Remove(name);
             }
 
             foreach (DictionaryEntry de in new ArrayList(ChannelHashtable.NameHashtable))

@@ -3,27 +3,22 @@ using System.Windows.Data;
 using WRFrqTool_WpfApp.ViewModels;
 using System.Windows;
 using System.Windows.Controls;
-using Microsoft.Practices.Prism.Commands;
 
 namespace WRFrqTool_WpfApp.Resources.MyUserControl
 {
     /// <summary>
-    /// Converts for a binding. Both directions return null, so a bound target receives null and a
-    /// two-way source is set to null.
+    /// 信道是否可发射：仅接收（IsRxOnly）的信道不可设发射频点
     /// </summary>
     public class TxDesignatedFixedChannel: IValueConverter//继承自IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return null;
+            return !(bool)value;
         }
 
-        /// <summary>
-        /// Returning null here pushes null back to the source on every edit of a two-way binding.
-        /// </summary>
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return null;
+            return !(bool)value;
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Input;
@@ -8,6 +9,8 @@ using System.Windows.Controls;
 using System.Globalization;
 
 using WRFrqTool_WpfApp.Models;
+using WRFrqTool_WpfApp.Models.RadioInfo;
+using WRFrqTool_WpfApp.ViewModels;
 using Microsoft.Win32;
 using System.Security.Cryptography;
 
@@ -17,8 +20,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     public partial class UserControl_ChannelInfo : UserControl
     {
         /// <summary>
-        /// Shared by the Rx and Tx frequency boxes; the first focus loss in either sets it to 0,
-        /// and it is never reset here, so later focus losses do nothing.
+        /// Shared by the Rx and Tx frequency boxes: 0 while a box's text is being checked, 1 again
+        /// after the check.
         /// </summary>
         private int FreqtexboxLostKeyboardFocus_flag = 1;
         /// <summary>
@@ -27,7 +30,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private int ChannemNameLostKeyboardFocus_flag = 1;
         /// <summary>
-        /// Private and not bound in the XAML shown; only code-behind reads it.
+        /// Colour codes 0..15; the constructor gives it to the three colour code boxes.
         /// </summary>
         private ObservableCollection<ComoboxItem> ColorCodeComboxItem_List
         {
@@ -38,8 +41,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             }
         }
         /// <summary>
-        /// Plain property with no change notification, so replacing the list after binding does not
-        /// refresh bound controls.
+        /// Plain property with no change notification: the channel mode handler hands a new list
+        /// to the admit criteria box itself.
         /// </summary>
         public ObservableCollection<ComoboxItem> Tx_AdmitCriteria_List
         {
@@ -55,23 +58,49 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             InitializeComponent();
         }
         /// <summary>
-        /// The window argument is accepted but not kept.
+        /// Edits the channels of the main window's channel view model, starting at its current
+        /// channel.
         /// </summary>
         public UserControl_ChannelInfo(MainWindow main_Window)
         {
             InitializeComponent();
+            CH_main_Window = main_Window;
+            DataContext = main_Window.MainViewModel.ChannelViewModel;
+            ColorCodeComboxItem_List = new ObservableCollection<ComoboxItem>(Enumerable.Range(0, 16).Select(i => new ComoboxItem(i, i.ToString())));
+            ComboBox_DigitalChannel_RxColorCode.ItemsSource = ColorCodeComboxItem_List;
+            ComboBox_DigitalChannel_TxColorCode.ItemsSource = ColorCodeComboxItem_List;
+            ComboBox_DigitalChannel_ColorCode.ItemsSource = ColorCodeComboxItem_List;
+            ComboBox_AnalogChannel_RxCTCSS_CDCSS.ItemsSource = Transform.CTCSS_CDCSS_CodeList;
+            ComboBox_AnalogChannel_TxCTCSS_CDCSS.ItemsSource = Transform.CTCSS_CDCSS_CodeList;
+            ShowChannel(main_Window.MainViewModel.ChannelViewModel.CurrentChannel_Index);
         }
         #endregion
+
+        /// <summary>
+        /// Makes the channel at index the current one, if there is one there.
+        /// </summary>
+        private void ShowChannel(int index)
+        {
+            Channel_ViewModel channels = (Channel_ViewModel)DataContext;
+            channels.CurrentChannel_Count = channels.Channel_List.Count;
+            TextBlock_ChannelListNumber.Text = channels.CurrentChannel_Count.ToString();
+            if (index < 0 || index >= channels.Channel_List.Count)
+                return;
+            channels.CurrentChannel_Index = index;
+            channels.CurrentChannel = channels.Channel_List[index];
+            TextBlock_CurrentChannelListIndex.Text = (index + 1).ToString();
+        }
         #region 声明变量
+        private MainWindow CH_main_Window;
         private ObservableCollection<ComoboxItem> _ColorCodeComboxItem_List;
         private ObservableCollection<ComoboxItem> _Tx_AdmitCriteria_List;
         #endregion
         /// <summary>
-        /// Returns null for every chtype, so callers must handle a null list.
+        /// The admit criteria of channel type chtype, as the main window builds them.
         /// </summary>
         private ObservableCollection<ComoboxItem> CreateAdmitCriteria_ComoboxItemList(int chtype)
         {
-            return default;
+            return new ObservableCollection<ComoboxItem>(CH_main_Window.CreateAdmitCriteria_ComoboxItemList(chtype));
         }
 
         #region 下拉列表事件 接收 CTCSS/CDCSS 发送 CTCSS/CDCSS
@@ -80,26 +109,40 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private void ComboBox_AnalogChannel_TxCTCSS_CDCSS_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            RadioChannel_Model channel = ((Channel_ViewModel)DataContext).CurrentChannel;
+            int index = ComboBox_AnalogChannel_TxCTCSS_CDCSS.SelectedIndex;
+            if (channel == null || index < 0)
+                return;
+            channel.TxCTCSS_CDCSS_Type = Transform.CodeListType(index);
+            channel.TxCTCSS_CDCSS_Enc = Transform.CodeListCode(index);
         }
 
         private void ComboBox_AnalogChannel_RxCTCSS_CDCSS_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            RadioChannel_Model channel = ((Channel_ViewModel)DataContext).CurrentChannel;
+            int index = ComboBox_AnalogChannel_RxCTCSS_CDCSS.SelectedIndex;
+            if (channel == null || index < 0)
+                return;
+            channel.RxCTCSS_CDCSS_Type = Transform.CodeListType(index);
+            channel.RxCTCSS_CDCSS_Dec = Transform.CodeListCode(index);
         }
         #endregion
 
         #region 接收 和 发送 文本框事件
         private void Rx_FreqPointTextBox_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
-            // Same one-shot guard as the Tx box; both share the flag, so whichever loses focus
-            // first disables the other too.
+            // Same guard as the Tx box; both share the flag.
             if (FreqtexboxLostKeyboardFocus_flag == 0)
                 return;
             FreqtexboxLostKeyboardFocus_flag = 0;
+            StringCheck.FrqTextBoxCheck(sender);
+            FreqtexboxLostKeyboardFocus_flag = 1;
         }
 
 
         private void PreviewTextInputLimit(object sender, TextCompositionEventArgs e)
         {
+            StringCheck.TextInput(sender, e);
         }
 
       
@@ -108,6 +151,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             if (FreqtexboxLostKeyboardFocus_flag == 0)
                 return;
             FreqtexboxLostKeyboardFocus_flag = 0;
+            StringCheck.FrqTextBoxCheck(sender);
+            FreqtexboxLostKeyboardFocus_flag = 1;
         }
         #endregion
 
@@ -122,6 +167,15 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private void ComboBox_ChannelMode_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            RadioChannel_Model channel = ((Channel_ViewModel)DataContext).CurrentChannel;
+            if (channel == null)
+                return;
+            // A new list clears the admit box's selection, which its binding writes back, so the
+            // channel's value is put back afterwards.
+            int admit = channel.AdmitCriteria;
+            Tx_AdmitCriteria_List = CreateAdmitCriteria_ComoboxItemList(ComboBox_ChannelMode.SelectedIndex);
+            ComboBox_AdmitCriteria.ItemsSource = Tx_AdmitCriteria_List;
+            ComboBox_AdmitCriteria.SelectedIndex = admit;
         }
         #endregion
 
@@ -129,30 +183,43 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         //跳转首个通道数据
         private void Button_Jumphome_Click(object sender, RoutedEventArgs e)
         {
+            ShowChannel(0);
         }
 
         //上一通道数据
         private void Button_PageUp_Click(object sender, RoutedEventArgs e)
         {
+            ShowChannel(((Channel_ViewModel)DataContext).CurrentChannel_Index - 1);
         }
 
         //下一通道数据
         private void Button_Pageown_Click(object sender, RoutedEventArgs e)
         {
+            ShowChannel(((Channel_ViewModel)DataContext).CurrentChannel_Index + 1);
         }
 
         //跳转最后一个通道数据
         private void Button_Jumpback_Click(object sender, RoutedEventArgs e)
         {
+            ShowChannel(((Channel_ViewModel)DataContext).Channel_List.Count - 1);
         }
 
-        //添加通道
+        //添加通道：与当前通道同类型（没有当前通道时为数字通道）的默认名称通道
         private void Button_ChannelListADD_Click(object sender, RoutedEventArgs e)
         {
+            Channel_ViewModel channels = (Channel_ViewModel)DataContext;
+            if (channels.AddDefaultNameChannel(channels.CurrentChannel?.ChannelType ?? 1, CH_main_Window.MainViewModel) != null)
+                ShowChannel(channels.Channel_List.Count - 1);
         }
         //删除通道
         private void Button_ChannelListDelete_Click(object sender, RoutedEventArgs e)
         {
+            Channel_ViewModel channels = (Channel_ViewModel)DataContext;
+            if (channels.CurrentChannel == null)
+                return;
+            channels.DeleteChannel(channels.CurrentChannel);
+            channels.CurrentChannel = null;
+            ShowChannel(Math.Min(channels.CurrentChannel_Index, channels.Channel_List.Count - 1));
         }
         #endregion
 
@@ -160,12 +227,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         #region 通道名称文本框修改控制事件
         private void TextBox_ChannelName_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
-            // One-shot guard: the first focus loss sets the flag to 0 and every later one returns
-            // here.
+            // Guard while the name table is rebuilt; set again afterwards.
             if (ChannemNameLostKeyboardFocus_flag == 0)
                 return;
             ChannemNameLostKeyboardFocus_flag = 0;
-
+            Channel_ViewModel.ChannelListHashtableUpdate((Channel_ViewModel)DataContext);
+            ChannemNameLostKeyboardFocus_flag = 1;
 
         }
         #endregion
@@ -179,16 +246,16 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     public class ChannelDigitalSettingIsEnable : IValueConverter
     {
         /// <summary>
-        /// Returns null for any input, so a binding to IsEnabled receives null, not a bool.
+        /// The channel mode index: 1 (digital) enables the digital settings.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return default;
+            return (int)value == 1;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return default;
+            return Binding.DoNothing;
         }
     }
 
@@ -196,49 +263,53 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     public class ChannelAnalogSettingIsEnable : IValueConverter
     {
         /// <summary>
-        /// Like the digital converter, returns null for every value.
+        /// The channel mode index: 0 (analog) enables the analog settings.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return default;
+            return (int)value == 0;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return default;
+            return Binding.DoNothing;
         }
     }
 
 
     /// <summary>
-    /// Convert and ConvertBack both return null, so a two-way binding writes null back to its
-    /// source.
+    /// A channel's receive (parameter "Rx") or transmit sub-tone as its position in
+    /// Transform.CTCSS_CDCSS_CodeList; shown only, the selection handlers write the channel.
     /// </summary>
     public class ChannelRxTxCTCSS_CDCSS : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return default;
+            RadioChannel_Model channel = value as RadioChannel_Model;
+            if (channel == null)
+                return -1;
+            return "Rx".Equals(parameter) ? Transform.CodeListIndex(channel.RxCTCSS_CDCSS_Type, channel.RxCTCSS_CDCSS_Dec)
+                : Transform.CodeListIndex(channel.TxCTCSS_CDCSS_Type, channel.TxCTCSS_CDCSS_Enc);
         }
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return default;
+            return Binding.DoNothing;
         }
     }
 
     #region 转换器
     /// <summary>
-    /// Returns null in both directions whatever the value.
+    /// Dual capacity direct mode uses both slots, so the repeater slot can be set only when it is off.
     /// </summary>
     public class ChannelDualCapacityDirect : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return default;
+            return (bool?)value != true;
         }
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return default;
+            return (bool?)value != true;
         }
     }
 

@@ -2,7 +2,10 @@ using Microsoft.Practices.Prism;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Linq.Expressions;
+using System.Text;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -11,6 +14,11 @@ using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
 using WRFrqTool_WpfApp.Models;
+using WRFrqTool_WpfApp.Models.RadioInfo;
+using Transform = WRFrqTool_WpfApp.Models.RadioInfo.Transform;
+using WRFrqTool_WpfApp.Resources.Windows;
+using WRFrqTool_WpfApp.Resources.Windows.CHAutoConfig;
+using WRFrqTool_WpfApp.ViewModels;
 
 namespace WRFrqTool_WpfApp.Resources.MyUserControl
 {
@@ -32,7 +40,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         public UserControl_ChannelInfoList()
         {
             InitializeComponent();
-            DataContext = new CommunicationSetting.ViewModels.ChannelInfoViewModel().ChannelInfoListModel;
+            DataContext = MainWindow.Instance.MainViewModel.ChannelViewModel.Channel_List;
         }
         #endregion
 
@@ -44,9 +52,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             ChList_main_Window = main_Window;
             InitializeComponent();
 
-            // This constructor binds to an AllZoneList, whereas the parameterless one binds to a
-            // channel list model, so the grid content depends on which constructor is used.
-            DataContext = new AllZoneList();
+            DataContext = main_Window.MainViewModel.ChannelViewModel.Channel_List;
         }
         #endregion
 
@@ -64,6 +70,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private void Setting_ChannelNameAuto(object sender, RoutedEventArgs e)
         {
+            ChannelNameAuto = new CH_NameAuto(ChList_main_Window);
+            ShowChannelAutoSet(ChannelNameAuto);
         }
 
         /// <summary>
@@ -71,6 +79,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private void Setting_ColorCodeAuto(object sender, RoutedEventArgs e)
         {
+            ColorAuto = new CH_ColorAuto(ChList_main_Window);
+            ShowChannelAutoSet(ColorAuto);
         }
 
         /// <summary>
@@ -78,6 +88,17 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private void Setting_FrequencyAuto(object sender, RoutedEventArgs e)
         {
+            FrequencyAuto = new Ch_FrequencyAuto(ChList_main_Window);
+            ShowChannelAutoSet(FrequencyAuto);
+        }
+
+        /// <summary>
+        /// 打开自动设置窗口，作用于选中的行（没有选中时为全部行）
+        /// </summary>
+        private void ShowChannelAutoSet(Window autoSetWindow)
+        {
+            List<int> rows = ChListDisplay_dataGrid.SelectedItems.Cast<object>().Select(item => ChListDisplay_dataGrid.Items.IndexOf(item) + 1).ToList();
+            ChList_main_Window.ShowChannelAutoSet(autoSetWindow, null, rows.DefaultIfEmpty(1).Min(), rows.DefaultIfEmpty(ChListDisplay_dataGrid.Items.Count).Max());
         }
         #endregion
 
@@ -87,12 +108,19 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private void ChannelDetailClick(object sender, RoutedEventArgs e)
         {
+            Channel_ViewModel channels = ChList_main_Window.MainViewModel.ChannelViewModel;
+            if (ChListDisplay_dataGrid.SelectedIndex < 0)
+                return;
+            channels.CurrentChannel_Index = ChListDisplay_dataGrid.SelectedIndex;
+            channels.CurrentChannel = (RadioChannel_Model)ChListDisplay_dataGrid.SelectedItem;
+            ChList_main_Window.JudgeShowPage(new C_ListView { header = DefaultTreeView_ENUM.e_ChannelChildrenListTree.Mixed_CH.ToString(), TypeName = TextManage.FindValue("TreeView_Mixed_CH") });
         }
         /// <summary>
         /// 通道删除菜单
         /// </summary>
         private void CHDeletClick(object sender, RoutedEventArgs e) //通道菜单删除某一行
         {
+            Button_ChListDelete_Click(sender, e);
         }
         #endregion
 
@@ -171,6 +199,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private void dataGrid_MouseDoubleClick(object sender, System.Windows.Input.MouseButtonEventArgs e)
         {
+            ChannelDetailClick(sender, e);
         }
 
         private void ComboBox_ChannelMode_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -190,25 +219,15 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             // With no current row there is no cell to check, so nothing is done.
             if (this.ChListDisplay_dataGrid.CurrentItem == null)
                 return;
-            var elements = GetVisualChildCollection<System.Windows.Controls.TextBox>(this.ChListDisplay_dataGrid);
-            // The editing TextBox is located by comparing its cell content with the current cell's
-            // column, and every TextBox in the grid is searched on each focus loss.
-            var text = elements.Find((s) =>
-            {
-                DataGridTemplateColumn column = this.ChListDisplay_dataGrid.CurrentCell.Column as DataGridTemplateColumn;
-                // Two parent steps up from the TextBox must reach the element that GetCellContent
-                // expects; a change to the cell template nesting makes this test fail silently.
-                return column != null && column.GetCellContent((s as DependencyObject).GetParentObject().GetParentObject()) == s;
-            });
-            if (text == null)
-                return;
+            // The handler is on each name cell's TextBox, so the sender is the box that lost focus.
+            TextBox text = (TextBox)sender;
             // Only a name made of one half-width space or one full-width space is rejected; longer
             // whitespace or a space beside other text passes unchanged.
             if ((text.Text == " ") || (text.Text == "　"))
             {
                 // The log message is written before the text is cleared, so the user sees why the
                 // name became empty.
-                this.ChList_main_Window.ProgramLogOutput_textBlock.Text = LocalizationResource1.page_Program_Log_Listbox.local_Channel_List_Field2_Log_HalfPoint;
+                this.ChList_main_Window.ProgramLogOutput_textBlock.Text = TextManage.FindValue("local_Channel_List_Field2_Log_HalfPoint");
                 text.Text = "";
                 return;
             }
@@ -220,6 +239,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private void Button_ChListADD_Click(object sender, RoutedEventArgs e)
         {
+            ChList_main_Window.MainViewModel.ChannelViewModel.AddDefaultNameChannel(1, ChList_main_Window.MainViewModel);
         }
 
         /// <summary>
@@ -227,6 +247,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private void Button_ChListDelete_Click(object sender, RoutedEventArgs e)
         {
+            foreach (RadioChannel_Model channel in ChListDisplay_dataGrid.SelectedItems.Cast<RadioChannel_Model>().ToList())
+            {
+                ChList_main_Window.MainViewModel.ChannelViewModel.DeleteChannel(channel);
+            }
         }
         #endregion
 
@@ -254,6 +278,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 case 1:
                     return "CTCSS";
                 case 2:
+                case 3:
                     return "CDCSS";
                 // Unknown indexes map to OFF, matching the index 0 that GetSubvoiceTypeIndex
                 // returns for unknown text.
@@ -282,9 +307,9 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             switch (index)
             {
                 case 0:
-                    return LocalizationResource1.local_Channel_List_Field2_ChannelMode_Analog;
+                    return TextManage.FindValue("local_Channel_List_Field2_ChannelMode_Analog");
                 case 1:
-                    return LocalizationResource1.local_Channel_List_Field2_ChannelMode_Digital;
+                    return TextManage.FindValue("local_Channel_List_Field2_ChannelMode_Digital");
                 default:
                     break;
             }
@@ -293,17 +318,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
         private int GetChModeIndex(string str)
         {
-            switch (str)
-            {
-                // These keys are fixed Chinese words, while GetChModeStr returns localized text,
-                // so under another language the round trip falls back to 0 (analog).
-                case "模拟":
-                    return 0;
-                case "数字":
-                    return 1;
-                default:
-                    return 0;
-            }
+            // Compared with the localized text GetChModeStr writes; anything else reads as 0 (analog).
+            return str == GetChModeStr(1) ? 1 : 0;
         }
 
         private int GetBandWidthIndex(string str)
@@ -350,15 +366,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             return 0;
         }
 
+        /// <summary>
+        /// Position of the code text in Transform's code list; 0 (none) for type OFF or an unknown text.
+        /// </summary>
         private int GetSubvoiceCodeIndex(int type,string str)
         {
-            switch(DataDictionaryDictionaries.ListDictionary[struct_ListType.Struct_Channel].
-            dataDictionaries[EnumChannelDataDictionaries.Struct_AnalogChannel_RxCTCSS_CDCSS_Dec].
-            strToIntDic)
-            {
-                // Every input gives 0.
-                default:return 0;
-            }
+            return type == 0 ? 0 : Math.Max(0, Transform.CTCSS_CDCSS_CodeList.FindIndex(c => c.DisplayInfo == str));
         }
 
         #region 导入导出功能
@@ -367,6 +380,43 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private void ChList_Export_Click(object sender, RoutedEventArgs e)
         {
+            //先确保选择框都失去焦点
+            this.ChListDisplay_dataGrid.Focus();
+
+            //取消遗留的编辑状态
+            ChListDisplay_dataGrid.CommitEdit();
+
+            //选择保存的路径
+            SaveFileDialog saveFileDialog = new SaveFileDialog
+            {
+                Filter = ChListFileFilter,
+                FileName = "信道导出文件" + DateTime.Now.ToString(@"yyyyMMdd") + ".CsvChannel",
+                AddExtension = true
+            };
+            if (saveFileDialog.ShowDialog() == true)
+            {
+                //导出为CSV文件格式：首行为信道数，其后每行一个信道
+                using (StreamWriter StreamWriter1 = new StreamWriter(saveFileDialog.FileName, false, Encoding.GetEncoding("GB2312")))
+                {
+                    StreamWriter1.WriteLine("最大信道数," + ChList_main_Window.MainViewModel.RadioChannelList.Count + ",");
+                    foreach (RadioChannel_Model item in ChList_main_Window.MainViewModel.RadioChannelList)
+                    {
+                        StreamWriter1.WriteLine(string.Join(",", item.ChannelName, GetChModeStr(item.ChannelType), item.Rx_FreqPoint, item.Tx_FreqPoint,
+                            GetBandWidthStr(item.BandWidth), GetSubvoiceTypeStr(item.RxCTCSS_CDCSS_Type), GetSubvoiceCodeStr(item.RxCTCSS_CDCSS_Type, item.RxCTCSS_CDCSS_Dec),
+                            GetSubvoiceTypeStr(item.TxCTCSS_CDCSS_Type), GetSubvoiceCodeStr(item.TxCTCSS_CDCSS_Type, item.TxCTCSS_CDCSS_Enc), GetTxPowerStr(item.Tx_Power)));
+                    }
+                }
+
+                //完成告知用户
+                System.Windows.MessageBox.Show(TextManage.FindValue("ChList_ExportDone"));
+            }
+        }
+
+        private const string ChListFileFilter = "信道列表Csv文件 (*.CsvChannel)|*.CsvChannel";
+
+        private string GetSubvoiceCodeStr(int type, int code)
+        {
+            return Transform.CTCSS_CDCSS_CodeList[Transform.CodeListIndex(type, code)].DisplayInfo;
         }
 
         /// <summary>
@@ -374,6 +424,45 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private void ChList_Import_Click(object sender, RoutedEventArgs e)
         {
+            //先确保选择框都失去焦点
+            this.ChListDisplay_dataGrid.Focus();
+
+            //取消遗留的编辑状态
+            ChListDisplay_dataGrid.CommitEdit();
+
+            //选择导入的文件
+            OpenFileDialog Dialog1 = new OpenFileDialog
+            {
+                FilterIndex = 1,
+                Filter = ChListFileFilter
+            };
+            if (Dialog1.ShowDialog() == true && File.Exists(Dialog1.FileName))
+            {
+                //以文件中的信道替换信道列表，再重建名称Hashtable
+                Channel_ViewModel channels = ChList_main_Window.MainViewModel.ChannelViewModel;
+                channels.Channel_List.Clear();
+                foreach (string line in File.ReadAllLines(Dialog1.FileName, Encoding.GetEncoding("GB2312")).Skip(1))
+                {
+                    string[] f = line.Split(',');
+                    int rxIndex = GetSubvoiceCodeIndex(GetSubvoiceTypeIndex(f[5]), f[6]);
+                    int txIndex = GetSubvoiceCodeIndex(GetSubvoiceTypeIndex(f[7]), f[8]);
+                    channels.Channel_List.Add(new RadioChannel_Model()
+                    {
+                        indexid = channels.Channel_List.Count + 1,
+                        ChannelName = f[0],
+                        ChannelType = GetChModeIndex(f[1]),
+                        Rx_FreqPoint = f[2],
+                        Tx_FreqPoint = f[3],
+                        BandWidth = GetBandWidthIndex(f[4]),
+                        RxCTCSS_CDCSS_Type = Transform.CodeListType(rxIndex),
+                        RxCTCSS_CDCSS_Dec = Transform.CodeListCode(rxIndex),
+                        TxCTCSS_CDCSS_Type = Transform.CodeListType(txIndex),
+                        TxCTCSS_CDCSS_Enc = Transform.CodeListCode(txIndex),
+                        Tx_Power = GetTxPowerIndex(f[9]),
+                    });
+                }
+                Channel_ViewModel.ChannelListHashtableUpdate(channels);
+            }
         }
         #endregion
 
@@ -382,7 +471,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private void Setting_ChannelSubvioceAuto(object sender, RoutedEventArgs e)
         {
-
+            ChannelSubvioceAuto = new ChannelSubvioceAuto_Window(ChList_main_Window);
+            ShowChannelAutoSet(ChannelSubvioceAuto);
         }
     }
 

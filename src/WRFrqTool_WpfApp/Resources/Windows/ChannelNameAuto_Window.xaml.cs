@@ -9,17 +9,16 @@ using WRFrqTool_WpfApp.Models;
 
 using System.Windows.Threading;
 
-using System.Management;
-
 using System.IO.Ports;
 using System.Runtime.Serialization.Formatters.Binary;
 
 
 using WRFrqTool_WpfApp.Models.RadioInfo;
+using WRFrqTool_WpfApp.ViewModels.AUTOSET;
+using System.Linq;
 using WRFrqTool_WpfApp.Models.Serial_Models;
 using LibUsbDotNet;
 using LibUsbDotNet.Main;
-using System.Management.Instrumentation;
 using System.Windows.Markup;
 
 namespace WRFrqTool_WpfApp.Resources.Windows
@@ -34,21 +33,24 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         private int ChannemNameLostKeyboardFocus_flag;
 
         /// <summary>
-        /// Both constructors only load the XAML. The MainWindow argument is not kept.
+        /// Both constructors load the XAML and the tail steps 1..5. The MainWindow argument is not
+        /// kept: MainWindow.ShowChannelAutoSet gives the window its owner and its
+        /// ToolChannelAuto_ViewModel.
         /// </summary>
         public ChannelNameAuto_Window()
         {
             this.InitializeComponent();
+            ComboBox_ChannelList_SetStep.ItemsSource = Enumerable.Range(1, 5).ToList();
         }
 
-        public ChannelNameAuto_Window(MainWindow main_Window)
+        public ChannelNameAuto_Window(MainWindow main_Window) : this()
         {
-            InitializeComponent();
         }
 
         private void Window_Closed(object sender, EventArgs e)
         {
-           
+            ((MainWindow)Owner).EnableWindow();
+            ((MainWindow)Owner).Radio_CheckChannelListDataErroStatus();
         }
 
         private void Button_ZoneListChSet_Click(object sender, RoutedEventArgs e)
@@ -64,7 +66,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             bool flag = ComboBox_Radio_LetterList.SelectedIndex >= 0 && CheckBox_IsLetterTail.IsChecked == true;
             if (flag)
             {
-                string st = TextBox_ChannelName.Text.Substring(0, TextBox_ChannelName.Text.Length - 1) + ComboBox_Radio_LetterList.Items[ComboBox_Radio_LetterList.SelectedIndex].ToString();
+                string st = TextBox_ChannelName.Text.Substring(0, TextBox_ChannelName.Text.Length - 1) + ((ComoboxItem)ComboBox_Radio_LetterList.Items[ComboBox_Radio_LetterList.SelectedIndex]).info;
                 TextBox_ChannelName.Text = st;
 
                 /* 自动步长非1时 */
@@ -102,7 +104,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             else if ( Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].CHDisplayMode == (int)CHDisplayModeEnum.DIGITAL_CH
                 && ComboBox_ChannelList_SetStep.SelectedIndex == 1 ) /* A区数字信道 */
             {
-                Y = new int[]{ Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) / 2 };
+                Y = new int[]{ Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2 };
                 // remainder = char code mod Y is always below Y, so only the first branch can run.
                 // Y is 0 when the zone has fewer than 2 channels, and then the modulo throws.
                 int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % Y[0]);
@@ -113,13 +115,13 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                 }
                 else if(remainder > Y[0])
                 {
-                    num = num + (Y[0] + ( Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) - remainder) ) - 1;
+                    num = num + (Y[0] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
                 }
             }
             else if(Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].CHDisplayMode == (int)CHDisplayModeEnum.ANALOG_CH
               && ComboBox_ChannelList_SetStep.SelectedIndex == 1 ) /* A区模拟信道 */
             {
-                Y = new int[]{ Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) / 2 };
+                Y = new int[]{ Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2 };
                 int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % Y[0]);
 
                 if(remainder <= Y[0])
@@ -128,13 +130,13 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                 }
                 else if(remainder > Y[0])
                 {
-                    num = num + (Y[0] + ( Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) - remainder) ) - 1;
+                    num = num + (Y[0] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
                 }
             }
             else if (Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].CHDisplayMode == (int)CHDisplayModeEnum.DIGITAL_CH
               && ComboBox_ChannelList_SetStep.SelectedIndex == 2 ) /* B区数字信道 */
             {
-                Y = new int[]{ Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) / 2 };
+                Y = new int[]{ Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2 };
 
                 int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % Y[0]);
 
@@ -144,13 +146,13 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                 }
                 else if(remainder > Y[0])
                 {
-                    num = num + (Y[0] + ( Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) - remainder) ) - 1;
+                    num = num + (Y[0] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
                 }
             }
             else if( Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].CHDisplayMode == (int)CHDisplayModeEnum.ANALOG_CH
               && ComboBox_ChannelList_SetStep.SelectedIndex == 2 ) /* B区模拟信道 */
             {
-                Y = new int[]{ Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) / 2 };
+                Y = new int[]{ Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2 };
 
                 int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % Y[0]);
 
@@ -160,7 +162,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                 }
                 else if(remainder > Y[0])
                 {
-                    num = num + (Y[0] + ( Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) - remainder) ) - 1;
+                    num = num + (Y[0] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
                 }
             }
             else if (Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].CHDisplayMode == (int)CHDisplayModeEnum.DIGITAL_CH
@@ -168,8 +170,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
               && ComboBox_ChannelList_SetStep.SelectedIndex == 3 ) /* A区数字信道,B区模拟信道 */
             {
                 Y = new int[]{
-                    Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) / 2,
-                    Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) / 2 };
+                    Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2,
+                    Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2 };
 
                 // With two halves the divisor is Y[0]+Y[1]. For example, 16 channels give 16, and
                 // 'A' (65) leaves remainder 1, which falls in the first half.
@@ -181,7 +183,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                 else /* B区模拟的范围 */
                 {
 
-                    num = num + (Y[0] + Y[1] + ( Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) - remainder) ) - 1;
+                    num = num + (Y[0] + Y[1] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
                 }
 
             }
@@ -190,8 +192,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
               && ComboBox_ChannelList_SetStep.SelectedIndex == 4 ) /* A区模拟信道，B区数字信道 */
             {
                 Y = new int[]{
-                    Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) / 2,
-                    Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) / 2 };
+                    Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2,
+                    Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2 };
 
                 int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % (Y[0]+Y[1]) );                
                 if(remainder <= Y[0]) /* A区模拟的范围 */
@@ -200,7 +202,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                 }
                 else /* B区数字的范围 */
                 {
-                    num = num + (Y[0] + Y[1] + ( Convert.ToInt32(Globals.NVConfigModel.Zone_List[0].ZoneChannelNum) - remainder) ) - 1;
+                    num = num + (Y[0] + Y[1] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
                 }
             }
 
@@ -257,10 +259,10 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                     {
                         num = num - 91 + 65 - 1;
                     }
-                    // The letter list index is taken as num − 65 here but num − 96 in reduction
-                    // mode. It must stay inside the list's item range, or the selection is
+                    // The letter list holds A..Z then a..z, so 'A' (65) is index 0 and 'a' (97) is
+                    // index 26. It must stay inside the list's item range, or the selection is
                     // rejected.
-                    ComboBox_Radio_LetterList.SelectedIndex = num - 65;
+                    ComboBox_Radio_LetterList.SelectedIndex = num < 91 ? num - 65 : num - 71;
                 }
                 else if (CheckBox_IsIndexIncrease.IsChecked == false && CheckBox_IsIndexReduction.IsChecked == true)
                 {
@@ -302,16 +304,16 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                         }
                     }
 
-                    ComboBox_Radio_LetterList.SelectedIndex = num - 96;
+                    ComboBox_Radio_LetterList.SelectedIndex = num < 91 ? num - 65 : num - 71;
 
                 }
             }
         }
 
         /// <summary>
-        /// A flag of -1 is reset to 0. At 0, the last name character is replaced by NumTail
-        /// left-padded with zeros to 8 digits: "12" becomes "00000012". NumTail longer than 8
-        /// characters makes Substring throw.
+        /// A flag of -1 is reset to 0. At 0, with Number Tail checked, the last name character is
+        /// replaced by NumTail left-padded with zeros to 8 digits: "12" becomes "00000012". NumTail
+        /// longer than 8 characters makes Substring throw.
         /// </summary>
         private void TextBox_ChannelName_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
@@ -321,7 +323,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                 this.ChannemNameLostKeyboardFocus_flag = 0;
             }
             /* 无输入 == 0 */
-            else if (this.ChannemNameLostKeyboardFocus_flag == 0)
+            else if (this.ChannemNameLostKeyboardFocus_flag == 0 && CheckBox_IsNumTail.IsChecked == true)
             {
                 string text = "00000000";
                 text = text + this.TextBox_NumTail.Text;
@@ -331,10 +333,12 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         }
 
         /// <summary>
-        /// Clicking Set runs the same routine as the zone-list handler.
+        /// Clicking Set names the channels of the range, then runs the zone-list routine, which
+        /// moves the letter tail on for the next range.
         /// </summary>
         private void Button_CHListChSet_Click(object sender, RoutedEventArgs e)
         {
+            ToolChannelAuto_ViewModel.SetChannelNames(((ToolChannelAuto_ViewModel)DataContext).Channel_NameAutoSet);
             Button_ZoneListChSet_Click(this, e);
         }
     }

@@ -3,7 +3,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using WRFrqTool_WpfApp.Models;
+using WRFrqTool_WpfApp.Models.ChannelModelsAutoSet;
 using WRFrqTool_WpfApp.ViewModels;
+using WRFrqTool_WpfApp.ViewModels.AUTOSET;
 
 namespace WRFrqTool_WpfApp.Resources.Windows
 {
@@ -23,25 +25,30 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         }
         private void Button_ZoneListChSet_Click(object sender, RoutedEventArgs e)
         {
+            // The analog channels of the range, the first one selected.
+            ChannelSubvoiceAuto_Model model = ((ToolChannelAuto_ViewModel)DataContext).Channel_SubvoiceAutoSet;
+            Channel_ViewModel.SetAnalogChannel_ListView(ToolChannelAuto_ViewModel.RangeChannels(model.CurrentZone, model.StartChannel_Index, model.EndChannel_Index));
             // A negative status means no channel is selected, so nothing is changed.
             if (Channel_ViewModel.GetAnalogChannel_ListIstatus() >= 0)
             {
                 int startindex = Channel_ViewModel.GetAnalogChannel_ListIndex_By_Channel_ID(
                     Channel_ViewModel.Analog_ChannelList_View[Channel_ViewModel.GetAnalogChannel_ListIstatus()]
-                        .Channel_Setting.ChannelID);//获取信道列表对应的Index
-                int count = ChannelAuto_ViewModel.GetSelectedChannelCounts();//获得信道的个数
+                        .indexid);//获取信道列表对应的Index
+                int count = Channel_ViewModel.Analog_ChannelList_View.Count;//获得信道的个数
                 // Step is the combo index plus one, so index 2 means every third channel.
                 int value = 1 + ComboBox_ChannelList_SetStep.SelectedIndex;
-                // With start 4, step 2 and count 3 this sets channels at view positions 4, 6 and
-                // 8; a run past the list end throws.
-                for (int i = 0; i < count; i++)
+                // With start 4, step 2 and 9 channels this sets channels at view positions 4, 6
+                // and 8, stopping at the end of the view.
+                for (int i = 0; startindex + value*i < count; i++)
                 {
                     int index = Channel_ViewModel.GetAnalogChannel_ListIndex_By_Channel_ID(
-                        Channel_ViewModel.Analog_ChannelList_View[startindex + value*i].Channel_Setting
-                            .ChannelID); //设置
+                        Channel_ViewModel.Analog_ChannelList_View[startindex + value*i]
+                            .indexid); //设置
                     // Subtone type is the combo index: 0 none, 1 CTCSS, 2 CDCSS, 3 inverted CDCSS.
-                    Channel_ViewModel.Analog_ChannelList_View[index].AnalogChannel_Setting.
-                        AnalogChannel_SubvioceType = ComboBox_AnalogChannel_SubvioceType.SelectedIndex;
+                    if (model.IsSetRxSubvoice)
+                        Channel_ViewModel.Analog_ChannelList_View[index].RxCTCSS_CDCSS_Type = ComboBox_AnalogChannel_SubvioceType.SelectedIndex;
+                    if (model.IsSetTxSubvoice)
+                        Channel_ViewModel.Analog_ChannelList_View[index].TxCTCSS_CDCSS_Type = ComboBox_AnalogChannel_SubvioceType.SelectedIndex;
                 }
                 if (CheckBox_IsIndexIncrease.IsChecked == true)
                 {

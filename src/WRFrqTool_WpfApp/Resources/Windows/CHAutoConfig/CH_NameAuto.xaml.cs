@@ -1,8 +1,10 @@
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using WRFrqTool_WpfApp.ViewModels;
+using WRFrqTool_WpfApp.ViewModels.AUTOSET;
 
 namespace WRFrqTool_WpfApp.Resources.Windows.CHAutoConfig
 {
@@ -18,16 +20,23 @@ namespace WRFrqTool_WpfApp.Resources.Windows.CHAutoConfig
         public CH_NameAuto()
         {
             InitializeComponent();
+            ComboBox_ChannelList_SetStep.ItemsSource = Enumerable.Range(1, 5).ToList();
         }
 
-        public CH_NameAuto(MainWindow main_Window)
+        /// <summary>
+        /// The main window is not kept: MainWindow.ShowChannelAutoSet gives the window its owner
+        /// and its ToolChannelAuto_ViewModel.
+        /// </summary>
+        public CH_NameAuto(MainWindow main_Window) : this()
         {
-            InitializeComponent();
         }
 
+        /// <summary>
+        /// The name prefix is kept without surrounding blanks.
+        /// </summary>
         private void TextBox_ChannelName_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
-
+            TextBox_ChannelName.Text = TextBox_ChannelName.Text.Trim();
         }
 
         /// <summary>
@@ -38,12 +47,13 @@ namespace WRFrqTool_WpfApp.Resources.Windows.CHAutoConfig
         /// </summary>
         private void Button_CHListChSet_Click(object sender, RoutedEventArgs e)
         {
-           
+            ToolChannelAuto_ViewModel.SetChannelNames(((ToolChannelAuto_ViewModel)DataContext).Channel_NameAutoSet);
         }
 
         private void Window_Closed(object sender, EventArgs e)
         {
-           
+            ((MainWindow)Owner).EnableWindow();
+            ((MainWindow)Owner).Radio_CheckChannelListDataErroStatus();
         }
     }
 }
