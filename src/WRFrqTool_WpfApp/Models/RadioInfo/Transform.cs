@@ -13,17 +13,23 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         private const int CTCSSCount = 55;
         private const int CDCSSCount = 84;
 
-        /// <summary>
-        /// 亚音码表：无，55 个 CTCSS，84 个 CDCSS 正相，84 个 CDCSS 反相（取自 Channel_ViewModel 的码表）
-        /// </summary>
-        public static List<ComoboxItem> CTCSS_CDCSS_CodeList { get; } = CreateCodeList();
+        private static List<ComoboxItem> _CTCSS_CDCSS_CodeList;
 
-        private static List<ComoboxItem> CreateCodeList()
+        /// <summary>
+        /// 亚音码表：无，55 个 CTCSS，84 个 CDCSS 正相，84 个 CDCSS 反相（取自 Channel_ViewModel 的码表，首次读取时生成，此后为同一个表）
+        /// </summary>
+        public static List<ComoboxItem> CTCSS_CDCSS_CodeList
         {
-            Channel_ViewModel tables = new Channel_ViewModel();
-            List<ComoboxItem> list = tables.Subvioce_CTCSS_List;
-            list.AddRange(tables.Subvioce_CDCSS_List.Skip(1));
-            return list;
+            get
+            {
+                if (_CTCSS_CDCSS_CodeList == null)
+                {
+                    Channel_ViewModel tables = new Channel_ViewModel();
+                    _CTCSS_CDCSS_CodeList = tables.Subvioce_CTCSS_List;
+                    _CTCSS_CDCSS_CodeList.AddRange(tables.Subvioce_CDCSS_List.Skip(1));
+                }
+                return _CTCSS_CDCSS_CodeList;
+            }
         }
 
         /// <summary>
