@@ -65,14 +65,19 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         {
             InitializeComponent();
             CH_main_Window = main_Window;
-            DataContext = main_Window.MainViewModel.ChannelViewModel;
+            // The boxes get their items before the bindings read the channel, so no index is
+            // dropped for lack of items.
             ColorCodeComboxItem_List = new ObservableCollection<ComoboxItem>(Enumerable.Range(0, 16).Select(i => new ComoboxItem(i, i.ToString())));
             ComboBox_DigitalChannel_RxColorCode.ItemsSource = ColorCodeComboxItem_List;
             ComboBox_DigitalChannel_TxColorCode.ItemsSource = ColorCodeComboxItem_List;
             ComboBox_DigitalChannel_ColorCode.ItemsSource = ColorCodeComboxItem_List;
             ComboBox_AnalogChannel_RxCTCSS_CDCSS.ItemsSource = Transform.CTCSS_CDCSS_CodeList;
             ComboBox_AnalogChannel_TxCTCSS_CDCSS.ItemsSource = Transform.CTCSS_CDCSS_CodeList;
-            ShowChannel(main_Window.MainViewModel.ChannelViewModel.CurrentChannel_Index);
+            Channel_ViewModel channels = main_Window.MainViewModel.ChannelViewModel;
+            Tx_AdmitCriteria_List = CreateAdmitCriteria_ComoboxItemList(channels.CurrentChannel?.ChannelType ?? 1);
+            ComboBox_AdmitCriteria.ItemsSource = Tx_AdmitCriteria_List;
+            DataContext = channels;
+            ShowChannel(channels.CurrentChannel_Index);
         }
         #endregion
 
