@@ -5,6 +5,7 @@ using System.Runtime.Serialization.Formatters.Binary;
 using Microsoft.Practices.Prism.ViewModel;
 using WRFrqTool_WpfApp.Models.RadioInfo;
 using System.Windows;
+using System.Xml.Serialization;
 
 namespace WRFrqTool_WpfApp
 {
@@ -29,6 +30,7 @@ namespace WRFrqTool_WpfApp
         /// <summary>
         /// Kept apart from Imagename; setting one never updates the other.
         /// </summary>
+        [XmlIgnore]
         public Uri ImageNameUri
         {
             get => _ImageNameUri;
@@ -150,6 +152,7 @@ namespace WRFrqTool_WpfApp
         /// <summary>
         /// 右键菜单所作用的节点
         /// </summary>
+        [XmlIgnore]
         public object MyCustomRbItemSelect { get; set; }
 
         /// <summary>

@@ -501,6 +501,15 @@ namespace WRFrqTool_WpfApp
 
         private void UpdateToTabPages()
         {
+            // The channel node and its children hold the program's channel list.
+            foreach (C_ListView node in TreeNodes(MainViewModel.RadioSettingsTreeviewModel.Nodes))
+            {
+                if (node.header == "Channel" || Enum.IsDefined(typeof(DefaultTreeView_ENUM.e_ChannelChildrenListTree), node.header))
+                {
+                    node.ListTitle = node.TypeName;
+                    node.ListChannels = MainViewModel.RadioChannelList;
+                }
+            }
         }
         private void BuildShowTabPages()
         {
@@ -590,7 +599,8 @@ namespace WRFrqTool_WpfApp
 
         private void Create_TabItem(C_ListView newlist)
         {
-            string pageId = newlist.header ?? newlist.ListTitle;
+            // Every node that holds a channel list opens the one channel list page.
+            string pageId = newlist.ListChannels != null ? "Channel" : newlist.header;
             // A page already open is brought to the front, not opened twice.
             LayoutDocument document = MainViewModel.ShowPageBUFF.FirstOrDefault(d => d.ContentId == pageId);
             if (document == null)
@@ -600,7 +610,7 @@ namespace WRFrqTool_WpfApp
                 {
                     return;
                 }
-                document = new LayoutDocument { Title = newlist.TypeName ?? newlist.ListTitle, Content = page, ContentId = pageId };
+                document = new LayoutDocument { Title = newlist.ListChannels != null ? TextManage.FindValue("TreeView_Channel") : newlist.TypeName, Content = page, ContentId = pageId };
                 MainViewModel.ShowPageBUFF.Add(document);
                 MyLayOutDocuments.Children.Add(document);
                 newlist.ShowToTabControl = true;
@@ -615,6 +625,38 @@ namespace WRFrqTool_WpfApp
         {
             switch (pageId)
             {
+                case "RadioInfo":
+                    return new UserControl_RadioInfo(this);
+                case "BasicSet":
+                    return new UserControl_Settings_Page(this);
+                case "ButtonSet":
+                    return new UserControl_Button(this);
+                case "TONE_LEDSet":
+                    return new UserControl_ToneAndLED(this);
+                case "MenuItemSet":
+                    return new Resources.MyUserControl.UserControl_RadioMenuItems(this);
+                case "CH_Zone":
+                    return new Resources.MyUserControl.UserControl_ZoneList(this);
+                case "Channel":
+                    return new Resources.MyUserControl.UserControl_ChannelInfoList(this);
+                case "DigitalSer_DigitalSet":
+                    return new Resources.MyUserControl.UserControl_DigitalSettings(this);
+                case "DigitalSer_MessageSet":
+                    return new UserControl_Message(this);
+                case "RadioContact":
+                    return new Resources.MyUserControl.UserControl_DigitalContact(this);
+                case "DigitalRXGroupCallList":
+                    return new Resources.MyUserControl.UserControl_Digital_RxGroupCallList(this);
+                case "DigitalSer_PrivacySet":
+                    return new Resources.MyUserControl.UserControl_PrivacySetting(this);
+                case "Scan_List":
+                    return new Resources.MyUserControl.UserControl_ScanList(this);
+                case "SignalSystem":
+                    return new Resources.MyUserControl.DTMF.UserControl_DTMFSystem(this);
+                case "Emergency":
+                    return new Resources.MyUserControl.UserControl_DigitalEmergency(this);
+                case "VFO_List":
+                    return new Resources.MyUserControl.UserControl_VFOChannelInfo(this);
             }
             return null;
         }
@@ -698,12 +740,14 @@ namespace WRFrqTool_WpfApp
                     {
                         MainViewModel.LoadHamData(tmpStrPath);
                         MainViewModel.ExportHamData(tmpStrPath, DataFoldType.Radio);
+                        MainViewModel.tabList = BuildDigitalRadioTree(tmpStrPath).ToList();
                         BuildShowTabPages();
                     }
                     else
                     {
                         MainViewModel.LoadHamData(tmpStrPath);
                         MainViewModel.ExportHamData(tmpStrPath, DataFoldType.Radio);
+                        MainViewModel.tabList = BuildDigitalRadioTree(tmpStrPath).ToList();
                         BuildShowTabPages();
                     }
                 }
@@ -715,7 +759,13 @@ namespace WRFrqTool_WpfApp
 
         private void mySave_File(object sender, RoutedEventArgs e)
         {
-
+            if (!MainViewModel.IsOpenedConfig)
+            {
+                MessageBox.Show("没有打开的配置");
+                return;
+            }
+            MainViewModel.ExportHamData(MainViewModel.FilePath, DataFoldType.Radio);
+            MessageBox.Show("保存成功");
         }
         private void DelayShowMessageBox(object sender, EventArgs e)
         {
@@ -739,11 +789,13 @@ namespace WRFrqTool_WpfApp
         private void myCreate_newFile()
         {
             MainViewModel.HamDataTitle = "UNitle.xml";
+            MainViewModel.NewHamData();
             // The new document holds one default channel under a fixed title. It is added both to
             // tabList and, as a separate list with the same channel object, to foldList.
             C_ListView item = default(C_ListView);
             RadioChannel_Model channelDataFromAdd = new RadioChannel_Model();
             item = new C_ListView("数字信道测试", channelDataFromAdd);
+            MainViewModel.RadioChannelList.Add(channelDataFromAdd);
             MainViewModel.tabList.Add(item);
             List<RadioChannel_Model> list = new List<RadioChannel_Model>();
             list.Add(item.ListChannels[0]);

@@ -31,7 +31,6 @@ namespace WRFrqTool_WpfApp.ViewModels
         public DMR_Services_Model RadioSettings_DigitalModel { get; set; }
         public Radio_DTMF_Model RadioSettings_DTMFSettingModel { get; set; }
         public Radio_VFO_DataModel RadioSettings_VFOSettingModel { get; set; }
-        public ObservableCollection<QuickTextData_Model> TextList { get; set; }
         public ObservableCollection<Contact_Model> DigitalContact_List { get; set; }
         public ObservableCollection<RadioChannel_Model> RadioChannelList { get; set; }
         public ObservableCollection<RadioZone_Model> RadioChannelZone { get; set; }
@@ -81,7 +80,6 @@ namespace WRFrqTool_WpfApp.ViewModels
                 RadioSettings_DigitalModel = RadioSettings_DigitalModel,
                 RadioSettings_DTMFSettingModel = RadioSettings_DTMFSettingModel,
                 RadioSettings_VFOSettingModel = RadioSettings_VFOSettingModel,
-                TextList = MessageViewModel.TextList,
                 DigitalContact_List = ContactViewModel.DigitalContact_List,
                 RadioChannelList = RadioChannelList,
                 RadioChannelZone = RadioChannelZone,
@@ -136,19 +134,20 @@ namespace WRFrqTool_WpfApp.ViewModels
         }
 
         /// <summary>
-        /// 把 from 的可读写属性值复制到 to：列表替换其中的项，模型逐个属性复制
+        /// 把 from 的属性值复制到 to：列表替换其中的项，模型（含其中的模型）逐个属性复制
         /// </summary>
         private static void CopyValues(object from, object to)
         {
             foreach (PropertyInfo property in from.GetType().GetProperties())
             {
-                if (!property.CanRead || property.GetIndexParameters().Length > 0)
+                // What the file does not keep stays as it is.
+                if (!property.CanRead || property.GetIndexParameters().Length > 0 || property.IsDefined(typeof(XmlIgnoreAttribute), true))
                 {
                     continue;
                 }
                 object value = property.GetValue(from, null);
                 object target = property.GetValue(to, null);
-                if (target is IList && (value == null || value is IList))
+                if (target is IList && !(target is Array) && (value == null || value is IList))
                 {
                     // A list missing from the file (or from the defaults) is emptied.
                     IList list = (IList)target;
@@ -158,7 +157,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                         list.Add(item);
                     }
                 }
-                else if (value != null && target != null && from is Codeplug)
+                else if (value != null && target != null && value.GetType().IsClass && !(value is string) && !(value is Array))
                 {
                     CopyValues(value, target);
                 }
