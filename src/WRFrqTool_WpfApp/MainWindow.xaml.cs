@@ -501,10 +501,10 @@ namespace WRFrqTool_WpfApp
 
         private void UpdateToTabPages()
         {
-            // The channel node and its children hold the program's channel list.
+            // The channel node holds the program's channel list.
             foreach (C_ListView node in TreeNodes(MainViewModel.RadioSettingsTreeviewModel.Nodes))
             {
-                if (node.header == "Channel" || Enum.IsDefined(typeof(DefaultTreeView_ENUM.e_ChannelChildrenListTree), node.header))
+                if (node.header == "Channel")
                 {
                     node.ListTitle = node.TypeName;
                     node.ListChannels = MainViewModel.RadioChannelList;
@@ -639,6 +639,10 @@ namespace WRFrqTool_WpfApp
                     return new Resources.MyUserControl.UserControl_ZoneList(this);
                 case "Channel":
                     return new Resources.MyUserControl.UserControl_ChannelInfoList(this);
+                case "Digital_CH":
+                case "Analog_CH":
+                case "Mixed_CH":
+                    return new Resources.MyUserControl.UserControl_ChannelInfo(this);
                 case "DigitalSer_DigitalSet":
                     return new Resources.MyUserControl.UserControl_DigitalSettings(this);
                 case "DigitalSer_MessageSet":
