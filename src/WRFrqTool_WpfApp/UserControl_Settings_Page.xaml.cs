@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -12,12 +13,16 @@ namespace WRFrqTool_WpfApp
   {
     public UserControl_Settings_Page()
     {
+      InitializeComponent();
     }
     /// <summary>
-    /// Uses the same layout as the parameterless constructor but receives the hosting MainWindow.
+    /// Uses the same layout as the parameterless constructor; its controls edit the main window's
+    /// general settings.
     /// </summary>
     public UserControl_Settings_Page(MainWindow main_Window)
     {
+      InitializeComponent();
+      DataContext = main_Window.MainViewModel.RadioSettings_PageModel;
     }
     /// <summary>
     /// 关键按键
@@ -26,6 +31,8 @@ namespace WRFrqTool_WpfApp
     /// <param name="e"></param>
     private void TextBox_PC_ProgramPassWord_PreviewTextInput(object sender, TextCompositionEventArgs e)
     {
+      // 编程密码只能输入数字
+      e.Handled = !e.Text.All(char.IsDigit);
     }
   }
 }

@@ -116,7 +116,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting
 		/// </summary>
 		public string Radio_Name { get; set; }
 
-		public int Radio_Name_LimitByteLen { get; set; }
+		public int Radio_Name_LimitByteLen { get; set; } = 16;
 
 		/// <summary>
 		/// The ID is held as text so the bound control can show partial input. Its numeric range is
@@ -125,9 +125,9 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting
 		/// </summary>
 		public string Radio_ID { get; set; }
 
-		public int Radio_ID_MaxValue { get; set; }
+		public int Radio_ID_MaxValue { get; set; } = 16776415;
 
-		public int Radio_ID_MinValue { get; set; }
+		public int Radio_ID_MinValue { get; set; } = 1;
 
 		public uint Radio_SqLevel { get; set; }
 
@@ -147,7 +147,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting
 		/// </summary>
 		public string Radio_TOTRekeyDelay { get; set; }
 
-		public int TOTRekeyDelay_MaxValue { get; set; }
+		public int TOTRekeyDelay_MaxValue { get; set; } = 255;
 
 		public int TOTRekeyDelay_MinValue { get; set; }
 
@@ -157,7 +157,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting
 		/// </summary>
 		public string Radio_LowBatteryAlarmInterval { get; set; }
 
-		public int LowBatteryInterval_MaxValue { get; set; }
+		public int LowBatteryInterval_MaxValue { get; set; } = 255;
 
 		public int LowBatteryInterval_MinValue { get; set; }
 
@@ -193,7 +193,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting
 		/// </summary>
 		public int CHHangTimes { get; set; }
 
-		public int CHHangTimesMaxValue { get; set; }
+		public int CHHangTimesMaxValue { get; set; } = 60;
 
 		public int CHHangTimesMinValue { get; set; }
 
@@ -231,7 +231,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting
 
 		public string Radio_DisplayText2 { get; set; }
 
-		public int Radio_DisplayTextLen { get; set; }
+		public int Radio_DisplayTextLen { get; set; } = 16;
 
 		public bool Radio_SavePower_Open { get; set; }
 
@@ -258,8 +258,9 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting
 		public int Radio_LoneWorkerReminder { get; set; }
 
 		/// <summary>
-		/// Leaves every setting at its type default: null strings, zero numbers, false flags.
-		/// Limits such as Radio_ID_MaxValue are therefore 0 until a caller assigns them.
+		/// Leaves every setting at its type default: null strings, zero numbers, false flags. The
+		/// limits the page applies start set: texts of 16 bytes like the radio's text fields, a DMR
+		/// ID of 1-16776415, one-byte times of 0-255, a call hang time of 0-60 as in DMR_Services_Model.
 		/// </summary>
 		public GeneralSettings_Model()
 		{
