@@ -21,15 +21,12 @@ namespace WRFrqTool_WpfApp
         }
 
         /// <summary>
-        /// The window argument is accepted but not stored; this overload does the same as the
-        /// parameterless one.
+        /// The window argument is not stored; its radio information is what the page shows.
         /// </summary>
         public UserControl_RadioInfo(MainWindow main_Window)
         {
             InitializeComponent();
-
-
-
+            DataContext = main_Window.MainViewModel.RadioObj;
         }
         /// <summary>
         /// 限制按键（普通按键）输入
