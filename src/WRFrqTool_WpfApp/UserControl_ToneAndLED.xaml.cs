@@ -18,10 +18,6 @@ namespace WRFrqTool_WpfApp
     public partial class UserControl_ToneAndLED : UserControl
     {
         #region 初始化相关性
-        /// <summary>
-        /// Only this constructor calls InitializeComponent, so the named controls exist only on an
-        /// instance built this way.
-        /// </summary>
         public UserControl_ToneAndLED()
         {
             InitializeComponent();
@@ -29,6 +25,8 @@ namespace WRFrqTool_WpfApp
 
         public UserControl_ToneAndLED(MainWindow main_Window)
         {
+            InitializeComponent();
+            DataContext = main_Window.MainViewModel.RadioSettings_OtherModel;
         }
         #endregion
     }
@@ -36,16 +34,16 @@ namespace WRFrqTool_WpfApp
     public class TONE_VoiceAnnouncementsIsEnable : IValueConverter
     {
         /// <summary>
-        /// Returns null for every input in both directions.
+        /// Returns its value unchanged in both directions.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return null;
+            return value;
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return null;
+            return value;
         }
     }
 }
