@@ -32,6 +32,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// <param name="main_Window">main_Window</param>
         public UserControl_RadioMenuItems(MainWindow main_Window)
         {
+            InitializeComponent();
+            DataContext = main_Window.MainViewModel.RadioSettings_MenuItemModel;
         }
         #endregion
     }
