@@ -2,7 +2,10 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
+using System.Windows.Controls.Primitives;
 using WRFrqTool_WpfApp.Models;
+using WRFrqTool_WpfApp.Models.RadioInfo;
+using WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting;
 using WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl;
 
 namespace WRFrqTool_WpfApp
@@ -17,13 +20,24 @@ namespace WRFrqTool_WpfApp
             InitializeComponent();
         }
         /// <summary>
-        /// The window argument is ignored; this constructor builds the same control as the
-        /// parameterless one.
+        /// The controls edit the main window's button settings; the side keys choose from
+        /// PCBA_KEYFuncIndexList.
         /// </summary>
         public UserControl_Button(MainWindow main_Window)
         {
+            PCBA_KEYFuncIndexList = new List<ComoboxItem>();
+            for (int i = 0; i < KEYFuncNames.Length; i++)
+            {
+                PCBA_KEYFuncIndexList.Add(new ComoboxItem(i, TextManage.FindValue("KeyFunc_" + KEYFuncNames[i])));
+            }
             InitializeComponent();
+            DataContext = main_Window.MainViewModel.RadioSettings_BottonModel;
         }
+
+        /// <summary>
+        /// 按键可选功能：无，及写入电台的按键页所列的功能
+        /// </summary>
+        private static readonly string[] KEYFuncNames = { "None", "Monitor", "Lamp", "Scan", "Zone", "DTMF", "RPT", "GPS", "Drive", "A_B", "PWR", "T_R", "SOS", "Bluetooth", "Other" };
         // 添加加载事件
         private void OneTouch_ListView_dataGrid_LoadingRow(object sender, DataGridRowEventArgs e)
         {
@@ -36,23 +50,38 @@ namespace WRFrqTool_WpfApp
         /// </summary>
         private void OneTouchMode_ComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            // 模式（0 模拟，1 数字）决定呼叫类型的可选项
+            UpdateSelection(sender);
+            INSTANTCALLITEM_Model item = (INSTANTCALLITEM_Model)((ComboBox)sender).DataContext;
+            Button_Model model = (Button_Model)DataContext;
+            item.OneTouchCallTypeComoboxList = item.Mode == 1 ? model.OneTouchDigitalModeCallTypeComoboxList : model.OneTouchAnalogModeCallTypeComoboxList;
         }
         /// <summary>
         /// 一键呼叫 呼叫类型
         /// </summary>
         private void OneTouchCallTypeComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            UpdateSelection(sender);
         }
         /// <summary>
-        /// All eighteen side-key combo boxes share this handler, so any logic added here must tell
-        /// short from long press and key 1 from key 9 through sender.
+        /// All eighteen side-key combo boxes share this handler; each one's binding names its key
+        /// and press, so the choice goes to that member of the model.
         /// </summary>
         private void ComboBox_Radio_SKPress_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            UpdateSelection(sender);
         }
 
         /// <summary>
-        /// Stays null until a caller assigns it.
+        /// 把下拉框的选择写入其绑定的模型成员
+        /// </summary>
+        private static void UpdateSelection(object sender)
+        {
+            ((ComboBox)sender).GetBindingExpression(Selector.SelectedValueProperty)?.UpdateSource();
+        }
+
+        /// <summary>
+        /// 按键功能的可选项，由 (MainWindow) 构造函数填入。
         /// </summary>
         public List<ComoboxItem> PCBA_KEYFuncIndexList { get; set; }
     }

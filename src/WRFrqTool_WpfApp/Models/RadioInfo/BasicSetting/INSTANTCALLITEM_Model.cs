@@ -27,8 +27,8 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting
         private bool _IsMessage_EncodeComboboxEnable;        private ObservableCollection<ComoboxItem> _OneTouchCallTypeComoboxList;
 
         /// <summary>
-        /// None of these setters raise change notifications, so a bound view does not refresh when
-        /// a value is assigned in code.
+        /// Only the call-type list raises a change notification (the mode picks it); a bound view
+        /// does not refresh when another value is assigned in code.
         /// </summary>
         public string SerialNumber
         {
@@ -81,7 +81,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting
         public ObservableCollection<ComoboxItem> OneTouchCallTypeComoboxList
         {
             get { return _OneTouchCallTypeComoboxList; }
-            set { _OneTouchCallTypeComoboxList = value; }
+            set { _OneTouchCallTypeComoboxList = value; RaisePropertyChanged("OneTouchCallTypeComoboxList"); }
         }
     }
 }

@@ -16,12 +16,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.DTMF
         }
 
         /// <summary>
-        /// Takes the window but does not use it and sets no DataContext, so the DTMFCodeList
-        /// binding depends on an inherited context.
+        /// Shows the DTMF codes of the main window's DTMF view model.
         /// </summary>
         public UserControl_DTMFCodeList(MainWindow main_Window)
         {
             this.InitializeComponent();
+            this.DataContext = main_Window.MainViewModel.DTMFViewModel;
         }
     }
 }
