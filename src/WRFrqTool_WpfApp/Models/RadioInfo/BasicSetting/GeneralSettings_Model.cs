@@ -258,9 +258,10 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting
 		public int Radio_LoneWorkerReminder { get; set; }
 
 		/// <summary>
-		/// Leaves every setting at its type default: null strings, zero numbers, false flags. The
-		/// limits the page applies start set: texts of 16 bytes like the radio's text fields, a DMR
-		/// ID of 1-16776415, one-byte times of 0-255, a call hang time of 0-60 as in DMR_Services_Model.
+		/// Leaves every setting at its type default: null strings, zero numbers, false flags.
+		/// The limits the page applies start set: texts of 16 bytes like the radio's text fields, a
+		/// DMR ID of 1-16776415, one-byte times of 0-255, a call hang time of 0-60 as in
+		/// DMR_Services_Model.
 		/// </summary>
 		public GeneralSettings_Model()
 		{
