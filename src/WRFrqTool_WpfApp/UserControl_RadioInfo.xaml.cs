@@ -70,12 +70,17 @@ namespace WRFrqTool_WpfApp
             }
         } 
 
+        /// <summary>
+        /// The first range's limits reach the model as they are typed, not only on leaving the box.
+        /// </summary>
         private void TextBox_Frequency_Range1_MinChanged(object sender, TextChangedEventArgs e)
         {
+            TextBox_Frequency_Range1_Min.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
         }
 
         private void TextBox_Frequency_Range1_MaxChanged(object sender, TextChangedEventArgs e)
         {
+            TextBox_Frequency_Range1_Max.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
         }
 
         private void FrequencyComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
