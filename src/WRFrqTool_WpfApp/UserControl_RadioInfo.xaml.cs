@@ -21,15 +21,12 @@ namespace WRFrqTool_WpfApp
         }
 
         /// <summary>
-        /// The window argument is accepted but not stored; this overload does the same as the
-        /// parameterless one.
+        /// The window argument is not stored; its radio information is what the page shows.
         /// </summary>
         public UserControl_RadioInfo(MainWindow main_Window)
         {
             InitializeComponent();
-
-
-
+            DataContext = main_Window.MainViewModel.RadioObj;
         }
         /// <summary>
         /// 限制按键（普通按键）输入
@@ -73,12 +70,17 @@ namespace WRFrqTool_WpfApp
             }
         } 
 
+        /// <summary>
+        /// The first range's limits reach the model as they are typed, not only on leaving the box.
+        /// </summary>
         private void TextBox_Frequency_Range1_MinChanged(object sender, TextChangedEventArgs e)
         {
+            TextBox_Frequency_Range1_Min.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
         }
 
         private void TextBox_Frequency_Range1_MaxChanged(object sender, TextChangedEventArgs e)
         {
+            TextBox_Frequency_Range1_Max.GetBindingExpression(TextBox.TextProperty)?.UpdateSource();
         }
 
         private void FrequencyComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
