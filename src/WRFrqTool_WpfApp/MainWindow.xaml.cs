@@ -514,6 +514,7 @@ namespace WRFrqTool_WpfApp
         private void BuildShowTabPages()
         {
             DigitalRadioTreeUpdateLanguage();
+            RefreshOpenPages();
             try
             {
                 // Count is read before the null test. A null tabList throws here, and the catch
@@ -616,6 +617,20 @@ namespace WRFrqTool_WpfApp
                 newlist.ShowToTabControl = true;
             }
             document.IsActive = true;
+        }
+
+        /// <summary>
+        /// 数据整体换过之后（读频、打开或新建配置）重建打开的页面，使其显示新的值
+        /// </summary>
+        public void RefreshOpenPages()
+        {
+            foreach (LayoutDocument document in MainViewModel.ShowPageBUFF.ToList())
+            {
+                MainViewModel.ShowPageBUFF.Remove(document);
+                document.Close();
+                Create_TabItem(TreeNodes(MainViewModel.RadioSettingsTreeviewModel.Nodes).FirstOrDefault(node => node.header == document.ContentId)
+                    ?? new C_ListView { header = document.ContentId, TypeName = document.Title });
+            }
         }
 
         /// <summary>

@@ -920,13 +920,13 @@ namespace WRFrqTool_WpfApp.ViewModels
         public static bool SetRadioInfoData(MainWindowViewModel input, byte[] data)
         {
             Array.Copy(data, 0, input.RadioObj.Name_Buff, 0, 16);
-            input.RadioObj.ModelName = System.Text.Encoding.Default.GetString(input.RadioObj.Name_Buff).TrimEnd('\0');
+            input.RadioObj.ModelName = System.Text.Encoding.UTF8.GetString(input.RadioObj.Name_Buff).TrimEnd('\0');
             Array.Copy(data, 80, input.RadioObj.SoftwareVersion_Buff, 0, 16);
-            input.RadioObj.SoftwareVersions = System.Text.Encoding.Default.GetString(input.RadioObj.SoftwareVersion_Buff).TrimEnd('\0');
+            input.RadioObj.SoftwareVersions = System.Text.Encoding.UTF8.GetString(input.RadioObj.SoftwareVersion_Buff).TrimEnd('\0');
             Array.Copy(data, 128, input.RadioObj.CodePlug_Version_Buff, 0, 8);
-            input.RadioObj.CodePlug_Version = System.Text.Encoding.Default.GetString(input.RadioObj.CodePlug_Version_Buff).TrimEnd('\0');
+            input.RadioObj.CodePlug_Version = System.Text.Encoding.UTF8.GetString(input.RadioObj.CodePlug_Version_Buff).TrimEnd('\0');
             Array.Copy(data, 144, input.RadioObj.RadioID_Buff, 0, 8);
-            input.RadioObj.RadioID = System.Text.Encoding.Default.GetString(input.RadioObj.RadioID_Buff).TrimEnd('\0');
+            input.RadioObj.RadioID = System.Text.Encoding.UTF8.GetString(input.RadioObj.RadioID_Buff).TrimEnd('\0');
             
             return true;
         }
@@ -1040,7 +1040,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                 list.Clear();
                 for (int i = 0; i < 10; i++)
                 {
-                    string text = System.Text.Encoding.Default.GetString(data, 4 + i * 19, 16).TrimEnd('\0');
+                    string text = System.Text.Encoding.UTF8.GetString(data, 4 + i * 19, 16).TrimEnd('\0');
                     if (text != "")
                     {
                         list.Add(new QuickTextData_Model() { QuickText = text });
@@ -1089,13 +1089,31 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// Neither data nor the list may change before then, and a failure there is not reported
         /// through the return value.
         /// </summary>
+        /// <summary>
+        /// The list's rows that packets are read into (those whose indexid is not 0), one per
+        /// packet: rows missing for the packets read are added, numbered after the last, and rows
+        /// past them are removed, so the list holds what the radio sent.
+        /// </summary>
+        private static IEnumerable<T> ListRows<T>(IList<T> list, int count) where T : C_ListView, new()
+        {
+            while (list.Count(row => row.indexid != 0) < count)
+            {
+                list.Add(new T { indexid = list.Count == 0 ? 1 : list.Max(row => row.indexid) + 1 });
+            }
+            while (list.Count(row => row.indexid != 0) > count)
+            {
+                list.Remove(list.Last(row => row.indexid != 0));
+            }
+            return list.Where(row => row.indexid != 0).ToList();
+        }
+
         public static bool SetRadioRxGroupCallListData(MainWindowViewModel input, byte[] data)
         {
             int addoffset = 0;
 
             Action action = () =>
             {
-                foreach (RxGroupCallList_Model item in input.RadioRxGroupCallList)
+                foreach (RxGroupCallList_Model item in ListRows(input.RadioRxGroupCallList, data.Length / RadioInfoRW_Pack_LEN))
                 {
                     if (item.indexid == 0)
                     {
@@ -1104,7 +1122,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                     // Each name is read from the first 16 bytes of a 497-byte packet, skipping
                     // rows with indexid 0, matching the writer. It replaces the row's name.
                     Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
-                    item.Name = System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0');
+                    item.Name = System.Text.Encoding.UTF8.GetString(item.item5_Buff).TrimEnd('\0');
                     addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
                 }
             };
@@ -1119,14 +1137,14 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             Action action = () =>
             {
-                foreach (RadioZone_Model item in input.RadioChannelZone)
+                foreach (RadioZone_Model item in ListRows(input.RadioChannelZone, data.Length / RadioInfoRW_Pack_LEN))
                 {
                     if (item.indexid == 0)
                     {
                         continue;
                     }
                     Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
-                    item.ZoneName = System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0');
+                    item.ZoneName = System.Text.Encoding.UTF8.GetString(item.item5_Buff).TrimEnd('\0');
                     addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
                 }
             };
@@ -1141,14 +1159,14 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             Action action = () =>
             {
-                foreach (RadioChannel_Model item in input.RadioChannelList)
+                foreach (RadioChannel_Model item in ListRows(input.RadioChannelList, data.Length / RadioInfoRW_Pack_LEN))
                 {
                     if (item.indexid == 0)
                     {
                         continue;
                     }
                     Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
-                    item.ChannelName = System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0');
+                    item.ChannelName = System.Text.Encoding.UTF8.GetString(item.item5_Buff).TrimEnd('\0');
                     addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
                 }
             };
@@ -1163,14 +1181,14 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             Action action = () =>
             {
-                foreach (RadioScanList_Model item in input.RadioScanList)
+                foreach (RadioScanList_Model item in ListRows(input.RadioScanList, data.Length / RadioInfoRW_Pack_LEN))
                 {
                     if (item.indexid == 0)
                     {
                         continue;
                     }
                     Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
-                    item.ScanListName = System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0');
+                    item.ScanListName = System.Text.Encoding.UTF8.GetString(item.item5_Buff).TrimEnd('\0');
                     addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
                 }
             };
@@ -1190,14 +1208,14 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             Action action = () =>
             {
-                foreach (Digital_Emergency_Model item in input.RadioDigital_Emergency)
+                foreach (Digital_Emergency_Model item in ListRows(input.RadioDigital_Emergency, data.Length / RadioInfoRW_Pack_LEN))
                 {
                     if (item.indexid == 0)
                     {
                         continue;
                     }
                     Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
-                    item.EmergencyName = System.Text.Encoding.Default.GetString(item.item5_Buff).TrimEnd('\0');
+                    item.EmergencyName = System.Text.Encoding.UTF8.GetString(item.item5_Buff).TrimEnd('\0');
                     addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
                 }
             };
@@ -1215,7 +1233,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             byte[] bufftmp = new byte[16];
             Array.Copy(data, 0, bufftmp, 0, 16);
             char[] sp = new char[1] { ' ' };
-            string[] strs = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0').Split(sp);
+            string[] strs = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0').Split(sp);
             // Only text with exactly one space becomes "xxx-yyy". Any other shape leaves DTMFID
             // unchanged.
             if (strs.Length == 2)
@@ -1223,20 +1241,20 @@ namespace WRFrqTool_WpfApp.ViewModels
                 input.RadioSettings_DTMFSettingModel.DTMFID = strs[0] + "-" + strs[1];
             }
             Array.Copy(data, RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.DTMFMaxDigits_Buff, 0, 16);
-            input.RadioSettings_DTMFSettingModel.DTMFMaxDigits = System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.DTMFMaxDigits_Buff).TrimEnd('\0');
+            input.RadioSettings_DTMFSettingModel.DTMFMaxDigits = System.Text.Encoding.UTF8.GetString(input.RadioSettings_DTMFSettingModel.DTMFMaxDigits_Buff).TrimEnd('\0');
             Array.Copy(data, 2 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime_Buff, 0, 16);
-            input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime = System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime_Buff).TrimEnd('\0');
+            input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime = System.Text.Encoding.UTF8.GetString(input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime_Buff).TrimEnd('\0');
             Array.Copy(data, 3 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.GroupCallHoldTime_Buff, 0, 16);
-            input.RadioSettings_DTMFSettingModel.GroupCallHoldTime = System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.GroupCallHoldTime_Buff).TrimEnd('\0');
+            input.RadioSettings_DTMFSettingModel.GroupCallHoldTime = System.Text.Encoding.UTF8.GetString(input.RadioSettings_DTMFSettingModel.GroupCallHoldTime_Buff).TrimEnd('\0');
             int digitTime;
             Array.Copy(data, 4 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.TransmitDigitTime_Buff, 0, 16);
-            int.TryParse(System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.TransmitDigitTime_Buff).TrimEnd('\0'), out digitTime);
+            int.TryParse(System.Text.Encoding.UTF8.GetString(input.RadioSettings_DTMFSettingModel.TransmitDigitTime_Buff).TrimEnd('\0'), out digitTime);
             input.RadioSettings_DTMFSettingModel.DTMFCodeDigitDurationTime = digitTime;
             Array.Copy(data, 5 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.TransmitDigitInterval_Buff, 0, 16);
-            int.TryParse(System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.TransmitDigitInterval_Buff).TrimEnd('\0'), out digitTime);
+            int.TryParse(System.Text.Encoding.UTF8.GetString(input.RadioSettings_DTMFSettingModel.TransmitDigitInterval_Buff).TrimEnd('\0'), out digitTime);
             input.RadioSettings_DTMFSettingModel.DTMFCodeDigitIntervalTime = digitTime;
             Array.Copy(data, 6 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.SelfID_Buff, 0, 16);
-            input.RadioSettings_DTMFSettingModel.SelfID = System.Text.Encoding.Default.GetString(input.RadioSettings_DTMFSettingModel.SelfID_Buff).TrimEnd('\0');
+            input.RadioSettings_DTMFSettingModel.SelfID = System.Text.Encoding.UTF8.GetString(input.RadioSettings_DTMFSettingModel.SelfID_Buff).TrimEnd('\0');
 
             // Runs later on the UI thread. The locks of the instant calls (the one-touch calls of
             // the button page) are cleared, then each name and ID is written back with the same
@@ -1265,15 +1283,15 @@ namespace WRFrqTool_WpfApp.ViewModels
             byte[] bufftmp = new byte[16];
             uint freqPoint;
             Array.Copy(data, 0, bufftmp, 0, 16);
-            uint.TryParse(System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0'), out freqPoint);
+            uint.TryParse(System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0'), out freqPoint);
             input.RadioSettings_VFOSettingModel.Channel_MinFreqPoint = freqPoint;
             Array.Copy(data, RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, bufftmp, 0, 16);
-            uint.TryParse(System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0'), out freqPoint);
+            uint.TryParse(System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0'), out freqPoint);
             input.RadioSettings_VFOSettingModel.Channel_MaxFreqPoint = freqPoint;
             Array.Copy(data, 2 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, bufftmp, 0, 16);
-            input.RadioSettings_VFOSettingModel.Tx_FreqPoint = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0');
+            input.RadioSettings_VFOSettingModel.Tx_FreqPoint = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0');
             Array.Copy(data, 3 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, bufftmp, 0, 16);
-            input.RadioSettings_VFOSettingModel.Rx_FreqPoint = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0');
+            input.RadioSettings_VFOSettingModel.Rx_FreqPoint = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0');
 
             return true;
         }
@@ -1289,25 +1307,25 @@ namespace WRFrqTool_WpfApp.ViewModels
             int addoffset = 0;
 
             Array.Copy(data, 0, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.PositioningEnbaled = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.PositioningEnbaled = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.SatelliteSystemBds = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.SatelliteSystemBds = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.SatelliteSystemGps = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.SatelliteSystemGps = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.SatelliteSystemGlonass = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.SatelliteSystemGlonass = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.SatelliteSystemGalileo = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.SatelliteSystemGalileo = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.AntennaBuilt = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.AntennaBuilt = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.AntennaExternal = System.Text.Encoding.Default.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.AntennaExternal = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
 
             return true;
         }

@@ -42,6 +42,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
 
         private BackgroundWorker Worker;
 
+        private e_RadioInfoRW Mode;
+
         /// <summary>
         /// 在后台开始读频或写频，进度显示在进度条上
         /// </summary>
@@ -54,6 +56,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             Worker.RunWorkerCompleted += backgroundWorker_RunWorkerCompleted;
             MainWindow.MainViewModel.RadioInfoRWViewModel.RadioInfoRW_ProgressBackgroundWorker = Worker;
             MainWindow.MainViewModel.RadioInfoRWViewModel.IsProgressWindowOpen = true;
+            Mode = mode;
             Worker.RunWorkerAsync(mode);
         }
         /// <summary>
@@ -144,6 +147,10 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             string error = e.Error != null ? e.Error.Message : (string)e.Result;
             MainWindow.MainViewModel.RadioInfoRWViewModel.IsProgressWindowOpen = false;
             MainWindow.MainViewModel.ResetBtnStatus();
+            if (error == null && Mode == e_RadioInfoRW.UART_Read_Mode)
+            {
+                MainWindow.RefreshOpenPages();
+            }
             Close();
             MessageBox.Show(MainWindow, error ?? Title + "成功", Title);
         }
