@@ -9,7 +9,7 @@ namespace WRFrqTool_WpfApp
     /// </summary>
     public static class TextManage
     {
-        private const string LanguageFolder = "/Resources/Language/";
+        private const string LanguageFolder = "Resources/Language/";
 
         /// <summary>
         /// 当前语言（zh-CN, en-US, ko-KR）
@@ -31,7 +31,7 @@ namespace WRFrqTool_WpfApp
         {
             var dictionaries = Application.Current.Resources.MergedDictionaries;
             ResourceDictionary old = dictionaries.FirstOrDefault(d => d.Source != null && d.Source.OriginalString.Contains(LanguageFolder));
-            dictionaries.Add(new ResourceDictionary { Source = new Uri("pack://application:,,," + LanguageFolder + language + ".xaml") });
+            dictionaries.Add(new ResourceDictionary { Source = new Uri("pack://application:,,,/" + LanguageFolder + language + ".xaml") });
             if (old != null)
             {
                 dictionaries.Remove(old);
