@@ -711,10 +711,9 @@ namespace WRFrqTool_WpfApp
             C_ListView c_ListView = (treeDigitalRadio.SelectedItem as C_ListView).MyCustomRbItemSelect as C_ListView;
             if (c_ListView != null)
             {
-                channelDataFromAdd.ListTitle = c_ListView.ListTitle;
-                // The new channel takes the list's title so it can be matched back to this list.
-                // After adding, the page is shown again.
-                c_ListView.ListChannels.Add(channelDataFromAdd);
+                // The list under the node is the channel view model's, which names and numbers
+                // the new channel. After adding, the page is shown again.
+                MainViewModel.ChannelViewModel.AddDefaultNameChannel(channelDataFromAdd.ChannelType, MainViewModel);
                 JudgeShowPage(c_ListView);
             }
         }
@@ -725,8 +724,7 @@ namespace WRFrqTool_WpfApp
             C_ListView c_ListView = (treeDigitalRadio.SelectedItem as C_ListView).MyCustomRbItemSelect as C_ListView;
             if (c_ListView != null)
             {
-                channelDataFromAdd.ListTitle = c_ListView.ListTitle;
-                c_ListView.ListChannels.Add(channelDataFromAdd);
+                MainViewModel.ChannelViewModel.AddDefaultNameChannel(channelDataFromAdd.ChannelType, MainViewModel);
                 JudgeShowPage(c_ListView);
             }
         }
@@ -814,7 +812,7 @@ namespace WRFrqTool_WpfApp
             C_ListView item = default(C_ListView);
             RadioChannel_Model channelDataFromAdd = new RadioChannel_Model();
             item = new C_ListView("数字信道测试", channelDataFromAdd);
-            MainViewModel.RadioChannelList.Add(channelDataFromAdd);
+            MainViewModel.ChannelViewModel.AddDefaultNameChannel(channelDataFromAdd.ChannelType, MainViewModel);
             MainViewModel.tabList.Add(item);
             List<RadioChannel_Model> list = new List<RadioChannel_Model>();
             list.Add(item.ListChannels[0]);
