@@ -152,6 +152,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         public ObservableCollection<SeriesValueMode> Data_VoxThreshold => Tuner.CommonConfig.VoxThresholdSetList;
         public ObservableCollection<TunerSetItem> Data_RFControl => Tuner.CommonConfig.RF_CONTROLSetList;
         public Tuner_RX_TVSET_ViewModel SetTV_Model => Tuner.SetInfo.TunerFreqBandCurrent.RX_TVSET_ViewModel;
-        public ObservableCollection<TunerSetItem> Data_TV_SET => SetTV_Model.Show_List;
+        // 可写：接收参数页以双向绑定 (TwoWay) 取用，只读属性会使绑定抛出异常
+        public ObservableCollection<TunerSetItem> Data_TV_SET { get => SetTV_Model.Show_List; set => SetTV_Model.Show_List = value; }
     }
 }
