@@ -172,19 +172,19 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                 this.TextBox_ProgramTime.Text = gB.GetString(gB.GetBytes(Globals.VP_RadioInformation_Model.Factory.Date));
 
                 /* 固定长度20，只处理GB2312，不够补\0，超过20截断 */
-                this.TextBox_Serial_Number.NumbericTextBoxTextChanged(this, new TextChangedEventArgs(default(RoutedEvent), UndoAction.None));
+                this.TextBox_Serial_Number.NumbericTextBoxTextChanged(this, new TextChangedEventArgs(TextBox.TextChangedEvent, UndoAction.None));
                 Globals.VP_RadioInformation_Model.Factory.SN = this.TextBox_Serial_Number.Text;
 
-                this.TextBox_Model_Name.NumbericTextBoxTextChanged(this, new TextChangedEventArgs(default(RoutedEvent), UndoAction.None));
+                this.TextBox_Model_Name.NumbericTextBoxTextChanged(this, new TextChangedEventArgs(TextBox.TextChangedEvent, UndoAction.None));
                 Globals.VP_RadioInformation_Model.Factory.Name = this.TextBox_Model_Name.Text;
 
-                this.TextBox_Firmware_Versions.NumbericTextBoxTextChanged(this, new TextChangedEventArgs(default(RoutedEvent), UndoAction.None));
+                this.TextBox_Firmware_Versions.NumbericTextBoxTextChanged(this, new TextChangedEventArgs(TextBox.TextChangedEvent, UndoAction.None));
                 Globals.VP_RadioInformation_Model.Factory.ApplicationSoftware = this.TextBox_Firmware_Versions.Text;
 
-                this.TextBox_Software_Versions.NumbericTextBoxTextChanged(this, new TextChangedEventArgs(default(RoutedEvent), UndoAction.None));
+                this.TextBox_Software_Versions.NumbericTextBoxTextChanged(this, new TextChangedEventArgs(TextBox.TextChangedEvent, UndoAction.None));
                 Globals.VP_RadioInformation_Model.Factory.SRUdata = this.TextBox_Software_Versions.Text;
 
-                this.TextBox_ProgramTime.NumbericTextBoxTextChanged(this, new TextChangedEventArgs(default(RoutedEvent), UndoAction.None));
+                this.TextBox_ProgramTime.NumbericTextBoxTextChanged(this, new TextChangedEventArgs(TextBox.TextChangedEvent, UndoAction.None));
                 Globals.VP_RadioInformation_Model.Factory.Date = this.TextBox_ProgramTime.Text;
 
 
