@@ -355,10 +355,12 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         }
 
         /// <summary>
-        /// 刷新端口
+        /// 刷新端口：点菜单或展开它时（MenuItem 自己处理了 MouseLeftButtonDown，故不挂在那上面）；端口项的 Click 也冒泡到此，不刷新
         /// </summary>
-        private void MenuCOMPort_Click(object sender, MouseButtonEventArgs e)
+        private void MenuCOMPort_Click(object sender, RoutedEventArgs e)
         {
+            if (e.OriginalSource != COMPortMenu)
+                return;
             MainViewModel.UpdataComportStatueCommand.Execute(null);
             FillMenu(COMPortMenu, MainViewModel.SerialPortModel.PortNamesList, MainViewModel.SerialPortModel.SelectedPort);
         }
