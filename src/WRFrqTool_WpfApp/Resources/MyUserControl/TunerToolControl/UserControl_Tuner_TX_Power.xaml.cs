@@ -21,7 +21,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         {
             InitializeComponent();
             // Binds to the tuner window itself, so template bindings resolve against Window_Tuner
-            // members. The rows are the current band's frequency points; StepNum picks one of them.
+            // members. The rows are the current band's frequency points; a row's slider or box sends that row.
             this.DataContext = main_Window;
             ListViewRX_TVSET.ItemsSource = Window_Tuner.TunerSetList;
             StepNum.MaximumValue = Window_Tuner.TunerSetList.Count - 1;
@@ -61,8 +61,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendLowPowerVal_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            // StepNum.Val chooses the TunerSetList entry; StepNum keeps it within the list.
-            Send_Tuner_PowerVal((byte)e_Send_Tuner_Mesg.Send_Low_Power, Window_Tuner.TunerSetList[StepNum.Val]);
+            // The row of the released slider or box (its DataContext) is the frequency point sent.
+            Send_Tuner_PowerVal((byte)e_Send_Tuner_Mesg.Send_Low_Power, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         {
             // Sends the low power value the same way the slider does, when the number box is
             // released.
-            Send_Tuner_PowerVal((byte)e_Send_Tuner_Mesg.Send_Low_Power,  Window_Tuner.TunerSetList[StepNum.Val]);
+            Send_Tuner_PowerVal((byte)e_Send_Tuner_Mesg.Send_Low_Power, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
 
 
@@ -86,7 +86,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         private void SendHighPowerVal_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             // Same indexing as the low power handlers; only the message type differs.
-            Send_Tuner_PowerVal((byte)e_Send_Tuner_Mesg.Send_High_Power, Window_Tuner.TunerSetList[StepNum.Val]);
+            Send_Tuner_PowerVal((byte)e_Send_Tuner_Mesg.Send_High_Power, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendHighPowerVal_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            Send_Tuner_PowerVal((byte)e_Send_Tuner_Mesg.Send_High_Power, Window_Tuner.TunerSetList[StepNum.Val]);
+            Send_Tuner_PowerVal((byte)e_Send_Tuner_Mesg.Send_High_Power, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
 
         /// <summary>
         /// DataContext is the tuner window, as in the TX power control. The rows are the current
-        /// band's frequency points; StepNum picks one of them.
+        /// band's frequency points; a row's slider or box sends that row.
         /// </summary>
         public UserControl_Tuner_TxSubVoiceMod_12_5K(Window_Tuner main_Window)
         {
@@ -80,9 +80,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendTxCTCSSMod_12_5K_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            // The TunerSetList index is read before Send_SubVioce_Val runs; StepNum keeps it within
-            // the list.
-            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal, (byte)e_Tuner_SubVioceVal_Type.CTC_Tx, Window_Tuner.TunerSetList[StepNum.Val]);
+            // The row of the released slider or box (its DataContext) supplies the value.
+            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal, (byte)e_Tuner_SubVioceVal_Type.CTC_Tx, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
 
         /// <summary>
@@ -92,7 +91,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendTxCTCSSMod_12_5K_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal, (byte)e_Tuner_SubVioceVal_Type.CTC_Tx, Window_Tuner.TunerSetList[StepNum.Val]);
+            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal, (byte)e_Tuner_SubVioceVal_Type.CTC_Tx, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
 
 
@@ -105,7 +104,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         private void SendTxCDCSSMod_12_5K_Slider_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             // Same as the CTCSS handlers except it passes CDCSS_Tx.
-            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal, (byte)e_Tuner_SubVioceVal_Type.CDCSS_Tx, Window_Tuner.TunerSetList[StepNum.Val]);
+            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal, (byte)e_Tuner_SubVioceVal_Type.CDCSS_Tx, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
 
         /// <summary>
@@ -115,7 +114,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendTxCDCSSMod_12_5K_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal, (byte)e_Tuner_SubVioceVal_Type.CDCSS_Tx, Window_Tuner.TunerSetList[StepNum.Val]);
+            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal, (byte)e_Tuner_SubVioceVal_Type.CDCSS_Tx, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
 
         /// <summary>
@@ -127,7 +126,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         {
             // Passes CDCSSInvert_Tx; the matching Rx cases in Send_SubVioce_Val are not used by
             // this control.
-            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal, (byte)e_Tuner_SubVioceVal_Type.CDCSSInvert_Tx, Window_Tuner.TunerSetList[StepNum.Val]);
+            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal, (byte)e_Tuner_SubVioceVal_Type.CDCSSInvert_Tx, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
 
         /// <summary>
@@ -137,7 +136,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// <param name="e"></param>
         private void SendTxCDCSSInvertMod_12_5K_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal, (byte)e_Tuner_SubVioceVal_Type.CDCSSInvert_Tx, Window_Tuner.TunerSetList[StepNum.Val]);
+            Send_SubVioce_Val((byte)e_Tuner_Val_Type.TxSubVioceVal, (byte)e_Tuner_SubVioceVal_Type.CDCSSInvert_Tx, (TunerSetItem)((FrameworkElement)sender).DataContext);
         }
     }
 }
