@@ -211,12 +211,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         private void Button_Remove_Click(object sender, RoutedEventArgs e)
         {
 
-                // Selects the item above the first selected one; at the top this gives -1, which
+                // Selects the item above the first selected one; at the top, or with nothing
+                // selected, this gives -1, which clears the selection.
+                int ScrollIndex = Math.Max(-1, RightListBox_CurrentZoneChannelList.SelectedIndex - 1);
+                // A copy of the selection: each device reply refills the zone's channels, which
                 // clears the selection.
-                int ScrollIndex = RightListBox_CurrentZoneChannelList.SelectedIndex - 1;
-                // Enumerates SelectedItems while commands go out; if a device reply changed the
-                // selection during the loop, the enumeration would throw.
-                foreach (RadioChannel_Model Item in RightListBox_CurrentZoneChannelList.SelectedItems)
+                foreach (RadioChannel_Model Item in RightListBox_CurrentZoneChannelList.SelectedItems.Cast<RadioChannel_Model>().ToList())
                 {
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
@@ -282,8 +282,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private void B_Section_Button_Remove_Click(object sender, RoutedEventArgs e)
         {
-                int ScrollIndex = B_Section_RightListBox_CurrentZoneChannelList.SelectedIndex - 1;
-                foreach (RadioChannel_Model Item in B_Section_RightListBox_CurrentZoneChannelList.SelectedItems)
+                int ScrollIndex = Math.Max(-1, B_Section_RightListBox_CurrentZoneChannelList.SelectedIndex - 1);
+                foreach (RadioChannel_Model Item in B_Section_RightListBox_CurrentZoneChannelList.SelectedItems.Cast<RadioChannel_Model>().ToList())
                 {
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
@@ -682,12 +682,11 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         }
          
          /// <summary>
-         /// Enumerates the bound Channels through Items; if a device reply removes an item during
-         /// the loop, the enumeration can throw.
+         /// Enumerates a copy of the zone's channels, since each device reply refills them.
          /// </summary>
          private void Button_RemoveALL_Click(object sender, RoutedEventArgs e)
         {
-            foreach (RadioChannel_Model Item in RightListBox_CurrentZoneChannelList.Items)
+            foreach (RadioChannel_Model Item in RightListBox_CurrentZoneChannelList.Items.Cast<RadioChannel_Model>().ToList())
             {
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
@@ -704,7 +703,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         private void B_Section_Button_RemoveALL_Click(object sender, RoutedEventArgs e)
         {
 
-                foreach (RadioChannel_Model Item in B_Section_RightListBox_CurrentZoneChannelList.Items)
+                foreach (RadioChannel_Model Item in B_Section_RightListBox_CurrentZoneChannelList.Items.Cast<RadioChannel_Model>().ToList())
                 {
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
