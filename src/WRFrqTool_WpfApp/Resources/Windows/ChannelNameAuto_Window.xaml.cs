@@ -260,9 +260,12 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                         num = num - 91 + 65 - 1;
                     }
                     // The letter list holds A..Z then a..z, so 'A' (65) is index 0 and 'a' (97) is
-                    // index 26. It must stay inside the list's item range, or the selection is
-                    // rejected.
-                    ComboBox_Radio_LetterList.SelectedIndex = num < 91 ? num - 65 : num - 71;
+                    // index 26. A num that is no letter code (End and NumTail small beside the
+                    // name's last character code, as with "CH", 16 and 1) leaves the letter as it
+                    // is: an index below -1 would throw.
+                    int letterIndex = num < 91 ? num - 65 : num - 71;
+                    if (letterIndex >= 0 && letterIndex < ComboBox_Radio_LetterList.Items.Count)
+                        ComboBox_Radio_LetterList.SelectedIndex = letterIndex;
                 }
                 else if (CheckBox_IsIndexIncrease.IsChecked == false && CheckBox_IsIndexReduction.IsChecked == true)
                 {
@@ -304,7 +307,9 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                         }
                     }
 
-                    ComboBox_Radio_LetterList.SelectedIndex = num < 91 ? num - 65 : num - 71;
+                    int letterIndex = num < 91 ? num - 65 : num - 71;
+                    if (letterIndex >= 0 && letterIndex < ComboBox_Radio_LetterList.Items.Count)
+                        ComboBox_Radio_LetterList.SelectedIndex = letterIndex;
 
                 }
             }
