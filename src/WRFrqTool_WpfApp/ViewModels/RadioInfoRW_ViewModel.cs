@@ -548,9 +548,18 @@ namespace WRFrqTool_WpfApp.ViewModels
         }
 
         /// <summary>
-        /// Byte 2 is 2 when the algorithm name contains "AES-256" and 1 otherwise. Sixteen 2-byte
-        /// keys follow at 3, 5, … 33, ending at byte 34. Each StringToHex result must hold at least
-        /// 2 bytes, or Array.Copy throws.
+        /// Key i of the privacy page (4 hex digits), or "0000" when the list has no row i.
+        /// </summary>
+        private static string PrivacyKey(MainWindowViewModel input, int i)
+        {
+            ObservableCollection<ComoboxItem> list = input.RadioSettings_DigitalModel.Digital_PrivacySetting_List;
+            return list != null && i < list.Count && list[i].info != null ? list[i].info : "0000";
+        }
+
+        /// <summary>
+        /// Byte 2 is 2 when the algorithm name contains "AES-256" and 1 otherwise (also when no
+        /// algorithm is set). Sixteen 2-byte keys of the privacy page follow at 3, 5, … 33, ending
+        /// at byte 34. Each StringToHex result must hold at least 2 bytes, or Array.Copy throws.
         /// </summary>
         public static byte[] GetRadioDigitalPrivacySetting(MainWindowViewModel input)
         {
@@ -559,7 +568,7 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             ret[0] = (byte)input.RadioSettings_DigitalModel.Privacy;
             ret[1] = (byte)input.RadioSettings_DigitalModel.PrivacyType;
-            if(input.RadioSettings_DigitalModel.CryptoAlgorithm.Contains("AES-256"))
+            if((input.RadioSettings_DigitalModel.CryptoAlgorithm ?? "").Contains("AES-256"))
             {
                 ret[2] = 2;
             }
@@ -567,22 +576,10 @@ namespace WRFrqTool_WpfApp.ViewModels
             {
                 ret[2] = 1;
             }
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey), 0, ret, 3, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey1), 0, ret, 5, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey2), 0, ret, 7, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey3), 0, ret, 9, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey4), 0, ret, 11, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey5), 0, ret, 13, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey6), 0, ret, 15, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey7), 0, ret, 17, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey8), 0, ret, 19, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey9), 0, ret, 21, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey10), 0, ret, 23, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey11), 0, ret, 25, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey12), 0, ret, 27, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey13), 0, ret, 29, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey14), 0, ret, 31, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey15), 0, ret, 33, 2);
+            for (int i = 0; i < 16; i++)
+            {
+                Array.Copy(StringToHex(PrivacyKey(input, i)), 0, ret, 3 + 2 * i, 2);
+            }
 
             return ret;
         }
