@@ -131,7 +131,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     private void Rx_FreqPointTextBox_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
     {
       TextBox_Rx_FreqPoint.NumbericTextBoxLostFocus(sender, e);
-      VFOInfo.VFO_Current_Section.Rx_FreqPoint = TextBox_Rx_FreqPoint.Text;
+      if (VFOInfo.VFO_Current_Section != null)
+        VFOInfo.VFO_Current_Section.Rx_FreqPoint = TextBox_Rx_FreqPoint.Text;
     }
 
     /// <summary>
@@ -149,7 +150,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     private void Tx_FreqPointTextBox_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
     {
       TextBox_Tx_FreqPoint.NumbericTextBoxLostFocus(sender, e);
-      VFOInfo.VFO_Current_Section.Tx_FreqPoint = TextBox_Tx_FreqPoint.Text;
+      if (VFOInfo.VFO_Current_Section != null)
+        VFOInfo.VFO_Current_Section.Tx_FreqPoint = TextBox_Tx_FreqPoint.Text;
     }
     /// <summary>
     /// 改变ChannelMode选项
@@ -218,7 +220,9 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
     private void TextBox_ChannelName_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
     {
-      VFOInfo.VFO_Current_Section.ChannelName = TextBox_ChannelName.Text.Trim();
+      // With every section deleted there is none to rename.
+      if (VFOInfo.VFO_Current_Section != null)
+        VFOInfo.VFO_Current_Section.ChannelName = TextBox_ChannelName.Text.Trim();
     }
   }
 }
