@@ -428,8 +428,8 @@ namespace WRFrqTool_WpfApp.ViewModels
             ret[45] = (byte)((uiPcPassword & 0x0000ff0000) >> 16);
             ret[46] = (byte)((uiPcPassword & 0x00ff000000) >> 24);
             ret[47] = (byte)input.RadioSettings_MenuItemModel.RadioPass_Enable;
-            //RadioPass[48-63]
-            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_MenuItemModel.RadioPass);
+            //RadioPass[48-63]: no page and no Read sets it, so it is often null (zeros then)
+            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_MenuItemModel.RadioPass ?? "");
             Array.Copy(bufftmp, 0, ret, 48, bufftmp.Length);
             return ret;
         }
