@@ -127,7 +127,8 @@ namespace WRFrqTool_WpfApp.ViewModels
                 RadioSettings_BottonModel = new Button_Model(),
                 RadioSettings_OtherModel = new TONEANDLED_Model(),
                 RadioSettings_MenuItemModel = new RadioMenuItems_Model(),
-                RadioSettings_DigitalModel = new DMR_Services_Model(),
+                // The message page's list is a model inside the model: a null one would be copied in.
+                RadioSettings_DigitalModel = new DMR_Services_Model() { QuikMessageList = new MessageViewModel() { TextList = new ObservableCollection<QuickTextData_Model>() } },
                 RadioSettings_DTMFSettingModel = new Radio_DTMF_Model(),
                 RadioSettings_VFOSettingModel = new Radio_VFO_DataModel(),
             }, GetCodeplug());
