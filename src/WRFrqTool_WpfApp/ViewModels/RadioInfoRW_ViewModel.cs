@@ -731,28 +731,29 @@ namespace WRFrqTool_WpfApp.ViewModels
             int additonoffset = 0;
 
             byte[] bufftmp;
-            // The ID text must be at least 7 characters. Characters 0–2 and 4–6 are kept and
-            // joined by a space, so "123-456" becomes "123 456". SetDTMFSettingData reverses this.
-            string DTMFIDtmp = input.RadioSettings_DTMFSettingModel.DTMFID.Substring(0, 3) + " " + input.RadioSettings_DTMFSettingModel.DTMFID.Substring(4, 3);
+            // Characters 0–2 and 4–6 of the ID are kept and joined by a space, so "123-456"
+            // becomes "123 456"; SetDTMFSettingData reverses this. No page sets the ID and a Read
+            // sets it only from a "xxx yyy" text, so an unset or short ID is padded with spaces.
+            string DTMFID = (input.RadioSettings_DTMFSettingModel.DTMFID ?? "").PadRight(7);
+            string DTMFIDtmp = DTMFID.Substring(0, 3) + " " + DTMFID.Substring(4, 3);
             System.Diagnostics.Debug.WriteLine("DTMFIDtmp:" + DTMFIDtmp);
             bufftmp = Encoding.UTF8.GetBytes(DTMFIDtmp);
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            // Each later DTMF value goes into its own 497-byte packet. Null text makes GetBytes
-            // throw.
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFMaxDigits);
+            // Each later DTMF value goes into its own 497-byte packet; unset text is sent empty.
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFMaxDigits ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.GroupCallHoldTime);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.GroupCallHoldTime ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
@@ -767,7 +768,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.SelfID);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.SelfID ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
 
