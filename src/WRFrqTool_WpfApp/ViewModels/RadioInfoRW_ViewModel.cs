@@ -143,24 +143,25 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             // Array.Clear gets a negative count when the UTF-8 text is longer than its field, and
             // then it throws. The name must stay within 16 bytes, the versions and ID within 8.
-            // Non-ASCII characters take more than one byte each.
-            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.ModelName);
+            // Non-ASCII characters take more than one byte each. Texts not yet set (after New,
+            // before a Read) are sent empty.
+            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.ModelName ?? "");
             Array.Copy(bufftmp, 0, buff, 0, bufftmp.Length);
             Array.Clear(buff, bufftmp.Length, 16 - bufftmp.Length);
 
             Array.Clear(buff, 64, 16);
             additonoffset = 80;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.SoftwareVersions);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.SoftwareVersions ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
 
             additonoffset = 128;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.CodePlug_Version);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.CodePlug_Version ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 8 - bufftmp.Length);
 
             additonoffset = 144;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.RadioID);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.RadioID ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 8 - bufftmp.Length);
 
