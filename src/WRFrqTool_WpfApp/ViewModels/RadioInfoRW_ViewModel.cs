@@ -143,24 +143,25 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             // Array.Clear gets a negative count when the UTF-8 text is longer than its field, and
             // then it throws. The name must stay within 16 bytes, the versions and ID within 8.
-            // Non-ASCII characters take more than one byte each.
-            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.ModelName);
+            // Non-ASCII characters take more than one byte each. Texts not yet set (after New,
+            // before a Read) are sent empty.
+            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.ModelName ?? "");
             Array.Copy(bufftmp, 0, buff, 0, bufftmp.Length);
             Array.Clear(buff, bufftmp.Length, 16 - bufftmp.Length);
 
             Array.Clear(buff, 64, 16);
             additonoffset = 80;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.SoftwareVersions);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.SoftwareVersions ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
 
             additonoffset = 128;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.CodePlug_Version);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.CodePlug_Version ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 8 - bufftmp.Length);
 
             additonoffset = 144;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.RadioID);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.RadioID ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 8 - bufftmp.Length);
 
@@ -428,8 +429,8 @@ namespace WRFrqTool_WpfApp.ViewModels
             ret[45] = (byte)((uiPcPassword & 0x0000ff0000) >> 16);
             ret[46] = (byte)((uiPcPassword & 0x00ff000000) >> 24);
             ret[47] = (byte)input.RadioSettings_MenuItemModel.RadioPass_Enable;
-            //RadioPass[48-63]
-            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_MenuItemModel.RadioPass);
+            //RadioPass[48-63]: no page and no Read sets it, so it is often null (zeros then)
+            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_MenuItemModel.RadioPass ?? "");
             Array.Copy(bufftmp, 0, ret, 48, bufftmp.Length);
             return ret;
         }
@@ -548,9 +549,18 @@ namespace WRFrqTool_WpfApp.ViewModels
         }
 
         /// <summary>
-        /// Byte 2 is 2 when the algorithm name contains "AES-256" and 1 otherwise. Sixteen 2-byte
-        /// keys follow at 3, 5, … 33, ending at byte 34. Each StringToHex result must hold at least
-        /// 2 bytes, or Array.Copy throws.
+        /// Key i of the privacy page (4 hex digits), or "0000" when the list has no row i.
+        /// </summary>
+        private static string PrivacyKey(MainWindowViewModel input, int i)
+        {
+            ObservableCollection<ComoboxItem> list = input.RadioSettings_DigitalModel.Digital_PrivacySetting_List;
+            return list != null && i < list.Count && list[i].info != null ? list[i].info : "0000";
+        }
+
+        /// <summary>
+        /// Byte 2 is 2 when the algorithm name contains "AES-256" and 1 otherwise (also when no
+        /// algorithm is set). Sixteen 2-byte keys of the privacy page follow at 3, 5, … 33, ending
+        /// at byte 34. Each StringToHex result must hold at least 2 bytes, or Array.Copy throws.
         /// </summary>
         public static byte[] GetRadioDigitalPrivacySetting(MainWindowViewModel input)
         {
@@ -559,7 +569,7 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             ret[0] = (byte)input.RadioSettings_DigitalModel.Privacy;
             ret[1] = (byte)input.RadioSettings_DigitalModel.PrivacyType;
-            if(input.RadioSettings_DigitalModel.CryptoAlgorithm.Contains("AES-256"))
+            if((input.RadioSettings_DigitalModel.CryptoAlgorithm ?? "").Contains("AES-256"))
             {
                 ret[2] = 2;
             }
@@ -567,22 +577,10 @@ namespace WRFrqTool_WpfApp.ViewModels
             {
                 ret[2] = 1;
             }
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey), 0, ret, 3, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey1), 0, ret, 5, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey2), 0, ret, 7, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey3), 0, ret, 9, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey4), 0, ret, 11, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey5), 0, ret, 13, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey6), 0, ret, 15, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey7), 0, ret, 17, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey8), 0, ret, 19, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey9), 0, ret, 21, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey10), 0, ret, 23, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey11), 0, ret, 25, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey12), 0, ret, 27, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey13), 0, ret, 29, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey14), 0, ret, 31, 2);
-            Array.Copy(StringToHex(input.RadioSettings_DigitalModel.EncryptionKey15), 0, ret, 33, 2);
+            for (int i = 0; i < 16; i++)
+            {
+                Array.Copy(StringToHex(PrivacyKey(input, i)), 0, ret, 3 + 2 * i, 2);
+            }
 
             return ret;
         }
@@ -734,28 +732,29 @@ namespace WRFrqTool_WpfApp.ViewModels
             int additonoffset = 0;
 
             byte[] bufftmp;
-            // The ID text must be at least 7 characters. Characters 0–2 and 4–6 are kept and
-            // joined by a space, so "123-456" becomes "123 456". SetDTMFSettingData reverses this.
-            string DTMFIDtmp = input.RadioSettings_DTMFSettingModel.DTMFID.Substring(0, 3) + " " + input.RadioSettings_DTMFSettingModel.DTMFID.Substring(4, 3);
+            // Characters 0–2 and 4–6 of the ID are kept and joined by a space, so "123-456"
+            // becomes "123 456"; SetDTMFSettingData reverses this. No page sets the ID and a Read
+            // sets it only from a "xxx yyy" text, so an unset or short ID is padded with spaces.
+            string DTMFID = (input.RadioSettings_DTMFSettingModel.DTMFID ?? "").PadRight(7);
+            string DTMFIDtmp = DTMFID.Substring(0, 3) + " " + DTMFID.Substring(4, 3);
             System.Diagnostics.Debug.WriteLine("DTMFIDtmp:" + DTMFIDtmp);
             bufftmp = Encoding.UTF8.GetBytes(DTMFIDtmp);
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            // Each later DTMF value goes into its own 497-byte packet. Null text makes GetBytes
-            // throw.
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFMaxDigits);
+            // Each later DTMF value goes into its own 497-byte packet; unset text is sent empty.
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFMaxDigits ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.GroupCallHoldTime);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.GroupCallHoldTime ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
@@ -770,7 +769,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.SelfID);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.SelfID ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
 
