@@ -1079,15 +1079,28 @@ namespace WRFrqTool_WpfApp.ViewModels
             input.RadioSettings_DigitalModel.EncryptionKey13 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 26, 2).Replace("-", "");
             input.RadioSettings_DigitalModel.EncryptionKey14 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 28, 2).Replace("-", "");
             input.RadioSettings_DigitalModel.EncryptionKey15 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 30, 2).Replace("-", "");
+            // The privacy page shows, and Write sends, the keys of Digital_PrivacySetting_List.
+            if (input.RadioSettings_DigitalModel.Digital_PrivacySetting_List == null)
+            {
+                input.RadioSettings_DigitalModel.Digital_PrivacySetting_List = new ObservableCollection<ComoboxItem>();
+            }
+            ObservableCollection<ComoboxItem> keys = input.RadioSettings_DigitalModel.Digital_PrivacySetting_List;
+            for (int i = 0; i < 16; i++)
+            {
+                string key = BitConverter.ToString(data, 3 + 2 * i, 2).Replace("-", "");
+                if (i < keys.Count)
+                {
+                    keys[i].info = key;
+                }
+                else
+                {
+                    keys.Add(new ComoboxItem(i, key));
+                }
+            }
 
             return true;
         }
 
-        /// <summary>
-        /// The work is posted to the UI thread and runs after this method has returned true.
-        /// Neither data nor the list may change before then, and a failure there is not reported
-        /// through the return value.
-        /// </summary>
         /// <summary>
         /// The list's rows that packets are read into (those whose indexid is not 0), one per
         /// packet: rows missing for the packets read are added, numbered after the last, and rows
@@ -1106,6 +1119,11 @@ namespace WRFrqTool_WpfApp.ViewModels
             return list.Where(row => row.indexid != 0).ToList();
         }
 
+        /// <summary>
+        /// The work is posted to the UI thread and runs after this method has returned true.
+        /// Neither data nor the list may change before then, and a failure there is not reported
+        /// through the return value.
+        /// </summary>
         public static bool SetRadioRxGroupCallListData(MainWindowViewModel input, byte[] data)
         {
             int addoffset = 0;
