@@ -22,6 +22,12 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// below. The list writers move forward by this length per item.
         /// </summary>
         public const Int32 RadioInfoRW_Pack_LEN = 497;
+
+        /// <summary>
+        /// The radio's text is GB2312, the encoding the program's text boxes count a name's bytes
+        /// in; written and read alike.
+        /// </summary>
+        private static readonly Encoding RadioTextEncoding = Encoding.GetEncoding("GB2312");
         /// <summary>
         /// Packet counts per area. RadioInfoRW_SetMaxPacks sets them from the data, and every Get
         /// that allocates count × 497 bytes calls it first, so after a Get its area's count is the
@@ -141,27 +147,27 @@ namespace WRFrqTool_WpfApp.ViewModels
             byte[] buff = new byte[RadioInfoRW_ViewModel.RadioInfoRW_RadioInfoMaxPack * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN];
             int additonoffset = 0;
 
-            // Array.Clear gets a negative count when the UTF-8 text is longer than its field, and
+            // Array.Clear gets a negative count when the text is longer than its field, and
             // then it throws. The name must stay within 16 bytes, the versions and ID within 8.
             // Non-ASCII characters take more than one byte each. Texts not yet set (after New,
             // before a Read) are sent empty.
-            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.ModelName ?? "");
+            byte[] bufftmp = RadioTextEncoding.GetBytes(input.RadioObj.ModelName ?? "");
             Array.Copy(bufftmp, 0, buff, 0, bufftmp.Length);
             Array.Clear(buff, bufftmp.Length, 16 - bufftmp.Length);
 
             Array.Clear(buff, 64, 16);
             additonoffset = 80;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.SoftwareVersions ?? "");
+            bufftmp = RadioTextEncoding.GetBytes(input.RadioObj.SoftwareVersions ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
 
             additonoffset = 128;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.CodePlug_Version ?? "");
+            bufftmp = RadioTextEncoding.GetBytes(input.RadioObj.CodePlug_Version ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 8 - bufftmp.Length);
 
             additonoffset = 144;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.RadioID ?? "");
+            bufftmp = RadioTextEncoding.GetBytes(input.RadioObj.RadioID ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 8 - bufftmp.Length);
 
@@ -430,7 +436,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             ret[46] = (byte)((uiPcPassword & 0x00ff000000) >> 24);
             ret[47] = (byte)input.RadioSettings_MenuItemModel.RadioPass_Enable;
             //RadioPass[48-63]: no page and no Read sets it, so it is often null (zeros then)
-            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_MenuItemModel.RadioPass ?? "");
+            byte[] bufftmp = RadioTextEncoding.GetBytes(input.RadioSettings_MenuItemModel.RadioPass ?? "");
             Array.Copy(bufftmp, 0, ret, 48, bufftmp.Length);
             return ret;
         }
@@ -479,61 +485,61 @@ namespace WRFrqTool_WpfApp.ViewModels
             ret[1] = 0x55;
             ret[2] = 0x0c;
             ret[3] = 0x06;
-            byte[] bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 0));
+            byte[] bufftmp = RadioTextEncoding.GetBytes(QuickText(input, 0));
             Array.Copy(bufftmp, 0, ret, 4, bufftmp.Length);
 
             ret[20] = 0x55;
             ret[21] = 0x0c;
             ret[22] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 1));
+            bufftmp = RadioTextEncoding.GetBytes(QuickText(input, 1));
             Array.Copy(bufftmp, 0, ret, 23, bufftmp.Length);
 
             ret[39] = 0x55;
             ret[40] = 0x0c;
             ret[41] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 2));
+            bufftmp = RadioTextEncoding.GetBytes(QuickText(input, 2));
             Array.Copy(bufftmp, 0, ret, 42, bufftmp.Length);
 
             ret[58] = 0x55;
             ret[59] = 0x0c;
             ret[60] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 3));
+            bufftmp = RadioTextEncoding.GetBytes(QuickText(input, 3));
             Array.Copy(bufftmp, 0, ret, 61, bufftmp.Length);
 
             ret[77] = 0x55;
             ret[78] = 0x0c;
             ret[79] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 4));
+            bufftmp = RadioTextEncoding.GetBytes(QuickText(input, 4));
             Array.Copy(bufftmp, 0, ret, 80, bufftmp.Length);
 
             ret[96] = 0x55;
             ret[97] = 0x0c;
             ret[98] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 5));
+            bufftmp = RadioTextEncoding.GetBytes(QuickText(input, 5));
             Array.Copy(bufftmp, 0, ret, 99, bufftmp.Length);
 
             ret[115] = 0x55;
             ret[116] = 0x0c;
             ret[117] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 6));
+            bufftmp = RadioTextEncoding.GetBytes(QuickText(input, 6));
             Array.Copy(bufftmp, 0, ret, 118, bufftmp.Length);
 
             ret[134] = 0x55;
             ret[135] = 0x0c;
             ret[136] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 7));
+            bufftmp = RadioTextEncoding.GetBytes(QuickText(input, 7));
             Array.Copy(bufftmp, 0, ret, 137, bufftmp.Length);
 
             ret[153] = 0x55;
             ret[154] = 0x0c;
             ret[155] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 8));
+            bufftmp = RadioTextEncoding.GetBytes(QuickText(input, 8));
             Array.Copy(bufftmp, 0, ret, 156, bufftmp.Length);
 
             ret[172] = 0x55;
             ret[173] = 0x0c;
             ret[174] = 0x06;
-            bufftmp = Encoding.UTF8.GetBytes(QuickText(input, 9));
+            bufftmp = RadioTextEncoding.GetBytes(QuickText(input, 9));
             Array.Copy(bufftmp, 0, ret, 175, bufftmp.Length);
 
             return ret;
@@ -619,7 +625,8 @@ namespace WRFrqTool_WpfApp.ViewModels
                 {
                     continue;
                 }
-                bufftmp = Encoding.UTF8.GetBytes(item.Name);
+                bufftmp = RadioTextEncoding.GetBytes(item.Name);
+                Array.Resize(ref bufftmp, Math.Min(bufftmp.Length, 16));
                 Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
                 Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
                 additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
@@ -641,7 +648,8 @@ namespace WRFrqTool_WpfApp.ViewModels
                     continue;
                 }
 
-                bufftmp = Encoding.UTF8.GetBytes(item.ZoneName);
+                bufftmp = RadioTextEncoding.GetBytes(item.ZoneName);
+                Array.Resize(ref bufftmp, Math.Min(bufftmp.Length, 16));
                 Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
                 Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
                 additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
@@ -673,7 +681,8 @@ namespace WRFrqTool_WpfApp.ViewModels
                     continue;
                 }
 
-                bufftmp = Encoding.UTF8.GetBytes(item.ScanListName);
+                bufftmp = RadioTextEncoding.GetBytes(item.ScanListName);
+                Array.Resize(ref bufftmp, Math.Min(bufftmp.Length, 16));
                 Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
                 Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
                 additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
@@ -695,7 +704,8 @@ namespace WRFrqTool_WpfApp.ViewModels
                     continue;
                 }
 
-                bufftmp = Encoding.UTF8.GetBytes(item.ChannelName);
+                bufftmp = RadioTextEncoding.GetBytes(item.ChannelName);
+                Array.Resize(ref bufftmp, Math.Min(bufftmp.Length, 16));
                 Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
                 Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
                 additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
@@ -717,7 +727,8 @@ namespace WRFrqTool_WpfApp.ViewModels
                     continue;
                 }
 
-                bufftmp = Encoding.UTF8.GetBytes(item.EmergencyName);
+                bufftmp = RadioTextEncoding.GetBytes(item.EmergencyName);
+                Array.Resize(ref bufftmp, Math.Min(bufftmp.Length, 16));
                 Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
                 Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
                 additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
@@ -738,38 +749,38 @@ namespace WRFrqTool_WpfApp.ViewModels
             string DTMFID = (input.RadioSettings_DTMFSettingModel.DTMFID ?? "").PadRight(7);
             string DTMFIDtmp = DTMFID.Substring(0, 3) + " " + DTMFID.Substring(4, 3);
             System.Diagnostics.Debug.WriteLine("DTMFIDtmp:" + DTMFIDtmp);
-            bufftmp = Encoding.UTF8.GetBytes(DTMFIDtmp);
+            bufftmp = RadioTextEncoding.GetBytes(DTMFIDtmp);
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
             // Each later DTMF value goes into its own 497-byte packet; unset text is sent empty.
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFMaxDigits ?? "");
+            bufftmp = RadioTextEncoding.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFMaxDigits ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime ?? "");
+            bufftmp = RadioTextEncoding.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.GroupCallHoldTime ?? "");
+            bufftmp = RadioTextEncoding.GetBytes(input.RadioSettings_DTMFSettingModel.GroupCallHoldTime ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFCodeDigitDurationTime.ToString());
+            bufftmp = RadioTextEncoding.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFCodeDigitDurationTime.ToString());
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFCodeDigitIntervalTime.ToString());
+            bufftmp = RadioTextEncoding.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFCodeDigitIntervalTime.ToString());
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.SelfID ?? "");
+            bufftmp = RadioTextEncoding.GetBytes(input.RadioSettings_DTMFSettingModel.SelfID ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
 
@@ -784,12 +795,12 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             byte[] bufftmp;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_VFOSettingModel.Channel_MinFreqPoint.ToString());
+            bufftmp = RadioTextEncoding.GetBytes(input.RadioSettings_VFOSettingModel.Channel_MinFreqPoint.ToString());
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_VFOSettingModel.Channel_MaxFreqPoint.ToString());
+            bufftmp = RadioTextEncoding.GetBytes(input.RadioSettings_VFOSettingModel.Channel_MaxFreqPoint.ToString());
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
@@ -800,7 +811,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             {
                 input.RadioSettings_VFOSettingModel.Tx_FreqPoint = "0";
             }
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_VFOSettingModel.Tx_FreqPoint);
+            bufftmp = RadioTextEncoding.GetBytes(input.RadioSettings_VFOSettingModel.Tx_FreqPoint);
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
@@ -809,7 +820,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             {
                 input.RadioSettings_VFOSettingModel.Rx_FreqPoint = "0";
             }
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_VFOSettingModel.Rx_FreqPoint);
+            bufftmp = RadioTextEncoding.GetBytes(input.RadioSettings_VFOSettingModel.Rx_FreqPoint);
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
 
@@ -828,11 +839,11 @@ namespace WRFrqTool_WpfApp.ViewModels
             // The buffer needs at least 6 × 497 + 1 bytes.
             if (input.RadioSettings_GPSSettingModel.PositioningEnbaled)
             {
-                bufftmp = Encoding.UTF8.GetBytes("1");
+                bufftmp = RadioTextEncoding.GetBytes("1");
             }
             else
             {
-                bufftmp = Encoding.UTF8.GetBytes("0");
+                bufftmp = RadioTextEncoding.GetBytes("0");
             }
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
@@ -840,11 +851,11 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             if (input.RadioSettings_GPSSettingModel.SatelliteSystemBds)
             {
-                bufftmp = Encoding.UTF8.GetBytes("1");
+                bufftmp = RadioTextEncoding.GetBytes("1");
             }
             else
             {
-                bufftmp = Encoding.UTF8.GetBytes("0");
+                bufftmp = RadioTextEncoding.GetBytes("0");
             }
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
@@ -852,11 +863,11 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             if (input.RadioSettings_GPSSettingModel.SatelliteSystemGps)
             {
-                bufftmp = Encoding.UTF8.GetBytes("1");
+                bufftmp = RadioTextEncoding.GetBytes("1");
             }
             else
             {
-                bufftmp = Encoding.UTF8.GetBytes("0");
+                bufftmp = RadioTextEncoding.GetBytes("0");
             }
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
@@ -864,11 +875,11 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             if (input.RadioSettings_GPSSettingModel.SatelliteSystemGlonass)
             {
-                bufftmp = Encoding.UTF8.GetBytes("1");
+                bufftmp = RadioTextEncoding.GetBytes("1");
             }
             else
             {
-                bufftmp = Encoding.UTF8.GetBytes("0");
+                bufftmp = RadioTextEncoding.GetBytes("0");
             }
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
@@ -876,11 +887,11 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             if (input.RadioSettings_GPSSettingModel.SatelliteSystemGalileo)
             {
-                bufftmp = Encoding.UTF8.GetBytes("1");
+                bufftmp = RadioTextEncoding.GetBytes("1");
             }
             else
             {
-                bufftmp = Encoding.UTF8.GetBytes("0");
+                bufftmp = RadioTextEncoding.GetBytes("0");
             }
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
@@ -888,11 +899,11 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             if (input.RadioSettings_GPSSettingModel.AntennaBuilt)
             {
-                bufftmp = Encoding.UTF8.GetBytes("1");
+                bufftmp = RadioTextEncoding.GetBytes("1");
             }
             else
             {
-                bufftmp = Encoding.UTF8.GetBytes("0");
+                bufftmp = RadioTextEncoding.GetBytes("0");
             }
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
@@ -900,11 +911,11 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             if (input.RadioSettings_GPSSettingModel.AntennaExternal)
             {
-                bufftmp = Encoding.UTF8.GetBytes("1");
+                bufftmp = RadioTextEncoding.GetBytes("1");
             }
             else
             {
-                bufftmp = Encoding.UTF8.GetBytes("0");
+                bufftmp = RadioTextEncoding.GetBytes("0");
             }
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
 
@@ -912,20 +923,19 @@ namespace WRFrqTool_WpfApp.ViewModels
         }
 
         /// <summary>
-        /// Reads the same offsets GetRadioInfoData writes. Encoding.Default is the system ANSI code
-        /// page, not the UTF-8 used for writing, so only ASCII names round-trip unchanged. Trailing
-        /// NULs are trimmed.
+        /// Reads the same offsets GetRadioInfoData writes, in the same encoding. Trailing NULs are
+        /// trimmed.
         /// </summary>
         public static bool SetRadioInfoData(MainWindowViewModel input, byte[] data)
         {
             Array.Copy(data, 0, input.RadioObj.Name_Buff, 0, 16);
-            input.RadioObj.ModelName = System.Text.Encoding.UTF8.GetString(input.RadioObj.Name_Buff).TrimEnd('\0');
+            input.RadioObj.ModelName = RadioTextEncoding.GetString(input.RadioObj.Name_Buff).TrimEnd('\0');
             Array.Copy(data, 80, input.RadioObj.SoftwareVersion_Buff, 0, 16);
-            input.RadioObj.SoftwareVersions = System.Text.Encoding.UTF8.GetString(input.RadioObj.SoftwareVersion_Buff).TrimEnd('\0');
+            input.RadioObj.SoftwareVersions = RadioTextEncoding.GetString(input.RadioObj.SoftwareVersion_Buff).TrimEnd('\0');
             Array.Copy(data, 128, input.RadioObj.CodePlug_Version_Buff, 0, 8);
-            input.RadioObj.CodePlug_Version = System.Text.Encoding.UTF8.GetString(input.RadioObj.CodePlug_Version_Buff).TrimEnd('\0');
+            input.RadioObj.CodePlug_Version = RadioTextEncoding.GetString(input.RadioObj.CodePlug_Version_Buff).TrimEnd('\0');
             Array.Copy(data, 144, input.RadioObj.RadioID_Buff, 0, 8);
-            input.RadioObj.RadioID = System.Text.Encoding.UTF8.GetString(input.RadioObj.RadioID_Buff).TrimEnd('\0');
+            input.RadioObj.RadioID = RadioTextEncoding.GetString(input.RadioObj.RadioID_Buff).TrimEnd('\0');
             
             return true;
         }
@@ -1039,7 +1049,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                 list.Clear();
                 for (int i = 0; i < 10; i++)
                 {
-                    string text = System.Text.Encoding.UTF8.GetString(data, 4 + i * 19, 16).TrimEnd('\0');
+                    string text = RadioTextEncoding.GetString(data, 4 + i * 19, 16).TrimEnd('\0');
                     if (text != "")
                     {
                         list.Add(new QuickTextData_Model() { QuickText = text });
@@ -1139,7 +1149,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                     // Each name is read from the first 16 bytes of a 497-byte packet, skipping
                     // rows with indexid 0, matching the writer. It replaces the row's name.
                     Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
-                    item.Name = System.Text.Encoding.UTF8.GetString(item.item5_Buff).TrimEnd('\0');
+                    item.Name = RadioTextEncoding.GetString(item.item5_Buff).TrimEnd('\0');
                     addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
                 }
             };
@@ -1161,7 +1171,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                         continue;
                     }
                     Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
-                    item.ZoneName = System.Text.Encoding.UTF8.GetString(item.item5_Buff).TrimEnd('\0');
+                    item.ZoneName = RadioTextEncoding.GetString(item.item5_Buff).TrimEnd('\0');
                     addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
                 }
             };
@@ -1183,7 +1193,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                         continue;
                     }
                     Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
-                    item.ChannelName = System.Text.Encoding.UTF8.GetString(item.item5_Buff).TrimEnd('\0');
+                    item.ChannelName = RadioTextEncoding.GetString(item.item5_Buff).TrimEnd('\0');
                     addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
                 }
             };
@@ -1205,7 +1215,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                         continue;
                     }
                     Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
-                    item.ScanListName = System.Text.Encoding.UTF8.GetString(item.item5_Buff).TrimEnd('\0');
+                    item.ScanListName = RadioTextEncoding.GetString(item.item5_Buff).TrimEnd('\0');
                     addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
                 }
             };
@@ -1232,7 +1242,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                         continue;
                     }
                     Array.Copy(data, addoffset, item.item5_Buff, 0, 16);
-                    item.EmergencyName = System.Text.Encoding.UTF8.GetString(item.item5_Buff).TrimEnd('\0');
+                    item.EmergencyName = RadioTextEncoding.GetString(item.item5_Buff).TrimEnd('\0');
                     addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
                 }
             };
@@ -1250,7 +1260,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             byte[] bufftmp = new byte[16];
             Array.Copy(data, 0, bufftmp, 0, 16);
             char[] sp = new char[1] { ' ' };
-            string[] strs = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0').Split(sp);
+            string[] strs = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0').Split(sp);
             // Only text with exactly one space becomes "xxx-yyy". Any other shape leaves DTMFID
             // unchanged.
             if (strs.Length == 2)
@@ -1258,20 +1268,20 @@ namespace WRFrqTool_WpfApp.ViewModels
                 input.RadioSettings_DTMFSettingModel.DTMFID = strs[0] + "-" + strs[1];
             }
             Array.Copy(data, RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.DTMFMaxDigits_Buff, 0, 16);
-            input.RadioSettings_DTMFSettingModel.DTMFMaxDigits = System.Text.Encoding.UTF8.GetString(input.RadioSettings_DTMFSettingModel.DTMFMaxDigits_Buff).TrimEnd('\0');
+            input.RadioSettings_DTMFSettingModel.DTMFMaxDigits = RadioTextEncoding.GetString(input.RadioSettings_DTMFSettingModel.DTMFMaxDigits_Buff).TrimEnd('\0');
             Array.Copy(data, 2 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime_Buff, 0, 16);
-            input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime = System.Text.Encoding.UTF8.GetString(input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime_Buff).TrimEnd('\0');
+            input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime = RadioTextEncoding.GetString(input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime_Buff).TrimEnd('\0');
             Array.Copy(data, 3 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.GroupCallHoldTime_Buff, 0, 16);
-            input.RadioSettings_DTMFSettingModel.GroupCallHoldTime = System.Text.Encoding.UTF8.GetString(input.RadioSettings_DTMFSettingModel.GroupCallHoldTime_Buff).TrimEnd('\0');
+            input.RadioSettings_DTMFSettingModel.GroupCallHoldTime = RadioTextEncoding.GetString(input.RadioSettings_DTMFSettingModel.GroupCallHoldTime_Buff).TrimEnd('\0');
             int digitTime;
             Array.Copy(data, 4 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.TransmitDigitTime_Buff, 0, 16);
-            int.TryParse(System.Text.Encoding.UTF8.GetString(input.RadioSettings_DTMFSettingModel.TransmitDigitTime_Buff).TrimEnd('\0'), out digitTime);
+            int.TryParse(RadioTextEncoding.GetString(input.RadioSettings_DTMFSettingModel.TransmitDigitTime_Buff).TrimEnd('\0'), out digitTime);
             input.RadioSettings_DTMFSettingModel.DTMFCodeDigitDurationTime = digitTime;
             Array.Copy(data, 5 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.TransmitDigitInterval_Buff, 0, 16);
-            int.TryParse(System.Text.Encoding.UTF8.GetString(input.RadioSettings_DTMFSettingModel.TransmitDigitInterval_Buff).TrimEnd('\0'), out digitTime);
+            int.TryParse(RadioTextEncoding.GetString(input.RadioSettings_DTMFSettingModel.TransmitDigitInterval_Buff).TrimEnd('\0'), out digitTime);
             input.RadioSettings_DTMFSettingModel.DTMFCodeDigitIntervalTime = digitTime;
             Array.Copy(data, 6 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.SelfID_Buff, 0, 16);
-            input.RadioSettings_DTMFSettingModel.SelfID = System.Text.Encoding.UTF8.GetString(input.RadioSettings_DTMFSettingModel.SelfID_Buff).TrimEnd('\0');
+            input.RadioSettings_DTMFSettingModel.SelfID = RadioTextEncoding.GetString(input.RadioSettings_DTMFSettingModel.SelfID_Buff).TrimEnd('\0');
 
             // Runs later on the UI thread. The locks of the instant calls (the one-touch calls of
             // the button page) are cleared, then each name and ID is written back with the same
@@ -1300,15 +1310,15 @@ namespace WRFrqTool_WpfApp.ViewModels
             byte[] bufftmp = new byte[16];
             uint freqPoint;
             Array.Copy(data, 0, bufftmp, 0, 16);
-            uint.TryParse(System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0'), out freqPoint);
+            uint.TryParse(RadioTextEncoding.GetString(bufftmp).TrimEnd('\0'), out freqPoint);
             input.RadioSettings_VFOSettingModel.Channel_MinFreqPoint = freqPoint;
             Array.Copy(data, RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, bufftmp, 0, 16);
-            uint.TryParse(System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0'), out freqPoint);
+            uint.TryParse(RadioTextEncoding.GetString(bufftmp).TrimEnd('\0'), out freqPoint);
             input.RadioSettings_VFOSettingModel.Channel_MaxFreqPoint = freqPoint;
             Array.Copy(data, 2 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, bufftmp, 0, 16);
-            input.RadioSettings_VFOSettingModel.Tx_FreqPoint = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0');
+            input.RadioSettings_VFOSettingModel.Tx_FreqPoint = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0');
             Array.Copy(data, 3 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, bufftmp, 0, 16);
-            input.RadioSettings_VFOSettingModel.Rx_FreqPoint = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0');
+            input.RadioSettings_VFOSettingModel.Rx_FreqPoint = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0');
 
             return true;
         }
@@ -1324,25 +1334,25 @@ namespace WRFrqTool_WpfApp.ViewModels
             int addoffset = 0;
 
             Array.Copy(data, 0, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.PositioningEnbaled = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.PositioningEnbaled = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.SatelliteSystemBds = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.SatelliteSystemBds = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.SatelliteSystemGps = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.SatelliteSystemGps = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.SatelliteSystemGlonass = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.SatelliteSystemGlonass = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.SatelliteSystemGalileo = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.SatelliteSystemGalileo = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.AntennaBuilt = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.AntennaBuilt = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.AntennaExternal = System.Text.Encoding.UTF8.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.AntennaExternal = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
 
             return true;
         }
