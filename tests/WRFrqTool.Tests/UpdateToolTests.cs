@@ -8,6 +8,7 @@ using Xunit;
 
 namespace WRFrqTool.Tests
 {
+    [Collection("Radio.Shared")]
     public class UpdateToolTests
     {
         static readonly byte[] File = Enumerable.Range(0, 2500).Select(i => (byte)(i * 7)).ToArray();

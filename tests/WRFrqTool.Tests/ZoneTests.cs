@@ -9,6 +9,7 @@ using Op = WRFrqTool_WpfApp.WRChipModel.FinalValue.CommandCode_CHL;
 
 namespace WRFrqTool.Tests
 {
+    [Collection("Radio.Shared")]
     public class ZoneTests
     {
         static MsgBase Msg(Op op, byte client = FinalValue.Client_ZONE)
