@@ -144,23 +144,23 @@ namespace WRFrqTool_WpfApp.ViewModels
             // Array.Clear gets a negative count when the UTF-8 text is longer than its field, and
             // then it throws. The name must stay within 16 bytes, the versions and ID within 8.
             // Non-ASCII characters take more than one byte each.
-            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.ModelName);
+            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.ModelName ?? "");
             Array.Copy(bufftmp, 0, buff, 0, bufftmp.Length);
             Array.Clear(buff, bufftmp.Length, 16 - bufftmp.Length);
 
             Array.Clear(buff, 64, 16);
             additonoffset = 80;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.SoftwareVersions);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.SoftwareVersions ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
 
             additonoffset = 128;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.CodePlug_Version);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.CodePlug_Version ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 8 - bufftmp.Length);
 
             additonoffset = 144;
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.RadioID);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioObj.RadioID ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 8 - bufftmp.Length);
 
@@ -429,7 +429,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             ret[46] = (byte)((uiPcPassword & 0x00ff000000) >> 24);
             ret[47] = (byte)input.RadioSettings_MenuItemModel.RadioPass_Enable;
             //RadioPass[48-63]
-            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_MenuItemModel.RadioPass);
+            byte[] bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_MenuItemModel.RadioPass ?? "");
             Array.Copy(bufftmp, 0, ret, 48, bufftmp.Length);
             return ret;
         }
@@ -559,7 +559,7 @@ namespace WRFrqTool_WpfApp.ViewModels
 
             ret[0] = (byte)input.RadioSettings_DigitalModel.Privacy;
             ret[1] = (byte)input.RadioSettings_DigitalModel.PrivacyType;
-            if(input.RadioSettings_DigitalModel.CryptoAlgorithm.Contains("AES-256"))
+            if((input.RadioSettings_DigitalModel.CryptoAlgorithm ?? "").Contains("AES-256"))
             {
                 ret[2] = 2;
             }
@@ -590,11 +590,12 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// <summary>
         /// Hex text to bytes in text order, the inverse of the reader's
         /// BitConverter.ToString(..).Replace("-", ""): "0A1B" gives 0A 1B. The result holds at
-        /// least 2 bytes; text shorter than 4 digits leaves the rest 0, and an odd last digit is
-        /// ignored.
+        /// least 2 bytes; text shorter than 4 digits (or null) leaves the rest 0, and an odd last
+        /// digit is ignored.
         /// </summary>
         private static byte[] StringToHex(string hex)
         {
+            hex = hex ?? "";
             byte[] ret = new byte[Math.Max(2, hex.Length / 2)];
             for (int i = 0; i < hex.Length / 2; i++)
             {
@@ -734,28 +735,28 @@ namespace WRFrqTool_WpfApp.ViewModels
             int additonoffset = 0;
 
             byte[] bufftmp;
-            // The ID text must be at least 7 characters. Characters 0–2 and 4–6 are kept and
-            // joined by a space, so "123-456" becomes "123 456". SetDTMFSettingData reverses this.
-            string DTMFIDtmp = input.RadioSettings_DTMFSettingModel.DTMFID.Substring(0, 3) + " " + input.RadioSettings_DTMFSettingModel.DTMFID.Substring(4, 3);
+            // An ID never set is written empty; otherwise the text must be at least 7 characters.
+            // Characters 0–2 and 4–6 are kept and joined by a space, so "123-456" becomes
+            // "123 456". SetDTMFSettingData reverses this.
+            string DTMFIDtmp = input.RadioSettings_DTMFSettingModel.DTMFID == null ? "" : input.RadioSettings_DTMFSettingModel.DTMFID.Substring(0, 3) + " " + input.RadioSettings_DTMFSettingModel.DTMFID.Substring(4, 3);
             System.Diagnostics.Debug.WriteLine("DTMFIDtmp:" + DTMFIDtmp);
             bufftmp = Encoding.UTF8.GetBytes(DTMFIDtmp);
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            // Each later DTMF value goes into its own 497-byte packet. Null text makes GetBytes
-            // throw.
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFMaxDigits);
+            // Each later DTMF value goes into its own 497-byte packet. Null text is written empty.
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFMaxDigits ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.DTMFFirstCodeTime ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.GroupCallHoldTime);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.GroupCallHoldTime ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
@@ -770,7 +771,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.SelfID);
+            bufftmp = Encoding.UTF8.GetBytes(input.RadioSettings_DTMFSettingModel.SelfID ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
 
