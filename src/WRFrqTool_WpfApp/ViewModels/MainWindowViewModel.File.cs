@@ -127,7 +127,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                 RadioSettings_BottonModel = new Button_Model(),
                 RadioSettings_OtherModel = new TONEANDLED_Model(),
                 RadioSettings_MenuItemModel = new RadioMenuItems_Model(),
-                RadioSettings_DigitalModel = new DMR_Services_Model(),
+                RadioSettings_DigitalModel = new DMR_Services_Model() { QuikMessageList = new MessageViewModel() },
                 RadioSettings_DTMFSettingModel = new Radio_DTMF_Model(),
                 RadioSettings_VFOSettingModel = new Radio_VFO_DataModel(),
             }, GetCodeplug());
