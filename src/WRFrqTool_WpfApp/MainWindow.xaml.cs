@@ -890,6 +890,8 @@ namespace WRFrqTool_WpfApp
                 }
             }
             MainViewModel.SerialPortModel.PortBaudRate = Int32.Parse(checkedItem.Header.ToString());
+            // An open port keeps its settings; closed here, the next Read or Write opens it anew.
+            MainViewModel.SerialPortModel.ClosePort();
             SaveCommunicationInterfaceInfo();
         }
 
@@ -936,6 +938,7 @@ namespace WRFrqTool_WpfApp
                 }
             }
             MainViewModel.SerialPortModel.SelectedPort = checkedItem.Header.ToString();
+            MainViewModel.SerialPortModel.ClosePort();
             SaveCommunicationInterfaceInfo();
         }
 
