@@ -31,6 +31,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         public DMR_Services_Model RadioSettings_DigitalModel { get; set; }
         public Radio_DTMF_Model RadioSettings_DTMFSettingModel { get; set; }
         public Radio_VFO_DataModel RadioSettings_VFOSettingModel { get; set; }
+        public GPS_ViewModel RadioSettings_GPSSettingModel { get; set; }
         public ObservableCollection<Contact_Model> DigitalContact_List { get; set; }
         public ObservableCollection<RadioChannel_Model> RadioChannelList { get; set; }
         public ObservableCollection<RadioZone_Model> RadioChannelZone { get; set; }
@@ -80,6 +81,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                 RadioSettings_DigitalModel = RadioSettings_DigitalModel,
                 RadioSettings_DTMFSettingModel = RadioSettings_DTMFSettingModel,
                 RadioSettings_VFOSettingModel = RadioSettings_VFOSettingModel,
+                RadioSettings_GPSSettingModel = RadioSettings_GPSSettingModel,
                 DigitalContact_List = ContactViewModel.DigitalContact_List,
                 RadioChannelList = RadioChannelList,
                 RadioChannelZone = RadioChannelZone,
@@ -131,6 +133,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                 RadioSettings_DigitalModel = new DMR_Services_Model() { QuikMessageList = new MessageViewModel() { TextList = new ObservableCollection<QuickTextData_Model>() } },
                 RadioSettings_DTMFSettingModel = new Radio_DTMF_Model(),
                 RadioSettings_VFOSettingModel = new Radio_VFO_DataModel(),
+                RadioSettings_GPSSettingModel = new GPS_ViewModel(),
             }, GetCodeplug());
         }
 
