@@ -419,12 +419,12 @@ namespace WRFrqTool_WpfApp.ViewModels
             ret[40] = (byte)input.RadioSettings_MenuItemModel.Silence_Period;
             //VoxHangTime[41]
             ret[41] = (byte)input.RadioSettings_MenuItemModel.VoxHangTime;
-            ret[42] = (byte)input.RadioSettings_MenuItemModel.PcPassword_Enable;
-            // This default is used only when the text is null. Convert.ToUInt32 throws on
-            // non-numeric, negative or over-range text, and on an empty string.
+            ret[42] = (byte)(input.RadioSettings_PageModel.PC_ProgramPassWord_Lock ? 1 : 0);
+            // The program password of the basic settings page (digits only there); the default
+            // is used when it is empty. Convert.ToUInt32 throws on over-range text.
             uint uiPcPassword = 530733376;
-            string strPcPassword = input.RadioSettings_MenuItemModel.PcPassword;
-            if (strPcPassword != null)
+            string strPcPassword = input.RadioSettings_PageModel.PC_ProgramPassWord;
+            if (!string.IsNullOrEmpty(strPcPassword))
             {
                 uiPcPassword = Convert.ToUInt32(strPcPassword);
             }

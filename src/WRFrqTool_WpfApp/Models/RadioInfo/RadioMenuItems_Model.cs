@@ -1244,8 +1244,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         private int _Silence_Enable;
         private int _Silence_Period;
         private int _VoxHangTime;
-        private int _PcPassword_Enable;
-        private string _PcPassword;
         private int _RadioPass_Enable;
         private string _RadioPass;
 
@@ -1290,8 +1288,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         public int Silence_Enable { get { return _Silence_Enable; } set { _Silence_Enable = value; } }
         public int Silence_Period { get { return _Silence_Period; } set { _Silence_Period = value; } }
         public int VoxHangTime { get { return _VoxHangTime; } set { _VoxHangTime = value; } }
-        public int PcPassword_Enable { get { return _PcPassword_Enable; } set { _PcPassword_Enable = value; } }
-        public string PcPassword { get { return _PcPassword; } set { _PcPassword = value; } }
         public int RadioPass_Enable { get { return _RadioPass_Enable; } set { _RadioPass_Enable = value; } }
         public string RadioPass { get { return _RadioPass; } set { _RadioPass = value; } }
 
