@@ -167,7 +167,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             Array.Clear(buff, additonoffset + bufftmp.Length, 8 - bufftmp.Length);
 
             additonoffset = 144;
-            bufftmp = RadioTextEncoding.GetBytes(input.RadioObj.RadioID ?? "");
+            bufftmp = RadioTextEncoding.GetBytes(input.RadioSettings_PageModel.Radio_ID ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 8 - bufftmp.Length);
 
@@ -186,7 +186,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             ret[1] = (byte)input.RadioSettings_PageModel.Scan;
             ret[2] = (byte)input.RadioSettings_PageModel.RX_Low_Battery_Interval;
             ret[3] = (byte)input.RadioSettings_PageModel.Radio_BacklightTiming;
-            ret[4] = (byte)input.RadioSettings_PageModel.ButtonTone;
+            ret[4] = (byte)input.RadioSettings_OtherModel.Radio_KEYPADSETTONES;
             ret[5] = (byte)input.RadioSettings_PageModel.NormalRxAllowTx;
             ret[6] = (byte)input.RadioSettings_PageModel.EmergenceRxAllowTx;
             ret[7] = (byte)(input.RadioSettings_PageModel.IsPublicZoneEnable ? 1 : 0);
@@ -380,7 +380,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             ret[7] = (byte)input.RadioSettings_MenuItemModel.EncyDispMode;
             ret[8] = (byte)input.RadioSettings_MenuItemModel.ConnDisp;
             ret[9] = (byte)input.RadioSettings_MenuItemModel.CallDispMode;
-            ret[10] = (byte)input.RadioSettings_MenuItemModel.MicGain;
+            ret[10] = (byte)input.RadioSettings_PageModel.Radio_MICGainLevel;
             ret[11] = (byte)input.RadioSettings_MenuItemModel.MicGainDTMF;
             ret[12] = (byte)input.RadioSettings_MenuItemModel.TxDelayTime;
             ret[13] = (byte)input.RadioSettings_MenuItemModel.IntroPicture;
@@ -418,7 +418,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             ret[39] = (byte)input.RadioSettings_MenuItemModel.Silence_Enable;
             ret[40] = (byte)input.RadioSettings_MenuItemModel.Silence_Period;
             //VoxHangTime[41]
-            ret[41] = (byte)input.RadioSettings_MenuItemModel.VoxHangTime;
+            ret[41] = (byte)input.RadioSettings_PageModel.Radio_VOXTxOverDelay;
             ret[42] = (byte)(input.RadioSettings_PageModel.PC_ProgramPassWord_Lock ? 1 : 0);
             // The program password of the basic settings page (digits only there); the default
             // is used when it is empty. Convert.ToUInt32 throws on over-range text.
@@ -780,7 +780,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
             additonoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
 
-            bufftmp = RadioTextEncoding.GetBytes(input.RadioSettings_DTMFSettingModel.SelfID ?? "");
+            bufftmp = RadioTextEncoding.GetBytes(input.RadioSettings_DTMFSettingModel.PTTID_DTMFIDCode ?? "");
             Array.Copy(bufftmp, 0, buff, additonoffset, bufftmp.Length);
             Array.Clear(buff, additonoffset + bufftmp.Length, 16 - bufftmp.Length);
 
@@ -935,7 +935,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             Array.Copy(data, 128, input.RadioObj.CodePlug_Version_Buff, 0, 8);
             input.RadioObj.CodePlug_Version = RadioTextEncoding.GetString(input.RadioObj.CodePlug_Version_Buff).TrimEnd('\0');
             Array.Copy(data, 144, input.RadioObj.RadioID_Buff, 0, 8);
-            input.RadioObj.RadioID = RadioTextEncoding.GetString(input.RadioObj.RadioID_Buff).TrimEnd('\0');
+            input.RadioSettings_PageModel.Radio_ID = RadioTextEncoding.GetString(input.RadioObj.RadioID_Buff).TrimEnd('\0');
             
             return true;
         }
@@ -949,7 +949,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             input.RadioSettings_PageModel.Scan = (int)data[1];
             input.RadioSettings_PageModel.RX_Low_Battery_Interval = (int)data[2];
             input.RadioSettings_PageModel.Radio_BacklightTiming = data[3];
-            input.RadioSettings_PageModel.ButtonTone = (int)data[4];
+            input.RadioSettings_OtherModel.Radio_KEYPADSETTONES = (int)data[4];
             input.RadioSettings_PageModel.NormalRxAllowTx = (int)data[5];
             input.RadioSettings_PageModel.EmergenceRxAllowTx = (int)data[6];
             input.RadioSettings_PageModel.IsPublicZoneEnable = data[7] != 0;
@@ -1281,7 +1281,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             int.TryParse(RadioTextEncoding.GetString(input.RadioSettings_DTMFSettingModel.TransmitDigitInterval_Buff).TrimEnd('\0'), out digitTime);
             input.RadioSettings_DTMFSettingModel.DTMFCodeDigitIntervalTime = digitTime;
             Array.Copy(data, 6 * RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN, input.RadioSettings_DTMFSettingModel.SelfID_Buff, 0, 16);
-            input.RadioSettings_DTMFSettingModel.SelfID = RadioTextEncoding.GetString(input.RadioSettings_DTMFSettingModel.SelfID_Buff).TrimEnd('\0');
+            input.RadioSettings_DTMFSettingModel.PTTID_DTMFIDCode = RadioTextEncoding.GetString(input.RadioSettings_DTMFSettingModel.SelfID_Buff).TrimEnd('\0');
 
             // Runs later on the UI thread. The locks of the instant calls (the one-touch calls of
             // the button page) are cleared, then each name and ID is written back with the same

@@ -1212,7 +1212,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         private int _EncyDispMode;
         private int _ConnDisp;
         private int _CallDispMode;
-        private int _MicGain;
         private int _MicGainDTMF;
         private int _TxDelayTime;
         private int _IntroPicture;
@@ -1243,7 +1242,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         private int _checkprocessID_DigitalEncodeForASCII_ASCII6;
         private int _Silence_Enable;
         private int _Silence_Period;
-        private int _VoxHangTime;
         private int _RadioPass_Enable;
         private string _RadioPass;
 
@@ -1256,7 +1254,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         public int EncyDispMode { get { return _EncyDispMode; } set { _EncyDispMode = value; } }
         public int ConnDisp { get { return _ConnDisp; } set { _ConnDisp = value; } }
         public int CallDispMode { get { return _CallDispMode; } set { _CallDispMode = value; } }
-        public int MicGain { get { return _MicGain; } set { _MicGain = value; } }
         public int MicGainDTMF { get { return _MicGainDTMF; } set { _MicGainDTMF = value; } }
         public int TxDelayTime { get { return _TxDelayTime; } set { _TxDelayTime = value; } }
         public int IntroPicture { get { return _IntroPicture; } set { _IntroPicture = value; } }
@@ -1287,7 +1284,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         public int checkprocessID_DigitalEncodeForASCII_ASCII6 { get { return _checkprocessID_DigitalEncodeForASCII_ASCII6; } set { _checkprocessID_DigitalEncodeForASCII_ASCII6 = value; } }
         public int Silence_Enable { get { return _Silence_Enable; } set { _Silence_Enable = value; } }
         public int Silence_Period { get { return _Silence_Period; } set { _Silence_Period = value; } }
-        public int VoxHangTime { get { return _VoxHangTime; } set { _VoxHangTime = value; } }
         public int RadioPass_Enable { get { return _RadioPass_Enable; } set { _RadioPass_Enable = value; } }
         public string RadioPass { get { return _RadioPass; } set { _RadioPass = value; } }
 

@@ -597,22 +597,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             }
         }
 
-        private string _RadioID;
-        public string RadioID
-        {
-            get
-            {
-                return this._RadioID;
-            }
-            set
-            {
-                if (this._RadioID != value)
-                {
-                    this._RadioID = value;
-                    this.RaisePropertyChanged("RadioID");
-                }
-            }
-        }
 
         /// <summary>
         /// 读电台时各项文字的字节：型号名称与软件版本各 16 字节，编程数据版本与电台ID各 8 字节

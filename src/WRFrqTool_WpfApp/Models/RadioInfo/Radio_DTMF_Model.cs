@@ -54,7 +54,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         private string _DTMFMaxDigits;
         private string _DTMFFirstCodeTime;
         private string _GroupCallHoldTime;
-        private string _SelfID;
         
         #endregion
 
@@ -503,19 +502,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             {
                 this._GroupCallHoldTime = value;
                 this.OnPropertyChanged("GroupCallHoldTime");
-            }
-        }
-
-        /// <summary>
-        /// DTMF 本机ID
-        /// </summary>
-        public String SelfID
-        {
-            get { return _SelfID; }
-            set
-            {
-                this._SelfID = value;
-                this.OnPropertyChanged("SelfID");
             }
         }
 

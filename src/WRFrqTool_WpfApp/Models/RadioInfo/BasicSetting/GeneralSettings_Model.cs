@@ -264,7 +264,6 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting
 
 		public int RX_Low_Battery_Interval { get; set; }
 
-		public int ButtonTone { get; set; }
 
 		public int NormalRxAllowTx { get; set; }
 
