@@ -1070,26 +1070,9 @@ namespace WRFrqTool_WpfApp.ViewModels
             input.RadioSettings_DigitalModel.PrivacyType = data[1];
             // Any byte other than 2 is shown as "ARC4".
             input.RadioSettings_DigitalModel.CryptoAlgorithm = data[2] == 2 ? "AES-256" : "ARC4";
-            // Thirty-two bytes starting at 3 hold the sixteen 2-byte keys. Each key becomes four
-            // hex digits with no separator, so 0A 1B becomes "0A1B".
-            Array.Copy(data, 3, input.RadioSettings_DigitalModel.EncryptionKey_buff, 0, 32);
-            input.RadioSettings_DigitalModel.EncryptionKey = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 0, 2).Replace("-", "");
-            input.RadioSettings_DigitalModel.EncryptionKey1 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 2, 2).Replace("-", "");
-            input.RadioSettings_DigitalModel.EncryptionKey2 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 4, 2).Replace("-", "");
-            input.RadioSettings_DigitalModel.EncryptionKey3 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 6, 2).Replace("-", "");
-            input.RadioSettings_DigitalModel.EncryptionKey4 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 8, 2).Replace("-", "");
-            input.RadioSettings_DigitalModel.EncryptionKey5 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 10, 2).Replace("-", "");
-            input.RadioSettings_DigitalModel.EncryptionKey6 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 12, 2).Replace("-", "");
-            input.RadioSettings_DigitalModel.EncryptionKey7 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 14, 2).Replace("-", "");
-            input.RadioSettings_DigitalModel.EncryptionKey8 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 16, 2).Replace("-", "");
-            input.RadioSettings_DigitalModel.EncryptionKey9 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 18, 2).Replace("-", "");
-            input.RadioSettings_DigitalModel.EncryptionKey10 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 20, 2).Replace("-", "");
-            input.RadioSettings_DigitalModel.EncryptionKey11 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 22, 2).Replace("-", "");
-            input.RadioSettings_DigitalModel.EncryptionKey12 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 24, 2).Replace("-", "");
-            input.RadioSettings_DigitalModel.EncryptionKey13 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 26, 2).Replace("-", "");
-            input.RadioSettings_DigitalModel.EncryptionKey14 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 28, 2).Replace("-", "");
-            input.RadioSettings_DigitalModel.EncryptionKey15 = BitConverter.ToString(input.RadioSettings_DigitalModel.EncryptionKey_buff, 30, 2).Replace("-", "");
-            // The privacy page shows, and Write sends, the keys of Digital_PrivacySetting_List.
+            // Thirty-two bytes starting at 3 hold the sixteen 2-byte keys, each shown as four hex
+            // digits (0A 1B becomes "0A1B") in Digital_PrivacySetting_List, which the privacy
+            // page edits and Write sends.
             if (input.RadioSettings_DigitalModel.Digital_PrivacySetting_List == null)
             {
                 input.RadioSettings_DigitalModel.Digital_PrivacySetting_List = new ObservableCollection<ComoboxItem>();
