@@ -68,13 +68,13 @@ namespace WRFrqTool_WpfApp.ViewModels
             RadioInfoRW_GPSSettingMaxPacks = 7;
         }
 
-        private Queue _RadioInfoRW_ReadACKQueue = new Queue();
+        private Queue _RadioInfoRW_ReadACKQueue = Queue.Synchronized(new Queue());
         public Queue RadioInfoRW_ReadACKQueue 
         { 
             get { return _RadioInfoRW_ReadACKQueue; } 
             set { _RadioInfoRW_ReadACKQueue = value; } 
         }
-        private Queue _RadioInfoRW_WriteACKQueue = new Queue();
+        private Queue _RadioInfoRW_WriteACKQueue = Queue.Synchronized(new Queue());
         public Queue RadioInfoRW_WriteACKQueue 
         { 
             get { return _RadioInfoRW_WriteACKQueue; } 
