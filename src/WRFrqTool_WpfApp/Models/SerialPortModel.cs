@@ -769,11 +769,10 @@ namespace WRFrqTool_WpfApp.Models
         /// <param name="e"></param>
         private void ComReceive(object sender, SerialDataReceivedEventArgs e)
         {
-            // Runs on the SerialPort event thread, not the UI thread. With fewer than two bytes
-            // pending it returns without reading, and those bytes stay buffered until a later
-            // event.
+            // Runs on the SerialPort event thread, not the UI thread. A frame's last byte may
+            // arrive alone, so a single pending byte is read too.
             int n = Port.BytesToRead;
-            if(n < 2)
+            if(n < 1)
                 return;
 
             byte[] buf = new byte[n];
