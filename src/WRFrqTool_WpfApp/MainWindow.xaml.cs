@@ -365,13 +365,7 @@ namespace WRFrqTool_WpfApp
         private void Language_Checked(object sender, RoutedEventArgs e)
         {
             string language = sender == zh_cn ? "zh-CN" : sender == en_us ? "en-US" : "ko-KR";
-            foreach (MenuItem item in new[] { zh_cn, en_us, KR_Korean })
-            {
-                if (item != sender)
-                {
-                    item.IsChecked = false;
-                }
-            }
+            UncheckOthers(MainInterfaceLanguage, (MenuItem)sender);
             TextManage.SetLanguage(language);
             DigitalRadioTreeUpdateLanguage();
             MainViewModel.AppConfigInfo.AppConfig_LanguageSelect = language;
@@ -882,17 +876,25 @@ namespace WRFrqTool_WpfApp
         private void Baudrate_Checked(object sender, RoutedEventArgs e)
         {
             MenuItem checkedItem = (MenuItem)sender;
-            foreach (MenuItem item in COM_Baudrate.Items)
+            UncheckOthers(COM_Baudrate, checkedItem);
+            MainViewModel.SerialPortModel.PortBaudRate = Int32.Parse(checkedItem.Header.ToString());
+            // An open port keeps its settings; closed here, the next Read or Write opens it anew.
+            MainViewModel.SerialPortModel.ClosePort();
+            SaveCommunicationInterfaceInfo();
+        }
+
+        /// <summary>
+        /// 菜单中只留选中的一项
+        /// </summary>
+        private static void UncheckOthers(ItemsControl menu, MenuItem checkedItem)
+        {
+            foreach (MenuItem item in menu.Items)
             {
                 if (item != checkedItem)
                 {
                     item.IsChecked = false;
                 }
             }
-            MainViewModel.SerialPortModel.PortBaudRate = Int32.Parse(checkedItem.Header.ToString());
-            // An open port keeps its settings; closed here, the next Read or Write opens it anew.
-            MainViewModel.SerialPortModel.ClosePort();
-            SaveCommunicationInterfaceInfo();
         }
 
         /// <summary>
@@ -930,13 +932,7 @@ namespace WRFrqTool_WpfApp
         private void COMPort_Checked(object sender, RoutedEventArgs e)
         {
             MenuItem checkedItem = (MenuItem)sender;
-            foreach (MenuItem item in COMPortMenu.Items)
-            {
-                if (item != checkedItem)
-                {
-                    item.IsChecked = false;
-                }
-            }
+            UncheckOthers(COMPortMenu, checkedItem);
             MainViewModel.SerialPortModel.SelectedPort = checkedItem.Header.ToString();
             MainViewModel.SerialPortModel.ClosePort();
             SaveCommunicationInterfaceInfo();
