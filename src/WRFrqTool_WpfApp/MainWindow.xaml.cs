@@ -93,11 +93,11 @@ namespace WRFrqTool_WpfApp
             // within that size.
             this.RecDataBuffer = new byte[64];
 
+            //初始化菜单栏的语言项
+            MenuLanguageStateInit(MainViewModel);
             //树控件右键菜单
             ChannelRightMenu = CreateChannelRightBunttonMenu();
 
-            //初始化菜单栏的语言项
-            MenuLanguageStateInit(MainViewModel);
             //初始化串口菜单栏
             MenuComInterfaceInfoStateInit(MainViewModel);
             //构造
@@ -171,9 +171,9 @@ namespace WRFrqTool_WpfApp
         /// <param name="input"></param>
         private void MenuLanguageStateInit(MainWindowViewModel input)
         {
-            // The language is taken from the current culture, not the UI culture. So it follows
-            // the regional format settings.
-            CultureInfo culture = CultureInfo.CurrentCulture;
+            // The language saved in the app config is taken first; without one, the current culture,
+            // not the UI culture. So it follows the regional format settings.
+            CultureInfo culture = string.IsNullOrEmpty(input.AppConfigInfo.AppConfig_LanguageSelect) ? CultureInfo.CurrentCulture : new CultureInfo(input.AppConfigInfo.AppConfig_LanguageSelect);
             switch (culture.TwoLetterISOLanguageName)
             {
                 // Spanish has no menu entry, so it falls back to English the same way the default
@@ -583,10 +583,13 @@ namespace WRFrqTool_WpfApp
         private void TreeViewItem_PreviewMouseLeftButtonDown(object sender, RoutedEventArgs e)
         {
 
-            // PreviewMouseLeftButtonDown fires before the tree updates its selection. So this acts
-            // on the item that was selected before the click.
+            // PreviewMouseLeftButtonDown fires before the tree updates its selection, and tunnels
+            // through every ancestor item first. So this acts only on the clicked item (no child item
+            // of it holds the mouse) and only when it is already selected: SelectedItemChanged does
+            // not fire for it.
+            TreeViewItem item = (TreeViewItem)sender;
             C_ListView c_ListView = treeDigitalRadio.SelectedItem as C_ListView;
-            if (c_ListView != null)
+            if (c_ListView != null && item.IsSelected && ItemsControl.ContainerFromElement(item, (DependencyObject)e.OriginalSource) == null)
             {
                 JudgeShowPage(c_ListView);
             }
@@ -681,7 +684,12 @@ namespace WRFrqTool_WpfApp
         /// <param name="e"></param>
         private void TreeViewItem_PreviewMouseRightButtonDown(object sender, RoutedEventArgs e)
         {
-            // Right-clicking a node selects it; the tunnelling event reaches the clicked item last.
+            // Right-clicking a node selects it; the tunnelling event passes its ancestor items first,
+            // which hold a child item under the mouse and are left as they are.
+            if (ItemsControl.ContainerFromElement((TreeViewItem)sender, (DependencyObject)e.OriginalSource) != null)
+            {
+                return;
+            }
             ((TreeViewItem)sender).IsSelected = true;
             if (treeDigitalRadio.SelectedItem != null)
             {

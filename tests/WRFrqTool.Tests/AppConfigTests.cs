@@ -24,12 +24,12 @@ namespace WRFrqTool.Tests
             XmlAppDataService.LoadXml(path);
             ConfigItem read = new ConfigItem();
             XmlAppDataService.ReadElementInfo("ComSelect", read);
-            ConfigItem language = new ConfigItem();
-            XmlAppDataService.ReadElementInfo("Language", language);
+            ConfigItem programMode = new ConfigItem();
+            XmlAppDataService.ReadElementInfo("ProgramMode", programMode);
 
             Assert.Equal("COM7", read.Text);
             Assert.Equal("9600", read.AppendText);
-            Assert.Equal("zh-CN", language.Text);
+            Assert.Equal("0", programMode.Text);
             File.Delete(path);
         }
 
