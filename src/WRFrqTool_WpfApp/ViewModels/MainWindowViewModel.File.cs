@@ -5,6 +5,7 @@ namespace WRFrqTool_WpfApp.ViewModels
     using System.Collections.Generic;
     using System.Collections.ObjectModel;
     using System.IO;
+    using System.Linq;
     using System.Reflection;
     using System.Xml.Serialization;
     using WRFrqTool_WpfApp.Models.RadioInfo;
@@ -100,9 +101,27 @@ namespace WRFrqTool_WpfApp.ViewModels
             {
                 CopyValues(new XmlSerializer(typeof(Codeplug)).Deserialize(stream), GetCodeplug());
             }
+            // The channels of the zones and scan lists read from the file are copies: each takes
+            // the channel list's rows of the same numbers.
+            foreach (RadioZone_Model zone in RadioChannelZone.Where(zone => zone.Channel_List != null))
+            {
+                zone.Channel_List = ChannelListRows(zone.Channel_List);
+            }
+            foreach (RadioScanList_Model scanList in RadioScanList.Where(scanList => scanList.Channel_List != null))
+            {
+                scanList.Channel_List = ChannelListRows(scanList.Channel_List);
+            }
             HamDataTitle = Path.GetFileName(path);
             FilePath = path;
             IsOpenedConfig = true;
+        }
+
+        /// <summary>
+        /// 信道列表中与 copies 同序号的行，按 copies 的顺序
+        /// </summary>
+        private ObservableCollection<RadioChannel_Model> ChannelListRows(IEnumerable<RadioChannel_Model> copies)
+        {
+            return new ObservableCollection<RadioChannel_Model>(copies.Select(copy => RadioChannelList.FirstOrDefault(channel => channel.indexid == copy.indexid)).Where(channel => channel != null));
         }
 
         /// <summary>

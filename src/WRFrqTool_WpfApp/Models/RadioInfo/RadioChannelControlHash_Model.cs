@@ -68,11 +68,11 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 CH_Consort = consort,
                 CH_ZoneNum_Obj = new ChOption
                 {
-                    ArryOption = zone.Channel_List.Select(c => c.ChannelNum.ToString()).ToList(),
+                    ArryOption = zone.Channel_List.Select(c => c.indexid.ToString()).ToList(),
                     Arryindex = serial,
                     ArryMax = ZoneChMax - 1,
                     CurrentOptionIndex = serial,
-                    CurrentOption_Model = channel == null ? " " : channel.ChannelNum.ToString(),
+                    CurrentOption_Model = channel == null ? " " : channel.indexid.ToString(),
                 },
             };
             row.ConcreteRadioChannel = channel ?? row;
@@ -101,7 +101,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
                 }
                 zone = NewZone(zoneName);
             }
-            RadioChannel_Model channel = Owner.RadioChannelList.FirstOrDefault(c => c.ChannelNum.ToString() == value.Trim());
+            RadioChannel_Model channel = Owner.RadioChannelList.FirstOrDefault(c => c.indexid.ToString() == value.Trim());
             if (value.Trim() == "")
             {
                 zone.Channel_List.Clear();
@@ -142,7 +142,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         public void RadioChannel_Model(RadioChannel_Model row, ChOption option, bool check)
         {
             RadioZone_Model zone = RowZone[row];
-            RadioChannel_Model channel = Owner.RadioChannelList.FirstOrDefault(c => c.ChannelNum.ToString() == option.CurrentOption_Model.Trim());
+            RadioChannel_Model channel = Owner.RadioChannelList.FirstOrDefault(c => c.indexid.ToString() == option.CurrentOption_Model.Trim());
             int at = zone.Channel_List.IndexOf(row.ConcreteRadioChannel);
             if (option.CurrentOption_Model.Trim() == "" && at >= 0)
             {

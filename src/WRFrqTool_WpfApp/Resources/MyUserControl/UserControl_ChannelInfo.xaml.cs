@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Windows;
 using System.Windows.Data;
@@ -77,9 +78,24 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             Tx_AdmitCriteria_List = CreateAdmitCriteria_ComoboxItemList(channels.CurrentChannel?.ChannelType ?? 1);
             ComboBox_AdmitCriteria.ItemsSource = Tx_AdmitCriteria_List;
             DataContext = channels;
-            ShowChannel(channels.CurrentChannel_Index);
+            CollectionChangedEventManager.AddHandler(channels.Channel_List, Channel_List_CollectionChanged);
+            Channel_List_CollectionChanged(channels.Channel_List, null);
         }
         #endregion
+
+        /// <summary>
+        /// The form follows the list: it keeps its channel where it now stands, and shows the
+        /// first one when its channel is gone (deleted on the list page, or the list replaced by
+        /// Import, Open or Read).
+        /// </summary>
+        private void Channel_List_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        {
+            Channel_ViewModel channels = (Channel_ViewModel)DataContext;
+            int index = channels.Channel_List.IndexOf(channels.CurrentChannel);
+            if (index < 0)
+                channels.CurrentChannel = null;
+            ShowChannel(Math.Max(index, 0));
+        }
 
         /// <summary>
         /// Makes the channel at index the current one, if there is one there.
@@ -222,9 +238,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             Channel_ViewModel channels = (Channel_ViewModel)DataContext;
             if (channels.CurrentChannel == null)
                 return;
+            int index = channels.CurrentChannel_Index;
             channels.DeleteChannel(channels.CurrentChannel);
             channels.CurrentChannel = null;
-            ShowChannel(Math.Min(channels.CurrentChannel_Index, channels.Channel_List.Count - 1));
+            ShowChannel(Math.Min(index, channels.Channel_List.Count - 1));
         }
         #endregion
 

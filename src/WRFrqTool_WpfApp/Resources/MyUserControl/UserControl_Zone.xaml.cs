@@ -131,7 +131,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             zoneChannels.Clear();
             foreach (int number in numbers)
             {
-                RadioChannel_Model channel = all.FirstOrDefault(c => c.ChannelNum == number);
+                RadioChannel_Model channel = all.FirstOrDefault(c => c.indexid == number);
                 if (channel != null)
                 {
                     zoneChannels.Add(channel);
@@ -177,7 +177,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                             MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_CHL)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_ADD_TO_ZONE)
                                                                       .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                                                      .SetChannelNumber(Item.ChannelNum));
+                                                                      .SetChannelNumber(Item.indexid));
 
                             // Blocks the UI thread for 200 ms per channel to space the commands
                             // out, so adding 10 channels freezes the window for about 2 seconds.
@@ -221,7 +221,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
                                                                       .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                                                      .SetChannelNumber(Item.ChannelNum));
+                                                                      .SetChannelNumber(Item.indexid));
                     Thread.Sleep(200);
 
                 }
@@ -256,7 +256,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                             MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_CHL)
                                 .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_ADD_TO_ZONE)
                                 .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                .SetChannelNumber(Item.ChannelNum));
+                                .SetChannelNumber(Item.indexid));
 
                             Thread.Sleep(200);
                         }
@@ -288,7 +288,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
                                                                       .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                                                      .SetChannelNumber(Item.ChannelNum));
+                                                                      .SetChannelNumber(Item.indexid));
                     Thread.Sleep(200);
 
                 }
@@ -639,7 +639,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_CHL)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_ADD_TO_ZONE)
                                                                       .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                                                      .SetChannelNumber(Item.ChannelNum));
+                                                                      .SetChannelNumber(Item.indexid));
 
                 Thread.Sleep(200);
             }
@@ -669,7 +669,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                         MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_CHL)
                                                                               .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_ADD_TO_ZONE)
                                                                               .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                                                              .SetChannelNumber(Item.ChannelNum));
+                                                                              .SetChannelNumber(Item.indexid));
 
                         Thread.Sleep(200);
                     }
@@ -691,7 +691,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
                                                                       .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                                                      .SetChannelNumber(Item.ChannelNum));
+                                                                      .SetChannelNumber(Item.indexid));
                     Thread.Sleep(200);
             }
 
@@ -708,7 +708,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
                                                                       .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                                                      .SetChannelNumber(Item.ChannelNum));
+                                                                      .SetChannelNumber(Item.indexid));
                     Thread.Sleep(200);
 
                 }

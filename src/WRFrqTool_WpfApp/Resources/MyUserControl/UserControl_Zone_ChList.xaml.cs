@@ -187,7 +187,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 Zone_ChList_main_Window.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                     .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
                     .SetValueType(WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                    .SetChannelNumber(channel.ChannelNum));
+                    .SetChannelNumber(channel.indexid));
             }
         }
 
