@@ -32,6 +32,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         public DMR_Services_Model RadioSettings_DigitalModel { get; set; }
         public Radio_DTMF_Model RadioSettings_DTMFSettingModel { get; set; }
         public Radio_VFO_DataModel RadioSettings_VFOSettingModel { get; set; }
+        public Radio_VFO_DataModel RadioSettings_VFO_B_SectionModel { get; set; }
         public GPS_ViewModel RadioSettings_GPSSettingModel { get; set; }
         public ObservableCollection<Contact_Model> DigitalContact_List { get; set; }
         public ObservableCollection<RadioChannel_Model> RadioChannelList { get; set; }
@@ -82,6 +83,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                 RadioSettings_DigitalModel = RadioSettings_DigitalModel,
                 RadioSettings_DTMFSettingModel = RadioSettings_DTMFSettingModel,
                 RadioSettings_VFOSettingModel = RadioSettings_VFOSettingModel,
+                RadioSettings_VFO_B_SectionModel = RadioSettings_VFO_B_SectionModel,
                 RadioSettings_GPSSettingModel = RadioSettings_GPSSettingModel,
                 DigitalContact_List = ContactViewModel.DigitalContact_List,
                 RadioChannelList = RadioChannelList,
@@ -152,6 +154,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                 RadioSettings_DigitalModel = new DMR_Services_Model() { QuikMessageList = new MessageViewModel() { TextList = new ObservableCollection<QuickTextData_Model>() } },
                 RadioSettings_DTMFSettingModel = new Radio_DTMF_Model(),
                 RadioSettings_VFOSettingModel = new Radio_VFO_DataModel(),
+                RadioSettings_VFO_B_SectionModel = new Radio_VFO_DataModel(),
                 RadioSettings_GPSSettingModel = new GPS_ViewModel(),
             }, GetCodeplug());
         }

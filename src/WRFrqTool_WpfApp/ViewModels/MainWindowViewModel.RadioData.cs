@@ -1,6 +1,7 @@
 namespace WRFrqTool_WpfApp.ViewModels
 {
     using System.Collections.ObjectModel;
+    using System.Linq;
     using WRFrqTool_WpfApp.Models.RadioInfo;
     using WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting;
 
@@ -110,9 +111,9 @@ namespace WRFrqTool_WpfApp.ViewModels
         }
 
         /// <summary>
-        /// 公共数据 - VFO页VM；读写电台的 VFO 设置是它的 A 段
+        /// 公共数据 - VFO页VM；读写电台与配置文件的 VFO 设置是页面的第一段（A 段），文件另存第二段（B 段）
         /// </summary>
-        private VFO_ViewModel _VFOViewModel = new VFO_ViewModel() { VFO_A_Section = new Radio_VFO_DataModel() };
+        private VFO_ViewModel _VFOViewModel = new VFO_ViewModel() { VFO_A_Section = new Radio_VFO_DataModel(), VFO_B_Section = new Radio_VFO_DataModel() };
         public VFO_ViewModel VFOViewModel
         {
             get { return this._VFOViewModel; }
@@ -121,7 +122,12 @@ namespace WRFrqTool_WpfApp.ViewModels
 
         public Radio_VFO_DataModel RadioSettings_VFOSettingModel
         {
-            get { return this.VFOViewModel.VFO_A_Section; }
+            get { return this.VFOViewModel.VFO_SectionList?.FirstOrDefault() ?? this.VFOViewModel.VFO_A_Section; }
+        }
+
+        public Radio_VFO_DataModel RadioSettings_VFO_B_SectionModel
+        {
+            get { return this.VFOViewModel.VFO_SectionList?.Skip(1).FirstOrDefault() ?? this.VFOViewModel.VFO_B_Section; }
         }
 
         /// <summary>

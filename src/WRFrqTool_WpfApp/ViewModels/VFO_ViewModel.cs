@@ -9,7 +9,8 @@ namespace WRFrqTool_WpfApp.ViewModels
     /// VFO_A_Section, VFO_B_Section, VFO_Current_Section and the index and count setters raise no
     /// change notification, so bindings only see values set before the view reads them.
     /// VFO_SectionList is the only property that notifies. The page builds VFO_SectionList from the A
-    /// and B sections; it and the current section are not kept in the file, so a loaded file's A and
+    /// and B sections; Write and the codeplug file take its first two sections (MainWindowViewModel's
+    /// RadioSettings_VFOSettingModel and RadioSettings_VFO_B_SectionModel), so a loaded file's A and
     /// B sections are the ones the page edits.
     /// </summary>
     [Serializable]

@@ -89,8 +89,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         ComboBox_AnalogChannel_RxCTCSS_CDCSS.ItemsSource = ComboBox_AnalogChannel_TxCTCSS_CDCSS.ItemsSource = Transform.CTCSS_CDCSS_CodeList;
         ComboBox_AnalogChannel_RxCTCSS_CDCSS.SelectedIndex = Transform.CodeListIndex(VFOInfo.VFO_Current_Section.RxCTCSS_CDCSS_Type, VFOInfo.VFO_Current_Section.RxCTCSS_CDCSS_Dec);
         ComboBox_AnalogChannel_TxCTCSS_CDCSS.SelectedIndex = Transform.CodeListIndex(VFOInfo.VFO_Current_Section.TxCTCSS_CDCSS_Type, VFOInfo.VFO_Current_Section.TxCTCSS_CDCSS_Enc);
+        // A new list clears the admit box's selection, which its binding writes back, so the
+        // section's value is put back afterwards.
+        int admit = VFOInfo.VFO_Current_Section.AdmitCriteria;
         Tx_AdmitCriteria_List = CreateAdmitCriteria_ComoboxItemList(VFOInfo.VFO_Current_Section.ChannelType);
         ComboBox_AdmitCriteria.ItemsSource = Tx_AdmitCriteria_List;
+        ComboBox_AdmitCriteria.SelectedIndex = admit;
       }
       TextBlock_VFO_Current_SectionListIndex.Text = TextManage.FindValue("VFO_CurrentIndex") + (index + 1);
       TextBlock_ChannelListNumber.Text = TextManage.FindValue("VFO_Number") + count;
@@ -162,8 +166,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     {
       if (VFOInfo == null || VFOInfo.VFO_Current_Section == null || ComboBox_ChannelMode.SelectedIndex < 0)
         return;
+      int admit = VFOInfo.VFO_Current_Section.AdmitCriteria;
       Tx_AdmitCriteria_List = CreateAdmitCriteria_ComoboxItemList(ComboBox_ChannelMode.SelectedIndex);
       ComboBox_AdmitCriteria.ItemsSource = Tx_AdmitCriteria_List;
+      ComboBox_AdmitCriteria.SelectedIndex = admit;
     }
     /// <summary>
     /// 查找第一个VFO信道信息
