@@ -22,6 +22,10 @@ namespace WRFrqTool_WpfApp
         {
             public Func<MainWindowViewModel, byte[]> Get;
             public Func<MainWindowViewModel, byte[], bool> Set;
+            /// <summary>
+            /// 列表区：读回没有行（一个空包）时清空程序中的列表；页面区没有数据时保持原样
+            /// </summary>
+            public bool IsList;
         }
 
         /// <summary>
@@ -42,11 +46,11 @@ namespace WRFrqTool_WpfApp
             new RadioInfoArea { Get = RadioInfoRW_ViewModel.GetRadioDigitalSettings, Set = RadioInfoRW_ViewModel.SetRadioDigitalServicesSettings },
             new RadioInfoArea { Get = RadioInfoRW_ViewModel.GetRadioDigitalMessage, Set = RadioInfoRW_ViewModel.SetRadioDigitalMessage },
             new RadioInfoArea { Get = RadioInfoRW_ViewModel.GetRadioDigitalPrivacySetting, Set = RadioInfoRW_ViewModel.SetRadioDigitalPrivacySetting },
-            new RadioInfoArea { Get = RadioInfoRW_ViewModel.GetRadioRxGroupCallListData, Set = RadioInfoRW_ViewModel.SetRadioRxGroupCallListData },
-            new RadioInfoArea { Get = RadioInfoRW_ViewModel.GetChannelZoneSettingListData, Set = RadioInfoRW_ViewModel.SetChannelZoneSettingListData },
-            new RadioInfoArea { Get = RadioInfoRW_ViewModel.GetScanListData, Set = RadioInfoRW_ViewModel.SetScanListData },
-            new RadioInfoArea { Get = RadioInfoRW_ViewModel.GetChannelListData, Set = RadioInfoRW_ViewModel.SetChannelListData },
-            new RadioInfoArea { Get = RadioInfoRW_ViewModel.GetEmergencyListData, Set = RadioInfoRW_ViewModel.SetEmergencyListData },
+            new RadioInfoArea { Get = RadioInfoRW_ViewModel.GetRadioRxGroupCallListData, Set = RadioInfoRW_ViewModel.SetRadioRxGroupCallListData, IsList = true },
+            new RadioInfoArea { Get = RadioInfoRW_ViewModel.GetChannelZoneSettingListData, Set = RadioInfoRW_ViewModel.SetChannelZoneSettingListData, IsList = true },
+            new RadioInfoArea { Get = RadioInfoRW_ViewModel.GetScanListData, Set = RadioInfoRW_ViewModel.SetScanListData, IsList = true },
+            new RadioInfoArea { Get = RadioInfoRW_ViewModel.GetChannelListData, Set = RadioInfoRW_ViewModel.SetChannelListData, IsList = true },
+            new RadioInfoArea { Get = RadioInfoRW_ViewModel.GetEmergencyListData, Set = RadioInfoRW_ViewModel.SetEmergencyListData, IsList = true },
             new RadioInfoArea { Get = RadioInfoRW_ViewModel.GetDTMFSettingData, Set = RadioInfoRW_ViewModel.SetDTMFSettingData },
             new RadioInfoArea { Get = RadioInfoRW_ViewModel.GeVFOSettingData, Set = RadioInfoRW_ViewModel.SetVFOSettingData },
             new RadioInfoArea { Get = RadioInfoRW_ViewModel.GeGPSSettingData, Set = RadioInfoRW_ViewModel.SetGPSSettingData },
@@ -119,7 +123,7 @@ namespace WRFrqTool_WpfApp
                         nums = answer.Data[2] << 8 | answer.Data[3];
                         all.AddRange(GetReadPackHandleData(answer.Data));
                     }
-                    if (all.Count > 0)
+                    if (all.Count > 0 || RadioInfoAreas[area].IsList)
                     {
                         Dispatcher.Invoke(new Action(() => RadioInfoAreas[area].Set(MainViewModel, all.ToArray())));
                     }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
@@ -30,8 +31,13 @@ namespace WRFrqTool_WpfApp
             {
                 PCBA_KEYFuncIndexList.Add(new ComoboxItem(i, TextManage.FindValue("KeyFunc_" + KEYFuncNames[i])));
             }
+            Button_Model model = main_Window.MainViewModel.RadioSettings_BottonModel;
+            // 一键呼叫：模式 0 模拟、1 数字；数字呼叫类型即联系人页的呼叫类型，模拟呼叫为 DTMF
+            model.OneTouchModeComoboxList = new ObservableCollection<ComoboxItem> { new ComoboxItem(0, TextManage.FindValue("local_Channel_List_Field2_ChannelMode_Analog")), new ComoboxItem(1, TextManage.FindValue("local_Channel_List_Field2_ChannelMode_Digital")) };
+            model.OneTouchDigitalModeCallTypeComoboxList = new ObservableCollection<ComoboxItem> { new ComoboxItem(0, "Private Call"), new ComoboxItem(1, "Group Call"), new ComoboxItem(2, "All Call") };
+            model.OneTouchAnalogModeCallTypeComoboxList = new ObservableCollection<ComoboxItem> { new ComoboxItem(0, "DTMF") };
             InitializeComponent();
-            DataContext = main_Window.MainViewModel.RadioSettings_BottonModel;
+            DataContext = model;
         }
 
         /// <summary>

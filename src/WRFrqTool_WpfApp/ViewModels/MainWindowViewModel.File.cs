@@ -8,6 +8,7 @@ namespace WRFrqTool_WpfApp.ViewModels
     using System.Linq;
     using System.Reflection;
     using System.Xml.Serialization;
+    using WRFrqTool_WpfApp.Models;
     using WRFrqTool_WpfApp.Models.RadioInfo;
     using WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting;
 
@@ -31,6 +32,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         public RadioMenuItems_Model RadioSettings_MenuItemModel { get; set; }
         public DMR_Services_Model RadioSettings_DigitalModel { get; set; }
         public Radio_DTMF_Model RadioSettings_DTMFSettingModel { get; set; }
+        public ObservableCollection<ComoboxItem> DTMFCode_List { get; set; }
         public Radio_VFO_DataModel RadioSettings_VFOSettingModel { get; set; }
         public Radio_VFO_DataModel RadioSettings_VFO_B_SectionModel { get; set; }
         public GPS_ViewModel RadioSettings_GPSSettingModel { get; set; }
@@ -82,6 +84,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                 RadioSettings_MenuItemModel = RadioSettings_MenuItemModel,
                 RadioSettings_DigitalModel = RadioSettings_DigitalModel,
                 RadioSettings_DTMFSettingModel = RadioSettings_DTMFSettingModel,
+                DTMFCode_List = DTMFViewModel.DTMFCode_List,
                 RadioSettings_VFOSettingModel = RadioSettings_VFOSettingModel,
                 RadioSettings_VFO_B_SectionModel = RadioSettings_VFO_B_SectionModel,
                 RadioSettings_GPSSettingModel = RadioSettings_GPSSettingModel,
@@ -147,12 +150,13 @@ namespace WRFrqTool_WpfApp.ViewModels
             {
                 RadioObj = new Radio_BasicInfo_Model(),
                 RadioSettings_PageModel = new GeneralSettings_Model(),
-                RadioSettings_BottonModel = new Button_Model(),
+                RadioSettings_BottonModel = new Button_Model() { OneTouchCall = NewOneTouchCallRows() },
                 RadioSettings_OtherModel = new TONEANDLED_Model(),
                 RadioSettings_MenuItemModel = new RadioMenuItems_Model(),
                 // The message page's list is a model inside the model: a null one would be copied in.
                 RadioSettings_DigitalModel = new DMR_Services_Model() { QuikMessageList = new MessageViewModel() { TextList = new ObservableCollection<QuickTextData_Model>() } },
                 RadioSettings_DTMFSettingModel = new Radio_DTMF_Model(),
+                DTMFCode_List = NewDTMFCodeRows(),
                 RadioSettings_VFOSettingModel = new Radio_VFO_DataModel(),
                 RadioSettings_VFO_B_SectionModel = new Radio_VFO_DataModel(),
                 RadioSettings_GPSSettingModel = new GPS_ViewModel(),

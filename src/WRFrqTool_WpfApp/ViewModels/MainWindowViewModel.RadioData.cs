@@ -2,6 +2,7 @@ namespace WRFrqTool_WpfApp.ViewModels
 {
     using System.Collections.ObjectModel;
     using System.Linq;
+    using WRFrqTool_WpfApp.Models;
     using WRFrqTool_WpfApp.Models.RadioInfo;
     using WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting;
 
@@ -34,7 +35,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// <summary>
         /// 公共数据 - 按键设置（含即时呼叫列表）
         /// </summary>
-        private Button_Model _RadioSettings_BottonModel = new Button_Model() { OneTouchCall = new ObservableCollection<INSTANTCALLITEM_Model>() };
+        private Button_Model _RadioSettings_BottonModel = new Button_Model() { OneTouchCall = NewOneTouchCallRows() };
         public Button_Model RadioSettings_BottonModel
         {
             get { return this._RadioSettings_BottonModel; }
@@ -97,7 +98,8 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         private DTMF_ViewModel _DTMFViewModel = new DTMF_ViewModel()
         {
-            DTMFSystem_List = new ObservableCollection<Radio_DTMF_Model>() { new Radio_DTMF_Model() }
+            DTMFSystem_List = new ObservableCollection<Radio_DTMF_Model>() { new Radio_DTMF_Model() },
+            DTMFCode_List = NewDTMFCodeRows()
         };
         public DTMF_ViewModel DTMFViewModel
         {
@@ -201,6 +203,22 @@ namespace WRFrqTool_WpfApp.ViewModels
         public ObservableCollection<Digital_Emergency_Model> RadioDigital_Emergency
         {
             get { return this.EmergencyViewModel.EmergencyList_List; }
+        }
+
+        /// <summary>
+        /// 即时呼叫（按键页的一键呼叫）的行：序号从 1 起
+        /// </summary>
+        private static ObservableCollection<INSTANTCALLITEM_Model> NewOneTouchCallRows()
+        {
+            return new ObservableCollection<INSTANTCALLITEM_Model>(Enumerable.Range(1, Radio_Constant.OneTouchCallMaxCount).Select(i => new INSTANTCALLITEM_Model { SerialNumber = i.ToString() }));
+        }
+
+        /// <summary>
+        /// DTMF 码表的行：编号从 1 起，码为空
+        /// </summary>
+        private static ObservableCollection<ComoboxItem> NewDTMFCodeRows()
+        {
+            return new ObservableCollection<ComoboxItem>(Enumerable.Range(1, Radio_Constant.DTMFCodeMaxCount).Select(i => new ComoboxItem(i, "")));
         }
     }
 }

@@ -35,5 +35,15 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         /// 信道数目上限，也是信道默认名称编号的上限
         /// </summary>
         public const int CHMaxCount = 1024;
+
+        /// <summary>
+        /// 按键页一键呼叫（即时呼叫）的条目数
+        /// </summary>
+        public const int OneTouchCallMaxCount = 6;
+
+        /// <summary>
+        /// DTMF 码表的条目数
+        /// </summary>
+        public const int DTMFCodeMaxCount = 16;
     }
 }
