@@ -281,12 +281,13 @@ namespace WRFrqTool_WpfApp.Windows
         }
 
         /// <summary>
-        /// 输入完的值在焦点离开、绑定更新之后发送：如同在输入框上松开鼠标
+        /// 输入完的值在焦点离开、绑定更新之后发送：如同在输入框上松开鼠标。隧道的 PreviewMouseUp
+        /// 在路由上的每个元素（输入框及其外框）变为 PreviewMouseLeftButtonUp
         /// </summary>
         private void NumbericTextBox_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
             glbobject = (WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl.NumbericTextBox)sender;
-            Dispatcher.BeginInvoke(new Action(() => glbobject.RaiseEvent(new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left) { RoutedEvent = PreviewMouseLeftButtonUpEvent })));
+            Dispatcher.BeginInvoke(new Action(() => glbobject.RaiseEvent(new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left) { RoutedEvent = PreviewMouseUpEvent })));
         }
 
         private void treeDigitalRadio_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
