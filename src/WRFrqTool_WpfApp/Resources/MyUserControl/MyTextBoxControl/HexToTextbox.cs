@@ -72,9 +72,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl
         /// <returns></returns>
         public bool JudgetextToHex(string str)
         {
-            // An empty string matches, and an empty string given to Convert.ToUInt32 with base 16
-            // throws.
-            string pattern = "^[0-9a-fA-F]*$";
+            // An empty string matches (its value is 0); more than 8 digits do not fit a uint.
+            string pattern = "^[0-9a-fA-F]{0,8}$";
             Regex regex = new Regex(pattern);
             Match m = regex.Match(str);
             return m.Success;
@@ -129,12 +128,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl
             /*限制输入必须合法*/
             if (false == JudgetextToHex(strTextBoxContent))
             {
-                // For invalid input the value stays 0 and the fallback text becomes 0x0000.
-                lastLegalText = "0x" + ((uint)0).ToString("X4");
+                // 不合法的输入（非Hex、超过8位）被抛弃，恢复最后一次合法的文本
+                this.Text = lastLegalText;
+                return;
             }
-            else
+            else if (strTextBoxContent.Length > 0)
             {
-                // More than 8 hex digits overflow a uint and throw OverflowException.
                 iNewValue = Convert.ToUInt32(strTextBoxContent, 16);
             }
 
