@@ -25,18 +25,20 @@ namespace WRFrqTool_WpfApp
 
         
         /// <summary>
-        /// Non-Grid targets and false values are ignored, and a handler is never removed, so
-        /// clearing the flag keeps borders already drawn.
+        /// Non-Grid targets and false values are ignored, so clearing the flag keeps borders
+        /// already drawn.
         /// </summary>
         private static void OnShowBorderChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
             if (!(d is Grid grid)) return;
             if (!(bool)e.NewValue) return;
 
-            // Borders are built on Loaded so rows and columns declared in XAML exist by then. A
-            // Grid loaded again, or the flag set true twice, adds another full set.
-            RoutedEventHandler handler = (s, arg) =>
+            // Borders are built on the first Loaded so rows and columns declared in XAML exist by
+            // then; a Grid loaded again keeps that one set.
+            RoutedEventHandler handler = null;
+            handler = (s, arg) =>
             {
+                grid.Loaded -= handler;
                 // A Grid without explicit rows or columns has a count of zero, so it gets no
                 // borders.
                 for (int i = 0; i < grid.RowDefinitions.Count; i++)

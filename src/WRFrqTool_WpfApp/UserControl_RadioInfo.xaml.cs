@@ -49,9 +49,8 @@ namespace WRFrqTool_WpfApp
             //限制范围
             if (textBox.Text.Length >= 0)
             {
-                // Checks the text as it would be with the new input appended at the end; caret
-                // position is ignored.
-                var currentText = $"{textBox.Text}{e.Text}";
+                // Checks the text as it would be with the new input in place of the selection.
+                var currentText = textBox.Text.Remove(textBox.SelectionStart, textBox.SelectionLength).Insert(textBox.SelectionStart, e.Text);
                 int currentInteger = 0;
                 // Non-numeric input such as letters or a minus sign fails to parse and is
                 // rejected.
