@@ -410,10 +410,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                                             {
                                                 foreach (RadioIndex.ChIndex chIndex2 in RadioIndex.ChIndex.MAX.GetSectionOfValue<RadioIndex.ChIndex>())
                                                 {
-                                                    // Unlike the copy step, this removal skips
-                                                    // Tx_Frequency, so that column keeps the removed
-                                                    // row.
-                                                    if (!loop0.ConcreteRadioChannel.LegalGenerationdTemplate.Contains(chIndex2) || chIndex2 == RadioIndex.ChIndex.Tx_Frequency)
+                                                    // Like the copy step, this removal takes
+                                                    // Tx_Frequency too, so every column drops the
+                                                    // removed row.
+                                                    if (!loop0.ConcreteRadioChannel.LegalGenerationdTemplate.Contains(chIndex2) && chIndex2 != RadioIndex.ChIndex.Tx_Frequency)
                                                     {
                                                         continue;
                                                     }
