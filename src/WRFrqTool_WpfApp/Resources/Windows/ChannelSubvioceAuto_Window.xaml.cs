@@ -50,17 +50,17 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                     if (model.IsSetTxSubvoice)
                         Channel_ViewModel.Analog_ChannelList_View[index].TxCTCSS_CDCSS_Type = ComboBox_AnalogChannel_SubvioceType.SelectedIndex;
                 }
-                if (CheckBox_IsIndexIncrease.IsChecked == true)
+                if (CheckBox_IsIndexReduction.IsChecked == true)
                 {
-                    // Moves the selection back over the run just set; with step 2 and count 3 that
-                    // is 4 places, clamped at 0.
+                    // Decreasing moves the selection back over the run just set; with step 2 and
+                    // count 3 that is 4 places, clamped at 0.
                     Channel_ViewModel.Analog_ChannelList_SelectedIndex -= value*(count - 1);
                     if (Channel_ViewModel.Analog_ChannelList_SelectedIndex <= 0)
                         Channel_ViewModel.Analog_ChannelList_SelectedIndex = 0;
                 }
-                if (CheckBox_IsIndexReduction.IsChecked == true)
+                if (CheckBox_IsIndexIncrease.IsChecked == true)
                 {
-                    // Moves forward by the same span, clamped to the last item.
+                    // Increasing moves forward by the same span, clamped to the last item.
                     Channel_ViewModel.Analog_ChannelList_SelectedIndex += value*(count - 1);
                     if (Channel_ViewModel.Analog_ChannelList_SelectedIndex >=
                         Channel_ViewModel.Analog_ChannelList_View.Count - 1)
