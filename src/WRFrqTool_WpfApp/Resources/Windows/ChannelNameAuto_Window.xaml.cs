@@ -55,13 +55,16 @@ namespace WRFrqTool_WpfApp.Resources.Windows
 
         private void Button_ZoneListChSet_Click(object sender, RoutedEventArgs e)
         {
-            // Takes the character code of the last name character. An empty name throws
-            // IndexOutOfRange, and non-numeric End or NumTail text throws in int.Parse.
+            // Takes the character code of the last name character. An empty name, or End or NumTail
+            // text that is no number, leaves the letter tail as it is.
+            int end, numTail;
+            if (TextBox_ChannelName.Text.Length == 0 || !int.TryParse(TextBox_EndChannel.Text, out end) || !int.TryParse(TextBox_NumTail.Text, out numTail))
+                return;
             int[] originchar = new int[]{(Int32)(TextBox_ChannelName.Text.ToCharArray())[(Int32)(TextBox_ChannelName.Text.ToCharArray().Length-1)]};
 
             // num starts as End + (NumTail − last char code). For example, End 10, NumTail 66 and
             // last char 'A' (65) give 11.
-            int num = int.Parse(TextBox_EndChannel.Text) + (int)(int.Parse(TextBox_NumTail.Text) - originchar[0]);
+            int num = end + (int)(numTail - originchar[0]);
 
             bool flag = ComboBox_Radio_LetterList.SelectedIndex >= 0 && CheckBox_IsLetterTail.IsChecked == true;
             if (flag)
@@ -94,7 +97,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             }
 
             // Y holds the per-zone step. It is half of zone 0's channel count in every step mode,
-            // so 16 channels give 8. The B-side branches also use zone 0's count.
+            // so 16 channels give 8, and at least 1. The B-side branches also use zone 0's count.
             int[] Y = new int[]{ 1 };
             if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
             {
@@ -104,9 +107,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             else if ( Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].CHDisplayMode == (int)CHDisplayModeEnum.DIGITAL_CH
                 && ComboBox_ChannelList_SetStep.SelectedIndex == 1 ) /* A区数字信道 */
             {
-                Y = new int[]{ Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2 };
+                Y = new int[]{ Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
                 // remainder = char code mod Y is always below Y, so only the first branch can run.
-                // Y is 0 when the zone has fewer than 2 channels, and then the modulo throws.
                 int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % Y[0]);
 
                 if(remainder <= Y[0])
@@ -121,7 +123,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             else if(Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].CHDisplayMode == (int)CHDisplayModeEnum.ANALOG_CH
               && ComboBox_ChannelList_SetStep.SelectedIndex == 1 ) /* A区模拟信道 */
             {
-                Y = new int[]{ Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2 };
+                Y = new int[]{ Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
                 int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % Y[0]);
 
                 if(remainder <= Y[0])
@@ -136,7 +138,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             else if (Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].CHDisplayMode == (int)CHDisplayModeEnum.DIGITAL_CH
               && ComboBox_ChannelList_SetStep.SelectedIndex == 2 ) /* B区数字信道 */
             {
-                Y = new int[]{ Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2 };
+                Y = new int[]{ Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
 
                 int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % Y[0]);
 
@@ -152,7 +154,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             else if( Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].CHDisplayMode == (int)CHDisplayModeEnum.ANALOG_CH
               && ComboBox_ChannelList_SetStep.SelectedIndex == 2 ) /* B区模拟信道 */
             {
-                Y = new int[]{ Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2 };
+                Y = new int[]{ Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
 
                 int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % Y[0]);
 
@@ -170,8 +172,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
               && ComboBox_ChannelList_SetStep.SelectedIndex == 3 ) /* A区数字信道,B区模拟信道 */
             {
                 Y = new int[]{
-                    Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2,
-                    Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2 };
+                    Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2),
+                    Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
 
                 // With two halves the divisor is Y[0]+Y[1]. For example, 16 channels give 16, and
                 // 'A' (65) leaves remainder 1, which falls in the first half.
@@ -192,8 +194,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
               && ComboBox_ChannelList_SetStep.SelectedIndex == 4 ) /* A区模拟信道，B区数字信道 */
             {
                 Y = new int[]{
-                    Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2,
-                    Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2 };
+                    Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2),
+                    Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
 
                 int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % (Y[0]+Y[1]) );                
                 if(remainder <= Y[0]) /* A区模拟的范围 */
@@ -316,9 +318,9 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         }
 
         /// <summary>
-        /// A flag of -1 is reset to 0. At 0, with Number Tail checked, the last name character is
-        /// replaced by NumTail left-padded with zeros to 8 digits: "12" becomes "00000012". NumTail
-        /// longer than 8 characters makes Substring throw.
+        /// A flag of -1 is reset to 0. At 0, with Number Tail checked, the last name character (if
+        /// any) is replaced by NumTail left-padded with zeros to 8 digits: "12" becomes "00000012".
+        /// NumTail longer than 8 characters keeps its last 8.
         /// </summary>
         private void TextBox_ChannelName_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
@@ -333,7 +335,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                 string text = "00000000";
                 text = text + this.TextBox_NumTail.Text;
                 text = text.Substring(this.TextBox_NumTail.Text.Length, text.Length - this.TextBox_NumTail.Text.Length);
-                TextBox_ChannelName.Text = TextBox_ChannelName.Text.Substring(0, TextBox_ChannelName.Text.Length - 1) + text;
+                TextBox_ChannelName.Text = TextBox_ChannelName.Text.Substring(0, Math.Max(0, TextBox_ChannelName.Text.Length - 1)) + text;
             }
         }
 
