@@ -191,8 +191,8 @@ namespace WRFrqTool_WpfApp
                     this.en_us.IsChecked = false;
                     break;
                 case "zh":
-                    // "CHS" is the Windows name for Simplified Chinese. Any other "zh" culture
-                    // lands in the else branch and checks the Korean item instead.
+                    // "CHS" is the Windows name for Simplified Chinese. Any other "zh" culture has
+                    // no menu entry and falls back to English like the default branch.
                     if (culture.ThreeLetterWindowsLanguageName == "CHS")
                     {
                         this.zh_cn.IsChecked = true;
@@ -201,9 +201,9 @@ namespace WRFrqTool_WpfApp
                     }
                     else
                     {
-                        this.KR_Korean.IsChecked = true;
+                        this.en_us.IsChecked = true;
                         this.zh_cn.IsChecked = false;
-                        this.en_us.IsChecked = false;
+                        this.KR_Korean.IsChecked = false;
                     }
                     break;
                 default:
@@ -708,9 +708,8 @@ namespace WRFrqTool_WpfApp
         private void TreeviewMouseRightMenu_DigitalChannel_ADD(object sender, RoutedEventArgs e)
         {
             RadioChannel_Model channelDataFromAdd = new RadioChannel_Model(OrderStatus_en.Digital);
-            // This throws if nothing is selected or the selection is not a C_ListView. The null
-            // check only covers the stored value.
-            C_ListView c_ListView = (treeDigitalRadio.SelectedItem as C_ListView).MyCustomRbItemSelect as C_ListView;
+            // With nothing selected, or a selection that is not a C_ListView, nothing is added.
+            C_ListView c_ListView = (treeDigitalRadio.SelectedItem as C_ListView)?.MyCustomRbItemSelect as C_ListView;
             if (c_ListView != null)
             {
                 // The list under the node is the channel view model's, which names and numbers
@@ -723,7 +722,7 @@ namespace WRFrqTool_WpfApp
         private void TreeviewMouseRightMenu_AnalogChannel_ADD(object sender, RoutedEventArgs e)
         {
             RadioChannel_Model channelDataFromAdd = new RadioChannel_Model(OrderStatus_en.Analog);
-            C_ListView c_ListView = (treeDigitalRadio.SelectedItem as C_ListView).MyCustomRbItemSelect as C_ListView;
+            C_ListView c_ListView = (treeDigitalRadio.SelectedItem as C_ListView)?.MyCustomRbItemSelect as C_ListView;
             if (c_ListView != null)
             {
                 MainViewModel.ChannelViewModel.AddDefaultNameChannel(channelDataFromAdd.ChannelType, MainViewModel);

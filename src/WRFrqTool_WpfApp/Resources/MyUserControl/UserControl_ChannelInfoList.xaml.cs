@@ -39,6 +39,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         #region 一、构造
         public UserControl_ChannelInfoList()
         {
+            ChList_main_Window = MainWindow.Instance;
             InitializeComponent();
             DataContext = MainWindow.Instance.MainViewModel.ChannelViewModel.Channel_List;
         }
