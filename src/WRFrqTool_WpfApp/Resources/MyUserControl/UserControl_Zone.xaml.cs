@@ -532,9 +532,9 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             if (BSection_inMouseSelectionMode)
         {
             PointHitTestParameters hitTestParams = new PointHitTestParameters(e.GetPosition(B_Section_RightListBox_CurrentZoneChannelList));
-            // Tag 1 makes the hit test run on the left list box, otherwise on the right one, using
-            // a point measured from the right list box.
-            VisualTreeHelper.HitTest(Convert.ToInt32(B_Section_RightListBox_CurrentZoneChannelList.Tag) == 1 ? B_SectionLeftListBox_ZoneAvailableChannelList : B_Section_RightListBox_CurrentZoneChannelList,
+            // The dragged items are the right list box's, so the hit test runs on the box the point
+            // is measured from.
+            VisualTreeHelper.HitTest(B_Section_RightListBox_CurrentZoneChannelList,
                 null,
                 HitTestCallback,
                 hitTestParams);
@@ -596,9 +596,9 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             if (inMouseSelectionMode)
             {
                 PointHitTestParameters hitTestParams = new PointHitTestParameters(e.GetPosition(RightListBox_CurrentZoneChannelList));
-                // The point is relative to the right list box but may be tested against the left
-                // one, so a hit depends on how the two boxes overlap on screen.
-                VisualTreeHelper.HitTest(Convert.ToInt32(RightListBox_CurrentZoneChannelList.Tag) == 1 ? LeftListBox_ZoneAvailableChannelList : RightListBox_CurrentZoneChannelList,
+                // The point is relative to the right list box, whose items are dragged over, and is
+                // tested against that box.
+                VisualTreeHelper.HitTest(RightListBox_CurrentZoneChannelList,
                     null,
                     HitTestCallback,
                     hitTestParams);
