@@ -34,6 +34,23 @@ namespace WRFrqTool.Tests
         }
 
         [Fact]
+        public void An_edit_that_finds_no_entry_or_cannot_be_saved_returns_false()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            string path = Path.Combine(dir, "AppConfig.xml");
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "AppConfig.xml"), path);
+            XmlAppDataService.LoadXml(path);
+            Assert.False(XmlAppDataService.ReadElementInfo("NoSuchID", new ConfigItem()));
+            Assert.False(XmlAppDataService.EditElementInfo("NoSuchID", new ConfigItem()));
+
+            ConfigItem item = new ConfigItem();
+            XmlAppDataService.ReadElementInfo("ComSelect", item);
+            Directory.Delete(dir, true);
+            Assert.False(XmlAppDataService.EditElementInfo("ComSelect", item));
+        }
+
+        [Fact]
         public void Nothing_is_read_or_edited_before_a_config_is_loaded()
         {
             XmlAppDataService.CloseXml();

@@ -82,15 +82,17 @@ namespace WRFrqTool_WpfApp.DataService
             }
         }
 
-        public static void SaveXml(XElement xml)
+        public static bool SaveXml(XElement xml)
         {
             try
             {
                 xml.Save(fileurl);
+                return true;
             }
             catch (Exception e)
             {
                 Trace.WriteLine(e.Message);
+                return false;
             }
         }
 
@@ -135,17 +137,19 @@ namespace WRFrqTool_WpfApp.DataService
                         where x.Element("IDName").Value == IDName
                         select x;
 
-            // First() throws InvalidOperationException when no APPMACRO has this IDName.
-            XElement xapp = xiter.First() as XElement;
+            // No APPMACRO with this IDName: nothing is edited.
+            XElement xapp = xiter.FirstOrDefault();
+            if (xapp == null)
+            {
+                return false;
+            }
 
             xapp.Element("ShowText").Value = Item.ShowText;
             xapp.Element("Text").Value = Item.Text;
             xapp.Element("AppendText").Value = Item.AppendText;
 
-            // Every edit rewrites the whole file at once.
-            XmlAppDataService.SaveXml(xml);
-
-            return true;
+            // Every edit rewrites the whole file at once; false when the file cannot be written.
+            return XmlAppDataService.SaveXml(xml);
         }
 
         /// <summary>
@@ -169,8 +173,12 @@ namespace WRFrqTool_WpfApp.DataService
                         where x.Element("IDName").Value == IDName
                         select x;
 
-            // First() throws when no APPMACRO entry matches the given IDName.
-            XElement xapp = xiter.First() as XElement;
+            // No APPMACRO entry matches the given IDName: Item is left unchanged.
+            XElement xapp = xiter.FirstOrDefault();
+            if (xapp == null)
+            {
+                return false;
+            }
 
             Item.ShowText = xapp.Element("ShowText").Value;
 
