@@ -855,11 +855,10 @@ namespace WRFrqTool_WpfApp.Models
                     
                     RaisePropertyChanged("ReceiveQueue");
                 }
-                else
+                else if (n > 0)
                 {
-                    // Logs the whole of buf, which can include bytes left over from an earlier,
-                    // longer read.
-                    DataRecord("接收数据：" + BitConverter.ToString(buf).Replace('-', ' ') + " " + buf.Length + " " + NType);
+                    // Logs only the n bytes of this read; the last pass of the loop reads none.
+                    DataRecord("接收数据：" + BitConverter.ToString(buf, 0, n).Replace('-', ' ') + " " + n + " " + NType);
                 }
             }
         }
