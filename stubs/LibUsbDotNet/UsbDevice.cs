@@ -32,6 +32,12 @@ namespace LibUsbDotNet
             return new UsbDevice(Radio.Shared, new UsbRegistry(finder.Vid, finder.Pid));
         }
 
+        /// <summary>Releases the device handle; the stand-in holds none.</summary>
+        public bool Close()
+        {
+            return true;
+        }
+
         public UsbEndpointWriter OpenEndpointWriter(WriteEndpointID writeEndpointID)
         {
             return new UsbEndpointWriter(radio);

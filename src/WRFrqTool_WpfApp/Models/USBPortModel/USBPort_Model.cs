@@ -54,7 +54,8 @@ namespace WRFrqTool_WpfApp.Models.USBPortModel
             #region 获取当前系统连接的USB设备以调试-------------------------
 
             // Both the data cable and the debug cable are probed; each one found adds its own menu
-            // entry, so the list can hold zero, one or two items.
+            // entry, so the list can hold zero, one or two items. Each is opened only for its name
+            // and closed again.
             UsbDeviceFinder finder = new UsbDeviceFinder(ProductInfoConfig.VID_DataCable, ProductInfoConfig.PID_DataCable);
             UsbDevice currentDevice = UsbDevice.OpenUsbDevice(finder);
             UsbDeviceFinder finderDebugCable = new UsbDeviceFinder(ProductInfoConfig.VID_FriendlyCable, ProductInfoConfig.PID_FriendlyCable);
@@ -66,6 +67,7 @@ namespace WRFrqTool_WpfApp.Models.USBPortModel
                 _pMenuItem.PortNames = currentDevice.UsbRegistryInfo.FullName;
                 _pMenuItem.DeviceDesc = "USBCABLE";
                 _pList.Add(_pMenuItem);
+                currentDevice.Close();
             }
 
             if (currentDeviceDebugCable != null)
@@ -74,6 +76,7 @@ namespace WRFrqTool_WpfApp.Models.USBPortModel
                 _pMenuItem.PortNames = currentDeviceDebugCable.UsbRegistryInfo.FullName;
                 _pMenuItem.DeviceDesc = "DebugCable";
                 _pList.Add(_pMenuItem);
+                currentDeviceDebugCable.Close();
             }
             #endregion
 
