@@ -36,8 +36,9 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
             try
             {
                 // The value goes to the radio through the tuner link; its answer shows in the
-                // tuner window's log line.
-                MainWindow.Instance.TunerModel.WriteValue(datatype, item.No, item.SetValue);
+                // tuner window's log line, and a value the radio did not store is reported.
+                if (!MainWindow.Instance.TunerModel.WriteValue(datatype, item.No, item.SetValue))
+                    MessageBox.Show(TextManage.FindValue("Tuner_WriteFail"));
             }
             catch (Exception ex)
             {
