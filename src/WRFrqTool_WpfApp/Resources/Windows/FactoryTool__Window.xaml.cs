@@ -64,13 +64,13 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         }
 
         /// <summary>
-        /// Blocks typed input once the text is as long as the stored range-1 minimum string. For
-        /// example, a stored value of "820750000" caps input at 9 characters. FreqMin must not be
-        /// null. The second condition is already covered by the first.
+        /// Blocks typed input once the text is as long as the stored range-1 minimum string and
+        /// no text is selected. For example, a stored value of "820750000" caps input at 9
+        /// characters; a selected digit can still be typed over. FreqMin must not be null.
         /// </summary>
         private void PreviewTextInputLimit(object sender, TextCompositionEventArgs e)
         {
-            bool flag = this.TextBox_Frequency_Range1_Min.Text.Length >= Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMin.Length ||
+            bool flag = this.TextBox_Frequency_Range1_Min.Text.Length > Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMin.Length ||
                 (this.TextBox_Frequency_Range1_Min.Text.Length == Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMin.Length && 
                 this.TextBox_Frequency_Range1_Min.SelectionLength == 0);
             if (flag)
