@@ -25,7 +25,10 @@ namespace WRFrqTool_WpfApp.LockMac
         {
             usb.OpenDataCable();
             byte[] frame = msg.ToFrame();
-            usb.DataSend_Limit(usb.CurrentOpenUsbDevice, WriteEndpointID.Ep01, frame, frame.Length, ProductInfoConfig._WriteTimeout, frame.Length);
+            if (usb.DataSend_Limit(usb.CurrentOpenUsbDevice, WriteEndpointID.Ep01, frame, frame.Length, ProductInfoConfig._WriteTimeout, frame.Length) != ErrorCode.None)
+            {
+                return;
+            }
 
             byte[] buf = new byte[ProductInfoConfig._RECIEVE_DATA_LENGHT];
             int n;

@@ -60,12 +60,12 @@ namespace WRFrqTool_WpfApp.Models.Tuner_Models
         public byte[] Exchange(byte opt, byte area, byte[] data)
         {
             byte[] frame = COMM_PROTOCOL.Build(Mode, opt, area, data);
-            USBPort.DataSend_Limit(USBPort.CurrentOpenUsbDevice, WriteEndpointID.Ep01, frame, frame.Length, ProductInfoConfig._WriteTimeout);
+            bool sent = USBPort.DataSend_Limit(USBPort.CurrentOpenUsbDevice, WriteEndpointID.Ep01, frame, frame.Length, ProductInfoConfig._WriteTimeout) == ErrorCode.None;
             List<byte> received = new List<byte>();
             byte[] buf = new byte[ProductInfoConfig._RECIEVE_DATA_LENGHT];
             int n;
             COMM_PROTOCOL answer = null;
-            while (answer == null && USBPort.PortRead(USBPort.CurrentOpenUsbDevice, ReadEndpointID.Ep01, buf, AnswerTimeout, out n) == ErrorCode.None && n > 0)
+            while (sent && answer == null && USBPort.PortRead(USBPort.CurrentOpenUsbDevice, ReadEndpointID.Ep01, buf, AnswerTimeout, out n) == ErrorCode.None && n > 0)
             {
                 received.AddRange(buf.Take(n));
                 answer = COMM_PROTOCOL.Parse(received.ToArray(), 0, received.Count);

@@ -103,24 +103,27 @@ namespace WRFrqTool_WpfApp.Models.USBPortModel
         /// <param name="offset">偏移量</param>
         /// <param name="size">有效数据长度</param>
         /// <param name="timeout">发送超时</param>
-        public void PortSend(UsbDevice OpenUsbDevice, WriteEndpointID ep, byte[] databuf, int offset, int size, int timeout)
+        public ErrorCode PortSend(UsbDevice OpenUsbDevice, WriteEndpointID ep, byte[] databuf, int offset, int size, int timeout)
         {
             int bytesWritten;
+            ErrorCode ec = ErrorCode.None;
 
-            // A null device makes the send a no-op; no exception is raised and the written byte
+            // A null device makes the send a no-op that returns ErrorCode.None; the written byte
             // count is not reported.
             if (OpenUsbDevice != null)
             {
                 UsbEndpointWriter writer = OpenUsbDevice.OpenEndpointWriter(ep);
-                writer.Write(databuf, offset, size, timeout, out bytesWritten);
+                ec = writer.Write(databuf, offset, size, timeout, out bytesWritten);
                 writer.Flush(timeout);
                 // The writer is opened and disposed on every call, so each send is independent of
                 // the previous one.
                 writer.Dispose();
             }
+
+            return ec;
         }
 
-        public void DataSend_Limit(UsbDevice OpenUsbDevice, WriteEndpointID ep, byte[] databuf, int size, int timeout, int maxlen)
+        public ErrorCode DataSend_Limit(UsbDevice OpenUsbDevice, WriteEndpointID ep, byte[] databuf, int size, int timeout, int maxlen)
         {
             // The buffer is one byte longer than maxlen and the final byte stays zero; size and
             // timeout are not used, and the fixed write timeout applies.
@@ -128,36 +131,39 @@ namespace WRFrqTool_WpfApp.Models.USBPortModel
 
             Array.Copy(databuf, 0, bytes, 0, maxlen);
 
-            PortSend(OpenUsbDevice, ep, bytes, 0, bytes.Length, ProductInfoConfig._WriteTimeout);
+            return PortSend(OpenUsbDevice, ep, bytes, 0, bytes.Length, ProductInfoConfig._WriteTimeout);
         }
 
         /// <summary>
         /// Splits data into USB_ComMaxLen chunks, each sent with one trailing zero byte. For
         /// example, size 130 with USB_ComMaxLen 64 gives two 65-byte packets and then a 3-byte
         /// packet. USB_ComMaxLen must be set to a non-zero value before calling, or the division
-        /// throws.
+        /// throws. Stops at the first packet that fails and returns its error code.
         /// </summary>
-        public void DataSend_Limit(UsbDevice OpenUsbDevice, WriteEndpointID ep, byte[] databuf, int size, int timeout)
+        public ErrorCode DataSend_Limit(UsbDevice OpenUsbDevice, WriteEndpointID ep, byte[] databuf, int size, int timeout)
         {
             int packetNumber = size / USB_ComMaxLen;
             int remain = size % USB_ComMaxLen;
             int index;
+            ErrorCode ec = ErrorCode.None;
 
-            for (int i = 0; i < packetNumber; i++)
+            for (int i = 0; i < packetNumber && ec == ErrorCode.None; i++)
             {
                 index = i * USB_ComMaxLen;
                 byte[] bytes = new byte[USB_ComMaxLen + 1];
                 Array.Copy(databuf, index, bytes, 0, USB_ComMaxLen);
-                PortSend(OpenUsbDevice, ep, bytes, 0, bytes.Length, ProductInfoConfig._WriteTimeout);
+                ec = PortSend(OpenUsbDevice, ep, bytes, 0, bytes.Length, ProductInfoConfig._WriteTimeout);
             }
 
-            if (remain != 0)
+            if (remain != 0 && ec == ErrorCode.None)
             {
                 index = packetNumber * USB_ComMaxLen;
                 byte[] bytes = new byte[remain + 1];
                 Array.Copy(databuf, index, bytes, 0, remain);
-                PortSend(OpenUsbDevice, ep, bytes, 0, bytes.Length, ProductInfoConfig._WriteTimeout);
+                ec = PortSend(OpenUsbDevice, ep, bytes, 0, bytes.Length, ProductInfoConfig._WriteTimeout);
             }
+
+            return ec;
         }
 
         /// <summary>
