@@ -714,18 +714,18 @@ namespace WRFrqTool_WpfApp.Models
                     Port.Write(SendSetBytes, 0, SendSetBytes.Length);
                     SendBytesCounter += SendSetBytes.Length;
                     DataRecord("向串口发送" + SendSetBytes.Length.ToString() + "bytes");
+                    // Armed only once the write went out, so ComReceive then looks for a setting
+                    // acknowledgement.
+                    WaitMCUACK = WaitCommonACK.SetACK;
+                    AutoSetTimeEnable = false;
+                    // A sent setting ends automatic sending, and both setters call AutoSetting.
+                    AutoSendEnable = false;//结束自动发送
                 }
                 catch (System.Exception e)
                 {
                     DataRecord(e.ToString());
                 }
             }
-            // Armed even when the port was closed or the write threw, so ComReceive will then look
-            // for a setting acknowledgement.
-            WaitMCUACK = WaitCommonACK.SetACK;
-            AutoSetTimeEnable = false;
-            // Any send ends automatic sending, and both setters call AutoSetting.
-            AutoSendEnable = false;//结束自动发送
             Sending = false;
         }
 
