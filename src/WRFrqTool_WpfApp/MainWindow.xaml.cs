@@ -137,7 +137,7 @@ namespace WRFrqTool_WpfApp
                 }
             }
             //获得默认的 com口波特率设备信息
-            int baudRate = (int)input.STUSBPortModel.DefaultUsrConfigInfo.Com_Boardrate;
+            int baudRate = input.STUSBPortModel.DefaultUsrConfigInfo.Com_Boardrate;
             for (int i = 0; i < COM_Baudrate.Items.Count; i++)
             {
                 MenuItem child = COM_Baudrate.Items[i] as MenuItem;
@@ -387,7 +387,7 @@ namespace WRFrqTool_WpfApp
 
                 // Clearing the field on Closed lets the next menu check create a fresh window.
                 // Without it, Activate would be called on a closed window.
-                Win_TunerTool.Closed += (EventHandler)((c, b) =>Win_TunerTool = null);
+                Win_TunerTool.Closed += (c, b) => Win_TunerTool = null;
                 Win_TunerTool.Show();
                 return;
             }
@@ -402,7 +402,7 @@ namespace WRFrqTool_WpfApp
             {
                 Win_UpdateTool = new Window_UpdateTool(this);
 
-                Win_UpdateTool.Closed += (EventHandler)((c, b) => Win_UpdateTool = null);
+                Win_UpdateTool.Closed += (c, b) => Win_UpdateTool = null;
                 Win_UpdateTool.Show();
                 return;
             }
@@ -415,7 +415,7 @@ namespace WRFrqTool_WpfApp
             {
                 Win_FactoryTool = new FactoryTool_Window(this);
 
-                Win_FactoryTool.Closed += (EventHandler)((c, b) => Win_FactoryTool = null);
+                Win_FactoryTool.Closed += (c, b) => Win_FactoryTool = null;
                 Win_FactoryTool.Show();
                 return;
             }
@@ -426,11 +426,10 @@ namespace WRFrqTool_WpfApp
             ContextMenu contextMenu = new ContextMenu();
             MenuItem ContextMenuItem_Digital = new MenuItem();
             PropertyInfo[] properties = typeof(BrushResources).GetProperties();
-            PropertyInfo[] array = properties;
             // The brush comes from the second public property of BrushResources, chosen by
             // position. Reordering or removing properties changes the icon or throws. Both menu
             // entries use this same brush.
-            var item = array[1];
+            var item = properties[1];
 
             ContextMenuItem_Digital.Click += TreeviewMouseRightMenu_DigitalChannel_ADD;
             // TryFindResource returns null when the key is missing. The entry is then left with no
@@ -442,8 +441,7 @@ namespace WRFrqTool_WpfApp
             rectangle.Height = 16.0;
             rectangle.Width = 16.0;
             rectangle.Margin = new Thickness(0.0, 0.0, 5.0, 5.0);
-            PropertyInfo propertyInfo = item;
-            rectangle.Fill = (propertyInfo.GetValue(BrushResources.Instance, null) as Brush);
+            rectangle.Fill = (item.GetValue(BrushResources.Instance, null) as Brush);
            
             stackPanel.Children.Add(rectangle);
             ContextMenuItem_Digital.Icon = stackPanel;
@@ -457,8 +455,7 @@ namespace WRFrqTool_WpfApp
             rectangle2.Height = 16.0;
             rectangle2.Width = 16.0;
             rectangle2.Margin = new Thickness(0.0, 0.0, 5.0, 5.0);
-            PropertyInfo propertyInfo2 = item;
-            rectangle2.Fill = (propertyInfo2.GetValue(BrushResources.Instance, null) as Brush);
+            rectangle2.Fill = (item.GetValue(BrushResources.Instance, null) as Brush);
            
             stackPanel2.Children.Add(rectangle2);
             ContextMenuItem_Analog.Icon = stackPanel2;
@@ -751,21 +748,20 @@ namespace WRFrqTool_WpfApp
             {
                 foreach (string fileName in openFileDialog.FileNames)
                 {
-                    string tmpStrPath = fileName;
                     // Both branches do the same thing, so foldList being empty makes no difference
                     // to the result.
                     if (MainViewModel.foldList.Count == 0)
                     {
-                        MainViewModel.LoadHamData(tmpStrPath);
-                        MainViewModel.ExportHamData(tmpStrPath, DataFoldType.Radio);
-                        MainViewModel.tabList = BuildDigitalRadioTree(tmpStrPath).ToList();
+                        MainViewModel.LoadHamData(fileName);
+                        MainViewModel.ExportHamData(fileName, DataFoldType.Radio);
+                        MainViewModel.tabList = BuildDigitalRadioTree(fileName).ToList();
                         BuildShowTabPages();
                     }
                     else
                     {
-                        MainViewModel.LoadHamData(tmpStrPath);
-                        MainViewModel.ExportHamData(tmpStrPath, DataFoldType.Radio);
-                        MainViewModel.tabList = BuildDigitalRadioTree(tmpStrPath).ToList();
+                        MainViewModel.LoadHamData(fileName);
+                        MainViewModel.ExportHamData(fileName, DataFoldType.Radio);
+                        MainViewModel.tabList = BuildDigitalRadioTree(fileName).ToList();
                         BuildShowTabPages();
                     }
                 }
@@ -1362,7 +1358,7 @@ namespace WRFrqTool_WpfApp
             {
                 Win_HelpPage = new Window_HelpPage(this);
 
-                Win_HelpPage.Closed += (EventHandler)((c, b) => Win_HelpPage = null);
+                Win_HelpPage.Closed += (c, b) => Win_HelpPage = null;
                 Win_HelpPage.Show();
                 return;
             }
