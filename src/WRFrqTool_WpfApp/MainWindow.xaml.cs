@@ -513,18 +513,18 @@ namespace WRFrqTool_WpfApp
                 if (MainViewModel.tabList.Count > 0 && MainViewModel.tabList != null)
                 {
                     List<C_ListView> tabList = MainViewModel.tabList;
-                    int num = 0;
+                    int index = 0;
                     // This walks tabList in order and creates a page for each entry. Empty lists
                     // are filtered out by JudgeShowPage.
                     while (true)
                     {
-                        if (num < tabList.Count)
+                        if (index < tabList.Count)
                         {
-                            C_ListView c_ListView = tabList[num];
+                            C_ListView c_ListView = tabList[index];
 
                             //创建选项卡
                             JudgeShowPage(c_ListView);
-                            num++;
+                            index++;
                             continue;
                         }
                         break;
@@ -816,9 +816,9 @@ namespace WRFrqTool_WpfApp
             C_ListView c_ListView = new C_ListView();
             c_ListView.ListTitle = "数字信道测试";
             c_ListView.ListChannels = new ObservableCollection<RadioChannel_Model>();
-            foreach (RadioChannel_Model item2 in list)
+            foreach (RadioChannel_Model channel in list)
             {
-                c_ListView.ListChannels.Add(item2);
+                c_ListView.ListChannels.Add(channel);
             }
             MainViewModel.foldList.Add(c_ListView);
             BuildShowTabPages();
@@ -1146,26 +1146,26 @@ namespace WRFrqTool_WpfApp
             // The returned value is an index into the handler table. Unknown modes give -1. Index
             // 3 is never produced, so 0xF0 maps to 4 and 0xF2 maps to 5. Callers must check for -1
             // before using the value.
-            int Data = -1;
+            int funcIndex = -1;
             switch (mode)
             {
                 case 0x90:
-                    Data =  0;//RWFreq
+                    funcIndex =  0;//RWFreq
                     break;
                 case 0x91:
-                    Data = 1;//TUNER_TEST
+                    funcIndex = 1;//TUNER_TEST
                     break;
                 case 0x92:
-                    Data =  2;//Update
+                    funcIndex =  2;//Update
                     break;
                 case 0xF0:
-                    Data = 4;//File
+                    funcIndex = 4;//File
                     break;
                 case 0xF2:
-                    Data = 5;//LCDImage
+                    funcIndex = 5;//LCDImage
                     break;
             }
-            return Data;
+            return funcIndex;
         }
         /// <summary>
         /// MCU数据处理
