@@ -201,14 +201,14 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 MainWindowViewModel viewmodel = Zone_main_Window.MainViewModel;
 
                 //尝试将当前对象类型转化为 DataGridCell 
-                DataGridCell combox = sender as DataGridCell;
+                DataGridCell cell = sender as DataGridCell;
 
                 // Only handles focus leaving a DataGridCell; any other sender skips the check but
                 // still clears the edit flag.
-                if (combox != null)
+                if (cell != null)
                 {
                     //获取当前的值: the text of the cell's combo box
-                    string new_str = (combox.Content as ContentPresenter).FindVisualChild<ComboBox>().Text;
+                    string new_str = (cell.Content as ContentPresenter).FindVisualChild<ComboBox>().Text;
 
                     //获取数据对象
                     if(ZoneList_dataGrid.CurrentItem is RadioChannel_Model)
@@ -248,14 +248,14 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 MainWindowViewModel viewmodel = Zone_main_Window.MainViewModel;
 
                 //尝试将当前对象类型转化为 DataGridCell 
-                DataGridCell combox = sender as DataGridCell;
+                DataGridCell cell = sender as DataGridCell;
 
                 // The number cell is written back to CH_ZoneNum_Obj before the duplicate check,
                 // then the list is reloaded so the grid shows the checked value.
-                if (combox != null)
+                if (cell != null)
                 {
                     //获取当前的值: the text of the cell's combo box
-                    string new_str = (combox.Content as ContentPresenter).FindVisualChild<ComboBox>().Text;
+                    string new_str = (cell.Content as ContentPresenter).FindVisualChild<ComboBox>().Text;
 
                     //获取数据对象
                     RadioChannel_Model view_data = (ZoneList_dataGrid.CurrentItem as RadioChannel_Model);
@@ -345,7 +345,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private void CHCreate(ObservableCollection<RadioChannel_Model> itemList, MainWindowViewModel viewmodel)
         {
-            int ii;
+            int row;
             string add_str, addclass_str;
             int rightCount;
             // Holds the column indexes already present in the channel list; only indexes missing
@@ -375,10 +375,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                     {
                         for (i = 0; i < viewmodel.RadioChannelControlHash_Model.RadioChannelList.Count; i++)
                         {
-                            RadioChannel_Model loop0 = viewmodel.RadioChannelControlHash_Model.RadioChannelList[i];
+                            RadioChannel_Model member = viewmodel.RadioChannelControlHash_Model.RadioChannelList[i];
 
                             //确保不会把已经生成的小队本身再拉进去
-                            if (loop0.ZontNameFlag == item.ZontNameFlag && CreatedClass[item.ZontNameFlag] != loop0)
+                            if (member.ZontNameFlag == item.ZontNameFlag && CreatedClass[item.ZontNameFlag] != member)
                             {
                                 // Recomputed for every member because lengthening or shortening
                                 // columns changes which indexes are present.
@@ -387,7 +387,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                                 {
                                     // Tx_Frequency is always copied, even when the member's
                                     // template does not list it.
-                                    if (!loop0.ConcreteRadioChannel.LegalGenerationdTemplate.Contains(chIndex) && chIndex != RadioIndex.ChIndex.Tx_Frequency)
+                                    if (!member.ConcreteRadioChannel.LegalGenerationdTemplate.Contains(chIndex) && chIndex != RadioIndex.ChIndex.Tx_Frequency)
                                     {
                                         continue;
                                     }
@@ -399,21 +399,21 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                                         }
                                         // Copies the member's value for this column into the zone
                                         // entry's row, so the zone row carries the member data.
-                                        viewmodel.RadioChannelControlHash_Model[chIndex][CreatedClass[item.ZontNameFlag].CurrentNameIndex] = viewmodel.RadioChannelControlHash_Model[chIndex][loop0.CurrentNameIndex];
+                                        viewmodel.RadioChannelControlHash_Model[chIndex][CreatedClass[item.ZontNameFlag].CurrentNameIndex] = viewmodel.RadioChannelControlHash_Model[chIndex][member.CurrentNameIndex];
                                         //在主界面里面移除该小队成员
-                                        for (ii = 0; ii < viewmodel.RadioChannelControlHash_Model.RadioChannelList.Count; ii++)
+                                        for (row = 0; row < viewmodel.RadioChannelControlHash_Model.RadioChannelList.Count; row++)
                                         {
                                             // Only rows whose consort option is below MAX_Channel
                                             // are removed, so zone entries themselves are never
                                             // deleted here.
-                                            if (viewmodel.RadioChannelControlHash_Model.RadioChannelList[ii].CurrentNameIndex == loop0.CurrentNameIndex && viewmodel.RadioChannelControlHash_Model.RadioChannelList[ii][RadioIndex.ChIndex.CH_Consort].CurrentOptionIndex < RadioIndex.ChSpecial_Consort.MAX_Channel)
+                                            if (viewmodel.RadioChannelControlHash_Model.RadioChannelList[row].CurrentNameIndex == member.CurrentNameIndex && viewmodel.RadioChannelControlHash_Model.RadioChannelList[row][RadioIndex.ChIndex.CH_Consort].CurrentOptionIndex < RadioIndex.ChSpecial_Consort.MAX_Channel)
                                             {
                                                 foreach (RadioIndex.ChIndex chIndex2 in RadioIndex.ChIndex.MAX.GetSectionOfValue<RadioIndex.ChIndex>())
                                                 {
                                                     // Like the copy step, this removal takes
                                                     // Tx_Frequency too, so every column drops the
                                                     // removed row.
-                                                    if (!loop0.ConcreteRadioChannel.LegalGenerationdTemplate.Contains(chIndex2) && chIndex2 != RadioIndex.ChIndex.Tx_Frequency)
+                                                    if (!member.ConcreteRadioChannel.LegalGenerationdTemplate.Contains(chIndex2) && chIndex2 != RadioIndex.ChIndex.Tx_Frequency)
                                                     {
                                                         continue;
                                                     }
@@ -423,7 +423,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                                                         {
                                                             viewmodel.RadioChannelControlHash_Model.Program_CutShortRadioModelCH(chIndex2);
                                                         }
-                                                                                        viewmodel.RadioChannelControlHash_Model[chIndex2].RemoveAt(ii);
+                                                                                        viewmodel.RadioChannelControlHash_Model[chIndex2].RemoveAt(row);
                                                     }
                                                 }
 
@@ -475,14 +475,14 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                                 //如果确定拷贝则寻找未写入的名字进行生成
                                 if (viewmodel.RadioChannelControlHash_Model[addclass_str] != null)
                                 {
-                                    long i1;
+                                    long suffix;
                                     // Finds the first free suffix, for example "Class_Num3_A1_1",
                                     // then "_2", and so on.
-                                    for(i1=1; ;i1++)
+                                    for(suffix=1; ;suffix++)
                                     {
-                                        if (viewmodel.RadioChannelControlHash_Model[addclass_str + "_" + i1] == null)
+                                        if (viewmodel.RadioChannelControlHash_Model[addclass_str + "_" + suffix] == null)
                                         {
-                                            add_str = addclass_str + "_" + i1;
+                                            add_str = addclass_str + "_" + suffix;
                                             break;
                                         }
                                     }
@@ -498,21 +498,21 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                         CreatedClass[item.ZontNameFlag] = viewmodel.RadioChannelControlHash_Model.Program_CreateEmptyZoomModel(item.CH_ZoneName_Text + CGXMethod.BigClass.ZoneNameSuffix,create_name, item.CurrentNameIndex);
 
                         SkipNoSupport = viewmodel.RadioChannelControlHash_Model.RadioChannelList.Select(x => x.CH_Indexofteam).Differentiation(RadioIndex.ChIndex.MAX).ToList<RadioIndex.ChIndex>();
-                        foreach (RadioIndex.ChIndex loop3 in RadioIndex.ChIndex.MAX.GetSectionOfValue<RadioIndex.ChIndex>())
+                        foreach (RadioIndex.ChIndex chIndex in RadioIndex.ChIndex.MAX.GetSectionOfValue<RadioIndex.ChIndex>())
                         {
-                            if (!item.ConcreteRadioChannel.LegalGenerationdTemplate.Contains(loop3))
+                            if (!item.ConcreteRadioChannel.LegalGenerationdTemplate.Contains(chIndex))
                             {
                                 continue;
                             }
                             else
                             {
-                                if (!SkipNoSupport.Contains(loop3))
+                                if (!SkipNoSupport.Contains(chIndex))
                                 {
-                                    viewmodel.RadioChannelControlHash_Model.Program_LengthenRadioModelCH(loop3);
+                                    viewmodel.RadioChannelControlHash_Model.Program_LengthenRadioModelCH(chIndex);
                                 }
                                 // Writes into the last row of the list returned by
                                 // RadioChannel_Model, which is the row just created for add_str.
-                                viewmodel.RadioChannelControlHash_Model[loop3][viewmodel.RadioChannelControlHash_Model.RadioChannel_Model(item, add_str, null, true).Count - 1] = viewmodel.RadioChannelControlHash_Model[loop3][item.CurrentNameIndex];
+                                viewmodel.RadioChannelControlHash_Model[chIndex][viewmodel.RadioChannelControlHash_Model.RadioChannel_Model(item, add_str, null, true).Count - 1] = viewmodel.RadioChannelControlHash_Model[chIndex][item.CurrentNameIndex];
                             }
                         }
                         //遍历成员生成队伍
@@ -521,42 +521,42 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                             //确保不能自己生成自己，导致内存泄露崩溃
                             if (viewmodel.RadioChannelControlHash_Model.RadioChannelList[i][RadioIndex.ChIndex.CH_Consort].CurrentOptionIndex == RadioIndex.ChSpecial_Consort.MAX && viewmodel.RadioChannelControlHash_Model.RadioChannelList[i] != item)
                             {
-                                RadioChannel_Model loop0 = viewmodel.RadioChannelControlHash_Model.RadioChannelList[i];
+                                RadioChannel_Model member = viewmodel.RadioChannelControlHash_Model.RadioChannelList[i];
                                 // At most three members are merged into a new zone; later members
                                 // with the same flag stay in the list.
-                                if (loop0.ZontNameFlag == item.ZontNameFlag && rightCount < 3) //这里确保最多只能新建3条队员
+                                if (member.ZontNameFlag == item.ZontNameFlag && rightCount < 3) //这里确保最多只能新建3条队员
                                 {
-                                    foreach (RadioIndex.ChIndex loop3 in RadioIndex.ChIndex.MAX.GetSectionOfValue<RadioIndex.ChIndex>())
+                                    foreach (RadioIndex.ChIndex chIndex in RadioIndex.ChIndex.MAX.GetSectionOfValue<RadioIndex.ChIndex>())
                                     {
-                                        if (!loop0.ConcreteRadioChannel.LegalGenerationdTemplate.Contains(loop3) && loop3 != RadioIndex.ChIndex.Tx_Frequency)
+                                        if (!member.ConcreteRadioChannel.LegalGenerationdTemplate.Contains(chIndex) && chIndex != RadioIndex.ChIndex.Tx_Frequency)
                                         {
                                             continue;
                                         }
                                         else
                                         {
-                                            if (!SkipNoSupport.Contains(loop3))
+                                            if (!SkipNoSupport.Contains(chIndex))
                                             {
-                                                viewmodel.RadioChannelControlHash_Model.Program_LengthenRadioModelCH(loop3);
+                                                viewmodel.RadioChannelControlHash_Model.Program_LengthenRadioModelCH(chIndex);
                                             }
-                                            viewmodel.RadioChannelControlHash_Model[loop3][CreatedClass[item.ZontNameFlag].CurrentNameIndex] = viewmodel.RadioChannelControlHash_Model[loop3][loop0.CurrentNameIndex];
+                                            viewmodel.RadioChannelControlHash_Model[chIndex][CreatedClass[item.ZontNameFlag].CurrentNameIndex] = viewmodel.RadioChannelControlHash_Model[chIndex][member.CurrentNameIndex];
                                             //在主界面里面移除该小队成员
-                                            for (ii = 0; ii < viewmodel.RadioChannelControlHash_Model.RadioChannelList.Count; ii++)
+                                            for (row = 0; row < viewmodel.RadioChannelControlHash_Model.RadioChannelList.Count; row++)
                                             {
-                                                if (viewmodel.RadioChannelControlHash_Model.RadioChannelList[ii].CurrentNameIndex == loop0.CurrentNameIndex && viewmodel.RadioChannelControlHash_Model.RadioChannelList[ii][RadioIndex.ChIndex.CH_Consort].CurrentOptionIndex < RadioIndex.ChSpecial_Consort.MAX_Channel)
+                                                if (viewmodel.RadioChannelControlHash_Model.RadioChannelList[row].CurrentNameIndex == member.CurrentNameIndex && viewmodel.RadioChannelControlHash_Model.RadioChannelList[row][RadioIndex.ChIndex.CH_Consort].CurrentOptionIndex < RadioIndex.ChSpecial_Consort.MAX_Channel)
                                                 {
-                                                    foreach (RadioIndex.ChIndex loop4 in RadioIndex.ChIndex.MAX.GetSectionOfValue<RadioIndex.ChIndex>())
+                                                    foreach (RadioIndex.ChIndex chIndex2 in RadioIndex.ChIndex.MAX.GetSectionOfValue<RadioIndex.ChIndex>())
                                                     {
-                                                        if (!loop0.ConcreteRadioChannel.LegalGenerationdTemplate.Contains(loop4) && loop4 != RadioIndex.ChIndex.Tx_Frequency)
+                                                        if (!member.ConcreteRadioChannel.LegalGenerationdTemplate.Contains(chIndex2) && chIndex2 != RadioIndex.ChIndex.Tx_Frequency)
                                                         {
                                                             continue;
                                                         }
                                                         else
                                                         {
-                                                            if (!SkipNoSupport.Contains(loop4))
+                                                            if (!SkipNoSupport.Contains(chIndex2))
                                                             {
-                                                                viewmodel.RadioChannelControlHash_Model.Program_CutShortRadioModelCH(loop4);
+                                                                viewmodel.RadioChannelControlHash_Model.Program_CutShortRadioModelCH(chIndex2);
                                                             }
-                                                            viewmodel.RadioChannelControlHash_Model[loop4].RemoveAt(ii);
+                                                            viewmodel.RadioChannelControlHash_Model[chIndex2].RemoveAt(row);
                                                         }
                                                     }
                                                 }
@@ -616,26 +616,26 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
                     // Resolves the DataGridCell that hosts the current cell's content; it is null
                     // when that content has no parent cell.
-                    DataGridCell abc = this.ZoneList_dataGrid.CurrentCell.Column.GetCellContent(this.ZoneList_dataGrid.CurrentCell.Item).Parent as DataGridCell;
+                    DataGridCell currentCell = this.ZoneList_dataGrid.CurrentCell.Column.GetCellContent(this.ZoneList_dataGrid.CurrentCell.Item).Parent as DataGridCell;
 
-                    if (abc != null && abc.Parent is DataGridRow && (RadioChannel_Model)((DataGridRow)abc.Parent).Item is RadioChannel_Model)
+                    if (currentCell != null && currentCell.Parent is DataGridRow && (RadioChannel_Model)((DataGridRow)currentCell.Parent).Item is RadioChannel_Model)
                     {
 
-                        RadioChannel_Model datacontext = ((RadioChannel_Model)((DataGridRow)abc.Parent).Item);
+                        RadioChannel_Model datacontext = ((RadioChannel_Model)((DataGridRow)currentCell.Parent).Item);
 
-                        if (abc != null)
+                        if (currentCell != null)
                         {
 
 
-                            if (abc != null && abc.Content != null && ((ContentPresenter)abc.Content).Content != null)
+                            if (currentCell != null && currentCell.Content != null && ((ContentPresenter)currentCell.Content).Content != null)
                             {
                                 // The name of the combo box in the clicked cell's template.
-                                string column_binding_str = ((ContentPresenter)abc.Content).FindVisualChild<ComboBox>().Name + "";
+                                string column_binding_str = ((ContentPresenter)currentCell.Content).FindVisualChild<ComboBox>().Name + "";
 
-                                ComboBox cob = ((DataGridRow)abc.Parent).FindVisualChildByName<ComboBox>(column_binding_str);
+                                ComboBox cob = ((DataGridRow)currentCell.Parent).FindVisualChildByName<ComboBox>(column_binding_str);
 
                                 //生成元素绑定的默认字符串
-                                String str1 = abc.Column.SortMemberPath + "";
+                                String sortMemberPath = currentCell.Column.SortMemberPath + "";
 
                                 if (cob != null)
                                 {
@@ -648,7 +648,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                                     LostKeyboardFocus_flag = 1;
 
                                     //进入之前记录当前的combox选中值
-                                    if (cob.Name.Contains(str1))
+                                    if (cob.Name.Contains(sortMemberPath))
                                     {
                                         // Records the selection before editing so a later change
                                         // can be compared with it.
@@ -660,7 +660,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                                     }
 
                                     //对不同的元素处理方式不一样
-                                    if (cob.Name.Contains(str1))
+                                    if (cob.Name.Contains(sortMemberPath))
                                     {
                                         // The name column selects by the row's name index; the
                                         // number column rebinds its options first so the index
@@ -685,15 +685,15 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                                 {
                                     if (active is StackPanel)
                                     {
-                                        StackPanel active2 = (StackPanel)active;
+                                        StackPanel panel = (StackPanel)active;
 
                                         // Children[1] throws when the StackPanel has fewer than
                                         // two children.
-                                        if (active2.Children[1] is ComboBox)
+                                        if (panel.Children[1] is ComboBox)
                                         {
 
-                                            ((ComboBox)active2.Children[1]).FindVisualChild<Control>().Focus();
-                                            ((ComboBox)active2.Children[1]).IsDropDownOpen = true;
+                                            ((ComboBox)panel.Children[1]).FindVisualChild<Control>().Focus();
+                                            ((ComboBox)panel.Children[1]).IsDropDownOpen = true;
 
 
                                             break;
@@ -916,24 +916,24 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 MainWindowViewModel viewmodel = Zone_main_Window.MainViewModel;
 
                 //导出为CSV文件格式
-                Stream ZWfile = new FileStream(saveFileDialog.FileName, FileMode.Create, FileAccess.Write);
+                Stream stream = new FileStream(saveFileDialog.FileName, FileMode.Create, FileAccess.Write);
                 // GB2312 keeps the Chinese header readable by tools that expect that code page.
-                StreamWriter StreamWriter1 = new StreamWriter(ZWfile, Encoding.GetEncoding("GB2312"));
+                StreamWriter writer = new StreamWriter(stream, Encoding.GetEncoding("GB2312"));
 
                 // The header line ends with a trailing comma, for example "最大信道数,5,".
-                StreamWriter1.WriteLine("最大信道数," + viewmodel.RadioChannelControlHash_Model.RadioChannelList.Count + "," );
+                writer.WriteLine("最大信道数," + viewmodel.RadioChannelControlHash_Model.RadioChannelList.Count + "," );
 
                 //导出已经添加了的信道
                 foreach (RadioChannel_Model item in viewmodel.RadioChannelControlHash_Model.RadioChannelList)
                 {
                     // The line format is whatever RadioChannel_Model.ToString returns.
-                    StreamWriter1.WriteLine(item.ToString());
+                    writer.WriteLine(item.ToString());
                 }
 
                 //清除缓存
-                StreamWriter1.Flush();
+                writer.Flush();
                 //关闭文件流
-                StreamWriter1.Close();
+                writer.Close();
 
                 //完成告知用户
                 System.Windows.MessageBox.Show(TextManage.FindValue("ViewInfo_ZoneList_Msg4") + "");
@@ -957,15 +957,15 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 return;
 
             //选择导入的文件
-            OpenFileDialog Dialog1 = new OpenFileDialog
+            OpenFileDialog dialog = new OpenFileDialog
             {
                 FilterIndex = 1,
                 Filter = ZoneListFileFilter
             };
-            if (Dialog1.ShowDialog() == true)
+            if (dialog.ShowDialog() == true)
             {
                 //获取文件名
-                string filename = Dialog1.FileName;
+                string filename = dialog.FileName;
 
                 // The dialog may return a path that no longer exists; in that case the list is
                 // left untouched.
@@ -982,8 +982,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                     //按行建立区域并加入信道
                     foreach (string line in File.ReadAllLines(filename, Encoding.GetEncoding("GB2312")).Skip(1))
                     {
-                        string[] f = line.Split(',');
-                        viewmodel.RadioChannelControlHash_Model.ZoneCreate(f[0], f[0], f[1]);
+                        string[] fields = line.Split(',');
+                        viewmodel.RadioChannelControlHash_Model.ZoneCreate(fields[0], fields[0], fields[1]);
                     }
                     viewmodel.RadioChannelControlHash_Model.RadioChannel_ListLoad();
                 }
