@@ -94,7 +94,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             MainWindowViewModel viewmodel = Zone_main_Window.MainViewModel;
 
             //获取value名
-            string value_name = TextManage.FindValue("ViewInfo_ZoneList_DefaultName").ToString();
+            string value_name = TextManage.FindValue("ViewInfo_ZoneList_DefaultName");
 
             //加入到列表末尾
             viewmodel.RadioChannelControlHash_Model.ZoneCreate("", value_name, " ");
@@ -359,7 +359,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             string create_name;
 
             //触发生成ZoneList里面的定义号
-            if (System.Windows.MessageBox.Show(TextManage.FindValue("ViewInfo_ZoneList_Msg0").ToString(), "", MessageBoxButton.OKCancel) == MessageBoxResult.OK)
+            if (System.Windows.MessageBox.Show(TextManage.FindValue("ViewInfo_ZoneList_Msg0"), "", MessageBoxButton.OKCancel) == MessageBoxResult.OK)
             {
                 // Nothing runs unless the user confirms the prompt.
                 foreach (RadioChannel_Model item in itemList)
@@ -579,7 +579,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
                 // Shown after every confirmed run, including when items were skipped or nothing
                 // changed.
-                System.Windows.MessageBox.Show(TextManage.FindValue("ViewInfo_OperateEnd_Msg1") + "");
+                System.Windows.MessageBox.Show(TextManage.FindValue("ViewInfo_OperateEnd_Msg1"));
 
             }
         }
@@ -735,8 +735,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             // string.
             switch (index)
             {
-                case 0: return TextManage.FindValue("ViewInfo_ZoneList_RxMode0") + "";
-                case 1: return TextManage.FindValue("ViewInfo_ZoneList_RxMode1") + "";
+                case 0: return TextManage.FindValue("ViewInfo_ZoneList_RxMode0");
+                case 1: return TextManage.FindValue("ViewInfo_ZoneList_RxMode1");
                 default: return "";
             }
         }
@@ -746,10 +746,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         {
             // Matching falls back to any "0" or "1" digit in the text; text matching neither gives
             // 0.
-            if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_RxMode0").ToString()) || str.Contains("0"))
+            if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_RxMode0")) || str.Contains("0"))
             {
                 return 0;
-            } else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_RxMode1").ToString()) || str.Contains("1"))
+            } else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_RxMode1")) || str.Contains("1"))
             {
                 return 1;
             }
@@ -765,8 +765,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             // 0 and 1 map to the two bandwidth texts; other indexes give an empty string.
             switch (index)
             {
-                case 0: return TextManage.FindValue("ViewInfo_ZoneList_BandWidth0") + "";
-                case 1: return TextManage.FindValue("ViewInfo_ZoneList_BandWidth1") + "";
+                case 0: return TextManage.FindValue("ViewInfo_ZoneList_BandWidth0");
+                case 1: return TextManage.FindValue("ViewInfo_ZoneList_BandWidth1");
                 default: return "";
             }
         }
@@ -775,11 +775,11 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         private int GetBandWidthIndex(string str)
         {
             // Texts are tested in order, so a string containing both a "0" and a "1" returns 0.
-            if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_BandWidth0").ToString()) || str.Contains("0"))
+            if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_BandWidth0")) || str.Contains("0"))
             {
                 return 0;
             }
-            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_BandWidth1").ToString()) || str.Contains("1"))
+            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_BandWidth1")) || str.Contains("1"))
             {
                 return 1;
             }
@@ -796,11 +796,11 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         {
             switch (index)
             {
-                case 0: return TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType0") + "";
-                case 1: return TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType1") + "";
-                case 2: return TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType2") + "";
-                case 3: return TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType3") + "";
-                case 4: return TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType4") + "";
+                case 0: return TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType0");
+                case 1: return TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType1");
+                case 2: return TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType2");
+                case 3: return TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType3");
+                case 4: return TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType4");
                 default: return "";
             }
         }
@@ -808,23 +808,23 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         private int GetSubvoiceTypeIndex(string str)
         {
             // Tested in order 0 to 4, so the first match wins; unmatched text gives 0.
-            if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType0").ToString()) || str.Contains("0"))
+            if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType0")) || str.Contains("0"))
             {
                 return 0;
             }
-            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType1").ToString()) || str.Contains("1"))
+            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType1")) || str.Contains("1"))
             {
                 return 1;
             }
-            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType2").ToString()) || str.Contains("2"))
+            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType2")) || str.Contains("2"))
             {
                 return 2;
             }
-            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType3").ToString()) || str.Contains("3"))
+            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType3")) || str.Contains("3"))
             {
                 return 3;
             }
-            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType4").ToString()) || str.Contains("4"))
+            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_SubvoiceType4")) || str.Contains("4"))
             {
                 return 4;
             }
@@ -863,8 +863,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         {
             switch (index)
             {
-                case 0: return TextManage.FindValue("ViewInfo_ZoneList_TxPower1") + "";
-                case 1: return TextManage.FindValue("ViewInfo_ZoneList_TxPower0") + "";
+                case 0: return TextManage.FindValue("ViewInfo_ZoneList_TxPower1");
+                case 1: return TextManage.FindValue("ViewInfo_ZoneList_TxPower0");
                 default: return "";
             }
         }
@@ -872,11 +872,11 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         private int GetTxPowerIndex(string str)
         {
             // Mirrors GetTxPowerStr: TxPower1 text or a "0" gives 0.
-            if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_TxPower1").ToString()) || str.Contains("0"))
+            if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_TxPower1")) || str.Contains("0"))
             {
                 return 0;
             }
-            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_TxPower0").ToString()) || str.Contains("1"))
+            else if (str.Contains(TextManage.FindValue("ViewInfo_ZoneList_TxPower0")) || str.Contains("1"))
             {
                 return 1;
             }
@@ -936,7 +936,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 writer.Close();
 
                 //完成告知用户
-                System.Windows.MessageBox.Show(TextManage.FindValue("ViewInfo_ZoneList_Msg4") + "");
+                System.Windows.MessageBox.Show(TextManage.FindValue("ViewInfo_ZoneList_Msg4"));
             }
         }
         private const string ZoneListFileFilter = "区域列表Csv文件 (*.CsvZone)|*.CsvZone";
