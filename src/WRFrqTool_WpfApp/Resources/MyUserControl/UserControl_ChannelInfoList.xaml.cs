@@ -397,12 +397,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             if (saveFileDialog.ShowDialog() == true)
             {
                 //导出为CSV文件格式：首行为信道数，其后每行一个信道
-                using (StreamWriter StreamWriter1 = new StreamWriter(saveFileDialog.FileName, false, Encoding.GetEncoding("GB2312")))
+                using (StreamWriter writer = new StreamWriter(saveFileDialog.FileName, false, Encoding.GetEncoding("GB2312")))
                 {
-                    StreamWriter1.WriteLine("最大信道数," + ChList_main_Window.MainViewModel.RadioChannelList.Count + ",");
+                    writer.WriteLine("最大信道数," + ChList_main_Window.MainViewModel.RadioChannelList.Count + ",");
                     foreach (RadioChannel_Model item in ChList_main_Window.MainViewModel.RadioChannelList)
                     {
-                        StreamWriter1.WriteLine(string.Join(",", item.ChannelName, GetChModeStr(item.ChannelType), item.Rx_FreqPoint, item.Tx_FreqPoint,
+                        writer.WriteLine(string.Join(",", item.ChannelName, GetChModeStr(item.ChannelType), item.Rx_FreqPoint, item.Tx_FreqPoint,
                             GetBandWidthStr(item.BandWidth), GetSubvoiceTypeStr(item.RxCTCSS_CDCSS_Type), GetSubvoiceCodeStr(item.RxCTCSS_CDCSS_Type, item.RxCTCSS_CDCSS_Dec),
                             GetSubvoiceTypeStr(item.TxCTCSS_CDCSS_Type), GetSubvoiceCodeStr(item.TxCTCSS_CDCSS_Type, item.TxCTCSS_CDCSS_Enc), GetTxPowerStr(item.Tx_Power)));
                     }
@@ -432,34 +432,34 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             ChListDisplay_dataGrid.CommitEdit();
 
             //选择导入的文件
-            OpenFileDialog Dialog1 = new OpenFileDialog
+            OpenFileDialog dialog = new OpenFileDialog
             {
                 FilterIndex = 1,
                 Filter = ChListFileFilter
             };
-            if (Dialog1.ShowDialog() == true && File.Exists(Dialog1.FileName))
+            if (dialog.ShowDialog() == true && File.Exists(dialog.FileName))
             {
                 //以文件中的信道替换信道列表，再重建名称Hashtable
                 Channel_ViewModel channels = ChList_main_Window.MainViewModel.ChannelViewModel;
                 channels.Channel_List.Clear();
-                foreach (string line in File.ReadAllLines(Dialog1.FileName, Encoding.GetEncoding("GB2312")).Skip(1))
+                foreach (string line in File.ReadAllLines(dialog.FileName, Encoding.GetEncoding("GB2312")).Skip(1))
                 {
-                    string[] f = line.Split(',');
-                    int rxIndex = GetSubvoiceCodeIndex(GetSubvoiceTypeIndex(f[5]), f[6]);
-                    int txIndex = GetSubvoiceCodeIndex(GetSubvoiceTypeIndex(f[7]), f[8]);
+                    string[] fields = line.Split(',');
+                    int rxIndex = GetSubvoiceCodeIndex(GetSubvoiceTypeIndex(fields[5]), fields[6]);
+                    int txIndex = GetSubvoiceCodeIndex(GetSubvoiceTypeIndex(fields[7]), fields[8]);
                     channels.Channel_List.Add(new RadioChannel_Model()
                     {
                         indexid = channels.Channel_List.Count + 1,
-                        ChannelName = f[0],
-                        ChannelType = GetChModeIndex(f[1]),
-                        Rx_FreqPoint = f[2],
-                        Tx_FreqPoint = f[3],
-                        BandWidth = GetBandWidthIndex(f[4]),
+                        ChannelName = fields[0],
+                        ChannelType = GetChModeIndex(fields[1]),
+                        Rx_FreqPoint = fields[2],
+                        Tx_FreqPoint = fields[3],
+                        BandWidth = GetBandWidthIndex(fields[4]),
                         RxCTCSS_CDCSS_Type = Transform.CodeListType(rxIndex),
                         RxCTCSS_CDCSS_Dec = Transform.CodeListCode(rxIndex),
                         TxCTCSS_CDCSS_Type = Transform.CodeListType(txIndex),
                         TxCTCSS_CDCSS_Enc = Transform.CodeListCode(txIndex),
-                        Tx_Power = GetTxPowerIndex(f[9]),
+                        Tx_Power = GetTxPowerIndex(fields[9]),
                     });
                 }
                 Channel_ViewModel.ChannelListHashtableUpdate(channels);

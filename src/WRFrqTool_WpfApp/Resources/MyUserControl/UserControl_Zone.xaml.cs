@@ -376,8 +376,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         private void Button_Pageown_Click(object sender, RoutedEventArgs e)
         {
-            int CurrentZoneName_int = Convert.ToInt32(TextBlock_CurrentZoneIndex.Text, 10);
-            if (CurrentZoneName_int == WRChipModel.StaticValue.ZoneMaxNum)
+            int currentZoneIndex = Convert.ToInt32(TextBlock_CurrentZoneIndex.Text, 10);
+            if (currentZoneIndex == WRChipModel.StaticValue.ZoneMaxNum)
             {
                 return;
             }
@@ -391,7 +391,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_ZONE_ADJ_PG_UP)
                                                                       .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                                                      .SetChannelNumber((int)CurrentZoneName_int + 1));
+                                                                      .SetChannelNumber((int)currentZoneIndex + 1));
 
 
 
@@ -404,8 +404,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         private void Button_Jumpback_Click(object sender, RoutedEventArgs e)
         {
 
-            int CurrentZoneName_int = Convert.ToInt32(TextBlock_CurrentZoneIndex.Text, 10);
-            if (CurrentZoneName_int == WRChipModel.StaticValue.ZoneMaxNum)
+            int currentZoneIndex = Convert.ToInt32(TextBlock_CurrentZoneIndex.Text, 10);
+            if (currentZoneIndex == WRChipModel.StaticValue.ZoneMaxNum)
             {
                 return;
             }
