@@ -23,8 +23,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// </summary>
         public static T GetVisualChild<T>(Visual parent) where T : Visual
         {
-            T child = default(T);
-            return child;
+            return default(T);
         }
     }
 }

@@ -168,10 +168,9 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             TextBox textbox = (TextBox)sender;
 
             //检查数值的合法性
-            string zhi = textbox.Text;
             // The text is replaced with whatever FrqStringCheck returns, so normalising or
             // rejecting the typed frequency is left entirely to that check.
-            textbox.Text = StringCheck.FrqStringCheck(zhi);
+            textbox.Text = StringCheck.FrqStringCheck(textbox.Text);
         }
 
         /// <summary>
@@ -182,8 +181,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             TextBox textbox = (TextBox)sender;
 
             //检查数值的合法性
-            string zhi = textbox.Text;
-            textbox.Text = StringCheck.FrqStringCheck(zhi);
+            textbox.Text = StringCheck.FrqStringCheck(textbox.Text);
         }
 
         /// <summary>

@@ -64,14 +64,14 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             DataContext = WRChipModel.RadioModel.Instance.CurrentZoneChannalLists;
 
             /*all channel list*/
-            MyChannel_Listview = (CollectionViewSource.GetDefaultView(MainWindow.AllRadioModelChannel_List) as ICollectionView);
+            MyChannel_Listview = CollectionViewSource.GetDefaultView(MainWindow.AllRadioModelChannel_List);
             // GetDefaultView returns the one shared view for this collection, so setting Filter
             // here affects every other control bound to the same list.
             filter = new ZoneChannelFilter(MainWindow.AllRadioModelChannel_List);
             MyChannel_Listview.Filter = filter.FilterItem;
             LeftListBox_ZoneAvailableChannelList.ItemsSource = MyChannel_Listview;
 
-            BsectionChannel_Listview = (CollectionViewSource.GetDefaultView(MainWindow.AllBSectionRadioModelChannel_List) as ICollectionView);
+            BsectionChannel_Listview = CollectionViewSource.GetDefaultView(MainWindow.AllBSectionRadioModelChannel_List);
             Bsectionfilter = new ZoneChannelFilter(MainWindow.AllBSectionRadioModelChannel_List);
             BsectionChannel_Listview.Filter = Bsectionfilter.FilterItem;
             B_SectionLeftListBox_ZoneAvailableChannelList.ItemsSource = BsectionChannel_Listview;
@@ -97,12 +97,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             DataContext = WRChipModel.RadioModel.Instance.CurrentZoneChannalLists;
 
             /*all channel list*/
-            MyChannel_Listview = (CollectionViewSource.GetDefaultView(MainWindow.AllRadioModelChannel_List) as ICollectionView);
+            MyChannel_Listview = CollectionViewSource.GetDefaultView(MainWindow.AllRadioModelChannel_List);
             filter = new ZoneChannelFilter(MainWindow.AllRadioModelChannel_List);
             MyChannel_Listview.Filter = filter.FilterItem;
             LeftListBox_ZoneAvailableChannelList.ItemsSource = MyChannel_Listview;
 
-            BsectionChannel_Listview = (CollectionViewSource.GetDefaultView(MainWindow.AllBSectionRadioModelChannel_List) as ICollectionView);
+            BsectionChannel_Listview = CollectionViewSource.GetDefaultView(MainWindow.AllBSectionRadioModelChannel_List);
             Bsectionfilter = new ZoneChannelFilter(MainWindow.AllBSectionRadioModelChannel_List);
             BsectionChannel_Listview.Filter = Bsectionfilter.FilterItem;
             B_SectionLeftListBox_ZoneAvailableChannelList.ItemsSource = BsectionChannel_Listview;
@@ -176,7 +176,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                         {
                             MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_CHL)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_ADD_TO_ZONE)
-                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetValueType(WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
                                                                       .SetChannelNumber(Item.indexid));
 
                             // Blocks the UI thread for 200 ms per channel to space the commands
@@ -220,7 +220,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 {
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
-                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetValueType(WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
                                                                       .SetChannelNumber(Item.indexid));
                     Thread.Sleep(200);
 
@@ -255,7 +255,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                         {
                             MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_CHL)
                                 .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_ADD_TO_ZONE)
-                                .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                .SetValueType(WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
                                 .SetChannelNumber(Item.indexid));
 
                             Thread.Sleep(200);
@@ -287,7 +287,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 {
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
-                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetValueType(WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
                                                                       .SetChannelNumber(Item.indexid));
                     Thread.Sleep(200);
 
@@ -317,7 +317,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         {
             MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_ZONE_ADD)
-                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetValueType(WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
                                                                       .SetChannelNumber(WRChipModel.FinalValue.DISPLAY_ALL_LIST));
         }
 
@@ -328,7 +328,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         {
             MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_ZONE_REMOVE)
-                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE));
+                                                                      .SetValueType(WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE));
         }
 #endregion
 
@@ -345,7 +345,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             {
                 MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                                      .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_ZONE_ADJ_JUMP)
-                                                                                     .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                                     .SetValueType(WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
                                                                                      .SetChannelNumber(0));
             }
 
@@ -364,7 +364,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 int dwNewZone = OldZoneIndex - 1;
                 MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                                      .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_ZONE_ADJ_PG_DN)
-                                                                                     .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                                     .SetValueType(WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
                                                                                      .SetChannelNumber(dwNewZone));
             }
 
@@ -390,8 +390,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
             MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_ZONE_ADJ_PG_UP)
-                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
-                                                                      .SetChannelNumber((int)currentZoneIndex + 1));
+                                                                      .SetValueType(WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetChannelNumber(currentZoneIndex + 1));
 
 
 
@@ -415,7 +415,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             }
             MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_ZONE_ADJ_PG_UP)
-                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetValueType(WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
                                                                       .SetChannelNumber(WRChipModel.StaticValue.ZoneMaxNum));
         }
 #endregion
@@ -466,7 +466,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                     // The name is sent GB2312-encoded, matching the text box type used for entry.
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                        .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_ZONE_NAME)
-                       .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                       .SetValueType(WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
                        .SetGB2312(WRChipModel.RadioModel.Instance.CurrentZoneChannalLists.ZoneName));
                 }
             }
@@ -638,7 +638,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             {
                 MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_CHL)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_ADD_TO_ZONE)
-                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetValueType(WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
                                                                       .SetChannelNumber(Item.indexid));
 
                 Thread.Sleep(200);
@@ -668,7 +668,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                     {
                         MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_CHL)
                                                                               .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_ADD_TO_ZONE)
-                                                                              .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                              .SetValueType(WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
                                                                               .SetChannelNumber(Item.indexid));
 
                         Thread.Sleep(200);
@@ -690,7 +690,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             {
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
-                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetValueType(WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
                                                                       .SetChannelNumber(Item.indexid));
                     Thread.Sleep(200);
             }
@@ -707,7 +707,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 {
                     MainWindow.MainMainWindow.Send_Command(WRChipModel.MsgBase.ClearMsg().SetClient(WRChipModel.FinalValue.Client_ZONE)
                                                                       .SetOpCode((byte)WRChipModel.FinalValue.CommandCode_CHL.OPCODE_CHANNEL_DEL_FR_ZONE)
-                                                                      .SetValueType((byte)WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
+                                                                      .SetValueType(WRChipModel.FinalValue.Response.VALUE_TYPE_ZONE)
                                                                       .SetChannelNumber(Item.indexid));
                     Thread.Sleep(200);
 

@@ -60,17 +60,15 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             int end, numTail;
             if (TextBox_ChannelName.Text.Length == 0 || !int.TryParse(TextBox_EndChannel.Text, out end) || !int.TryParse(TextBox_NumTail.Text, out numTail))
                 return;
-            int[] originchar = new int[]{(Int32)(TextBox_ChannelName.Text.ToCharArray())[(Int32)(TextBox_ChannelName.Text.ToCharArray().Length-1)]};
+            int[] originchar = new int[]{(Int32)(TextBox_ChannelName.Text.ToCharArray())[TextBox_ChannelName.Text.ToCharArray().Length-1]};
 
             // num starts as End + (NumTail − last char code). For example, End 10, NumTail 66 and
             // last char 'A' (65) give 11.
-            int num = end + (int)(numTail - originchar[0]);
+            int num = end + (numTail - originchar[0]);
 
-            bool flag = ComboBox_Radio_LetterList.SelectedIndex >= 0 && CheckBox_IsLetterTail.IsChecked == true;
-            if (flag)
+            if (ComboBox_Radio_LetterList.SelectedIndex >= 0 && CheckBox_IsLetterTail.IsChecked == true)
             {
-                string st = TextBox_ChannelName.Text.Substring(0, TextBox_ChannelName.Text.Length - 1) + ((ComoboxItem)ComboBox_Radio_LetterList.Items[ComboBox_Radio_LetterList.SelectedIndex]).info;
-                TextBox_ChannelName.Text = st;
+                TextBox_ChannelName.Text = TextBox_ChannelName.Text.Substring(0, TextBox_ChannelName.Text.Length - 1) + ((ComoboxItem)ComboBox_Radio_LetterList.Items[ComboBox_Radio_LetterList.SelectedIndex]).info;
 
                 /* 自动步长非1时 */
                 if (ComboBox_ChannelList_SetStep.SelectedIndex != 0 && CheckBox_IsLetterTail.IsChecked != false)
@@ -209,8 +207,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             }
 
 
-            bool flag2 = ComboBox_Radio_LetterList.SelectedIndex >= 0 && CheckBox_IsLetterTail.IsChecked == true;
-            if (flag2)
+            if (ComboBox_Radio_LetterList.SelectedIndex >= 0 && CheckBox_IsLetterTail.IsChecked == true)
             {
 
                 if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
@@ -242,7 +239,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                         else
                         {
                             num = (num % 122 % 97) + ((65 + (num - 122) / 16) % 122 % 97);
-                            num = num % 123 % 65 + 65 + ((int)Y[0] - 1);
+                            num = num % 123 % 65 + 65 + (Y[0] - 1);
                         }
                     }
                     else if (num == 91)
@@ -293,7 +290,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                         else
                         {
                             num = num - 65 + 27 - 1;
-                            num = num % 65 % 97 + 97 + ((int)Y[0] - 1);
+                            num = num % 65 % 97 + 97 + (Y[0] - 1);
                         }
                     }
                     else if (num == 97)
@@ -305,7 +302,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                         else
                         {
                             /* 数字信道数量步长 + 65 - 1 */
-                            num = 65 + (int)Y[0] - 1;
+                            num = 65 + Y[0] - 1;
                         }
                     }
 
