@@ -7,13 +7,13 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     {
 
         /// <summary>
-        /// Moves data by stepval up when flag is positive, down otherwise, clamped to the range;
+        /// Moves data by stepval up when direction is positive, down otherwise, clamped to the range;
         /// for example min 0, max 10, step 3, data 9 up gives 10.
         /// </summary>
-        public static void DataStepIncreate(double minval, double maxval, int stepval, ref int data, int flag)
+        public static void DataStepIncreate(double minval, double maxval, int stepval, ref int data, int direction)
         {
             //数值增加
-            if (flag > 0)
+            if (direction > 0)
             {
                 //数据增加
                 data += stepval;
@@ -34,7 +34,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 //到达最小值后
                 if (data <= minval)
                 {
-                    // Zero or a negative flag both decrease; for example data 2, step 3, min 0
+                    // Zero or a negative direction both decrease; for example data 2, step 3, min 0
                     // gives 0.
                     data = (int)minval;
                 }

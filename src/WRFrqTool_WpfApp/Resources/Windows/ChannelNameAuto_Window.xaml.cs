@@ -62,9 +62,9 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                 return;
             int[] originchar = new int[]{(Int32)(TextBox_ChannelName.Text.ToCharArray())[TextBox_ChannelName.Text.ToCharArray().Length-1]};
 
-            // num starts as End + (NumTail − last char code). For example, End 10, NumTail 66 and
+            // letterCode starts as End + (NumTail − last char code). For example, End 10, NumTail 66 and
             // last char 'A' (65) give 11.
-            int num = end + (numTail - originchar[0]);
+            int letterCode = end + (numTail - originchar[0]);
 
             if (ComboBox_Radio_LetterList.SelectedIndex >= 0 && CheckBox_IsLetterTail.IsChecked == true)
             {
@@ -80,110 +80,110 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                              25   + 1  +  25  + 1
                                    27         + 27
                                          54 */
-                    if((num + 1) >= (65+ 123 - 58) )
+                    if((letterCode + 1) >= (65+ 123 - 58) )
                     {
-                        num = num - 122 + 96;
+                        letterCode = letterCode - 122 + 96;
                     }
-                    else if ((num - 1) <= (90 - 32))
+                    else if ((letterCode - 1) <= (90 - 32))
                     {
-                        num = num - 58 + 116;
-                    }else if(num == 96) /* 到 a - 1 */
+                        letterCode = letterCode - 58 + 116;
+                    }else if(letterCode == 96) /* 到 a - 1 */
                     {
-                        num = 91;
+                        letterCode = 91;
                     }
                 }
             }
 
-            // Y holds the per-zone step. It is half of zone 0's channel count in every step mode,
+            // zoneStep holds the per-zone step. It is half of zone 0's channel count in every step mode,
             // so 16 channels give 8, and at least 1. The B-side branches also use zone 0's count.
-            int[] Y = new int[]{ 1 };
+            int[] zoneStep = new int[]{ 1 };
             if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
             {
-                Y = new int[]{ 1 };
+                zoneStep = new int[]{ 1 };
             }
             /* 只有工程机模式时才有效[DIGITAL_CH: 0/1/2] ,独立选择A,B */
             else if ( Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].CHDisplayMode == (int)CHDisplayModeEnum.DIGITAL_CH
                 && ComboBox_ChannelList_SetStep.SelectedIndex == 1 ) /* A区数字信道 */
             {
-                Y = new int[]{ Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
-                // remainder = char code mod Y is always below Y, so only the first branch can run.
-                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % Y[0]);
+                zoneStep = new int[]{ Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
+                // remainder = char code mod zoneStep is always below zoneStep, so only the first branch can run.
+                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % zoneStep[0]);
 
-                if(remainder <= Y[0])
+                if(remainder <= zoneStep[0])
                 {
-                    num = num +  (Y[0] - remainder) - 1;
+                    letterCode = letterCode +  (zoneStep[0] - remainder) - 1;
                 }
-                else if(remainder > Y[0])
+                else if(remainder > zoneStep[0])
                 {
-                    num = num + (Y[0] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
+                    letterCode = letterCode + (zoneStep[0] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
                 }
             }
             else if(Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].CHDisplayMode == (int)CHDisplayModeEnum.ANALOG_CH
               && ComboBox_ChannelList_SetStep.SelectedIndex == 1 ) /* A区模拟信道 */
             {
-                Y = new int[]{ Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
-                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % Y[0]);
+                zoneStep = new int[]{ Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
+                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % zoneStep[0]);
 
-                if(remainder <= Y[0])
+                if(remainder <= zoneStep[0])
                 {
-                    num = num +  (Y[0] - remainder) - 1;
+                    letterCode = letterCode +  (zoneStep[0] - remainder) - 1;
                 }
-                else if(remainder > Y[0])
+                else if(remainder > zoneStep[0])
                 {
-                    num = num + (Y[0] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
+                    letterCode = letterCode + (zoneStep[0] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
                 }
             }
             else if (Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].CHDisplayMode == (int)CHDisplayModeEnum.DIGITAL_CH
               && ComboBox_ChannelList_SetStep.SelectedIndex == 2 ) /* B区数字信道 */
             {
-                Y = new int[]{ Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
+                zoneStep = new int[]{ Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
 
-                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % Y[0]);
+                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % zoneStep[0]);
 
-                if(remainder <= Y[0])
+                if(remainder <= zoneStep[0])
                 {
-                    num = num +  (Y[0] - remainder) - 1;
+                    letterCode = letterCode +  (zoneStep[0] - remainder) - 1;
                 }
-                else if(remainder > Y[0])
+                else if(remainder > zoneStep[0])
                 {
-                    num = num + (Y[0] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
+                    letterCode = letterCode + (zoneStep[0] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
                 }
             }
             else if( Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].CHDisplayMode == (int)CHDisplayModeEnum.ANALOG_CH
               && ComboBox_ChannelList_SetStep.SelectedIndex == 2 ) /* B区模拟信道 */
             {
-                Y = new int[]{ Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
+                zoneStep = new int[]{ Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
 
-                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % Y[0]);
+                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % zoneStep[0]);
 
-                if(remainder <= Y[0])
+                if(remainder <= zoneStep[0])
                 {
-                    num = num +  (Y[0] - remainder) - 1;
+                    letterCode = letterCode +  (zoneStep[0] - remainder) - 1;
                 }
-                else if(remainder > Y[0])
+                else if(remainder > zoneStep[0])
                 {
-                    num = num + (Y[0] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
+                    letterCode = letterCode + (zoneStep[0] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
                 }
             }
             else if (Globals.VP_RadioInformation_Model.Factory.ChannelSet[0].CHDisplayMode == (int)CHDisplayModeEnum.DIGITAL_CH
             && Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].CHDisplayMode == (int)CHDisplayModeEnum.ANALOG_CH
               && ComboBox_ChannelList_SetStep.SelectedIndex == 3 ) /* A区数字信道,B区模拟信道 */
             {
-                Y = new int[]{
+                zoneStep = new int[]{
                     Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2),
                     Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
 
-                // With two halves the divisor is Y[0]+Y[1]. For example, 16 channels give 16, and
+                // With two halves the divisor is zoneStep[0]+zoneStep[1]. For example, 16 channels give 16, and
                 // 'A' (65) leaves remainder 1, which falls in the first half.
-                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % (Y[0]+Y[1]) );                
-                if(remainder <= Y[0]) /* A区数字的范围 */
+                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % (zoneStep[0]+zoneStep[1]) );                
+                if(remainder <= zoneStep[0]) /* A区数字的范围 */
                 {
-                    num = num + (Y[0] - remainder) - 1;
+                    letterCode = letterCode + (zoneStep[0] - remainder) - 1;
                 }
                 else /* B区模拟的范围 */
                 {
 
-                    num = num + (Y[0] + Y[1] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
+                    letterCode = letterCode + (zoneStep[0] + zoneStep[1] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
                 }
 
             }
@@ -191,18 +191,18 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             && Globals.VP_RadioInformation_Model.Factory.ChannelSet[1].CHDisplayMode == (int)CHDisplayModeEnum.DIGITAL_CH
               && ComboBox_ChannelList_SetStep.SelectedIndex == 4 ) /* A区模拟信道，B区数字信道 */
             {
-                Y = new int[]{
+                zoneStep = new int[]{
                     Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2),
                     Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
 
-                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % (Y[0]+Y[1]) );                
-                if(remainder <= Y[0]) /* A区模拟的范围 */
+                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % (zoneStep[0]+zoneStep[1]) );                
+                if(remainder <= zoneStep[0]) /* A区模拟的范围 */
                 {
-                    num = num + (Y[0] - remainder) - 1;
+                    letterCode = letterCode + (zoneStep[0] - remainder) - 1;
                 }
                 else /* B区数字的范围 */
                 {
-                    num = num + (Y[0] + Y[1] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
+                    letterCode = letterCode + (zoneStep[0] + zoneStep[1] + ( Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) - remainder) ) - 1;
                 }
             }
 
@@ -212,101 +212,101 @@ namespace WRFrqTool_WpfApp.Resources.Windows
 
                 if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
                 {
-                    num = num + 1;
+                    letterCode = letterCode + 1;
                 }
 
                 if (CheckBox_IsIndexIncrease.IsChecked == true && CheckBox_IsIndexReduction.IsChecked == false)
                 {
                     // Increasing mode skips codes 91..96 between 'Z' and 'a' and wraps past 'z'
                     // (122) back toward 'A'.
-                    if (num > 90 && num < 97)
+                    if (letterCode > 90 && letterCode < 97)
                     {
                         /* 跳过该范围之间的字符 */
                         if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
                         {
-                            num = num + (97 - 91) - 1;
+                            letterCode = letterCode + (97 - 91) - 1;
                         } else {
-                            num = num + (97 - 91);
+                            letterCode = letterCode + (97 - 91);
                         }
                     }
 
-                    if (num > 122)
+                    if (letterCode > 122)
                     {
                         if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
                         {
-                            num = num % 122 % 97 + 65 - 1;
+                            letterCode = letterCode % 122 % 97 + 65 - 1;
                         }
                         else
                         {
-                            num = (num % 122 % 97) + ((65 + (num - 122) / 16) % 122 % 97);
-                            num = num % 123 % 65 + 65 + (Y[0] - 1);
+                            letterCode = (letterCode % 122 % 97) + ((65 + (letterCode - 122) / 16) % 122 % 97);
+                            letterCode = letterCode % 123 % 65 + 65 + (zoneStep[0] - 1);
                         }
                     }
-                    else if (num == 91)
+                    else if (letterCode == 91)
                     {
                         if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
                         {
-                            num = 65;
+                            letterCode = 65;
                         }
                         else
                         {
-                            num = (num % 97) + 65 + (Y[0] - 1);
+                            letterCode = (letterCode % 97) + 65 + (zoneStep[0] - 1);
                         }
 
                     }
-                    else if (num < 97 && num > 91)
+                    else if (letterCode < 97 && letterCode > 91)
                     {
-                        num = num - 91 + 65 - 1;
+                        letterCode = letterCode - 91 + 65 - 1;
                     }
                     // The letter list holds A..Z then a..z, so 'A' (65) is index 0 and 'a' (97) is
-                    // index 26. A num that is no letter code (End and NumTail small beside the
+                    // index 26. A letterCode outside the letters (End and NumTail small beside the
                     // name's last character code, as with "CH", 16 and 1) leaves the letter as it
                     // is: an index below -1 would throw.
-                    int letterIndex = num < 91 ? num - 65 : num - 71;
+                    int letterIndex = letterCode < 91 ? letterCode - 65 : letterCode - 71;
                     if (letterIndex >= 0 && letterIndex < ComboBox_Radio_LetterList.Items.Count)
                         ComboBox_Radio_LetterList.SelectedIndex = letterIndex;
                 }
                 else if (CheckBox_IsIndexIncrease.IsChecked == false && CheckBox_IsIndexReduction.IsChecked == true)
                 {
                     /* 跳过数字信道字符范围之间的字符 */
-                    if (num < 97 && num > 64)
+                    if (letterCode < 97 && letterCode > 64)
                     {
                         if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
                         {
-                            num = num - 64 + 91;
+                            letterCode = letterCode - 64 + 91;
                         }
                         else
                         {
-                            num = num - 64 + 91;
+                            letterCode = letterCode - 64 + 91;
                         }
                     }
 
-                    if (num < 65)
+                    if (letterCode < 65)
                     {
                         if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
                         {
-                            num = num + 26;
+                            letterCode = letterCode + 26;
                         }
                         else
                         {
-                            num = num - 65 + 27 - 1;
-                            num = num % 65 % 97 + 97 + (Y[0] - 1);
+                            letterCode = letterCode - 65 + 27 - 1;
+                            letterCode = letterCode % 65 % 97 + 97 + (zoneStep[0] - 1);
                         }
                     }
-                    else if (num == 97)
+                    else if (letterCode == 97)
                     {
                         if (ComboBox_ChannelList_SetStep.SelectedIndex == 0)
                         {
-                            num = 96;
+                            letterCode = 96;
                         }
                         else
                         {
                             /* 数字信道数量步长 + 65 - 1 */
-                            num = 65 + Y[0] - 1;
+                            letterCode = 65 + zoneStep[0] - 1;
                         }
                     }
 
-                    int letterIndex = num < 91 ? num - 65 : num - 71;
+                    int letterIndex = letterCode < 91 ? letterCode - 65 : letterCode - 71;
                     if (letterIndex >= 0 && letterIndex < ComboBox_Radio_LetterList.Items.Count)
                         ComboBox_Radio_LetterList.SelectedIndex = letterIndex;
 

@@ -36,13 +36,13 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                         .indexid);//获取信道列表对应的Index
                 int count = Channel_ViewModel.Analog_ChannelList_View.Count;//获得信道的个数
                 // Step is the combo index plus one, so index 2 means every third channel.
-                int value = 1 + ComboBox_ChannelList_SetStep.SelectedIndex;
+                int step = 1 + ComboBox_ChannelList_SetStep.SelectedIndex;
                 // With start 4, step 2 and 9 channels this sets channels at view positions 4, 6
                 // and 8, stopping at the end of the view.
-                for (int i = 0; startindex + value*i < count; i++)
+                for (int i = 0; startindex + step*i < count; i++)
                 {
                     int index = Channel_ViewModel.GetAnalogChannel_ListIndex_By_Channel_ID(
-                        Channel_ViewModel.Analog_ChannelList_View[startindex + value*i]
+                        Channel_ViewModel.Analog_ChannelList_View[startindex + step*i]
                             .indexid); //设置
                     // Subtone type is the combo index: 0 none, 1 CTCSS, 2 CDCSS, 3 inverted CDCSS.
                     if (model.IsSetRxSubvoice)
@@ -54,14 +54,14 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                 {
                     // Decreasing moves the selection back over the run just set; with step 2 and
                     // count 3 that is 4 places, clamped at 0.
-                    Channel_ViewModel.Analog_ChannelList_SelectedIndex -= value*(count - 1);
+                    Channel_ViewModel.Analog_ChannelList_SelectedIndex -= step*(count - 1);
                     if (Channel_ViewModel.Analog_ChannelList_SelectedIndex <= 0)
                         Channel_ViewModel.Analog_ChannelList_SelectedIndex = 0;
                 }
                 if (CheckBox_IsIndexIncrease.IsChecked == true)
                 {
                     // Increasing moves forward by the same span, clamped to the last item.
-                    Channel_ViewModel.Analog_ChannelList_SelectedIndex += value*(count - 1);
+                    Channel_ViewModel.Analog_ChannelList_SelectedIndex += step*(count - 1);
                     if (Channel_ViewModel.Analog_ChannelList_SelectedIndex >=
                         Channel_ViewModel.Analog_ChannelList_View.Count - 1)
                         Channel_ViewModel.Analog_ChannelList_SelectedIndex =
@@ -72,24 +72,24 @@ namespace WRFrqTool_WpfApp.Resources.Windows
 
         private void ComboBox_AnalogChannelCTCSS_CDCSS_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            int index1 = ComboBox_AnalogChannel_SubvioceType.SelectedIndex;
+            int subvoiceType = ComboBox_AnalogChannel_SubvioceType.SelectedIndex;
             // Text colour marks the chosen tone kind; none and inverted CDCSS both show grey.
-            if ((index1 == 1) || (index1 == 2))
+            if ((subvoiceType == 1) || (subvoiceType == 2))
             {
-                if (index1 == 1)
+                if (subvoiceType == 1)
                     TextBlock_AnalogChannel_SubvioceCode.Foreground = Brushes.Blue;
                 else
                     TextBlock_AnalogChannel_SubvioceCode.Foreground = Brushes.Red;
             }
             else
             {
-                if (index1 == 3)
+                if (subvoiceType == 3)
                 {
                     TextBlock_AnalogChannel_SubvioceCode.Foreground = (Brush) (new BrushConverter()).ConvertFrom(
                         "#FF626262");
                 }
             }
-            if (index1 == 0)
+            if (subvoiceType == 0)
             {
                 TextBlock_AnalogChannel_SubvioceCode.Foreground = (Brush) (new BrushConverter()).ConvertFrom(
                     "#FF626262");
