@@ -89,17 +89,17 @@ namespace WRFrqTool_WpfApp.Models.ChannelModelsAutoSet
             }
         }
 
-        private string _TypeName ="CH";
+        private string _NamePrefix ="CH";
         /// <summary>
         /// 名称前缀
         /// </summary>
-        public string TypeName
+        public string NamePrefix
         {
-            get { return _TypeName; }
+            get { return _NamePrefix; }
             set
             {
-                _TypeName = value;
-                RaisePropertyChanged("TypeName");
+                _NamePrefix = value;
+                RaisePropertyChanged("NamePrefix");
             }
         }
 

@@ -114,7 +114,7 @@ namespace WRFrqTool_WpfApp.ViewModels.AUTOSET
             for (int i = 0; i < channels.Count; i++)
             {
                 int step = (model.IsReduction_Index ? -i : i) * model.Tail_Step;
-                channels[i].ChannelName = model.TypeName
+                channels[i].ChannelName = model.NamePrefix
                     + (model.IsNum_Tail ? (model.NumTail_Start + step).ToString() : "")
                     + (model.IsLetter_Tail ? model.LetterTail_List[((model.LetterTail_Start_Index + step) % letters + letters) % letters].info : "");
             }
