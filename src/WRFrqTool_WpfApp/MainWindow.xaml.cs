@@ -336,16 +336,16 @@ namespace WRFrqTool_WpfApp
         /// </summary>
         public List<ComoboxItem> CreateAdmitCriteria_ComoboxItemList(int chtype)
         {
-            List<ComoboxItem> StaticReturnValue = new List<ComoboxItem>();
+            List<ComoboxItem> criteria = new List<ComoboxItem>();
             for(int index = 0;index < MainViewModel.ListAdmitCriteria.Count;index++)
             {
                 if(MainViewModel.ListAdmitCriteria[index].ArrayIndex == chtype)
                 {
-                    StaticReturnValue.Add(new ComoboxItem(MainViewModel.ListAdmitCriteria[index].SelfNumber,MainViewModel.ListAdmitCriteria[index].SelfNumberStr));
+                    criteria.Add(new ComoboxItem(MainViewModel.ListAdmitCriteria[index].SelfNumber,MainViewModel.ListAdmitCriteria[index].SelfNumberStr));
                 }
             }
 
-            return StaticReturnValue;
+            return criteria;
         }
 
         /// <summary>

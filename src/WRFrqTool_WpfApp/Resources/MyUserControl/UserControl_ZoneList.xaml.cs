@@ -347,7 +347,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         {
             int row;
             string add_str, addclass_str;
-            int rightCount;
+            int mergedCount;
             // Holds the column indexes already present in the channel list; only indexes missing
             // from it get a column lengthened or shortened.
             List<RadioIndex.ChIndex> SkipNoSupport = viewmodel.RadioChannelControlHash_Model.RadioChannelList.Select(x => x.CH_Indexofteam).Differentiation(RadioIndex.ChIndex.MAX).ToList<RadioIndex.ChIndex>();
@@ -364,9 +364,9 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 // Nothing runs unless the user confirms the prompt.
                 foreach (RadioChannel_Model item in itemList)
                 {
-                    // rightCount counts members copied for this item; any positive value triggers
+                    // mergedCount counts members copied for this item; any positive value triggers
                     // the total address recalculation.
-                    rightCount = 0;
+                    mergedCount = 0;
                     add_str = "";
 
 
@@ -429,7 +429,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
                                             }
                                         }
-                                        rightCount = 1;
+                                        mergedCount = 1;
                                         // Only the first qualifying column is copied for each
                                         // member before moving on.
                                         break;
@@ -439,7 +439,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
                             // Recalculated after each member, keeping addresses consistent before
                             // the next member is processed.
-                            if (rightCount > 0) viewmodel.RadioChannelControlHash_Model.Program_CoerceSetTotalAddress();
+                            if (mergedCount > 0) viewmodel.RadioChannelControlHash_Model.Program_CoerceSetTotalAddress();
                         }
                     }
                     else//把一个新小队加入进来
@@ -524,7 +524,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                                 RadioChannel_Model member = viewmodel.RadioChannelControlHash_Model.RadioChannelList[i];
                                 // At most three members are merged into a new zone; later members
                                 // with the same flag stay in the list.
-                                if (member.ZontNameFlag == item.ZontNameFlag && rightCount < 3) //这里确保最多只能新建3条队员
+                                if (member.ZontNameFlag == item.ZontNameFlag && mergedCount < 3) //这里确保最多只能新建3条队员
                                 {
                                     foreach (RadioIndex.ChIndex chIndex in RadioIndex.ChIndex.MAX.GetSectionOfValue<RadioIndex.ChIndex>())
                                     {
@@ -564,14 +564,14 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                                         }
                                     }
                                     // One more member merged into the new zone.
-                                    rightCount++;
+                                    mergedCount++;
                                 }
                             }
                         }
 
                         // Addresses are recalculated once after all members of the new zone are
                         // merged.
-                        if (rightCount > 0) viewmodel.RadioChannelControlHash_Model.Program_CoerceSetTotalAddress();
+                        if (mergedCount > 0) viewmodel.RadioChannelControlHash_Model.Program_CoerceSetTotalAddress();
                     }
                 }
                 //生成过为了保险起见，刷新数据表
