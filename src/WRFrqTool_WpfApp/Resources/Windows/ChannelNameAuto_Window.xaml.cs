@@ -60,7 +60,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             int end, numTail;
             if (TextBox_ChannelName.Text.Length == 0 || !int.TryParse(TextBox_EndChannel.Text, out end) || !int.TryParse(TextBox_NumTail.Text, out numTail))
                 return;
-            int[] originchar = new int[]{(Int32)(TextBox_ChannelName.Text.ToCharArray())[TextBox_ChannelName.Text.ToCharArray().Length-1]};
+            int[] originchar = new int[]{(TextBox_ChannelName.Text.ToCharArray())[TextBox_ChannelName.Text.ToCharArray().Length-1]};
 
             // letterCode starts as End + (NumTail − last char code). For example, End 10, NumTail 66 and
             // last char 'A' (65) give 11.
@@ -107,7 +107,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             {
                 zoneStep = new int[]{ Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
                 // remainder = char code mod zoneStep is always below zoneStep, so only the first branch can run.
-                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % zoneStep[0]);
+                int remainder = ((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % zoneStep[0];
 
                 if(remainder <= zoneStep[0])
                 {
@@ -122,7 +122,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
               && ComboBox_ChannelList_SetStep.SelectedIndex == 1 ) /* A区模拟信道 */
             {
                 zoneStep = new int[]{ Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
-                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % zoneStep[0]);
+                int remainder = ((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % zoneStep[0];
 
                 if(remainder <= zoneStep[0])
                 {
@@ -138,7 +138,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             {
                 zoneStep = new int[]{ Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
 
-                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % zoneStep[0]);
+                int remainder = ((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % zoneStep[0];
 
                 if(remainder <= zoneStep[0])
                 {
@@ -154,7 +154,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             {
                 zoneStep = new int[]{ Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
 
-                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % zoneStep[0]);
+                int remainder = ((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % zoneStep[0];
 
                 if(remainder <= zoneStep[0])
                 {
@@ -175,7 +175,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
 
                 // With two halves the divisor is zoneStep[0]+zoneStep[1]. For example, 16 channels give 16, and
                 // 'A' (65) leaves remainder 1, which falls in the first half.
-                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % (zoneStep[0]+zoneStep[1]) );                
+                int remainder = ((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % (zoneStep[0]+zoneStep[1]);                
                 if(remainder <= zoneStep[0]) /* A区数字的范围 */
                 {
                     letterCode = letterCode + (zoneStep[0] - remainder) - 1;
@@ -195,7 +195,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
                     Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2),
                     Math.Max(1, Convert.ToInt32(Globals.NVConfigModel.RadioChannelZone[0].ChannelNumCount) / 2) };
 
-                int remainder = (int)(((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % (zoneStep[0]+zoneStep[1]) );                
+                int remainder = ((int)(TextBox_ChannelName.Text.ToCharArray()[TextBox_ChannelName.Text.ToCharArray().Length-1])) % (zoneStep[0]+zoneStep[1]);                
                 if(remainder <= zoneStep[0]) /* A区模拟的范围 */
                 {
                     letterCode = letterCode + (zoneStep[0] - remainder) - 1;
