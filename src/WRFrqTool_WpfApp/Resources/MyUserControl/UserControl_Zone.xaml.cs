@@ -32,7 +32,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         ZoneChannelFilter Bsectionfilter;
 
         /// <summary>
-        /// Declared but not read or written by the shown code.
+        /// Declared but never read or written.
         /// </summary>
         int LostKeyboardFocus_flag;
 
@@ -76,7 +76,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             BsectionChannel_Listview.Filter = Bsectionfilter.FilterItem;
             B_SectionLeftListBox_ZoneAvailableChannelList.ItemsSource = BsectionChannel_Listview;
 
-            // Subscribes to model updates from the device; nothing shown unsubscribes, so the
+            // Subscribes to model updates from the device; nothing unsubscribes, so the
             // command object keeps this control alive.
             LockMac.Command.Inst.Zone_RadioModelUpdate += Zone_RadioModelUpdate;
 
