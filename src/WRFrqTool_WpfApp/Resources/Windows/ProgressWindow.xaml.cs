@@ -29,8 +29,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             InitializeComponent();
         }
         /// <summary>
-        /// The main window argument is not stored, so this behaves the same as the parameterless
-        /// constructor.
+        /// Keeps the main window, which runs the transfer and whose pages are refreshed after a
+        /// read.
         /// </summary>
         public ProgressWoindow(MainWindow main_Window)
         {
