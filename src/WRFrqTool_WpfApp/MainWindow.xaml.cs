@@ -377,7 +377,7 @@ namespace WRFrqTool_WpfApp
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Tool_Tuner_Checked(object sender, RoutedEventArgs e)
+        private void Tool_Tuner_Click(object sender, RoutedEventArgs e)
         {
             // Only one tuner window exists at a time. A second check only brings the open one to
             // the front.
@@ -394,7 +394,7 @@ namespace WRFrqTool_WpfApp
             Win_TunerTool.Activate();
         }
 
-        private void Tool_Update_Checked(object sender, RoutedEventArgs e)
+        private void Tool_Update_Click(object sender, RoutedEventArgs e)
         {
             // The update, factory and help windows follow the same single-instance pattern as the
             // tuner window.
@@ -409,7 +409,7 @@ namespace WRFrqTool_WpfApp
             Win_UpdateTool.Activate();
         }
 
-        private void Tool_Factory_Checked(object sender, RoutedEventArgs e)
+        private void Tool_Factory_Click(object sender, RoutedEventArgs e)
         {
             if (Win_FactoryTool == null)
             {
@@ -1352,7 +1352,7 @@ namespace WRFrqTool_WpfApp
         private void MenuCOMPort_Click(object sender, MouseButtonEventArgs e)
         {
         }
-        private void HelpInfo_Checked(object sender, RoutedEventArgs e)
+        private void HelpInfo_Click(object sender, RoutedEventArgs e)
         {
             if (Win_HelpPage == null)
             {
