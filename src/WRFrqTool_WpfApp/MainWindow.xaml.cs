@@ -379,13 +379,13 @@ namespace WRFrqTool_WpfApp
         /// <param name="e"></param>
         private void Tool_Tuner_Click(object sender, RoutedEventArgs e)
         {
-            // Only one tuner window exists at a time. A second check only brings the open one to
+            // Only one tuner window exists at a time. A second click only brings the open one to
             // the front.
             if (Win_TunerTool == null)
             {
                 Win_TunerTool = new Windows.Window_Tuner(this);
 
-                // Clearing the field on Closed lets the next menu check create a fresh window.
+                // Clearing the field on Closed lets the next menu click create a fresh window.
                 // Without it, Activate would be called on a closed window.
                 Win_TunerTool.Closed += (c, b) => Win_TunerTool = null;
                 Win_TunerTool.Show();
