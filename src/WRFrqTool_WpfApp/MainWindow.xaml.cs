@@ -137,7 +137,7 @@ namespace WRFrqTool_WpfApp
                 }
             }
             //获得默认的 com口波特率设备信息
-            int baudRate = (int)input.STUSBPortModel.DefaultUsrConfigInfo.Com_Boardrate;
+            int baudRate = input.STUSBPortModel.DefaultUsrConfigInfo.Com_Boardrate;
             for (int i = 0; i < COM_Baudrate.Items.Count; i++)
             {
                 MenuItem child = COM_Baudrate.Items[i] as MenuItem;
@@ -336,16 +336,16 @@ namespace WRFrqTool_WpfApp
         /// </summary>
         public List<ComoboxItem> CreateAdmitCriteria_ComoboxItemList(int chtype)
         {
-            List<ComoboxItem> StaticReturnValue = new List<ComoboxItem>();
+            List<ComoboxItem> criteria = new List<ComoboxItem>();
             for(int index = 0;index < MainViewModel.ListAdmitCriteria.Count;index++)
             {
                 if(MainViewModel.ListAdmitCriteria[index].ArrayIndex == chtype)
                 {
-                    StaticReturnValue.Add(new ComoboxItem(MainViewModel.ListAdmitCriteria[index].SelfNumber,MainViewModel.ListAdmitCriteria[index].SelfNumberStr));
+                    criteria.Add(new ComoboxItem(MainViewModel.ListAdmitCriteria[index].SelfNumber,MainViewModel.ListAdmitCriteria[index].SelfNumberStr));
                 }
             }
 
-            return StaticReturnValue;
+            return criteria;
         }
 
         /// <summary>
@@ -377,24 +377,24 @@ namespace WRFrqTool_WpfApp
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Tool_Tuner_Checked(object sender, RoutedEventArgs e)
+        private void Tool_Tuner_Click(object sender, RoutedEventArgs e)
         {
-            // Only one tuner window exists at a time. A second check only brings the open one to
+            // Only one tuner window exists at a time. A second click only brings the open one to
             // the front.
             if (Win_TunerTool == null)
             {
                 Win_TunerTool = new Windows.Window_Tuner(this);
 
-                // Clearing the field on Closed lets the next menu check create a fresh window.
+                // Clearing the field on Closed lets the next menu click create a fresh window.
                 // Without it, Activate would be called on a closed window.
-                Win_TunerTool.Closed += (EventHandler)((c, b) =>Win_TunerTool = null);
+                Win_TunerTool.Closed += (c, b) => Win_TunerTool = null;
                 Win_TunerTool.Show();
                 return;
             }
             Win_TunerTool.Activate();
         }
 
-        private void Tool_Update_Checked(object sender, RoutedEventArgs e)
+        private void Tool_Update_Click(object sender, RoutedEventArgs e)
         {
             // The update, factory and help windows follow the same single-instance pattern as the
             // tuner window.
@@ -402,20 +402,20 @@ namespace WRFrqTool_WpfApp
             {
                 Win_UpdateTool = new Window_UpdateTool(this);
 
-                Win_UpdateTool.Closed += (EventHandler)((c, b) => Win_UpdateTool = null);
+                Win_UpdateTool.Closed += (c, b) => Win_UpdateTool = null;
                 Win_UpdateTool.Show();
                 return;
             }
             Win_UpdateTool.Activate();
         }
 
-        private void Tool_Factory_Checked(object sender, RoutedEventArgs e)
+        private void Tool_Factory_Click(object sender, RoutedEventArgs e)
         {
             if (Win_FactoryTool == null)
             {
                 Win_FactoryTool = new FactoryTool_Window(this);
 
-                Win_FactoryTool.Closed += (EventHandler)((c, b) => Win_FactoryTool = null);
+                Win_FactoryTool.Closed += (c, b) => Win_FactoryTool = null;
                 Win_FactoryTool.Show();
                 return;
             }
@@ -426,11 +426,10 @@ namespace WRFrqTool_WpfApp
             ContextMenu contextMenu = new ContextMenu();
             MenuItem ContextMenuItem_Digital = new MenuItem();
             PropertyInfo[] properties = typeof(BrushResources).GetProperties();
-            PropertyInfo[] array = properties;
             // The brush comes from the second public property of BrushResources, chosen by
             // position. Reordering or removing properties changes the icon or throws. Both menu
             // entries use this same brush.
-            var item = array[1];
+            var item = properties[1];
 
             ContextMenuItem_Digital.Click += TreeviewMouseRightMenu_DigitalChannel_ADD;
             // TryFindResource returns null when the key is missing. The entry is then left with no
@@ -442,8 +441,7 @@ namespace WRFrqTool_WpfApp
             rectangle.Height = 16.0;
             rectangle.Width = 16.0;
             rectangle.Margin = new Thickness(0.0, 0.0, 5.0, 5.0);
-            PropertyInfo propertyInfo = item;
-            rectangle.Fill = (propertyInfo.GetValue(BrushResources.Instance, null) as Brush);
+            rectangle.Fill = (item.GetValue(BrushResources.Instance, null) as Brush);
            
             stackPanel.Children.Add(rectangle);
             ContextMenuItem_Digital.Icon = stackPanel;
@@ -457,8 +455,7 @@ namespace WRFrqTool_WpfApp
             rectangle2.Height = 16.0;
             rectangle2.Width = 16.0;
             rectangle2.Margin = new Thickness(0.0, 0.0, 5.0, 5.0);
-            PropertyInfo propertyInfo2 = item;
-            rectangle2.Fill = (propertyInfo2.GetValue(BrushResources.Instance, null) as Brush);
+            rectangle2.Fill = (item.GetValue(BrushResources.Instance, null) as Brush);
            
             stackPanel2.Children.Add(rectangle2);
             ContextMenuItem_Analog.Icon = stackPanel2;
@@ -516,18 +513,18 @@ namespace WRFrqTool_WpfApp
                 if (MainViewModel.tabList.Count > 0 && MainViewModel.tabList != null)
                 {
                     List<C_ListView> tabList = MainViewModel.tabList;
-                    int num = 0;
+                    int index = 0;
                     // This walks tabList in order and creates a page for each entry. Empty lists
                     // are filtered out by JudgeShowPage.
                     while (true)
                     {
-                        if (num < tabList.Count)
+                        if (index < tabList.Count)
                         {
-                            C_ListView c_ListView = tabList[num];
+                            C_ListView c_ListView = tabList[index];
 
                             //创建选项卡
                             JudgeShowPage(c_ListView);
-                            num++;
+                            index++;
                             continue;
                         }
                         break;
@@ -751,21 +748,20 @@ namespace WRFrqTool_WpfApp
             {
                 foreach (string fileName in openFileDialog.FileNames)
                 {
-                    string tmpStrPath = fileName;
                     // Both branches do the same thing, so foldList being empty makes no difference
                     // to the result.
                     if (MainViewModel.foldList.Count == 0)
                     {
-                        MainViewModel.LoadHamData(tmpStrPath);
-                        MainViewModel.ExportHamData(tmpStrPath, DataFoldType.Radio);
-                        MainViewModel.tabList = BuildDigitalRadioTree(tmpStrPath).ToList();
+                        MainViewModel.LoadHamData(fileName);
+                        MainViewModel.ExportHamData(fileName, DataFoldType.Radio);
+                        MainViewModel.tabList = BuildDigitalRadioTree(fileName).ToList();
                         BuildShowTabPages();
                     }
                     else
                     {
-                        MainViewModel.LoadHamData(tmpStrPath);
-                        MainViewModel.ExportHamData(tmpStrPath, DataFoldType.Radio);
-                        MainViewModel.tabList = BuildDigitalRadioTree(tmpStrPath).ToList();
+                        MainViewModel.LoadHamData(fileName);
+                        MainViewModel.ExportHamData(fileName, DataFoldType.Radio);
+                        MainViewModel.tabList = BuildDigitalRadioTree(fileName).ToList();
                         BuildShowTabPages();
                     }
                 }
@@ -820,9 +816,9 @@ namespace WRFrqTool_WpfApp
             C_ListView c_ListView = new C_ListView();
             c_ListView.ListTitle = "数字信道测试";
             c_ListView.ListChannels = new ObservableCollection<RadioChannel_Model>();
-            foreach (RadioChannel_Model item2 in list)
+            foreach (RadioChannel_Model channel in list)
             {
-                c_ListView.ListChannels.Add(item2);
+                c_ListView.ListChannels.Add(channel);
             }
             MainViewModel.foldList.Add(c_ListView);
             BuildShowTabPages();
@@ -1150,26 +1146,26 @@ namespace WRFrqTool_WpfApp
             // The returned value is an index into the handler table. Unknown modes give -1. Index
             // 3 is never produced, so 0xF0 maps to 4 and 0xF2 maps to 5. Callers must check for -1
             // before using the value.
-            int Data = -1;
+            int funcIndex = -1;
             switch (mode)
             {
                 case 0x90:
-                    Data =  0;//RWFreq
+                    funcIndex =  0;//RWFreq
                     break;
                 case 0x91:
-                    Data = 1;//TUNER_TEST
+                    funcIndex = 1;//TUNER_TEST
                     break;
                 case 0x92:
-                    Data =  2;//Update
+                    funcIndex =  2;//Update
                     break;
                 case 0xF0:
-                    Data = 4;//File
+                    funcIndex = 4;//File
                     break;
                 case 0xF2:
-                    Data = 5;//LCDImage
+                    funcIndex = 5;//LCDImage
                     break;
             }
-            return Data;
+            return funcIndex;
         }
         /// <summary>
         /// MCU数据处理
@@ -1356,13 +1352,13 @@ namespace WRFrqTool_WpfApp
         private void MenuCOMPort_Click(object sender, MouseButtonEventArgs e)
         {
         }
-        private void HelpInfo_Checked(object sender, RoutedEventArgs e)
+        private void HelpInfo_Click(object sender, RoutedEventArgs e)
         {
             if (Win_HelpPage == null)
             {
                 Win_HelpPage = new Window_HelpPage(this);
 
-                Win_HelpPage.Closed += (EventHandler)((c, b) => Win_HelpPage = null);
+                Win_HelpPage.Closed += (c, b) => Win_HelpPage = null;
                 Win_HelpPage.Show();
                 return;
             }
