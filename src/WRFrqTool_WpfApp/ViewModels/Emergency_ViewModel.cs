@@ -205,16 +205,16 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public static int EmergencyListHashtableADD(Digital_Emergency_Model EmergencyListInfo, int index, Digital_EmergencyHashtable_Model EmergencyListHashtable)
         {
-            bool flag = EmergencyListHashtable == null;
+            bool tableMissing = EmergencyListHashtable == null;
             int result;
-            if (flag)
+            if (tableMissing)
             {
                 result = -1;
             }
             else
             {
-                bool flag2 = EmergencyListInfo == null;
-                if (flag2)
+                bool entryMissing = EmergencyListInfo == null;
+                if (entryMissing)
                 {
                     result = -2;
                 }
@@ -223,66 +223,66 @@ namespace WRFrqTool_WpfApp.ViewModels
                     // The conventional-type entry takes a 1-based Index (index 0 is stored as 1).
                     // Its Value is stored one lower than the input, so an input Value of 3 is
                     // stored as 2.
-                    Digital_ConList_Model value = new Digital_ConList_Model();
-                    value.Index = index + 1;
-                    value.Value = EmergencyListInfo.Digital_Emergency_ConventionalTypeInfo.Value - 1;
-                    Globals.NVConfigModel.DigitalConList_List.Add(value);
+                    Digital_ConList_Model conListEntry = new Digital_ConList_Model();
+                    conListEntry.Index = index + 1;
+                    conListEntry.Value = EmergencyListInfo.Digital_Emergency_ConventionalTypeInfo.Value - 1;
+                    Globals.NVConfigModel.DigitalConList_List.Add(conListEntry);
                     Globals.NVConfigModel.DigitalConList_Count++;
-                    Digital_ConList_Request_Model value2 = new Digital_ConList_Request_Model();
+                    Digital_ConList_Request_Model requestEntry = new Digital_ConList_Request_Model();
                     // The request entry's Index is the running DigitalConList_Count after the
                     // increment above. It follows the list length, not the index argument, so this
                     // line must stay after that increment.
-                    value2.Index = Globals.NVConfigModel.DigitalConList_Count;
-                    value2.Value = EmergencyListInfo.Digital_Emergency_ConventionalTypeRequestInfo.Value - 1;
-                    Globals.NVConfigModel.DigitalConRequestList_List.Add(value2);
+                    requestEntry.Index = Globals.NVConfigModel.DigitalConList_Count;
+                    requestEntry.Value = EmergencyListInfo.Digital_Emergency_ConventionalTypeRequestInfo.Value - 1;
+                    Globals.NVConfigModel.DigitalConRequestList_List.Add(requestEntry);
                     Globals.NVConfigModel.DigitalConRequestList_Count++;
-                    Digital_Emergency_Model value3 = new Digital_Emergency_Model();
-                    value3.EmergencyIndex = EmergencyListInfo.EmergencyIndex;
-                    value3.PredefinedFrequencyzone = EmergencyListInfo.PredefinedFrequencyzone;
-                    value3.EmergencyName = EmergencyListInfo.EmergencyName;
-                    value3.EmergencyFlag = EmergencyListInfo.EmergencyFlag;
+                    Digital_Emergency_Model entryCopy = new Digital_Emergency_Model();
+                    entryCopy.EmergencyIndex = EmergencyListInfo.EmergencyIndex;
+                    entryCopy.PredefinedFrequencyzone = EmergencyListInfo.PredefinedFrequencyzone;
+                    entryCopy.EmergencyName = EmergencyListInfo.EmergencyName;
+                    entryCopy.EmergencyFlag = EmergencyListInfo.EmergencyFlag;
                     // Talk-back is kept only when the Mcu_Version_Inf_SurportTalk_BackMode
                     // application resource is not "0"; a missing key reads as the key itself.
                     bool isTalkBackEnable = EmergencyListInfo.IsTalkBackEnable != 0u;
                     if (isTalkBackEnable)
                     {
-                        value3.IsTalkBackEnable = ((TextManage.FindValue("Mcu_Version_Inf_SurportTalk_BackMode") != "0") ? 1u : 0u);
+                        entryCopy.IsTalkBackEnable = ((TextManage.FindValue("Mcu_Version_Inf_SurportTalk_BackMode") != "0") ? 1u : 0u);
                     }
                     else
                     {
-                        value3.IsTalkBackEnable = 0u;
+                        entryCopy.IsTalkBackEnable = 0u;
                     }
-                    value3.EmergencyType = EmergencyListInfo.EmergencyType;
-                    value3.EmergencyImpoliteRetries = EmergencyListInfo.EmergencyImpoliteRetries;
-                    value3.EmergencyPoliteRetries = EmergencyListInfo.EmergencyPoliteRetries;
-                    value3.Alert_Tone = EmergencyListInfo.Alert_Tone;
-                    value3.Tx_Time = EmergencyListInfo.Tx_Time;
-                    value3.EmergencyHotMic = EmergencyListInfo.EmergencyHotMic;
-                    value3.ReplyOKTone = EmergencyListInfo.ReplyOKTone;
-                    value3.EmergencyConChannelGroupList_1 = EmergencyListInfo.EmergencyConChannelGroupList_1;
-                    value3.EmergencyConChannelGroupList_2 = EmergencyListInfo.EmergencyConChannelGroupList_2;
+                    entryCopy.EmergencyType = EmergencyListInfo.EmergencyType;
+                    entryCopy.EmergencyImpoliteRetries = EmergencyListInfo.EmergencyImpoliteRetries;
+                    entryCopy.EmergencyPoliteRetries = EmergencyListInfo.EmergencyPoliteRetries;
+                    entryCopy.Alert_Tone = EmergencyListInfo.Alert_Tone;
+                    entryCopy.Tx_Time = EmergencyListInfo.Tx_Time;
+                    entryCopy.EmergencyHotMic = EmergencyListInfo.EmergencyHotMic;
+                    entryCopy.ReplyOKTone = EmergencyListInfo.ReplyOKTone;
+                    entryCopy.EmergencyConChannelGroupList_1 = EmergencyListInfo.EmergencyConChannelGroupList_1;
+                    entryCopy.EmergencyConChannelGroupList_2 = EmergencyListInfo.EmergencyConChannelGroupList_2;
                     // The copy gets fresh type and request objects that mirror the values just
                     // added to the global lists. The source entry's objects are not shared.
-                    value3.Digital_Emergency_ConventionalTypeInfo = new Digital_ConList_Model();
-                    value3.Digital_Emergency_ConventionalTypeInfo.Index = value.Index;
-                    value3.Digital_Emergency_ConventionalTypeInfo.Value = value.Value;
-                    value3.Digital_Emergency_ConventionalTypeRequestInfo = new Digital_ConList_Request_Model();
-                    value3.Digital_Emergency_ConventionalTypeRequestInfo.Index = value2.Index;
-                    value3.Digital_Emergency_ConventionalTypeRequestInfo.Value = value2.Value;
+                    entryCopy.Digital_Emergency_ConventionalTypeInfo = new Digital_ConList_Model();
+                    entryCopy.Digital_Emergency_ConventionalTypeInfo.Index = conListEntry.Index;
+                    entryCopy.Digital_Emergency_ConventionalTypeInfo.Value = conListEntry.Value;
+                    entryCopy.Digital_Emergency_ConventionalTypeRequestInfo = new Digital_ConList_Request_Model();
+                    entryCopy.Digital_Emergency_ConventionalTypeRequestInfo.Index = requestEntry.Index;
+                    entryCopy.Digital_Emergency_ConventionalTypeRequestInfo.Value = requestEntry.Value;
                     // The copy is appended to the global list before it is hashed. Its position
                     // there is assumed to match the index argument, which later deletion relies
                     // on.
-                    Globals.NVConfigModel.RadioDigital_Emergency.Add(value3);
-                    Digital_Emergency_Hashtable_Node value4 = new Digital_Emergency_Hashtable_Node();
-                    value4.Index = index;
-                    value4.EmergencyList_Model = value3;
+                    Globals.NVConfigModel.RadioDigital_Emergency.Add(entryCopy);
+                    Digital_Emergency_Hashtable_Node node = new Digital_Emergency_Hashtable_Node();
+                    node.Index = index;
+                    node.EmergencyList_Model = entryCopy;
                     // The bucket is the low 3 bits of the name's string hash, so there are always
                     // buckets 0..7. string.GetHashCode is not stable across processes or runtimes,
                     // so bucket numbers must never be saved. A null name throws here.
-                    bool flag3 = EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Count <= 0;
-                    if (flag3)
+                    bool bucketEmpty = EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Count <= 0;
+                    if (bucketEmpty)
                     {
-                        EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Add(value4);
+                        EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Add(node);
                     }
                     else
                     {
@@ -292,8 +292,8 @@ namespace WRFrqTool_WpfApp.ViewModels
                         int i = 0;
                         while (i < EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Count)
                         {
-                            bool flag4 = (EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7][i].EmergencyList_Model.EmergencyName == EmergencyListInfo.EmergencyName) && (EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7][i].EmergencyList_Model.EmergencyName.Length == EmergencyListInfo.EmergencyName.Length);
-                            if (flag4)
+                            bool sameName = (EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7][i].EmergencyList_Model.EmergencyName == EmergencyListInfo.EmergencyName) && (EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7][i].EmergencyList_Model.EmergencyName.Length == EmergencyListInfo.EmergencyName.Length);
+                            if (sameName)
                             {
                                 break;
                             }
@@ -301,10 +301,10 @@ namespace WRFrqTool_WpfApp.ViewModels
                         }
                         // The loop reaching the end of the bucket means no match was found, so the
                         // new node is added.
-                        bool flag6 = i == EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Count;
-                        if (flag6)
+                        bool notFound = i == EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Count;
+                        if (notFound)
                         {
-                            EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Add(value4);
+                            EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Add(node);
                         }
                     }
                     Emergency_ViewModel.EmergencyListDefaultNameFlagADD(EmergencyListInfo.EmergencyName, EmergencyListHashtable);
@@ -323,8 +323,8 @@ namespace WRFrqTool_WpfApp.ViewModels
             int result;
             for (int i = 0; i < Globals.LenOfRegexDefaultEmergencyNameList; i++)
             {
-                bool flag = Regex.IsMatch(name, Globals.RegexDefaultEmergencyNameList[i]);
-                if (flag)
+                bool matches = Regex.IsMatch(name, Globals.RegexDefaultEmergencyNameList[i]);
+                if (matches)
                 {
                     result = i;
                     return result;
@@ -343,8 +343,8 @@ namespace WRFrqTool_WpfApp.ViewModels
             int result;
             for (int i = 0; i < Globals.LenOfRegexDefaultEmergencyNameList; i++)
             {
-                bool flag = Regex.IsMatch(name, Globals.RegexDefaultEmergencyNameList[i]);
-                if (flag)
+                bool matches = Regex.IsMatch(name, Globals.RegexDefaultEmergencyNameList[i]);
+                if (matches)
                 {
                     result = 0;
                     return result;
@@ -363,8 +363,8 @@ namespace WRFrqTool_WpfApp.ViewModels
             int result;
             for (int i = 0; i < Globals.LenOfRegexDefaultEmergencyNameList; i++)
             {
-                bool flag = Regex.IsMatch(name, Globals.RegexDefaultEmergencyNameList[i]);
-                if (flag)
+                bool matches = Regex.IsMatch(name, Globals.RegexDefaultEmergencyNameList[i]);
+                if (matches)
                 {
                     result = 0;
                     return result;
@@ -382,16 +382,16 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public static int EmergencyListHashtableDelete(Digital_Emergency_Model EmergencyListInfo, int index, Digital_EmergencyHashtable_Model EmergencyListHashtable)
         {
-            bool flag = EmergencyListHashtable == null;
+            bool tableMissing = EmergencyListHashtable == null;
             int result;
-            if (flag)
+            if (tableMissing)
             {
                 result = -1;
             }
             else
             {
-                bool flag2 = EmergencyListInfo == null;
-                if (flag2)
+                bool entryMissing = EmergencyListInfo == null;
+                if (entryMissing)
                 {
                     result = -2;
                 }
@@ -400,16 +400,16 @@ namespace WRFrqTool_WpfApp.ViewModels
                     int i = 0;
                     while (i < EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Count)
                     {
-                        bool flag3 = (EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7][i].EmergencyList_Model.EmergencyName == EmergencyListInfo.EmergencyName) && (EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7][i].EmergencyList_Model.EmergencyName.Length == EmergencyListInfo.EmergencyName.Length);
-                        if (flag3)
+                        bool sameName = (EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7][i].EmergencyList_Model.EmergencyName == EmergencyListInfo.EmergencyName) && (EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7][i].EmergencyList_Model.EmergencyName.Length == EmergencyListInfo.EmergencyName.Length);
+                        if (sameName)
                         {
                             EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].RemoveAt(i);
                             break;
                         }
                         // Stops after the last node even when nothing matched. An empty bucket
                         // never enters the loop, and a missing name is not an error.
-                        bool flag4 = i == EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Count - 1;
-                        if (flag4)
+                        bool lastNode = i == EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Count - 1;
+                        if (lastNode)
                         {
                             break;
                         }
