@@ -69,7 +69,7 @@ namespace WRFrqTool_WpfApp.Windows
 
         #region 元件宣告
 
-        public WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl.NumbericTextBox glbobject;
+        public WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl.NumbericTextBox lostFocusTextBox;
 
         public ViewModels.ToolTuner_ViewModel CMP_ToolTunermodel;
 
@@ -147,15 +147,15 @@ namespace WRFrqTool_WpfApp.Windows
         /// <summary>
         /// 打开节点的页面；已打开时切换到它
         /// </summary>
-        private void Create_TabItem(C_ListView newlist)
+        private void Create_TabItem(C_ListView node)
         {
-            TabItem tab = TunerPageManager.Items.Cast<TabItem>().FirstOrDefault(item => item.Tag == newlist);
+            TabItem tab = TunerPageManager.Items.Cast<TabItem>().FirstOrDefault(item => item.Tag == node);
             if (tab == null)
             {
-                UserControl page = CreatePage(newlist);
+                UserControl page = CreatePage(node);
                 if (page == null)
                     return;
-                tab = new TabItem { Header = newlist.TypeName, Content = page, Tag = newlist };
+                tab = new TabItem { Header = node.TypeName, Content = page, Tag = node };
                 TunerPageManager.Items.Add(tab);
             }
             tab.IsSelected = true;
@@ -286,11 +286,11 @@ namespace WRFrqTool_WpfApp.Windows
         /// </summary>
         private void NumbericTextBox_LostKeyboardFocus(object sender, KeyboardFocusChangedEventArgs e)
         {
-            glbobject = (WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl.NumbericTextBox)sender;
-            Dispatcher.BeginInvoke(new Action(() => glbobject.RaiseEvent(new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left) { RoutedEvent = PreviewMouseUpEvent })));
+            lostFocusTextBox = (WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl.NumbericTextBox)sender;
+            Dispatcher.BeginInvoke(new Action(() => lostFocusTextBox.RaiseEvent(new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left) { RoutedEvent = PreviewMouseUpEvent })));
         }
 
-        private void treeDigitalRadio_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
+        private void treeTunerTool_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
         {
             if (e.NewValue != null)
                 Create_TabItem((C_ListView)e.NewValue);
@@ -299,7 +299,7 @@ namespace WRFrqTool_WpfApp.Windows
         /// <summary>
         /// 双击选中的节点：重新打开其页面
         /// </summary>
-        private void treeDigitalRadio_MouseDoubleClick(object sender, MouseButtonEventArgs e)
+        private void treeTunerTool_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
             if (treeTunerTool.SelectedItem != null)
                 Create_TabItem((C_ListView)treeTunerTool.SelectedItem);
@@ -308,7 +308,7 @@ namespace WRFrqTool_WpfApp.Windows
         /// <summary>
         /// 选中的节点展开
         /// </summary>
-        private void treeDigitalRadio_Selected(object sender, RoutedEventArgs e)
+        private void treeTunerTool_Selected(object sender, RoutedEventArgs e)
         {
             ((TreeViewItem)e.OriginalSource).IsExpanded = true;
         }
