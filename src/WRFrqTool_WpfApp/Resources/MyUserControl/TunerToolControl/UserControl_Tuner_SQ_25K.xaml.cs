@@ -18,11 +18,11 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
             InitializeComponent();
         }
 
-        Window_Tuner _m;
+        Window_Tuner _tunerWindow;
         public UserControl_Tuner_SQ_25K(Window_Tuner main_Window)
         {
             InitializeComponent();
-            _m = main_Window;
+            _tunerWindow = main_Window;
             ListViewRX_SQ.ItemsSource = MainWindow.Instance.ViewModelTuner.SetInfo.TunerFreqBandCurrent.RX_SQ_ViewModel.SQ1_25K_Show_List;
         }
 
@@ -34,17 +34,17 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         {
             // Nothing is sent when the control was built with the parameterless constructor or no
             // USB device is open; the call returns silently.
-            if (_m == null || _m.USBPort_Model.CurrentOpenUsbDevice == null)
+            if (_tunerWindow == null || _tunerWindow.USBPort_Model.CurrentOpenUsbDevice == null)
             {
                 return ;
             }
 
             Byte[] CallComSetSQ = new Byte[MarcoCommand.MaxCommBufLen];    //SQ
-            Int32 hexargs = CallComSetSQ.Length;
+            Int32 bufLen = CallComSetSQ.Length;
 
             // Every byte starts at zero so that fields not written below go out as zero rather
             // than leftover data.
-            for (Int32 i = 0; i < hexargs; i++)
+            for (Int32 i = 0; i < bufLen; i++)
             {
                 CallComSetSQ[i] = 0x00;
             }
@@ -87,7 +87,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
             }
 
             // The command buffer goes to the radio through the tuner link (a COMM_PROTOCOL frame of
-            // mode 0x91 over _m.USBPort_Model) as the row's value in the datatype's area.
+            // mode 0x91 over _tunerWindow.USBPort_Model) as the row's value in the datatype's area.
             MainWindow.Instance.TunerModel.Write(datatype, item.No, TunerModel.RamRows, CallComSetSQ);
         }
 
