@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Threading;
 using WRFrqTool_WpfApp.Models.Serial_Models;
+using WRFrqTool_WpfApp.Resources.Windows;
 
 namespace WRFrqTool_WpfApp.ViewModels.ToolUpdateViewModels
 {
@@ -137,9 +138,9 @@ namespace WRFrqTool_WpfApp.ViewModels.ToolUpdateViewModels
         {
             int nums = PackNums(file);
             _ToolUpdate_WriteACKQueue.Clear();
-            DataRW_State = 255;//DATATYPE_Handshake
+            DataRW_State = (int)Window_UpdateTool.e_DataRW_State.DATATYPE_Handshake;
             bool ok = Exchange(send, new byte[] { fileType });
-            DataRW_State = 1;//DATATYPE_WriteBin
+            DataRW_State = (int)Window_UpdateTool.e_DataRW_State.DATATYPE_WriteBin;
             for (int i = 0; ok && i < nums; i++)
             {
                 byte[] pack = Pack(file, i);
@@ -151,7 +152,7 @@ namespace WRFrqTool_WpfApp.ViewModels.ToolUpdateViewModels
                 pack.CopyTo(data, 4);
                 ok = Exchange(send, data) && progress(100 * (i + 1) / nums);
             }
-            DataRW_State = 254;//DATATYPE_RW_OVER
+            DataRW_State = (int)Window_UpdateTool.e_DataRW_State.DATATYPE_RW_OVER;
             return ok && Exchange(send, new byte[] { fileType });
         }
 
