@@ -982,21 +982,21 @@ namespace WRFrqTool_WpfApp.ViewModels
             input.RadioSettings_PageModel.RandomSortValue = data[23];
             input.RadioSettings_PageModel.ChannelSpacingGroupCheck = data[24];
             // The UHF range is marked locked when the two 4-byte words at 25 and 29 are equal.
-            uint ui_Max = (uint)(data[25] * 0x1000000 + data[26] * 0x10000 + data[27] * 0x100 + data[28]);
-            uint ui_Min = (uint)(data[29] * 0x1000000 + data[30] * 0x10000 + data[31] * 0x100 + data[32]);
+            uint uiUHFMin = (uint)(data[25] * 0x1000000 + data[26] * 0x10000 + data[27] * 0x100 + data[28]);
+            uint uiUHFMax = (uint)(data[29] * 0x1000000 + data[30] * 0x10000 + data[31] * 0x100 + data[32]);
             input.RadioSettings_PageModel.UHFlockValue = false;
-            if (ui_Max == ui_Min)
+            if (uiUHFMin == uiUHFMax)
             {
                 input.RadioSettings_PageModel.UHFlockValue = true;
             }
-            string strUHFMin;
+            string strUHFFrq;
             // Shown in MHz with five decimal digits. For example, 40012500 becomes "400.12500".
-            strUHFMin = FrqValueToText((uint)((data[25] << 24) + (data[26] << 16) + (data[27] << 8) + data[28]));
-            input.RadioSettings_PageModel.UHFMinFrq = strUHFMin;
-            input.RadioSettings_PageModel.UHFMinFrqLocked = strUHFMin;
-            strUHFMin = FrqValueToText((uint)((data[29] << 24) + (data[30] << 16) + (data[31] << 8) + data[32]));
-            input.RadioSettings_PageModel.UHFMaxFrq = strUHFMin;
-            input.RadioSettings_PageModel.UHFMaxFrqLocked = strUHFMin;
+            strUHFFrq = FrqValueToText((uint)((data[25] << 24) + (data[26] << 16) + (data[27] << 8) + data[28]));
+            input.RadioSettings_PageModel.UHFMinFrq = strUHFFrq;
+            input.RadioSettings_PageModel.UHFMinFrqLocked = strUHFFrq;
+            strUHFFrq = FrqValueToText((uint)((data[29] << 24) + (data[30] << 16) + (data[31] << 8) + data[32]));
+            input.RadioSettings_PageModel.UHFMaxFrq = strUHFFrq;
+            input.RadioSettings_PageModel.UHFMaxFrqLocked = strUHFFrq;
             string strVhfMin, strVhfMax;
             strVhfMin = FrqValueToText((uint)((data[33] << 24) + (data[34] << 16) + (data[35] << 8) + data[36]));
             input.RadioSettings_PageModel.VHFMinFrq = strVhfMin;
