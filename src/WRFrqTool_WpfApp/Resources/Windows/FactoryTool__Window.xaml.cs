@@ -55,8 +55,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// </summary>
         private void TextBox_Frequency_Range1_MinChanged(object sender, TextChangedEventArgs e)
         {
-            bool flag = this.TextBox_Frequency_Range1_Min.Text.Length <= 8;
-            if (flag)
+            bool fitsEightChars = this.TextBox_Frequency_Range1_Min.Text.Length <= 8;
+            if (fitsEightChars)
             {
                 this.TextBox_Frequency_Range1_Min.MaxWidth = (double)this.TextBox_Frequency_Range1_Min.Text.Length * 
                     this.TextBox_Frequency_Range1_Min.FontSize;
@@ -70,10 +70,10 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// </summary>
         private void PreviewTextInputLimit(object sender, TextCompositionEventArgs e)
         {
-            bool flag = this.TextBox_Frequency_Range1_Min.Text.Length > Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMin.Length ||
+            bool isFull = this.TextBox_Frequency_Range1_Min.Text.Length > Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMin.Length ||
                 (this.TextBox_Frequency_Range1_Min.Text.Length == Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMin.Length && 
                 this.TextBox_Frequency_Range1_Min.SelectionLength == 0);
-            if (flag)
+            if (isFull)
             {
                 e.Handled = true;
             }
@@ -81,8 +81,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
 
         private void TextBox_Frequency_Range1_MaxChanged(object sender, TextChangedEventArgs e)
         {
-            bool flag = this.TextBox_Frequency_Range1_Max.Text.Length <= 8;
-            if (flag)
+            bool fitsEightChars = this.TextBox_Frequency_Range1_Max.Text.Length <= 8;
+            if (fitsEightChars)
             {
                 this.TextBox_Frequency_Range1_Max.MaxWidth = (double)this.TextBox_Frequency_Range1_Max.Text.Length *
                     this.TextBox_Frequency_Range1_Max.FontSize;
@@ -96,8 +96,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         private void Button_FactoryRead(object sender, RoutedEventArgs e)
         {
             Globals.VP_RadioInformation_Model.Factory.EventFlag = 1;
-            bool flag = Globals.NVConfigModel != null;
-            if (flag)
+            bool hasConfig = Globals.NVConfigModel != null;
+            if (hasConfig)
             {
                 this.SendFactoryEvent();
             }
@@ -147,9 +147,9 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         private void Button_FactoryWrite(object sender, RoutedEventArgs e)
         {
             Globals.VP_RadioInformation_Model.Factory.EventFlag = 2;
-            bool flag = Globals.NVConfigModel != null;
+            bool hasConfig = Globals.NVConfigModel != null;
 
-            if (flag)
+            if (hasConfig)
             {
                 Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMin = this.TextBox_Frequency_Range1_Min.Text;
                 Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMax = this.TextBox_Frequency_Range1_Max.Text;
@@ -221,13 +221,13 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         {
             // The header is the event flag followed by fixed bytes. Byte 5 is later read as
             // the button state. UsbHidSendData must be at least 14 bytes long.
-            byte[] dstArray = new byte[]
+            byte[] header = new byte[]
             {
                 Convert.ToByte(Globals.VP_RadioInformation_Model.Factory.EventFlag),
                 68, 2, 0, 0, 0, 0, 0x00, 0x34, 0x00, 0x00, 0x00, 0x00, 0x00
             };
 
-            Array.Copy(dstArray, Globals.UsbHidSendData, dstArray.Length);
+            Array.Copy(header, Globals.UsbHidSendData, header.Length);
 
             base.Cursor = System.Windows.Input.Cursors.ArrowCD;
 
@@ -386,9 +386,9 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// </summary>
         private void FrequencyComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            bool flag = this.ComboBox_Radio_PresetCH_1_CH.Items.Count != Globals.NV_Data_Zones_Channels_Config.Normal_Channels_Num_Default;
+            bool listSizeChanged = this.ComboBox_Radio_PresetCH_1_CH.Items.Count != Globals.NV_Data_Zones_Channels_Config.Normal_Channels_Num_Default;
 
-            if (flag)
+            if (listSizeChanged)
             {
                 this.ComboBox_Radio_PresetCH_1_CH.ItemsSource = null;
                 this.ComboBox_Radio_PresetCH_1_CH.Items.Clear();
@@ -420,9 +420,9 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// </summary>
         private void ComboBox_AZoneIndex_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            bool flag = ComboBox_Radio_ZoneIndex.SelectedIndex > 0 && 
+            bool zoneChosenBothModesZero = ComboBox_Radio_ZoneIndex.SelectedIndex > 0 && 
                 (( ComboBox_Radio_CHDisplayModeA.SelectedIndex == ComboBox_Radio_CHDisplayModeB.SelectedIndex) && ComboBox_Radio_CHDisplayModeA.SelectedIndex == 0);
-            if (flag)
+            if (zoneChosenBothModesZero)
             {
                 this.ComboBox_Radio_CHDisplayModeA.SelectedIndex = 1;
             }
@@ -430,9 +430,9 @@ namespace WRFrqTool_WpfApp.Resources.Windows
 
         private void ComboBox_BZoneIndex_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            bool flag = ComboBox_Radio_BZoneIndex.SelectedIndex > 0 &&
+            bool zoneChosenBothModesZero = ComboBox_Radio_BZoneIndex.SelectedIndex > 0 &&
                 ((ComboBox_Radio_CHDisplayModeA.SelectedIndex == ComboBox_Radio_CHDisplayModeB.SelectedIndex) && ComboBox_Radio_CHDisplayModeA.SelectedIndex == 0);
-            if (flag)
+            if (zoneChosenBothModesZero)
             {
                 this.ComboBox_Radio_CHDisplayModeB.SelectedIndex = 1;
             }
