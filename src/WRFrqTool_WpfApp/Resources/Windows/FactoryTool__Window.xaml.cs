@@ -95,7 +95,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// </summary>
         private void Button_FactoryRead(object sender, RoutedEventArgs e)
         {
-            Globals.VP_RadioInformation_Model.Factory.EventFlag = 1;
+            Globals.VP_RadioInformation_Model.Factory.EventFlag = Globals.EventFlagFactoryInfo_READ;
             bool hasConfig = Globals.NVConfigModel != null;
             if (hasConfig)
             {
@@ -146,7 +146,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// </summary>
         private void Button_FactoryWrite(object sender, RoutedEventArgs e)
         {
-            Globals.VP_RadioInformation_Model.Factory.EventFlag = 2;
+            Globals.VP_RadioInformation_Model.Factory.EventFlag = Globals.EventFlagFactoryInfo_WRITE;
             bool hasConfig = Globals.NVConfigModel != null;
 
             if (hasConfig)
