@@ -946,15 +946,15 @@ namespace WRFrqTool_WpfApp.ViewModels
         public static bool SetRadioSettings_PageData(MainWindowViewModel input, byte[] data)
         {
             input.RadioSettings_PageModel.Radio_VOXLevel = data[0];
-            input.RadioSettings_PageModel.Scan = (int)data[1];
-            input.RadioSettings_PageModel.RX_Low_Battery_Interval = (int)data[2];
+            input.RadioSettings_PageModel.Scan = data[1];
+            input.RadioSettings_PageModel.RX_Low_Battery_Interval = data[2];
             input.RadioSettings_PageModel.Radio_BacklightTiming = data[3];
-            input.RadioSettings_OtherModel.Radio_KEYPADSETTONES = (int)data[4];
-            input.RadioSettings_PageModel.NormalRxAllowTx = (int)data[5];
-            input.RadioSettings_PageModel.EmergenceRxAllowTx = (int)data[6];
+            input.RadioSettings_OtherModel.Radio_KEYPADSETTONES = data[4];
+            input.RadioSettings_PageModel.NormalRxAllowTx = data[5];
+            input.RadioSettings_PageModel.EmergenceRxAllowTx = data[6];
             input.RadioSettings_PageModel.IsPublicZoneEnable = data[7] != 0;
 
-            input.RadioSettings_PageModel.BatteryIndex = (int)data[8];
+            input.RadioSettings_PageModel.BatteryIndex = data[8];
             // 0xFF is a timeout of 0, as GetRadioSettings_PageData writes it.
             if (data[9] == 0xFF)
             {
@@ -962,23 +962,23 @@ namespace WRFrqTool_WpfApp.ViewModels
             }
             else
             {
-                input.RadioSettings_PageModel.Radio_TOT = (uint)((int)data[9] * 15 + 15);
+                input.RadioSettings_PageModel.Radio_TOT = (uint)(data[9] * 15 + 15);
             }
-            input.RadioSettings_PageModel.Tx_TOT_AlertTone = (int)data[10];
+            input.RadioSettings_PageModel.Tx_TOT_AlertTone = data[10];
             input.RadioSettings_PageModel.Radio_TOTRekeyDelay = data[11].ToString();
-            input.RadioSettings_PageModel.TX_ReKey_Countdown = (int)data[12];
-            input.RadioSettings_PageModel.TX_TOT_ReKey_Resets_Timeout = (int)data[13];
-            input.RadioSettings_PageModel.TxTimerEarlyWarning = (int)data[14];
+            input.RadioSettings_PageModel.TX_ReKey_Countdown = data[12];
+            input.RadioSettings_PageModel.TX_TOT_ReKey_Resets_Timeout = data[13];
+            input.RadioSettings_PageModel.TxTimerEarlyWarning = data[14];
 
-            input.RadioSettings_PageModel.TxTimerEarlyTime = (int)data[15];
-            input.RadioSettings_PageModel.Tx_Low_Battery_Interval = (int)data[16];
-            input.RadioSettings_PageModel.TxTimerValue = (int)data[17];
+            input.RadioSettings_PageModel.TxTimerEarlyTime = data[15];
+            input.RadioSettings_PageModel.Tx_Low_Battery_Interval = data[16];
+            input.RadioSettings_PageModel.TxTimerValue = data[17];
 
-            input.RadioSettings_PageModel.PTTIdInfoValue = (int)data[18];
-            input.RadioSettings_PageModel.PTTIdToneIndex = (int)data[19];
-            input.RadioSettings_PageModel.APRO_Installed_Options = (int)data[20];
-            input.RadioSettings_PageModel.Bluetooth_Installed_Options = (int)data[21];
-            input.RadioSettings_PageModel.GPS_Installed_Options = (int)data[22];
+            input.RadioSettings_PageModel.PTTIdInfoValue = data[18];
+            input.RadioSettings_PageModel.PTTIdToneIndex = data[19];
+            input.RadioSettings_PageModel.APRO_Installed_Options = data[20];
+            input.RadioSettings_PageModel.Bluetooth_Installed_Options = data[21];
+            input.RadioSettings_PageModel.GPS_Installed_Options = data[22];
             input.RadioSettings_PageModel.RandomSortValue = data[23];
             input.RadioSettings_PageModel.ChannelSpacingGroupCheck = data[24];
             // The UHF range is marked locked when the two 4-byte words at 25 and 29 are equal.
@@ -1003,7 +1003,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             strVhfMax = FrqValueToText((uint)((data[37] << 24) + (data[38] << 16) + (data[39] << 8) + data[40]));
             input.RadioSettings_PageModel.VHFMaxFrq = strVhfMax;
 
-            input.RadioSettings_PageModel.FlashlightGrade = (int)data[41];
+            input.RadioSettings_PageModel.FlashlightGrade = data[41];
             // Byte 42 is split: the low four bits are the SOS mode and the high four bits are
             // MolyDetectTime. For example, 0x35 gives mode 5 and time 3.
             input.RadioSettings_PageModel.SOSMode = data[42] & 0x0f;
@@ -1017,10 +1017,10 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public static bool SetRadioDigitalServicesSettings(MainWindowViewModel input, byte[] data)
         {
-            input.RadioSettings_DigitalModel.OpenVoice = (int)data[0];
-            input.RadioSettings_DigitalModel.TDMA_Enable = (int)data[1];
-            input.RadioSettings_DigitalModel.TDMA_ChannelReqCount = (int)data[2];
-            input.RadioSettings_DigitalModel.CCIsEnable = (int)data[3];
+            input.RadioSettings_DigitalModel.OpenVoice = data[0];
+            input.RadioSettings_DigitalModel.TDMA_Enable = data[1];
+            input.RadioSettings_DigitalModel.TDMA_ChannelReqCount = data[2];
+            input.RadioSettings_DigitalModel.CCIsEnable = data[3];
             System.Diagnostics.Debug.WriteLine("CCIsEnable:" + input.RadioSettings_DigitalModel.CCIsEnable);
             // Little-endian, matching GetRadioDigitalSettings. For example, 2C 01 00 00 reads as
             // 300.
@@ -1028,8 +1028,8 @@ namespace WRFrqTool_WpfApp.ViewModels
             input.RadioSettings_DigitalModel.CCRX = uitmp.ToString();
             uitmp = (uint)(data[8] + data[9] * 256 + data[10] * 65536 + data[11] * 16777216);
             input.RadioSettings_DigitalModel.CCTX = uitmp.ToString();
-            input.RadioSettings_DigitalModel.UTCTimeOffset = (int)data[12];
-            input.RadioSettings_DigitalModel.Nct_dmr = (int)data[13];
+            input.RadioSettings_DigitalModel.UTCTimeOffset = data[12];
+            input.RadioSettings_DigitalModel.Nct_dmr = data[13];
 
             return true;
         }
@@ -1317,25 +1317,25 @@ namespace WRFrqTool_WpfApp.ViewModels
             int addoffset = 0;
 
             Array.Copy(data, 0, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.PositioningEnbaled = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.PositioningEnbaled = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1";
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.SatelliteSystemBds = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.SatelliteSystemBds = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1";
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.SatelliteSystemGps = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.SatelliteSystemGps = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1";
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.SatelliteSystemGlonass = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.SatelliteSystemGlonass = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1";
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.SatelliteSystemGalileo = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.SatelliteSystemGalileo = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1";
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.AntennaBuilt = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.AntennaBuilt = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1";
             addoffset += RadioInfoRW_ViewModel.RadioInfoRW_Pack_LEN;
             Array.Copy(data, addoffset, bufftmp, 0, 16);
-            input.RadioSettings_GPSSettingModel.AntennaExternal = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1" ? true : false;
+            input.RadioSettings_GPSSettingModel.AntennaExternal = RadioTextEncoding.GetString(bufftmp).TrimEnd('\0') == "1";
 
             return true;
         }
@@ -1358,7 +1358,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             Object obj = null;
             if (this.RadioInfoRW_ReadACKQueue.Count <= 0)
             {
-                return (Object)null;
+                return null;
             }
 
             obj = this.RadioInfoRW_ReadACKQueue.Dequeue();
@@ -1379,7 +1379,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             Object obj = null;
             if (this.RadioInfoRW_WriteACKQueue.Count <= 0)
             {
-                return (Object)null;
+                return null;
             }
 
             obj = this.RadioInfoRW_WriteACKQueue.Dequeue();

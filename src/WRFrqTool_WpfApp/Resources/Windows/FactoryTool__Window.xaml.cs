@@ -58,7 +58,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             bool fitsEightChars = this.TextBox_Frequency_Range1_Min.Text.Length <= 8;
             if (fitsEightChars)
             {
-                this.TextBox_Frequency_Range1_Min.MaxWidth = (double)this.TextBox_Frequency_Range1_Min.Text.Length * 
+                this.TextBox_Frequency_Range1_Min.MaxWidth = this.TextBox_Frequency_Range1_Min.Text.Length * 
                     this.TextBox_Frequency_Range1_Min.FontSize;
             }
         }
@@ -84,7 +84,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             bool fitsEightChars = this.TextBox_Frequency_Range1_Max.Text.Length <= 8;
             if (fitsEightChars)
             {
-                this.TextBox_Frequency_Range1_Max.MaxWidth = (double)this.TextBox_Frequency_Range1_Max.Text.Length *
+                this.TextBox_Frequency_Range1_Max.MaxWidth = this.TextBox_Frequency_Range1_Max.Text.Length *
                     this.TextBox_Frequency_Range1_Max.FontSize;
             }
         }

@@ -54,7 +54,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
             CallComSetSQ[1] = (Byte)SerialCommands.Write;
 
             // COMMAND LENGTH
-            CallComSetSQ[2] = (Byte)38;
+            CallComSetSQ[2] = 38;
 
             // SQ
             CallComSetSQ[3] = datatype;
