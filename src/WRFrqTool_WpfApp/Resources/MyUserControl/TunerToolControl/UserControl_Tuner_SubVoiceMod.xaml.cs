@@ -26,8 +26,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         {
             InitializeComponent();
             ViewModels.ToolTunerViewModels.Tuner_TxSubVoiceMod_ViewModel model = MainWindow.Instance.ViewModelTuner.SetInfo.TunerFreqBandCurrent.TxSubVoiceMod_ViewModel;
-            ListViewRX_SQ.ItemsSource = model.TxSubvoiceMod_ShowList;
-            ListViewRX_TVSET.ItemsSource = model.TxSubvoiceMod_CTCSSShowList;
+            ListViewSubVoiceMod.ItemsSource = model.TxSubvoiceMod_ShowList;
+            ListViewCTCSSMod.ItemsSource = model.TxSubvoiceMod_CTCSSShowList;
         }
         #region Common 
 

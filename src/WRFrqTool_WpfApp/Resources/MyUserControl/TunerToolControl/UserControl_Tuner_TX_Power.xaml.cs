@@ -23,7 +23,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
             // Binds to the tuner window itself, so template bindings resolve against Window_Tuner
             // members. The rows are the current band's frequency points; a row's slider or box sends that row.
             this.DataContext = main_Window;
-            ListViewRX_TVSET.ItemsSource = Window_Tuner.TunerSetList;
+            ListViewTX_Power.ItemsSource = Window_Tuner.TunerSetList;
             StepNum.MaximumValue = Window_Tuner.TunerSetList.Count - 1;
         }
 

@@ -28,7 +28,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         public UserControl_Tuner_TxDigitalMod(Window_Tuner main_Window)
         {
             InitializeComponent();
-            ListViewRX_TVSET.ItemsSource = MainWindow.Instance.ViewModelTuner.SetInfo.TunerFreqBandCurrent.TxDigitalMod_ViewModel.Show_List;
+            ListViewTxDigitalMod.ItemsSource = MainWindow.Instance.ViewModelTuner.SetInfo.TunerFreqBandCurrent.TxDigitalMod_ViewModel.Show_List;
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         {
             InitializeComponent();
             this.DataContext = main_Window;
-            ListViewRX_SQ.ItemsSource = Window_Tuner.TunerSetList;
+            ListViewTxSubVoiceMod_12_5K.ItemsSource = Window_Tuner.TunerSetList;
             StepNum.MaximumValue = Window_Tuner.TunerSetList.Count - 1;
         }
 

@@ -27,7 +27,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         /// </summary>
         public UserControl_Tuner_TxSubVoiceMod_25K()
         {
-            // Loads the XAML, fills the ListViewRX_SQ and StepNum fields and wires the
+            // Loads the XAML, fills the ListViewTxSubVoiceMod_25K and StepNum fields and wires the
             // PreviewMouseLeftButtonUp handlers. Any use of those named elements must come after
             // this call.
             InitializeComponent();
@@ -43,7 +43,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
             // Without it, the named fields stay null and the tunnelling mouse-up handlers on the
             // Borders never attach. The rows are the current band's 25K sub-audio values.
             InitializeComponent();
-            ListViewRX_SQ.ItemsSource = MainWindow.Instance.ViewModelTuner.SetInfo.TunerFreqBandCurrent.TxSubVoiceMod_ViewModel.TxSubvoiceMod_25K_Show_List;
+            ListViewTxSubVoiceMod_25K.ItemsSource = MainWindow.Instance.ViewModelTuner.SetInfo.TunerFreqBandCurrent.TxSubVoiceMod_ViewModel.TxSubvoiceMod_25K_Show_List;
         }
 
         #endregion
