@@ -12,6 +12,7 @@ using Microsoft.Practices.Prism.Commands;
 using Microsoft.Practices.Prism.ViewModel;
 using WRFrqTool_WpfApp.Models.RadioInfo;
 using WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting;
+using WRFrqTool_WpfApp.Resources.MyUserControl;
 
 namespace WRFrqTool_WpfApp.ViewModels
 {
@@ -583,7 +584,7 @@ namespace WRFrqTool_WpfApp.ViewModels
             {
                 ret[2] = 1;
             }
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < UserControl_PrivacySetting.PrivacyKeyCount; i++)
             {
                 Array.Copy(StringToHex(PrivacyKey(input, i)), 0, ret, 3 + 2 * i, 2);
             }
@@ -1078,7 +1079,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                 input.RadioSettings_DigitalModel.Digital_PrivacySetting_List = new ObservableCollection<ComoboxItem>();
             }
             ObservableCollection<ComoboxItem> keys = input.RadioSettings_DigitalModel.Digital_PrivacySetting_List;
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < UserControl_PrivacySetting.PrivacyKeyCount; i++)
             {
                 string key = BitConverter.ToString(data, 3 + 2 * i, 2).Replace("-", "");
                 if (i < keys.Count)
