@@ -229,19 +229,16 @@ namespace WRFrqTool_WpfApp.ViewModels
             ret[26] = (byte)((frqutil & 0x00ff0000) >> 16);
             ret[27] = (byte)((frqutil & 0x0000ff00) >> 8);
             ret[28] = (byte)(frqutil & 0x000000ff);
-            frqutil = 0x00;
             frqutil = FrqTextToValue(input.RadioSettings_PageModel.UHFMaxFrq);
             ret[29] = (byte)((frqutil & 0xff000000) >> 24);
             ret[30] = (byte)((frqutil & 0x00ff0000) >> 16);
             ret[31] = (byte)((frqutil & 0x0000ff00) >> 8);
             ret[32] = (byte)(frqutil & 0x000000ff);
-            frqutil = 0x00;
             frqutil = FrqTextToValue(input.RadioSettings_PageModel.VHFMinFrq);
             ret[33] = (byte)((frqutil & 0xff000000) >> 24);
             ret[34] = (byte)((frqutil & 0x00ff0000) >> 16);
             ret[35] = (byte)((frqutil & 0x0000ff00) >> 8);
             ret[36] = (byte)(frqutil & 0x000000ff);
-            frqutil = 0x00;
             frqutil = FrqTextToValue(input.RadioSettings_PageModel.VHFMaxFrq);
             ret[37] = (byte)((frqutil & 0xff000000) >> 24);
             ret[38] = (byte)((frqutil & 0x00ff0000) >> 16);
@@ -459,7 +456,6 @@ namespace WRFrqTool_WpfApp.ViewModels
             ret[5] = (byte)((uitmp & 0x000000ff00) >> 8);
             ret[6] = (byte)((uitmp & 0x0000ff0000) >> 16);
             ret[7] = (byte)((uitmp & 0x00ff000000) >> 24);
-            uitmp = 0x00;
             uint.TryParse(input.RadioSettings_DigitalModel.CCTX, out uitmp);
             ret[8] = (byte)(uitmp & 0x00000000ff);
             ret[9] = (byte)((uitmp & 0x000000ff00) >> 8);
