@@ -20,10 +20,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     public partial class UserControl_DigitalContact : UserControl
     {
         /// <summary>
-        /// Raises text messages to its subscribers. It is paired with vEvent, which shows them.
+        /// Raises text messages to its subscribers. It is paired with messageBoxSubscriber, which shows them.
         /// </summary>
         DelegateBoilerEvent boilerEvent;
-        subscribEvent vEvent;
+        subscribEvent messageBoxSubscriber;
         /// <summary>
         /// The last selected row indexes for the name and ID cells, kept between focus events.
         /// </summary>
@@ -47,8 +47,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         {
             InitializeComponent();
             boilerEvent = new DelegateBoilerEvent();
-            vEvent = new subscribEvent();
-            boilerEvent.MessageShow += vEvent.printf;
+            messageBoxSubscriber = new subscribEvent();
+            boilerEvent.MessageShow += messageBoxSubscriber.printf;
             DataContext = ContactVM = main_Window.MainViewModel.ContactViewModel;
             ContactHashtableRebuild();
         }
@@ -213,12 +213,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         //导入按钮：以文件中的联系人替换联系人列表，不能登记的行（重名、重复 ID、ID 超出范围）略去
         private void DigitalContactList_Import_Click(object sender, RoutedEventArgs e)
         {
-            OpenFileDialog Dialog1 = new OpenFileDialog { Filter = CsvContactFilter };
-            if (Dialog1.ShowDialog() == true && File.Exists(Dialog1.FileName))
+            OpenFileDialog openFileDialog = new OpenFileDialog { Filter = CsvContactFilter };
+            if (openFileDialog.ShowDialog() == true && File.Exists(openFileDialog.FileName))
             {
                 ContactVM.DigitalContact_List.Clear();
                 ContactHashtableRebuild();
-                foreach (string[] item in File.ReadAllLines(Dialog1.FileName, Encoding.GetEncoding("GB2312")).Skip(1).Select(line => line.Split(',')).Where(item => item.Length == 4))
+                foreach (string[] item in File.ReadAllLines(openFileDialog.FileName, Encoding.GetEncoding("GB2312")).Skip(1).Select(line => line.Split(',')).Where(item => item.Length == 4))
                 {
                     Contact_Model contact = new Contact_Model { Name = item[0], Type = int.Parse(item[1]), ID = item[2], RecTone = int.Parse(item[3]) };
                     if (Contact_ViewModel.ContactADD(contact, ContactVM.ContactHashtable) == ContactHashtable_Model.Hashtable_OK)
