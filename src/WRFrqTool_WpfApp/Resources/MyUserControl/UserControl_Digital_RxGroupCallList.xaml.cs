@@ -20,12 +20,12 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         /// <summary>
         /// View over the contact list. The filter below decides which contacts it shows.
         /// </summary>
-        private ICollectionView Myview;
+        private ICollectionView availableView;
         /// <summary>
         /// Holds the left/right side choice used when filtering contacts.
         /// </summary>
         private GroupCallContactFilter filter;
-        private ListCollectionView listview;
+        private ListCollectionView memberView;
 
         /// <summary>
         /// Focus-loss state for the name box, kept across events.
@@ -52,8 +52,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             InitializeComponent();
             RxGroupCallListVM = main_Window.MainViewModel.RxGroupCallListViewModel;
             ContactList = main_Window.MainViewModel.ContactViewModel.DigitalContact_List;
-            Myview = new ListCollectionView(ContactList);
-            listview = new ListCollectionView(ContactList);
+            availableView = new ListCollectionView(ContactList);
+            memberView = new ListCollectionView(ContactList);
             // Members read from a file are copies: each list takes the contacts of the same names.
             foreach (RxGroupCallList_Model item in RxGroupCallListVM.RxGroupCallList_List)
             {
@@ -81,8 +81,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             TextBlock_Rx_GroupListNumber.Text = list.Count.ToString();
 
             filter = new GroupCallContactFilter(2, current != null ? current.DigitalContact_List : new ObservableCollection<Contact_Model>());
-            Myview.Filter = filter.FilterAvailableItem;
-            listview.Filter = filter.FilterMenberItem;
+            availableView.Filter = filter.FilterAvailableItem;
+            memberView.Filter = filter.FilterMenberItem;
         }
 
         //Name LostKeyboardFocus：名称不可为空、不可与其它列表重名
@@ -108,7 +108,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         //显示
         private void LeftListBox_ContactList_Loaded(object sender, RoutedEventArgs e)
         {
-            LeftListBox_ContactList.ItemsSource = Myview;
+            LeftListBox_ContactList.ItemsSource = availableView;
             ShowRxGroupCallList(RxGroupCallListVM.CurrentRxGroupCallList_Index);
         }
         //移除
@@ -143,8 +143,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                     current.DigitalContact_List.Remove(contact);
                 }
             }
-            Myview.Refresh();
-            listview.Refresh();
+            availableView.Refresh();
+            memberView.Refresh();
         }
         private void RightListBox_GroupCallListContactList_SourceUpdated(object sender, EventArgs e)
         {
@@ -153,17 +153,17 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         private void Button_GroupListADD_Click(object sender, RoutedEventArgs e)
         {
             ObservableCollection<RxGroupCallList_Model> list = RxGroupCallListVM.RxGroupCallList_List;
-            GROUPCALLType flag = Enum.GetValues(typeof(GROUPCALLType)).Cast<GROUPCALLType>()
+            GROUPCALLType freeType = Enum.GetValues(typeof(GROUPCALLType)).Cast<GROUPCALLType>()
                 .FirstOrDefault(type => !RxGroupCallListVM.GroupCallListHashtable.NameHashtable.ContainsKey(ChannelCommon._RxGroupCallListDefaultName + (int)type));
-            if (flag == 0)
+            if (freeType == 0)
             {
                 MessageBox.Show(TextManage.FindValue("ViewInfo_RxGroupList_Full"));
                 return;
             }
             RxGroupCallList_Model item = new RxGroupCallList_Model
             {
-                Name = ChannelCommon._RxGroupCallListDefaultName + (int)flag,
-                GroupCallListDefaultNameFlag = (int)flag,
+                Name = ChannelCommon._RxGroupCallListDefaultName + (int)freeType,
+                GroupCallListDefaultNameFlag = (int)freeType,
                 indexid = list.Count + 1
             };
             list.Add(item);
@@ -209,7 +209,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
         private void RightListBox_GroupCallListContactList_Loaded(object sender, RoutedEventArgs e)
         {
-            RightListBox_GroupCallListContactList.ItemsSource = listview;
+            RightListBox_GroupCallListContactList.ItemsSource = memberView;
         }
     }
 
