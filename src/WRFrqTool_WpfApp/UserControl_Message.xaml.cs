@@ -56,15 +56,15 @@ namespace WRFrqTool_WpfApp
 
             for (int i = 0; i < this.MessageVM.TextList.Count; i++)
             {
-                QuickTextData_Model p = this.MessageVM.TextList[i];
+                QuickTextData_Model item = this.MessageVM.TextList[i];
 
-                if (string.CompareOrdinal(p.QuickText, "{0}") == 0)
+                if (string.CompareOrdinal(item.QuickText, "{0}") == 0)
                 {
                     while (this.MessageVM.TextList.Any(q => q.QuickText == "{0}-" + count))
                     {
                         count++;
                     }
-                    p.QuickText = "{0}-" + count;
+                    item.QuickText = "{0}-" + count;
 
                     count++;
                 }
