@@ -27,7 +27,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl
                                                                                                     "MaxValue",
                                                                                                     typeof(uint),
                                                                                                     typeof(HexToTextbox),
-                                                                                                    new PropertyMetadata((uint)uint.MaxValue));
+                                                                                                    new PropertyMetadata(uint.MaxValue));
 
         /// <summary>
         /// 设置循环数字文本框的最小值的一般性依赖属性
@@ -117,7 +117,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl
                 PreviewTextChanged(this, e);
             }
 
-            UInt32 iNewValue = (uint)0;
+            UInt32 iNewValue = 0;
             string strTextBoxContent = this.Text;
             // Only a lowercase "0x" is stripped; "0X" fails the hex test.
             if (strTextBoxContent.Contains("0x") == true)
@@ -150,7 +150,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl
                 else if (iNewValue >= MinValue && iNewValue <= MaxValue)
                 {
                     //在制定的范围内
-                    this.Text = "0x" + ((uint)iNewValue).ToString("X4");
+                    this.Text = "0x" + iNewValue.ToString("X4");
                     
                     lastLegalText = "0x" + iNewValue.ToString("X4");
                 }
