@@ -12,7 +12,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl {
         
         
         /// <summary>
-        /// Starts at zero; nothing in this control reads or changes it yet.
+        /// Starts at zero; nothing in this control reads or changes it.
         /// </summary>
         int NameTextboxLostKeyboardFocus_flag = 0;
 

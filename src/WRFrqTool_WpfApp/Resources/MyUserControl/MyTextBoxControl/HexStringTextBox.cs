@@ -13,8 +13,8 @@ using System.Windows.Automation;
 namespace WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl
 {
     /// <summary>
-    /// A text box with a byte-length limit that defaults to int.MaxValue. Its input handlers have
-    /// no behaviour yet.
+    /// A text box with a byte-length limit that defaults to int.MaxValue. Typed input is limited to
+    /// hex digits; its TextChanged and LostFocus handlers are empty.
     /// </summary>
     public class HexStringTextBox : TextBox
     {
