@@ -495,7 +495,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                             add_str = addclass_str;
 
                         //创建新项目
-                        CreatedClass[item.ZontNameFlag] = viewmodel.RadioChannelControlHash_Model.Program_CreateEmptyZoomModel(item.CH_ZoneName_Text + CGXMethod.BigClass.ZoneNameSuffix,create_name, item.CurrentNameIndex);
+                        CreatedClass[item.ZontNameFlag] = viewmodel.RadioChannelControlHash_Model.Program_CreateEmptyZoomModel(item.CH_ZoneName_Text + CGXMethod.GeneratedZoneName.ZoneNameSuffix,create_name, item.CurrentNameIndex);
 
                         SkipNoSupport = viewmodel.RadioChannelControlHash_Model.RadioChannelList.Select(x => x.CH_Indexofteam).Differentiation(RadioIndex.ChIndex.MAX).ToList<RadioIndex.ChIndex>();
                         foreach (RadioIndex.ChIndex loop3 in RadioIndex.ChIndex.MAX.GetSectionOfValue<RadioIndex.ChIndex>())
