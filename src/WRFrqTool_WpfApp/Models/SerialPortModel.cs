@@ -810,10 +810,7 @@ namespace WRFrqTool_WpfApp.Models
                         {
                             WaitMCUACK = WaitCommonACK.None;
                             DataRecord("成功"+ buf[i].ToString("X2"));
-                            // NType 1 and 2 are compared below with Protocol.isacked and
-                            // Protocol.SEND_SYSTEM, so those constants and these literals must
-                            // agree.
-                            NType = 1;
+                            NType = Protocol.isacked;
                             break;
                         }
                     }
@@ -827,7 +824,7 @@ namespace WRFrqTool_WpfApp.Models
                             // its first two bytes are A1 and FF.
                             WaitMCUACK = WaitCommonACK.None;
                             DataRecord("成功" + buf[i].ToString("X2"));
-                            NType = 2;
+                            NType = Protocol.SEND_SYSTEM;
                             break;
                         }
                     }
