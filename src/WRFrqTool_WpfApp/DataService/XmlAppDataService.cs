@@ -216,17 +216,17 @@ namespace WRFrqTool_WpfApp.DataService
                     var xiter = from x in xelements
                                 select x;
 
-                    foreach (XElement Temp_xelement in xiter)
+                    foreach (XElement xitem in xiter)
                     {
-                        ConfigItem Temp_Item = new ConfigItem();
+                        ConfigItem item = new ConfigItem();
                         try
                         {
 
-                            Temp_Item.ShowText = Temp_xelement.Element("ShowText").Value;
-                            Temp_Item.Text = Temp_xelement.Element("Text").Value;
-                            Temp_Item.AppendText = Temp_xelement.Element("AppendText").Value;
+                            item.ShowText = xitem.Element("ShowText").Value;
+                            item.Text = xitem.Element("Text").Value;
+                            item.AppendText = xitem.Element("AppendText").Value;
 
-                            ItemList.Add(Temp_Item);
+                            ItemList.Add(item);
 
                         }
                         catch
