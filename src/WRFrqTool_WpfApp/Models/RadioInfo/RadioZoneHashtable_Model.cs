@@ -41,15 +41,15 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         /// </summary>
         public byte[] DefaultNameFlag;
 
-        private Hashtable originalhashtable;
+        private Hashtable _NameHashtable;
         /// <summary>
         /// Gets and sets the same Hashtable instance with no copy, and it stays null until
         /// assigned.
         /// </summary>
         public Hashtable NameHashtable
         {
-            get { return originalhashtable; }
-            set { originalhashtable = value; }
+            get { return _NameHashtable; }
+            set { _NameHashtable = value; }
         }
 
         /// <summary>

@@ -249,7 +249,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         /// The field name differs from the property name, but notification uses the property name
         /// bindings see.
         /// </summary>
-        private int _LimitByteLen;
+        private int _SerialNumber_LimitByteLen;
         /// <summary>
         /// 限制字符串展示的字节数量
         /// </summary>
@@ -257,13 +257,13 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         {
             get
             {
-                return this._LimitByteLen;
+                return this._SerialNumber_LimitByteLen;
             }
             set
             {
-                if (this._LimitByteLen != value)
+                if (this._SerialNumber_LimitByteLen != value)
                 {
-                    this._LimitByteLen = value;
+                    this._SerialNumber_LimitByteLen = value;
                     this.RaisePropertyChanged("SerialNumber_LimitByteLen");
                 }
             }
