@@ -38,15 +38,15 @@ namespace WRFrqTool_WpfApp.LockMac
             // 区域应答: OpCode, ValueType, 区域号 (2), 区域数目 (2), 名称 (16), 信道号 (各 2)
             if (reply != null && reply.Data.Length >= 22 && reply.Data[1] == FinalValue.Response.VALUE_TYPE_ZONE)
             {
-                byte[] d = reply.Data;
-                StaticValue.CurrentZoneIndex = d[2] << 8 | d[3];
-                StaticValue.ZoneMaxNum = d[4] << 8 | d[5];
+                byte[] data = reply.Data;
+                StaticValue.CurrentZoneIndex = data[2] << 8 | data[3];
+                StaticValue.ZoneMaxNum = data[4] << 8 | data[5];
                 List<int> numbers = new List<int>();
-                for (int i = 22; i + 1 < d.Length; i += 2)
+                for (int i = 22; i + 1 < data.Length; i += 2)
                 {
-                    numbers.Add(d[i] << 8 | d[i + 1]);
+                    numbers.Add(data[i] << 8 | data[i + 1]);
                 }
-                Zone_RadioModelUpdate?.Invoke(Encoding.GetEncoding("GB2312").GetString(d, 6, 16).TrimEnd('\0'), numbers);
+                Zone_RadioModelUpdate?.Invoke(Encoding.GetEncoding("GB2312").GetString(data, 6, 16).TrimEnd('\0'), numbers);
             }
         }
     }
