@@ -15,28 +15,28 @@ namespace RadioStandIn
 
         public static byte[] Build(byte type, byte opt, byte funcIndex, byte[] data)
         {
-            byte[] f = new byte[FixLen + data.Length];
-            f[0] = Head0;
-            f[1] = Head1;
-            f[2] = type;
-            f[3] = (byte)(data.Length >> 8);
-            f[4] = (byte)data.Length;
-            f[7] = opt;
-            f[8] = funcIndex;
-            Array.Copy(data, 0, f, 9, data.Length);
-            f[f.Length - 1] = Tail;
-            int sum = Sum(f, data.Length);
-            f[5] = (byte)(sum >> 8);
-            f[6] = (byte)sum;
-            return f;
+            byte[] frame = new byte[FixLen + data.Length];
+            frame[0] = Head0;
+            frame[1] = Head1;
+            frame[2] = type;
+            frame[3] = (byte)(data.Length >> 8);
+            frame[4] = (byte)data.Length;
+            frame[7] = opt;
+            frame[8] = funcIndex;
+            Array.Copy(data, 0, frame, 9, data.Length);
+            frame[frame.Length - 1] = Tail;
+            int sum = Sum(frame, data.Length);
+            frame[5] = (byte)(sum >> 8);
+            frame[6] = (byte)sum;
+            return frame;
         }
 
-        /// <summary>16-bit sum of Type, DataLen, Opt, FuncIndex and the payload of a frame at f[0].</summary>
-        public static int Sum(byte[] f, int dataLen)
+        /// <summary>16-bit sum of Type, DataLen, Opt, FuncIndex and the payload of the frame that starts at frame[0].</summary>
+        public static int Sum(byte[] frame, int dataLen)
         {
-            int sum = f[2] + f[3] + f[4];
+            int sum = frame[2] + frame[3] + frame[4];
             for (int i = 7; i < 9 + dataLen; i++)
-                sum += f[i];
+                sum += frame[i];
             return sum & 0xFFFF;
         }
     }

@@ -89,16 +89,16 @@ namespace RadioStandIn
                     int n = rx[3] << 8 | rx[4];
                     if (rx.Count < Frame.FixLen + n)
                         return;
-                    byte[] f = rx.GetRange(0, Frame.FixLen + n).ToArray();
-                    if (f[f.Length - 1] != Frame.Tail || Frame.Sum(f, n) != (f[5] << 8 | f[6]))
+                    byte[] frame = rx.GetRange(0, Frame.FixLen + n).ToArray();
+                    if (frame[frame.Length - 1] != Frame.Tail || Frame.Sum(frame, n) != (frame[5] << 8 | frame[6]))
                     {
                         rx.RemoveAt(0);
                         continue;
                     }
-                    rx.RemoveRange(0, f.Length);
+                    rx.RemoveRange(0, frame.Length);
                     byte[] payload = new byte[n];
-                    Array.Copy(f, 9, payload, 0, n);
-                    byte[] reply = Answer(f[2], f[7], f[8], payload);
+                    Array.Copy(frame, 9, payload, 0, n);
+                    byte[] reply = Answer(frame[2], frame[7], frame[8], payload);
                     if (reply != null)
                     {
                         tx.AddRange(reply);
