@@ -9,8 +9,6 @@ using System.Runtime.Serialization.Json;
 using System.Xml.Serialization;
 
 using System.Windows.Media.Animation;
-using System.Windows;
-using System.Windows.Controls;
 
 namespace WRFrqTool_WpfApp.Models
 {
