@@ -552,8 +552,8 @@ namespace WRFrqTool_WpfApp.Models
                 ErrorMsg = "Port " + SelectedPort + " 不可使用，请确认是否正确设置对应串口";
                 // PortName differs from SelectedPort when the assignment itself threw, and the
                 // name the port actually holds is then shown in parentheses.
-                string temp = Port.PortName;
-                ErrorMsg += SelectedPort == temp ? "" : "(" + temp + ")";
+                string portName = Port.PortName;
+                ErrorMsg += SelectedPort == portName ? "" : "(" + portName + ")";
                 SetAfterClose();
                 return false;
             }
@@ -658,9 +658,9 @@ namespace WRFrqTool_WpfApp.Models
             catch (Exception ex)
             {
                 //If the port is probably reserved by another process in the PC, show the message.
-                string temp = Port.PortName;
+                string portName = Port.PortName;
                 ErrorMsg = "Port " + SelectedPort + " is already in use or was not the correct choice from the list. Please set another port." + ex.ToString();
-                ErrorMsg += SelectedPort == temp ? " " : "(" + temp + ")";
+                ErrorMsg += SelectedPort == portName ? " " : "(" + portName + ")";
                 SetAfterClose();
                 return false;
             }
