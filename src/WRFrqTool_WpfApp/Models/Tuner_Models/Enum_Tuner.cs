@@ -54,7 +54,7 @@ namespace WRFrqTool_WpfApp.Models.Tuner_Models
     /// </summary>
     public enum AO25K_COMMAND_INDEX : byte
     {
-        ComId_TUNER = 0x91
+        ComId_TUNER = TunerModel.Mode
     }
 
     /// <summary>
