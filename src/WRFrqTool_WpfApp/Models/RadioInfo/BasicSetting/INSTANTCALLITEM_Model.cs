@@ -24,7 +24,8 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo.BasicSetting
         private int _CallList_Index;
         private bool _IsCallListEnable;
         private int _Message_Encode;
-        private bool _IsMessage_EncodeComboboxEnable;        private ObservableCollection<ComoboxItem> _OneTouchCallTypeComoboxList;
+        private bool _IsMessage_EncodeComboboxEnable;
+        private ObservableCollection<ComoboxItem> _OneTouchCallTypeComoboxList;
 
         /// <summary>
         /// Only the call-type list raises a change notification (the mode picks it); a bound view
