@@ -22,15 +22,15 @@ namespace WRFrqTool_WpfApp.Models.USBPortModel.STDFU_Model
                 return false;
             }
             bool ok = STDFU.STDFU_SelectCurrentConfiguration(ref hDevice, 0, 0, alternate) == STDFU.STDFU_NOERROR;
-            int nums = ToolUpdate_ViewModel.PackNums(file);
-            for (int i = 0; ok && i <= nums; i++)
+            int packCount = ToolUpdate_ViewModel.PackNums(file);
+            for (int i = 0; ok && i <= packCount; i++)
             {
-                byte[] pack = i < nums ? ToolUpdate_ViewModel.Pack(file, i) : new byte[0];
+                byte[] pack = i < packCount ? ToolUpdate_ViewModel.Pack(file, i) : new byte[0];
                 DFU_Status status = new DFU_Status();
                 ok = STDFU.STDFU_Dnload(ref hDevice, pack, (uint)pack.Length, (ushort)i) == STDFU.STDFU_NOERROR
                     && STDFU.STDFU_Getstatus(ref hDevice, ref status) == STDFU.STDFU_NOERROR
                     && status.bStatus == STDFU.STATUS_OK
-                    && progress(100 * i / Math.Max(nums, 1));
+                    && progress(100 * i / Math.Max(packCount, 1));
             }
             STDFU.STDFU_Close(ref hDevice);
             return ok;
