@@ -732,8 +732,8 @@ namespace WRFrqTool_WpfApp.Models
         /// <summary>
         /// 设置数据是否写入队列
         /// </summary>
-        /// <param name="d">写入队列使能</param>
-        public void SetIsReceiveQueueInput(bool d)
+        /// <param name="enable">写入队列使能</param>
+        public void SetIsReceiveQueueInput(bool enable)
         {
         }
 
