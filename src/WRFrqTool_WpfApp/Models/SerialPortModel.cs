@@ -552,8 +552,8 @@ namespace WRFrqTool_WpfApp.Models
                 ErrorMsg = "Port " + SelectedPort + " 不可使用，请确认是否正确设置对应串口";
                 // PortName differs from SelectedPort when the assignment itself threw, and the
                 // name the port actually holds is then shown in parentheses.
-                string temp = Port.PortName;
-                ErrorMsg += SelectedPort == temp ? "" : "(" + temp + ")";
+                string portName = Port.PortName;
+                ErrorMsg += SelectedPort == portName ? "" : "(" + portName + ")";
                 SetAfterClose();
                 return false;
             }
@@ -658,9 +658,9 @@ namespace WRFrqTool_WpfApp.Models
             catch (Exception ex)
             {
                 //If the port is probably reserved by another process in the PC, show the message.
-                string temp = Port.PortName;
+                string portName = Port.PortName;
                 ErrorMsg = "Port " + SelectedPort + " is already in use or was not the correct choice from the list. Please set another port." + ex.ToString();
-                ErrorMsg += SelectedPort == temp ? " " : "(" + temp + ")";
+                ErrorMsg += SelectedPort == portName ? " " : "(" + portName + ")";
                 SetAfterClose();
                 return false;
             }
@@ -732,8 +732,8 @@ namespace WRFrqTool_WpfApp.Models
         /// <summary>
         /// 设置数据是否写入队列
         /// </summary>
-        /// <param name="d">写入队列使能</param>
-        public void SetIsReceiveQueueInput(bool d)
+        /// <param name="enable">写入队列使能</param>
+        public void SetIsReceiveQueueInput(bool enable)
         {
         }
 
@@ -810,10 +810,7 @@ namespace WRFrqTool_WpfApp.Models
                         {
                             WaitMCUACK = WaitCommonACK.None;
                             DataRecord("成功"+ buf[i].ToString("X2"));
-                            // NType 1 and 2 are compared below with Protocol.isacked and
-                            // Protocol.SEND_SYSTEM, so those constants and these literals must
-                            // agree.
-                            NType = 1;
+                            NType = Protocol.isacked;
                             break;
                         }
                     }
@@ -827,7 +824,7 @@ namespace WRFrqTool_WpfApp.Models
                             // its first two bytes are A1 and FF.
                             WaitMCUACK = WaitCommonACK.None;
                             DataRecord("成功" + buf[i].ToString("X2"));
-                            NType = 2;
+                            NType = Protocol.SEND_SYSTEM;
                             break;
                         }
                     }
