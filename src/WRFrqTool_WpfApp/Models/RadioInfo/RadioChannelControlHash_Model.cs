@@ -128,7 +128,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         /// <summary>
         /// 行的区域名改为 name (空名称不改)，“生成”时生效
         /// </summary>
-        public void RadioChannel_Model(RadioChannel_Model row, string name, bool check)
+        public void SetRowZoneName(RadioChannel_Model row, string name, bool check)
         {
             if (!check || !string.IsNullOrWhiteSpace(name))
             {
@@ -139,7 +139,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         /// <summary>
         /// 行的信道改为信道号 option.CurrentOption_Model 的信道；空白时移出区域，没有该信道号时不改
         /// </summary>
-        public void RadioChannel_Model(RadioChannel_Model row, ChOption option, bool check)
+        public void SetRowChannel(RadioChannel_Model row, ChOption option, bool check)
         {
             RadioZone_Model zone = RowZone[row];
             RadioChannel_Model channel = Owner.RadioChannelList.FirstOrDefault(c => c.indexid.ToString() == option.CurrentOption_Model.Trim());
@@ -161,7 +161,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         /// <summary>
         /// 记下“生成”为行 row 新建的区域名为 className，返回全部的行 (最后一行即该区域的行)
         /// </summary>
-        public IList<RadioChannel_Model> RadioChannel_Model(RadioChannel_Model row, string className, object value, bool check)
+        public IList<RadioChannel_Model> RecordCreatedZone(RadioChannel_Model row, string className, object value, bool check)
         {
             Classes[className] = Entries.Last();
             return RadioChannelList.Concat(Entries).ToList();

@@ -218,7 +218,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                         RadioChannel_Model view_data = (ZoneList_dataGrid.CurrentItem as RadioChannel_Model);
 
                         //赋值检查
-                        viewmodel.RadioChannelControlHash_Model.RadioChannel_Model(view_data, new_str, true);
+                        viewmodel.RadioChannelControlHash_Model.SetRowZoneName(view_data, new_str, true);
                     }
                 }
 
@@ -267,7 +267,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                         view_data.CH_ZoneNum_Obj.CurrentOption_Model = new_str;
 
                         //赋值检查
-                        viewmodel.RadioChannelControlHash_Model.RadioChannel_Model(view_data, view_data.CH_ZoneNum_Obj, true);
+                        viewmodel.RadioChannelControlHash_Model.SetRowChannel(view_data, view_data.CH_ZoneNum_Obj, true);
 
                         //刷新
                         viewmodel.RadioChannelControlHash_Model.RadioChannel_ListLoad();
@@ -511,8 +511,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                                     viewmodel.RadioChannelControlHash_Model.Program_LengthenRadioModelCH(chIndex);
                                 }
                                 // Writes into the last row of the list returned by
-                                // RadioChannel_Model, which is the row just created for add_str.
-                                viewmodel.RadioChannelControlHash_Model[chIndex][viewmodel.RadioChannelControlHash_Model.RadioChannel_Model(item, add_str, null, true).Count - 1] = viewmodel.RadioChannelControlHash_Model[chIndex][item.CurrentNameIndex];
+                                // RecordCreatedZone, which is the row just created for add_str.
+                                viewmodel.RadioChannelControlHash_Model[chIndex][viewmodel.RadioChannelControlHash_Model.RecordCreatedZone(item, add_str, null, true).Count - 1] = viewmodel.RadioChannelControlHash_Model[chIndex][item.CurrentNameIndex];
                             }
                         }
                         //遍历成员生成队伍
