@@ -1149,13 +1149,13 @@ namespace WRFrqTool_WpfApp
             int funcIndex = -1;
             switch (mode)
             {
-                case 0x90:
+                case WRChipModel.FinalValue.Mode_RWFreq:
                     funcIndex =  0;//RWFreq
                     break;
-                case 0x91:
+                case Models.Tuner_Models.TunerModel.Mode:
                     funcIndex = 1;//TUNER_TEST
                     break;
-                case 0x92:
+                case ViewModels.ToolUpdateViewModels.ToolUpdate_ViewModel.UpdateMode:
                     funcIndex =  2;//Update
                     break;
                 case 0xF0:
@@ -1292,7 +1292,7 @@ namespace WRFrqTool_WpfApp
             // packets of AllPackDatabuff.
             int packLen = AllPackDatabuff.Length / nums;
             byte[] data = SetDataAreaHead(type, nums, cnt).Concat(AllPackDatabuff.Skip(cnt * packLen).Take(packLen)).ToArray();
-            return COMM_PROTOCOL.Build(0x90, COMM_PROTOCOL.OptWrite, type, data);
+            return COMM_PROTOCOL.Build(WRChipModel.FinalValue.Mode_RWFreq, COMM_PROTOCOL.OptWrite, type, data);
         }
 
         /// <summary>
@@ -1317,7 +1317,7 @@ namespace WRFrqTool_WpfApp
         public byte[] GetNextPackData(byte type, int nums, int cnt)
         {
             // The read request of packet cnt of area type.
-            return COMM_PROTOCOL.Build(0x90, COMM_PROTOCOL.OptRead, type, new byte[] { (byte)(cnt >> 8), (byte)cnt });
+            return COMM_PROTOCOL.Build(WRChipModel.FinalValue.Mode_RWFreq, COMM_PROTOCOL.OptRead, type, new byte[] { (byte)(cnt >> 8), (byte)cnt });
         }
 
         /// <summary>
