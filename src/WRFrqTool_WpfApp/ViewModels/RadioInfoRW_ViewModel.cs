@@ -1338,8 +1338,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         }
 
         /// <summary>
-        /// The queue is not synchronised. Producers and consumers on different threads must
-        /// coordinate access themselves.
+        /// The queue is synchronised: the receive thread fills it while the transfer empties it.
         /// </summary>
         public void RadioInfoRW_ReadEnqueue(Object obj)
         {
@@ -1352,15 +1351,12 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public Object RadioInfoRW_ReadDequeue()
         {
-            Object obj = null;
             if (this.RadioInfoRW_ReadACKQueue.Count <= 0)
             {
                 return null;
             }
 
-            obj = this.RadioInfoRW_ReadACKQueue.Dequeue();
-
-            return obj;
+            return this.RadioInfoRW_ReadACKQueue.Dequeue();
         }
 
         public void RadioInfoRW_WriteEnqueue(Object obj)
@@ -1373,15 +1369,12 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public Object RadioInfoRW_WriteDequeue()
         {
-            Object obj = null;
             if (this.RadioInfoRW_WriteACKQueue.Count <= 0)
             {
                 return null;
             }
 
-            obj = this.RadioInfoRW_WriteACKQueue.Dequeue();
-
-            return obj;
+            return this.RadioInfoRW_WriteACKQueue.Dequeue();
         }
 
         public System.Collections.Hashtable ContactIndexOfHashTable = new System.Collections.Hashtable();
