@@ -205,18 +205,15 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public static int EmergencyListHashtableADD(Digital_Emergency_Model EmergencyListInfo, int index, Digital_EmergencyHashtable_Model EmergencyListHashtable)
         {
-            bool tableMissing = EmergencyListHashtable == null;
-            int result;
-            if (tableMissing)
+            if (EmergencyListHashtable == null)
             {
-                result = -1;
+                return -1;
             }
             else
             {
-                bool entryMissing = EmergencyListInfo == null;
-                if (entryMissing)
+                if (EmergencyListInfo == null)
                 {
-                    result = -2;
+                    return -2;
                 }
                 else
                 {
@@ -243,8 +240,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                     entryCopy.EmergencyFlag = EmergencyListInfo.EmergencyFlag;
                     // Talk-back is kept only when the Mcu_Version_Inf_SurportTalk_BackMode
                     // application resource is not "0"; a missing key reads as the key itself.
-                    bool isTalkBackEnable = EmergencyListInfo.IsTalkBackEnable != 0u;
-                    if (isTalkBackEnable)
+                    if (EmergencyListInfo.IsTalkBackEnable != 0u)
                     {
                         entryCopy.IsTalkBackEnable = ((TextManage.FindValue("Mcu_Version_Inf_SurportTalk_BackMode") != "0") ? 1u : 0u);
                     }
@@ -279,8 +275,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                     // The bucket is the low 3 bits of the name's string hash, so there are always
                     // buckets 0..7. string.GetHashCode is not stable across processes or runtimes,
                     // so bucket numbers must never be saved. A null name throws here.
-                    bool bucketEmpty = EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Count <= 0;
-                    if (bucketEmpty)
+                    if (EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Count <= 0)
                     {
                         EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Add(node);
                     }
@@ -292,8 +287,7 @@ namespace WRFrqTool_WpfApp.ViewModels
                         int i = 0;
                         while (i < EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Count)
                         {
-                            bool sameName = (EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7][i].EmergencyList_Model.EmergencyName == EmergencyListInfo.EmergencyName) && (EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7][i].EmergencyList_Model.EmergencyName.Length == EmergencyListInfo.EmergencyName.Length);
-                            if (sameName)
+                            if ((EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7][i].EmergencyList_Model.EmergencyName == EmergencyListInfo.EmergencyName) && (EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7][i].EmergencyList_Model.EmergencyName.Length == EmergencyListInfo.EmergencyName.Length))
                             {
                                 break;
                             }
@@ -301,17 +295,15 @@ namespace WRFrqTool_WpfApp.ViewModels
                         }
                         // The loop reaching the end of the bucket means no match was found, so the
                         // new node is added.
-                        bool notFound = i == EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Count;
-                        if (notFound)
+                        if (i == EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Count)
                         {
                             EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Add(node);
                         }
                     }
                     Emergency_ViewModel.EmergencyListDefaultNameFlagADD(EmergencyListInfo.EmergencyName, EmergencyListHashtable);
-                    result = 0;
+                    return 0;
                 }
             }
-            return result;
         }
 
         /// <summary>
@@ -320,18 +312,14 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public static int JudgeIsEmergencyListDefaultName(string name)
         {
-            int result;
             for (int i = 0; i < Globals.LenOfRegexDefaultEmergencyNameList; i++)
             {
-                bool matches = Regex.IsMatch(name, Globals.RegexDefaultEmergencyNameList[i]);
-                if (matches)
+                if (Regex.IsMatch(name, Globals.RegexDefaultEmergencyNameList[i]))
                 {
-                    result = i;
-                    return result;
+                    return i;
                 }
             }
-            result = -1;
-            return result;
+            return -1;
         }
 
         /// <summary>
@@ -340,18 +328,14 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public static int EmergencyListDefaultNameFlagADD(string name, Digital_EmergencyHashtable_Model EmergencyListHashtable)
         {
-            int result;
             for (int i = 0; i < Globals.LenOfRegexDefaultEmergencyNameList; i++)
             {
-                bool matches = Regex.IsMatch(name, Globals.RegexDefaultEmergencyNameList[i]);
-                if (matches)
+                if (Regex.IsMatch(name, Globals.RegexDefaultEmergencyNameList[i]))
                 {
-                    result = 0;
-                    return result;
+                    return 0;
                 }
             }
-            result = -1;
-            return result;
+            return -1;
         }
 
         /// <summary>
@@ -360,18 +344,14 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public static int EmergencyListDefaultNameFlagDelete(string name, Digital_EmergencyHashtable_Model EmergencyListHashtable)
         {
-            int result;
             for (int i = 0; i < Globals.LenOfRegexDefaultEmergencyNameList; i++)
             {
-                bool matches = Regex.IsMatch(name, Globals.RegexDefaultEmergencyNameList[i]);
-                if (matches)
+                if (Regex.IsMatch(name, Globals.RegexDefaultEmergencyNameList[i]))
                 {
-                    result = 0;
-                    return result;
+                    return 0;
                 }
             }
-            result = -1;
-            return result;
+            return -1;
         }
 
         /// <summary>
@@ -382,34 +362,29 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public static int EmergencyListHashtableDelete(Digital_Emergency_Model EmergencyListInfo, int index, Digital_EmergencyHashtable_Model EmergencyListHashtable)
         {
-            bool tableMissing = EmergencyListHashtable == null;
-            int result;
-            if (tableMissing)
+            if (EmergencyListHashtable == null)
             {
-                result = -1;
+                return -1;
             }
             else
             {
-                bool entryMissing = EmergencyListInfo == null;
-                if (entryMissing)
+                if (EmergencyListInfo == null)
                 {
-                    result = -2;
+                    return -2;
                 }
                 else
                 {
                     int i = 0;
                     while (i < EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Count)
                     {
-                        bool sameName = (EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7][i].EmergencyList_Model.EmergencyName == EmergencyListInfo.EmergencyName) && (EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7][i].EmergencyList_Model.EmergencyName.Length == EmergencyListInfo.EmergencyName.Length);
-                        if (sameName)
+                        if ((EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7][i].EmergencyList_Model.EmergencyName == EmergencyListInfo.EmergencyName) && (EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7][i].EmergencyList_Model.EmergencyName.Length == EmergencyListInfo.EmergencyName.Length))
                         {
                             EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].RemoveAt(i);
                             break;
                         }
                         // Stops after the last node even when nothing matched. An empty bucket
                         // never enters the loop, and a missing name is not an error.
-                        bool lastNode = i == EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Count - 1;
-                        if (lastNode)
+                        if (i == EmergencyListHashtable.htable[EmergencyListInfo.EmergencyName.GetHashCode() & 7].Count - 1)
                         {
                             break;
                         }
@@ -417,36 +392,31 @@ namespace WRFrqTool_WpfApp.ViewModels
                     }
                     // Every PredefinedFrequencyzone value, including anything outside 0..4,
                     // removes the same index position.
-                    int predefinedFrequencyzone = EmergencyListInfo.PredefinedFrequencyzone;
-                    if (predefinedFrequencyzone == 0)
+                    if (EmergencyListInfo.PredefinedFrequencyzone == 0)
                     {
                         Globals.NVConfigModel.RadioDigital_Emergency.Remove(Globals.NVConfigModel.RadioDigital_Emergency[index]);
                     }
                     else
                     {
-                        int predefinedFrequencyzone2 = EmergencyListInfo.PredefinedFrequencyzone;
-                        if (predefinedFrequencyzone2 == 1)
+                        if (EmergencyListInfo.PredefinedFrequencyzone == 1)
                         {
                             Globals.NVConfigModel.RadioDigital_Emergency.Remove(Globals.NVConfigModel.RadioDigital_Emergency[index]);
                         }
                         else
                         {
-                            int predefinedFrequencyzone3 = EmergencyListInfo.PredefinedFrequencyzone;
-                            if (predefinedFrequencyzone3 == 2)
+                            if (EmergencyListInfo.PredefinedFrequencyzone == 2)
                             {
                                 Globals.NVConfigModel.RadioDigital_Emergency.Remove(Globals.NVConfigModel.RadioDigital_Emergency[index]);
                             }
                             else
                             {
-                                int predefinedFrequencyzone4 = EmergencyListInfo.PredefinedFrequencyzone;
-                                if (predefinedFrequencyzone4 == 3)
+                                if (EmergencyListInfo.PredefinedFrequencyzone == 3)
                                 {
                                     Globals.NVConfigModel.RadioDigital_Emergency.Remove(Globals.NVConfigModel.RadioDigital_Emergency[index]);
                                 }
                                 else
                                 {
-                                    int predefinedFrequencyzone5 = EmergencyListInfo.PredefinedFrequencyzone;
-                                    if (predefinedFrequencyzone5 == 4)
+                                    if (EmergencyListInfo.PredefinedFrequencyzone == 4)
                                     {
                                         Globals.NVConfigModel.RadioDigital_Emergency.Remove(Globals.NVConfigModel.RadioDigital_Emergency[index]);
                                     }
@@ -464,10 +434,9 @@ namespace WRFrqTool_WpfApp.ViewModels
                     Globals.NVConfigModel.DigitalConList_Count--;
                     Globals.NVConfigModel.DigitalConRequestList_List.RemoveAt(index);
                     Globals.NVConfigModel.DigitalConRequestList_Count--;
-                    result = 0;
+                    return 0;
                 }
             }
-            return result;
         }
 
         /// <summary>

@@ -55,8 +55,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// </summary>
         private void TextBox_Frequency_Range1_MinChanged(object sender, TextChangedEventArgs e)
         {
-            bool fitsEightChars = this.TextBox_Frequency_Range1_Min.Text.Length <= 8;
-            if (fitsEightChars)
+            if (this.TextBox_Frequency_Range1_Min.Text.Length <= 8)
             {
                 this.TextBox_Frequency_Range1_Min.MaxWidth = this.TextBox_Frequency_Range1_Min.Text.Length * 
                     this.TextBox_Frequency_Range1_Min.FontSize;
@@ -70,10 +69,9 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// </summary>
         private void PreviewTextInputLimit(object sender, TextCompositionEventArgs e)
         {
-            bool isFull = this.TextBox_Frequency_Range1_Min.Text.Length > Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMin.Length ||
+            if (this.TextBox_Frequency_Range1_Min.Text.Length > Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMin.Length ||
                 (this.TextBox_Frequency_Range1_Min.Text.Length == Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMin.Length && 
-                this.TextBox_Frequency_Range1_Min.SelectionLength == 0);
-            if (isFull)
+                this.TextBox_Frequency_Range1_Min.SelectionLength == 0))
             {
                 e.Handled = true;
             }
@@ -81,8 +79,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
 
         private void TextBox_Frequency_Range1_MaxChanged(object sender, TextChangedEventArgs e)
         {
-            bool fitsEightChars = this.TextBox_Frequency_Range1_Max.Text.Length <= 8;
-            if (fitsEightChars)
+            if (this.TextBox_Frequency_Range1_Max.Text.Length <= 8)
             {
                 this.TextBox_Frequency_Range1_Max.MaxWidth = this.TextBox_Frequency_Range1_Max.Text.Length *
                     this.TextBox_Frequency_Range1_Max.FontSize;
@@ -96,8 +93,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         private void Button_FactoryRead(object sender, RoutedEventArgs e)
         {
             Globals.VP_RadioInformation_Model.Factory.EventFlag = Globals.EventFlagFactoryInfo_READ;
-            bool hasConfig = Globals.NVConfigModel != null;
-            if (hasConfig)
+            if (Globals.NVConfigModel != null)
             {
                 this.SendFactoryEvent();
             }
@@ -147,9 +143,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         private void Button_FactoryWrite(object sender, RoutedEventArgs e)
         {
             Globals.VP_RadioInformation_Model.Factory.EventFlag = Globals.EventFlagFactoryInfo_WRITE;
-            bool hasConfig = Globals.NVConfigModel != null;
 
-            if (hasConfig)
+            if (Globals.NVConfigModel != null)
             {
                 Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMin = this.TextBox_Frequency_Range1_Min.Text;
                 Globals.VP_RadioInformation_Model.Factory.FreqRange[0].FreqMax = this.TextBox_Frequency_Range1_Max.Text;
@@ -386,9 +381,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// </summary>
         private void FrequencyComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            bool listSizeChanged = this.ComboBox_Radio_PresetCH_1_CH.Items.Count != Globals.NV_Data_Zones_Channels_Config.Normal_Channels_Num_Default;
-
-            if (listSizeChanged)
+            if (this.ComboBox_Radio_PresetCH_1_CH.Items.Count != Globals.NV_Data_Zones_Channels_Config.Normal_Channels_Num_Default)
             {
                 this.ComboBox_Radio_PresetCH_1_CH.ItemsSource = null;
                 this.ComboBox_Radio_PresetCH_1_CH.Items.Clear();
@@ -420,9 +413,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         /// </summary>
         private void ComboBox_AZoneIndex_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            bool zoneChosenBothModesZero = ComboBox_Radio_ZoneIndex.SelectedIndex > 0 && 
-                (( ComboBox_Radio_CHDisplayModeA.SelectedIndex == ComboBox_Radio_CHDisplayModeB.SelectedIndex) && ComboBox_Radio_CHDisplayModeA.SelectedIndex == 0);
-            if (zoneChosenBothModesZero)
+            if (ComboBox_Radio_ZoneIndex.SelectedIndex > 0 && 
+                (( ComboBox_Radio_CHDisplayModeA.SelectedIndex == ComboBox_Radio_CHDisplayModeB.SelectedIndex) && ComboBox_Radio_CHDisplayModeA.SelectedIndex == 0))
             {
                 this.ComboBox_Radio_CHDisplayModeA.SelectedIndex = 1;
             }
@@ -430,9 +422,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
 
         private void ComboBox_BZoneIndex_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            bool zoneChosenBothModesZero = ComboBox_Radio_BZoneIndex.SelectedIndex > 0 &&
-                ((ComboBox_Radio_CHDisplayModeA.SelectedIndex == ComboBox_Radio_CHDisplayModeB.SelectedIndex) && ComboBox_Radio_CHDisplayModeA.SelectedIndex == 0);
-            if (zoneChosenBothModesZero)
+            if (ComboBox_Radio_BZoneIndex.SelectedIndex > 0 &&
+                ((ComboBox_Radio_CHDisplayModeA.SelectedIndex == ComboBox_Radio_CHDisplayModeB.SelectedIndex) && ComboBox_Radio_CHDisplayModeA.SelectedIndex == 0))
             {
                 this.ComboBox_Radio_CHDisplayModeB.SelectedIndex = 1;
             }
