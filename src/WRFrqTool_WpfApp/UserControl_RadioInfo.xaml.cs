@@ -54,7 +54,7 @@ namespace WRFrqTool_WpfApp
                 int currentInteger = 0;
                 // Non-numeric input such as letters or a minus sign fails to parse and is
                 // rejected.
-                if (int.TryParse(currentText, out currentInteger) == false)
+                if (!int.TryParse(currentText, out currentInteger))
                 {
                     e.Handled = true;
                     return;

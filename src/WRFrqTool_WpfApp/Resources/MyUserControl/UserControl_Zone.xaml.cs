@@ -447,7 +447,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
                         // An empty name is refused and both boxes go back to the model's current
                         // name, but the name command is still sent below with that restored name.
-                        if (string.IsNullOrEmpty(TextBox_CH_ZoneName.Text) == true)
+                        if (string.IsNullOrEmpty(TextBox_CH_ZoneName.Text))
                         {
                             MainWindow.MainMainWindow.Macro_ERROR(TextManage.FindValue("ZONE_DISPLAY_NAME_EMPTY"));
                             TextBlock_CH_ZoneName.Text = TextBox_CH_ZoneName.Text = (DataContext as RadioZone_Model).ZoneName;

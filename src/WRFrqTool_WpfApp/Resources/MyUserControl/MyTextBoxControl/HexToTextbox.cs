@@ -120,13 +120,13 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.MyTextBoxControl
             UInt32 iNewValue = 0;
             string strTextBoxContent = this.Text;
             // Only a lowercase "0x" is stripped; "0X" fails the hex test.
-            if (strTextBoxContent.Contains("0x") == true)
+            if (strTextBoxContent.Contains("0x"))
             {
                 strTextBoxContent = strTextBoxContent.Replace("0x", "");
             }
 
             /*限制输入必须合法*/
-            if (false == JudgetextToHex(strTextBoxContent))
+            if (!JudgetextToHex(strTextBoxContent))
             {
                 // 不合法的输入（非Hex、超过8位）被抛弃，恢复最后一次合法的文本
                 this.Text = lastLegalText;
