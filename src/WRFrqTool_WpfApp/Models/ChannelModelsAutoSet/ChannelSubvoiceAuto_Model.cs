@@ -21,7 +21,7 @@ namespace WRFrqTool_WpfApp.Models.ChannelModelsAutoSet
         private int _StartChannel_Index;
         private int _EndChannel_Index;
         /// <summary>
-        /// The two step directions exclude each other; increase is the default.
+        /// The two step directions are separate flags, both may be set; increase is the default.
         /// </summary>
         private bool _IsIncrease_Index = true;
         private bool _IsReduction_Index = false;

@@ -29,7 +29,7 @@ namespace WRFrqTool_WpfApp.Models.ChannelModelsAutoSet
         /// </summary>
         private int _ChannelStep = 0;//0:25k 1:12.5k 2:6.25k
         /// <summary>
-        /// The two modes exclude each other; increase is the default.
+        /// The two modes are separate flags, both may be set; increase is the default.
         /// </summary>
         private bool _IsIncrease_Index = true;//是否自增
         private bool _IsReduction_Index = false;//是否系列
