@@ -184,7 +184,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
 
 
         /// <summary>
-        /// Channel mode selection drives whether the Digital and Analog groups should be enabled.
+        /// The channel mode selection sets which admit criteria the admit box offers.
         /// </summary>
         private void ComboBox_ChannelMode_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {

@@ -28,7 +28,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
         private ListCollectionView memberView;
 
         /// <summary>
-        /// Focus-loss state for the name box, kept across events.
+        /// Not read by the name box's focus-loss handler, nor anywhere else.
         /// </summary>
         int LostKeyboardFocus_flag = 0;
 

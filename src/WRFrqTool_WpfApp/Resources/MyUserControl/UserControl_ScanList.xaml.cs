@@ -28,8 +28,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// </summary>
     private ScanListChannelFilter filter;
     /// <summary>
-    /// Used by TextBox_ScanListName_LostKeyboardFocus, the only handler wired to the scan list name
-    /// box.
+    /// Not read by TextBox_ScanListName_LostKeyboardFocus, the only handler wired to the scan list
+    /// name box, nor anywhere else.
     /// </summary>
     private int LostKeyboardFocus_flag = 0;
     /// <summary>

@@ -14,13 +14,13 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
   public partial class UserControl_VFOChannelInfo : UserControl
   {
     /// <summary>
-    /// Used by Tx_FreqPointTextBox_LostKeyboardFocus and Rx_FreqPointTextBox_LostKeyboardFocus,
+    /// Not read by Tx_FreqPointTextBox_LostKeyboardFocus or Rx_FreqPointTextBox_LostKeyboardFocus,
     /// which the XAML wires to the receive and transmit frequency boxes; those boxes accept 136 to
     /// 5999.99 MHz.
     /// </summary>
     private int FreqtexboxLostKeyboardFocus_flag = 0;
     /// <summary>
-    /// Used by TextBox_ChannelName_LostKeyboardFocus; the name box is a GB2312TextBox capped at 12
+    /// Not read by TextBox_ChannelName_LostKeyboardFocus; the name box is a GB2312TextBox capped at 12
     /// bytes.
     /// </summary>
     private int ChannemNameLostKeyboardFocus_flag = 0;
@@ -45,13 +45,13 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     /// <returns></returns>
     private ObservableCollection<ComoboxItem> CreateAdmitCriteria_ComoboxItemList(int chtype)
     {
-      // Takes the channel type from ComboBox_ChannelMode's Tag, where 0 is analog and 1 is
-      // digital, as elsewhere.
+      // chtype is the channel type, 0 analog and 1 digital, as the Tags of ComboBox_ChannelMode's
+      // items, whose index the callers pass.
       return new ObservableCollection<ComoboxItem>(VFO_main_Window.CreateAdmitCriteria_ComoboxItemList(chtype));
     }
 
     /// <summary>
-    /// Wired in XAML to ComboBox_ChannelMode, whose item Tags are 0 for analog and 1 for digital.
+    /// Edits the main view model's VFO sections, starting with section A (index 0).
     /// </summary>
     public UserControl_VFOChannelInfo(MainWindow main_Window)
     {
@@ -140,8 +140,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
     }
 
     /// <summary>
-    /// Handlers for Button_Jumphome, Button_PageUp, Button_Pageown and Button_Jumpback follow; the
-    /// XAML gives those buttons Tags 0 to 3 in that order.
+    /// Empty, and wired to no box in the XAML. Handlers for Button_Jumphome, Button_PageUp,
+    /// Button_Pageown and Button_Jumpback follow; the XAML gives those buttons Tags 0 to 3 in that order.
     /// </summary>
     private void PreviewTextInputLimit(object sender, TextCompositionEventArgs e)
     {

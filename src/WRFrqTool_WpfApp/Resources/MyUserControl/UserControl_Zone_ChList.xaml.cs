@@ -201,7 +201,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             return null;
         }
         /// <summary>
-        /// Recursive overload that appends matches into the caller's list.
+        /// Overload taking the caller's list; it is empty and adds nothing to the list.
         /// </summary>
         private static void GetVisualChildCollection<T>(System.Windows.DependencyObject parent, List<T> visualCollection) where T : System.Windows.Media.Visual
         {

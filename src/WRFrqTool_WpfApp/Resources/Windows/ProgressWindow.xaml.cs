@@ -127,8 +127,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             return new byte[] { 0 };
         }
         /// <summary>
-        /// Worker handlers are empty, so starting a worker does no work and reports no progress to
-        /// the bar.
+        /// The USB worker handlers are empty and attached to no worker; the read/write worker uses
+        /// the handlers that Start attaches.
         /// </summary>
         private void backgroundWorker_USBDoWork(object sender, DoWorkEventArgs e)
         {
