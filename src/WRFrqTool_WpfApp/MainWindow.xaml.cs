@@ -1006,13 +1006,13 @@ namespace WRFrqTool_WpfApp
         /// 数据处理函数
         /// </summary>
         /// <param name="data"></param>
-        /// <param name="index"></param>
+        /// <param name="count"></param>
         /// <returns></returns>
-        public int CheckData(byte[] data, int index)
+        public int CheckData(byte[] data, int count)
         {
-            // data holds index received bytes. Returns the length of the whole, checked frame at
+            // data holds count received bytes. Returns the length of the whole, checked frame at
             // its start, 0 while it is incomplete, -1 when its start is not a good frame.
-            if (index < COMM_PROTOCOL.FixLen)
+            if (count < COMM_PROTOCOL.FixLen)
             {
                 return 0;
             }
@@ -1021,7 +1021,7 @@ namespace WRFrqTool_WpfApp
             {
                 return -1;
             }
-            if (index < length)
+            if (count < length)
             {
                 return 0;
             }
@@ -1032,33 +1032,33 @@ namespace WRFrqTool_WpfApp
         /// 解析RWFreq的结构变量中send信息
         /// </summary>
         /// <param name="data"></param>
-        /// <param name="index"></param>
+        /// <param name="length"></param>
         /// <returns></returns>
-        private int RWFreq_Send_ReportData_Handle(byte[] data, int index)
+        private int RWFreq_Send_ReportData_Handle(byte[] data, int length)
         {
             // A write answer: handed to the write waiting for it.
-            MainViewModel.RadioInfoRWViewModel.RadioInfoRW_WriteACKQueue.Enqueue(COMM_PROTOCOL.Parse(data, 0, index));
-            return index;
+            MainViewModel.RadioInfoRWViewModel.RadioInfoRW_WriteACKQueue.Enqueue(COMM_PROTOCOL.Parse(data, 0, length));
+            return length;
         }
         /// <summary>
         /// 解析RWFreq的结构变量中Read信息
         /// </summary>
         /// <param name="data"></param>
-        /// <param name="index"></param>
+        /// <param name="length"></param>
         /// <returns></returns>
-        private int RWFreq_Read_ReportData_Handle(byte[] data, int index)
+        private int RWFreq_Read_ReportData_Handle(byte[] data, int length)
         {
-            MainViewModel.RadioInfoRWViewModel.RadioInfoRW_ReadACKQueue.Enqueue(COMM_PROTOCOL.Parse(data, 0, index));
-            return index;
+            MainViewModel.RadioInfoRWViewModel.RadioInfoRW_ReadACKQueue.Enqueue(COMM_PROTOCOL.Parse(data, 0, length));
+            return length;
         }
 
         /// <summary>
         /// 解析TUNER_TEST的结构变量中Send信息
         /// </summary>
         /// <param name="data"></param>
-        /// <param name="index"></param>
+        /// <param name="length"></param>
         /// <returns></returns>
-        private int TUNER_TEST_Send_ReportData_Handle(byte[] data, int index)
+        private int TUNER_TEST_Send_ReportData_Handle(byte[] data, int length)
         {
             return 0;
         }
@@ -1066,9 +1066,9 @@ namespace WRFrqTool_WpfApp
         /// 解析TUNER_TEST的结构变量中Read信息
         /// </summary>
         /// <param name="data"></param>
-        /// <param name="index"></param>
+        /// <param name="length"></param>
         /// <returns></returns>
-        private int TUNER_TEST_Read_ReportData_Handle(byte[] data, int index)
+        private int TUNER_TEST_Read_ReportData_Handle(byte[] data, int length)
         {
             return 0;
         }
@@ -1077,31 +1077,31 @@ namespace WRFrqTool_WpfApp
         /// 解析固件更新的结构变量中Send信息
         /// </summary>
         /// <param name="data"></param>
-        /// <param name="index"></param>
+        /// <param name="length"></param>
         /// <returns></returns>
-        private int Update_Send_ReportData_Handle(byte[] data, int index)
+        private int Update_Send_ReportData_Handle(byte[] data, int length)
         {
-            MainViewModel.ToolUpdateModel.WriteEnqueue(COMM_PROTOCOL.Parse(data, 0, index));
-            return index;
+            MainViewModel.ToolUpdateModel.WriteEnqueue(COMM_PROTOCOL.Parse(data, 0, length));
+            return length;
         }
         /// <summary>
         /// 解析固件更新的结构变量中Read信息
         /// </summary>
         /// <param name="data"></param>
-        /// <param name="index"></param>
+        /// <param name="length"></param>
         /// <returns></returns>
-        private int Update_Read_ReportData_Handle(byte[] data, int index)
+        private int Update_Read_ReportData_Handle(byte[] data, int length)
         {
-            MainViewModel.ToolUpdateModel.ReadEnqueue(COMM_PROTOCOL.Parse(data, 0, index));
-            return index;
+            MainViewModel.ToolUpdateModel.ReadEnqueue(COMM_PROTOCOL.Parse(data, 0, length));
+            return length;
         }
         /// <summary>
         /// 解析文件模块的结构变量中Send信息
         /// </summary>
         /// <param name="data"></param>
-        /// <param name="index"></param>
+        /// <param name="length"></param>
         /// <returns></returns>
-        private int File_Send_ReportData_Handle(byte[] data, int index)
+        private int File_Send_ReportData_Handle(byte[] data, int length)
         {
             return 0;
         }
@@ -1109,9 +1109,9 @@ namespace WRFrqTool_WpfApp
         /// 解析文件模块的结构变量中Read信息
         /// </summary>
         /// <param name="data"></param>
-        /// <param name="index"></param>
+        /// <param name="length"></param>
         /// <returns></returns>
-        private int File_Read_ReportData_Handle(byte[] data, int index)
+        private int File_Read_ReportData_Handle(byte[] data, int length)
         {
             return 0;
         }
@@ -1119,9 +1119,9 @@ namespace WRFrqTool_WpfApp
         /// 解析LCD图片的结构变量中send信息
         /// </summary>
         /// <param name="data"></param>
-        /// <param name="index"></param>
+        /// <param name="length"></param>
         /// <returns></returns>
-        private int LCDImage_Send_ReportData_Handle(byte[] data, int index)
+        private int LCDImage_Send_ReportData_Handle(byte[] data, int length)
         {
             return 0;
         }
@@ -1129,9 +1129,9 @@ namespace WRFrqTool_WpfApp
         /// 解析LCD图片的结构变量中Read信息
         /// </summary>
         /// <param name="data"></param>
-        /// <param name="index"></param>
+        /// <param name="length"></param>
         /// <returns></returns>
-        private int LCDImage_Read_ReportData_Handle(byte[] data, int index)
+        private int LCDImage_Read_ReportData_Handle(byte[] data, int length)
         {
             return 0;
         }
@@ -1171,11 +1171,11 @@ namespace WRFrqTool_WpfApp
         /// MCU数据处理
         /// </summary>
         /// <param name="data"></param>
-        /// <param name="index"></param>
+        /// <param name="length"></param>
         /// <returns></returns>
-        private int MCUDataHandle(byte[] data, int index)
+        private int MCUDataHandle(byte[] data, int length)
         {
-            // One checked frame of index bytes: its mode picks the handler pair, its Opt the
+            // One checked frame of length bytes: its mode picks the handler pair, its Opt the
             // read or the write answer.
             int funcIndex = GetHandleFuncIndex(data[2]);
             if (funcIndex < 0 || CurrentDataHandle[funcIndex] == null)
@@ -1183,7 +1183,7 @@ namespace WRFrqTool_WpfApp
                 return 0;
             }
             DataHandle handle = CurrentDataHandle[funcIndex];
-            return data[7] == COMM_PROTOCOL.OptWrite ? handle.Send(data, index) : handle.Read(data, index);
+            return data[7] == COMM_PROTOCOL.OptWrite ? handle.Send(data, length) : handle.Read(data, length);
         }
 
         /// <summary>
