@@ -274,46 +274,46 @@ namespace WRFrqTool_WpfApp
         public Radio_BasicInfo_Model BuildUsrData_RadioBasicInfo()
         {
             // This builds a fixed default profile. It is not read from a radio or a file.
-            Radio_BasicInfo_Model ReturnValue = new Radio_BasicInfo_Model();
+            Radio_BasicInfo_Model basicInfo = new Radio_BasicInfo_Model();
 
 
 
             // The limits are stored as strings with a sign and a K suffix, for example "+70K" and
             // "-70K". They are kept apart from the numeric start and stop points.
-            ReturnValue.TxFM_StartFrq_Limit = "+70K";
-            ReturnValue.TxFM_EndFrq_Limit = "-70K";
+            basicInfo.TxFM_StartFrq_Limit = "+70K";
+            basicInfo.TxFM_EndFrq_Limit = "-70K";
 
             // Start and stop are given in hertz. 400000000 to 410000000 spans 400 MHz to 410 MHz,
             // a 10 MHz range.
-            ReturnValue.FM_TX_StartPoint = 400000000;
-            ReturnValue.FM_TX_StopPoint = 410000000;
+            basicInfo.FM_TX_StartPoint = 400000000;
+            basicInfo.FM_TX_StopPoint = 410000000;
             // The step point is zero for both TX and RX. Any code that divides by it or loops with
             // it as an increment must handle zero.
-            ReturnValue.FM_TX_StepPoint = 0;
+            basicInfo.FM_TX_StepPoint = 0;
 
-            ReturnValue.RxFM_StartFrq_Limit = "+70K";
-            ReturnValue.RxFM_EndFrq_Limit = "-70K";
+            basicInfo.RxFM_StartFrq_Limit = "+70K";
+            basicInfo.RxFM_EndFrq_Limit = "-70K";
 
-            ReturnValue.FM_RX_StartPoint = 400000000;
-            ReturnValue.FM_RX_StopPoint = 410000000;
-            ReturnValue.FM_RX_StepPoint = 0;
+            basicInfo.FM_RX_StartPoint = 400000000;
+            basicInfo.FM_RX_StopPoint = 410000000;
+            basicInfo.FM_RX_StepPoint = 0;
 
-            ReturnValue.ModelName = "RT94";
-            ReturnValue.FM_Step = 2;
+            basicInfo.ModelName = "RT94";
+            basicInfo.FM_Step = 2;
 
-            ReturnValue.ChannelInfoAppInfo = "D";
-            ReturnValue.power_level = "M";
+            basicInfo.ChannelInfoAppInfo = "D";
+            basicInfo.power_level = "M";
 
-            ReturnValue.EnableBattery = true;
-            ReturnValue.EnableCall = true;
+            basicInfo.EnableBattery = true;
+            basicInfo.EnableCall = true;
             // The DTMF timing values are plain integers: 100 for the tone time and 50 for the
             // delay. Their unit is not stated here.
-            ReturnValue.tx_dtmf_time = 100;
-            ReturnValue.tx_dtmf_delay = 50;
+            basicInfo.tx_dtmf_time = 100;
+            basicInfo.tx_dtmf_delay = 50;
 
 
 
-            return ReturnValue;
+            return basicInfo;
 
 
 
@@ -429,7 +429,7 @@ namespace WRFrqTool_WpfApp
             // The brush comes from the second public property of BrushResources, chosen by
             // position. Reordering or removing properties changes the icon or throws. Both menu
             // entries use this same brush.
-            var item = properties[1];
+            var brushProperty = properties[1];
 
             ContextMenuItem_Digital.Click += TreeviewMouseRightMenu_DigitalChannel_ADD;
             // TryFindResource returns null when the key is missing. The entry is then left with no
@@ -441,7 +441,7 @@ namespace WRFrqTool_WpfApp
             rectangle.Height = 16.0;
             rectangle.Width = 16.0;
             rectangle.Margin = new Thickness(0.0, 0.0, 5.0, 5.0);
-            rectangle.Fill = (item.GetValue(BrushResources.Instance, null) as Brush);
+            rectangle.Fill = (brushProperty.GetValue(BrushResources.Instance, null) as Brush);
            
             stackPanel.Children.Add(rectangle);
             ContextMenuItem_Digital.Icon = stackPanel;
@@ -455,7 +455,7 @@ namespace WRFrqTool_WpfApp
             rectangle2.Height = 16.0;
             rectangle2.Width = 16.0;
             rectangle2.Margin = new Thickness(0.0, 0.0, 5.0, 5.0);
-            rectangle2.Fill = (item.GetValue(BrushResources.Instance, null) as Brush);
+            rectangle2.Fill = (brushProperty.GetValue(BrushResources.Instance, null) as Brush);
            
             stackPanel2.Children.Add(rectangle2);
             ContextMenuItem_Analog.Icon = stackPanel2;
@@ -468,7 +468,7 @@ namespace WRFrqTool_WpfApp
             MainViewModel.RadioSettingsTreeviewModel.UpdateLanguage(MainViewModel.RadioSettingsTreeviewModel.Nodes);
         }
 
-        private ObservableCollection<C_ListView> BuildDigitalRadioTree(string str)
+        private ObservableCollection<C_ListView> BuildDigitalRadioTree(string fileName)
         {
             //////////////////////
             // 处理Treeview数据 //
@@ -477,7 +477,7 @@ namespace WRFrqTool_WpfApp
             // This always returns exactly one list, titled with the file name without its
             // extension. Only channels with isShow set are included.
             ObservableCollection<C_ListView> observableCollection = new ObservableCollection<C_ListView>();
-            c_ListView.ListTitle = System.IO.Path.GetFileNameWithoutExtension(str);
+            c_ListView.ListTitle = System.IO.Path.GetFileNameWithoutExtension(fileName);
             c_ListView.ListChannels = new ObservableCollection<RadioChannel_Model>();
             foreach (RadioChannel_Model channel in MainViewModel.Channels)
             {
@@ -540,15 +540,15 @@ namespace WRFrqTool_WpfApp
         /// <summary>
         /// 根据不同的显示格式来来显示左侧树控件
         /// </summary>
-        /// <param name="newlist"></param>
-        public void JudgeShowPage(C_ListView newlist)
+        /// <param name="node"></param>
+        public void JudgeShowPage(C_ListView node)
         {
             // A channel list with no channels gets no page; other nodes have no channel list.
-            if (newlist.ListChannels?.Count < 1)
+            if (node.ListChannels?.Count < 1)
             {
                 return;
             }
-            Create_TabItem(newlist);
+            Create_TabItem(node);
         }
 
         /// <summary>
@@ -592,10 +592,10 @@ namespace WRFrqTool_WpfApp
             }
         }
 
-        private void Create_TabItem(C_ListView newlist)
+        private void Create_TabItem(C_ListView node)
         {
             // Every node that holds a channel list opens the one channel list page.
-            string pageId = newlist.ListChannels != null ? "Channel" : newlist.header;
+            string pageId = node.ListChannels != null ? "Channel" : node.header;
             // A page already open is brought to the front, not opened twice.
             LayoutDocument document = MainViewModel.ShowPageBUFF.FirstOrDefault(d => d.ContentId == pageId);
             if (document == null)
@@ -605,10 +605,10 @@ namespace WRFrqTool_WpfApp
                 {
                     return;
                 }
-                document = new LayoutDocument { Title = newlist.ListChannels != null ? TextManage.FindValue("TreeView_Channel") : newlist.TypeName, Content = page, ContentId = pageId };
+                document = new LayoutDocument { Title = node.ListChannels != null ? TextManage.FindValue("TreeView_Channel") : node.TypeName, Content = page, ContentId = pageId };
                 MainViewModel.ShowPageBUFF.Add(document);
                 MyLayOutDocuments.Children.Add(document);
-                newlist.ShowToTabControl = true;
+                node.ShowToTabControl = true;
             }
             document.IsActive = true;
         }
@@ -861,10 +861,10 @@ namespace WRFrqTool_WpfApp
             
         }
 
-        public string PathToStr(string str)
+        public string PathToStr(string path)
         {
             // Every '/' becomes '.'. For example "a/b/c" becomes "a.b.c".
-            return str.Replace('/', '.');
+            return path.Replace('/', '.');
         }
 
         private void treeDigitalRadio_Selected(object sender, RoutedEventArgs e)
