@@ -219,15 +219,15 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
             if (this.ChListDisplay_dataGrid.CurrentItem == null)
                 return;
             // The handler is on each name cell's TextBox, so the sender is the box that lost focus.
-            TextBox text = (TextBox)sender;
+            TextBox textbox = (TextBox)sender;
             // Only a name made of one half-width space or one full-width space is rejected; longer
             // whitespace or a space beside other text passes unchanged.
-            if ((text.Text == " ") || (text.Text == "　"))
+            if ((textbox.Text == " ") || (textbox.Text == "　"))
             {
                 // The log message is written before the text is cleared, so the user sees why the
                 // name became empty.
                 this.ChList_main_Window.ProgramLogOutput_textBlock.Text = TextManage.FindValue("local_Channel_List_Field2_Log_HalfPoint");
-                text.Text = "";
+                textbox.Text = "";
                 return;
             }
         }

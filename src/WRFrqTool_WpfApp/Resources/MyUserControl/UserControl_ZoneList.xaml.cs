@@ -208,7 +208,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 if (cell != null)
                 {
                     //获取当前的值: the text of the cell's combo box
-                    string new_str = (cell.Content as ContentPresenter).FindVisualChild<ComboBox>().Text;
+                    string newName = (cell.Content as ContentPresenter).FindVisualChild<ComboBox>().Text;
 
                     //获取数据对象
                     if(ZoneList_dataGrid.CurrentItem is RadioChannel_Model)
@@ -218,7 +218,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                         RadioChannel_Model view_data = (ZoneList_dataGrid.CurrentItem as RadioChannel_Model);
 
                         //赋值检查
-                        viewmodel.RadioChannelControlHash_Model.SetRowZoneName(view_data, new_str, true);
+                        viewmodel.RadioChannelControlHash_Model.SetRowZoneName(view_data, newName, true);
                     }
                 }
 
@@ -255,7 +255,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                 if (cell != null)
                 {
                     //获取当前的值: the text of the cell's combo box
-                    string new_str = (cell.Content as ContentPresenter).FindVisualChild<ComboBox>().Text;
+                    string newZoneNum = (cell.Content as ContentPresenter).FindVisualChild<ComboBox>().Text;
 
                     //获取数据对象
                     RadioChannel_Model view_data = (ZoneList_dataGrid.CurrentItem as RadioChannel_Model);
@@ -264,7 +264,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl
                     if (view_data != null)
                     {
                         //赋值
-                        view_data.CH_ZoneNum_Obj.CurrentOption_Model = new_str;
+                        view_data.CH_ZoneNum_Obj.CurrentOption_Model = newZoneNum;
 
                         //赋值检查
                         viewmodel.RadioChannelControlHash_Model.SetRowChannel(view_data, view_data.CH_ZoneNum_Obj, true);
