@@ -383,7 +383,7 @@ namespace WRFrqTool_WpfApp.Models
                 if(value != _isstartreceive)
                 {
                     _isstartreceive = value;
-                    if(value == true)
+                    if(value)
                     {
                         if (!OpenPort())
                         {
@@ -835,7 +835,7 @@ namespace WRFrqTool_WpfApp.Models
                     _ComSend = null;
                     ErrorMsg = "";
                     // The ReceiveQueue change is raised only while automatic sending is off.
-                    if (AutoSendEnable == true) ;
+                    if (AutoSendEnable) ;
                     else RaisePropertyChanged("ReceiveQueue");
 
                     // Writes the field directly, so no ReceiveData change notification is raised.
