@@ -875,10 +875,10 @@ namespace WRFrqTool_WpfApp.Models
         /// <summary>
         /// 添加串口
         /// </summary>
-        /// <param name="obj"></param>
-        private void PortNamesList_ADD(PortNamesMenuItem obj)
+        /// <param name="item"></param>
+        private void PortNamesList_ADD(PortNamesMenuItem item)
         {
-            PortNamesList.Add(obj);
+            PortNamesList.Add(item);
         }
         
 
