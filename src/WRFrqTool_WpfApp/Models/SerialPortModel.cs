@@ -473,7 +473,7 @@ namespace WRFrqTool_WpfApp.Models
         /// </summary>
         private void SetAfterClose()
         {
-            //Set the connection status and close and open the port.
+            //Set the connection status.
             ComPortIsOpen = false;
         }
         /// <summary>
@@ -481,7 +481,7 @@ namespace WRFrqTool_WpfApp.Models
         /// </summary>
         private void SetAfterOpen()
         {
-            // Set the connection status and close and open the port.
+            // Set the connection status.
             ComPortIsOpen = true;
         }
 
@@ -533,7 +533,7 @@ namespace WRFrqTool_WpfApp.Models
                 this.DataRecord("正在连接" + SelectedPort);
                 Port.Open();
 
-                //Set the connection status and close and open the port.
+                //Set the connection status.
                 SetAfterOpen();
             
                 // Set true only after Open succeeds. ClosePort clears it again.
@@ -647,7 +647,7 @@ namespace WRFrqTool_WpfApp.Models
                 //Open the new port.
                 Port.Open();
 
-                //Set the connection status and close and open the port.
+                //Set the connection status.
                 SetAfterOpen();
 
                 //Flag that we are listening on the port.
