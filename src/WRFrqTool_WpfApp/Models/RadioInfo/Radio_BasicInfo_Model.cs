@@ -113,7 +113,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
         }
 
         /// <summary>
-        /// Paired with FrequencyRange1_Max_Limit-style integer bounds above; both must be updated
+        /// Paired with the integer bound FrequencyRange1_MaxLimit above; both must be updated
         /// together to stay consistent.
         /// </summary>
         private float _FrequencyRange1_Max;
@@ -246,7 +246,7 @@ namespace WRFrqTool_WpfApp.Models.RadioInfo
             }
         }
         /// <summary>
-        /// The field name differs from the property name, but notification uses the property name
+        /// The field is named after the property, and notification uses the property name
         /// bindings see.
         /// </summary>
         private int _SerialNumber_LimitByteLen;
