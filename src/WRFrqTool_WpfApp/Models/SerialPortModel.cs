@@ -383,7 +383,7 @@ namespace WRFrqTool_WpfApp.Models
                 if(value != _isstartreceive)
                 {
                     _isstartreceive = value;
-                    if(value == true)
+                    if(value)
                     {
                         if (!OpenPort())
                         {
@@ -473,7 +473,7 @@ namespace WRFrqTool_WpfApp.Models
         /// </summary>
         private void SetAfterClose()
         {
-            //Set the connection status and close and open the port.
+            //Set the connection status.
             ComPortIsOpen = false;
         }
         /// <summary>
@@ -481,7 +481,7 @@ namespace WRFrqTool_WpfApp.Models
         /// </summary>
         private void SetAfterOpen()
         {
-            // Set the connection status and close and open the port.
+            // Set the connection status.
             ComPortIsOpen = true;
         }
 
@@ -533,7 +533,7 @@ namespace WRFrqTool_WpfApp.Models
                 this.DataRecord("正在连接" + SelectedPort);
                 Port.Open();
 
-                //Set the connection status and close and open the port.
+                //Set the connection status.
                 SetAfterOpen();
             
                 // Set true only after Open succeeds. ClosePort clears it again.
@@ -647,7 +647,7 @@ namespace WRFrqTool_WpfApp.Models
                 //Open the new port.
                 Port.Open();
 
-                //Set the connection status and close and open the port.
+                //Set the connection status.
                 SetAfterOpen();
 
                 //Flag that we are listening on the port.
@@ -835,7 +835,7 @@ namespace WRFrqTool_WpfApp.Models
                     _ComSend = null;
                     ErrorMsg = "";
                     // The ReceiveQueue change is raised only while automatic sending is off.
-                    if (AutoSendEnable == true) ;
+                    if (AutoSendEnable) ;
                     else RaisePropertyChanged("ReceiveQueue");
 
                     // Writes the field directly, so no ReceiveData change notification is raised.
@@ -875,10 +875,10 @@ namespace WRFrqTool_WpfApp.Models
         /// <summary>
         /// 添加串口
         /// </summary>
-        /// <param name="obj"></param>
-        private void PortNamesList_ADD(PortNamesMenuItem obj)
+        /// <param name="item"></param>
+        private void PortNamesList_ADD(PortNamesMenuItem item)
         {
-            PortNamesList.Add(obj);
+            PortNamesList.Add(item);
         }
         
 
