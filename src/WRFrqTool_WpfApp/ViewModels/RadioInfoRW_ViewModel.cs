@@ -1038,7 +1038,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public static bool SetRadioDigitalMessage(MainWindowViewModel input, byte[] data)
         {
-            input.RadioSettings_DigitalModel.MessagesEnable = (int)data[0];
+            input.RadioSettings_DigitalModel.MessagesEnable = data[0];
 
             Action action = () =>
             {

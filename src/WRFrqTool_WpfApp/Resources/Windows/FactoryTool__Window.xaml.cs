@@ -294,11 +294,11 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             
             // Each text field is decoded from a fixed offset and length in GB2312, so any NUL
             // padding is kept in the string.
-            FactoryInfo_IO_Model_object.SN = GB.GetString(data, UsbHidRecvDataIndex.SN, Convert.ToInt32(Globals.LenOfFactorySN));
-            FactoryInfo_IO_Model_object.Name = GB.GetString(data, UsbHidRecvDataIndex.Name, Convert.ToInt32(Globals.LenOfFactoryName));
-            FactoryInfo_IO_Model_object.ApplicationSoftware = GB.GetString(data, UsbHidRecvDataIndex.ApplicationSoftware, Convert.ToInt32(Globals.LenOfFactoryApplicationSoftware));
-            FactoryInfo_IO_Model_object.SRUdata = GB.GetString(data, UsbHidRecvDataIndex.SRUdata, Convert.ToInt32(Globals.LenOfFactorySRUdata));
-            FactoryInfo_IO_Model_object.Date = GB.GetString(data, UsbHidRecvDataIndex.Date, Convert.ToInt32(Globals.LenOfFactoryDate));
+            FactoryInfo_IO_Model_object.SN = GB.GetString(data, UsbHidRecvDataIndex.SN, Globals.LenOfFactorySN);
+            FactoryInfo_IO_Model_object.Name = GB.GetString(data, UsbHidRecvDataIndex.Name, Globals.LenOfFactoryName);
+            FactoryInfo_IO_Model_object.ApplicationSoftware = GB.GetString(data, UsbHidRecvDataIndex.ApplicationSoftware, Globals.LenOfFactoryApplicationSoftware);
+            FactoryInfo_IO_Model_object.SRUdata = GB.GetString(data, UsbHidRecvDataIndex.SRUdata, Globals.LenOfFactorySRUdata);
+            FactoryInfo_IO_Model_object.Date = GB.GetString(data, UsbHidRecvDataIndex.Date, Globals.LenOfFactoryDate);
 
             FactoryInfo_IO_Model_object.SwitchEnable_L = data[UsbHidRecvDataIndex.SwitchEnable_L];
             /* 上电提示  0x01 */
@@ -323,7 +323,7 @@ namespace WRFrqTool_WpfApp.Resources.Windows
             FactoryInfo_IO_Model_object.Channel2Set.ChannelCfg_4 = data[UsbHidRecvDataIndex.B_ChannelCfg_4];
 
             Globals.VP_RadioInformation_Model.Factory.Load(FactoryInfo_IO_Model_object);
-            return (from e in FactoryInfo_IO_Model_object.ToByteArray() select (byte)e).ToArray();
+            return FactoryInfo_IO_Model_object.ToByteArray();
         }
 
         /// <summary>
