@@ -140,17 +140,15 @@ namespace WRFrqTool_WpfApp.ViewModels
         }
         public static int ContactHashtableADD(Contact_Model Contact, int index, ContactHashtable_Model ContactHashtable) //添加联系人
         {
-            int ret = 0;
             if (Contact.Name.Contains(Radio_Constant.StrCall_AddDefault) == false)//联系人的名字本身开头已经是呼叫默认名称，这里默认设置为不重名
                 ContactHashtable.NameHashtable[Contact.Name] = true; //直接设置联系人Name的Hashtable哈希表中
             ContactHashtable.ContactIDHashtable[Contact.Type + Contact.ID] = true;//设置联系人ID的Hashtable哈希表中
             ContactHashtable.ContactDefaultNameHashtable[Contact.Name] = index; //设置默认名称Hashtable哈希表中
-            return ret;
+            return 0;
         }
         public static int JudgeContactCom(Contact_Model Contact) //判断联系人可用性
         {
-            int ret = 0;
-            return ret;
+            return 0;
         }
         /// <summary>
         /// Creates and zeroes the tables only when none exists, so an existing table keeps its
@@ -218,13 +216,12 @@ namespace WRFrqTool_WpfApp.ViewModels
         }
         public static int ContactHashtableDelete(Contact_Model Contact, int index, ContactHashtable_Model ContactHashtable) //清除联系人
         {
-            int ret = 0;
             if (Contact.Name.Contains(Radio_Constant.StrCall_AddDefault) == false)//联系人的名字本身开头已经是呼叫默认名称，这里默认设置为不重名
                 ContactHashtable.NameHashtable[Contact.Name] = false; //直接清除联系人Name
             ContactHashtable.ContactIDHashtable[Contact.Type + Contact.ID] = false;//清除联系人ID
             // Removing a name not present is allowed and does nothing.
             ContactHashtable.ContactDefaultNameHashtable.Remove(Contact.Name);//清除默认名称
-            return ret;
+            return 0;
         }
         /// <summary>
         /// 登记联系人：ID 须在范围内，名称不可重复，同一呼叫类型的 ID 不可重复；返回

@@ -994,11 +994,8 @@ namespace WRFrqTool_WpfApp.ViewModels
             strUHFFrq = FrqValueToText((uint)((data[29] << 24) + (data[30] << 16) + (data[31] << 8) + data[32]));
             input.RadioSettings_PageModel.UHFMaxFrq = strUHFFrq;
             input.RadioSettings_PageModel.UHFMaxFrqLocked = strUHFFrq;
-            string strVhfMin, strVhfMax;
-            strVhfMin = FrqValueToText((uint)((data[33] << 24) + (data[34] << 16) + (data[35] << 8) + data[36]));
-            input.RadioSettings_PageModel.VHFMinFrq = strVhfMin;
-            strVhfMax = FrqValueToText((uint)((data[37] << 24) + (data[38] << 16) + (data[39] << 8) + data[40]));
-            input.RadioSettings_PageModel.VHFMaxFrq = strVhfMax;
+            input.RadioSettings_PageModel.VHFMinFrq = FrqValueToText((uint)((data[33] << 24) + (data[34] << 16) + (data[35] << 8) + data[36]));
+            input.RadioSettings_PageModel.VHFMaxFrq = FrqValueToText((uint)((data[37] << 24) + (data[38] << 16) + (data[39] << 8) + data[40]));
 
             input.RadioSettings_PageModel.FlashlightGrade = data[41];
             // Byte 42 is split: the low four bits are the SOS mode and the high four bits are

@@ -166,45 +166,42 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// <returns></returns>
         public static int JudgeIsRxGroupCallListDefaultName(String name)
         {
-            int DefaultNameFlag;
             if (name.Equals(ChannelCommon._RxGroupCallListDefaultName + ((int)GROUPCALLType._GROUPCALL_A).ToString()))
             {
-                DefaultNameFlag = (int)GROUPCALLType._GROUPCALL_A;
+                return (int)GROUPCALLType._GROUPCALL_A;
             }
             else if (name.Equals(ChannelCommon._RxGroupCallListDefaultName + ((int)GROUPCALLType._GROUPCALL_B).ToString()))
             {
-                DefaultNameFlag = (int)GROUPCALLType._GROUPCALL_B;
+                return (int)GROUPCALLType._GROUPCALL_B;
             }
             else if (name.Equals(ChannelCommon._RxGroupCallListDefaultName + ((int)GROUPCALLType._GROUPCALL_C).ToString()))
             {
-                DefaultNameFlag = (int)GROUPCALLType._GROUPCALL_C;
+                return (int)GROUPCALLType._GROUPCALL_C;
             }
             else if (name.Equals(ChannelCommon._RxGroupCallListDefaultName + ((int)GROUPCALLType._GROUPCALL_D).ToString()))
             {
-                DefaultNameFlag = (int)GROUPCALLType._GROUPCALL_D;
+                return (int)GROUPCALLType._GROUPCALL_D;
             }
             else if (name.Equals(ChannelCommon._RxGroupCallListDefaultName + ((int)GROUPCALLType._GROUPCALL_E).ToString()))
             {
-                DefaultNameFlag = (int)GROUPCALLType._GROUPCALL_E;
+                return (int)GROUPCALLType._GROUPCALL_E;
             }
             else if (name.Equals(ChannelCommon._RxGroupCallListDefaultName + ((int)GROUPCALLType._GROUPCALL_F).ToString()))
             {
-                DefaultNameFlag = (int)GROUPCALLType._GROUPCALL_F;
+                return (int)GROUPCALLType._GROUPCALL_F;
             }
             else if (name.Equals(ChannelCommon._RxGroupCallListDefaultName + ((int)GROUPCALLType._GROUPCALL_G).ToString()))
             {
-                DefaultNameFlag = (int)GROUPCALLType._GROUPCALL_G;
+                return (int)GROUPCALLType._GROUPCALL_G;
             }
             else if (name.Equals(ChannelCommon._RxGroupCallListDefaultName + ((int)GROUPCALLType._GROUPCALL_H).ToString()))
             {
-                DefaultNameFlag = (int)GROUPCALLType._GROUPCALL_H;
+                return (int)GROUPCALLType._GROUPCALL_H;
             }
             else
             {
-                DefaultNameFlag = 0;
+                return 0;
             }
-
-            return DefaultNameFlag;
         }
 
         /// <summary>

@@ -217,9 +217,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public static int ScanListDefaultNameFlagADD(string name, RadioScanListHashtable_Model ScanListHashtable)
         {
-            bool Is_HasKey = ScanListHashtable.ContainsKey(name);
-
-            if(true == Is_HasKey)
+            if(ScanListHashtable.ContainsKey(name))
             {
                 ScanListHashtable.ScanListName_Default[Convert.ToInt32(name[name.Length - 1]) - 48] += 1;
 
@@ -237,9 +235,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public static int ScanListDefaultNameFlagDelete(string name, RadioScanListHashtable_Model ScanListHashtable)
         {
-            bool Is_HasKey = ScanListHashtable.ContainsKey(name);
-
-            if (true == Is_HasKey)
+            if (ScanListHashtable.ContainsKey(name))
             {
                 ScanListHashtable.ScanListName_Default[Convert.ToInt32(name[name.Length - 1]) - 48] -= 1;
 

@@ -44,10 +44,9 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         private void DataGridSoftware_LoadingRow(object sender, DataGridRowEventArgs e)
         {
             //1.获取DataGrid 被加载行的索引列
-            DataGridRow Index_Row = new DataGridRow();
-            Index_Row = e.Row;
+            DataGridRow Index_Row = e.Row;
             // Row headers count from 1; GetIndex is 0-based.
-            Index_Row.Header = Index_Row.GetIndex() + 1; ;
+            Index_Row.Header = Index_Row.GetIndex() + 1;
         }
 
         private void Button_ReadBatteryADCValue_Click(object sender, RoutedEventArgs e)

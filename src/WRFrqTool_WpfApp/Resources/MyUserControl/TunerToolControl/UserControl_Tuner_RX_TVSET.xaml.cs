@@ -146,9 +146,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         private void SendRx_TVSET_NumbericTextBox_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             // -1 means no row is selected, and nothing is sent.
-            int ItemStart = this.ListViewRX_TVSET.SelectedIndex;
-
-            if (ItemStart >= 0)
+            if (this.ListViewRX_TVSET.SelectedIndex >= 0)
             {
                 TunerSetItem item = this.ListViewRX_TVSET.SelectedItem as TunerSetItem;
                 Send_Rx_TVSET(4, item);
@@ -207,8 +205,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
             // Same flow as the arrow handler, run when the slider is released after dragging: the
             // slider's row becomes the selected row, its value is written, then read back.
             this.ListViewRX_TVSET.SelectedItem = ((FrameworkElement)sender).DataContext;
-            int ItemStart = this.ListViewRX_TVSET.SelectedIndex;
-            if (ItemStart >= 0)
+            if (this.ListViewRX_TVSET.SelectedIndex >= 0)
             {
                 TunerSetItem item = this.ListViewRX_TVSET.SelectedItem as TunerSetItem;
                 Send_Rx_TVSET(4, item);
