@@ -136,21 +136,21 @@ namespace WRFrqTool_WpfApp.ViewModels.ToolUpdateViewModels
         /// </summary>
         public bool SerialUpdate(Action<byte[]> send, byte fileType, byte[] file, Func<int, bool> progress)
         {
-            int nums = PackNums(file);
+            int packCount = PackNums(file);
             _ToolUpdate_WriteACKQueue.Clear();
             DataRW_State = (int)Window_UpdateTool.e_DataRW_State.DATATYPE_Handshake;
             bool ok = Exchange(send, new byte[] { fileType });
             DataRW_State = (int)Window_UpdateTool.e_DataRW_State.DATATYPE_WriteBin;
-            for (int i = 0; ok && i < nums; i++)
+            for (int i = 0; ok && i < packCount; i++)
             {
                 byte[] pack = Pack(file, i);
                 byte[] data = new byte[4 + pack.Length];
                 data[0] = (byte)(i >> 8);
                 data[1] = (byte)i;
-                data[2] = (byte)(nums >> 8);
-                data[3] = (byte)nums;
+                data[2] = (byte)(packCount >> 8);
+                data[3] = (byte)packCount;
                 pack.CopyTo(data, 4);
-                ok = Exchange(send, data) && progress(100 * (i + 1) / nums);
+                ok = Exchange(send, data) && progress(100 * (i + 1) / packCount);
             }
             DataRW_State = (int)Window_UpdateTool.e_DataRW_State.DATATYPE_RW_OVER;
             return ok && Exchange(send, new byte[] { fileType });

@@ -66,10 +66,10 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
                          IDataErrorInfo dataError = this.Resources["RSSI"] as IDataErrorInfo;
                          if (dataError != null)
                          {
-                             strRSSI = dataError[null];
-                             if (strRSSI != null)
+                             rssiError = dataError[null];
+                             if (rssiError != null)
                              {
-                                 ET.ExWarning.Show(strRSSI);
+                                 ET.ExWarning.Show(rssiError);
                                  TextBox_Tuner_RSSI.Text = "";
                              }
 
@@ -137,7 +137,7 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         }
         public string Str_StepNum { get; set; }
 
-        string strRSSI;
+        string rssiError;
         /// <summary>
         /// ADJUST_TV_SETn界面在NumbericTextBox的左键事件方法
         /// </summary>
