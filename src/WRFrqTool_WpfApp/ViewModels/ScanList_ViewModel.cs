@@ -54,7 +54,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         private ObservableCollection<RadioScanList_Model> _ScanList_List;
 
         /// <summary>
-        /// Name to index table shared by the static helpers below. It is null until assigned, and
+        /// Name to index table shared by the static helpers below. The constructor creates it, and
         /// every helper dereferences it without a check.
         /// </summary>
         [XmlIgnore]

@@ -156,7 +156,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         public static int JudgeIsZoneDefaultName(string name)
         {
             // Returns 1 when the name starts with the default-zone prefix, otherwise 0. The match
-            // is ordinal-sensitive to case.
+            // is case-sensitive.
             if (name.StartsWith("ZONE33333-"))
             {
                 return 1;

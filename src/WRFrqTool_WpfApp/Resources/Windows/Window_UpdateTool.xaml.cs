@@ -26,8 +26,8 @@ namespace WRFrqTool_WpfApp.Resources.Windows
         //只读取文件固件信息时使用
         private int CurentPackCnt = 0;//记录当前接收包数
         /// <summary>
-        /// Number of packets the file is split into; CurentPackCnt counts up towards it as packets
-        /// arrive.
+        /// Number of packets the file is split into, and CurentPackCnt the packets received. Nothing
+        /// in this window sets either.
         /// </summary>
         private int CurentPackNums = 0;//计算数据包数量
         private byte[] AllPackDatabuff;//整包存储数据

@@ -34,8 +34,8 @@ namespace WRFrqTool_WpfApp.Resources.MyUserControl.TunerToolControl
         }
 
         /// <summary>
-        /// Overload for callers holding a Window_Tuner. It only builds the control tree, the same
-        /// as the default constructor.
+        /// Overload for callers holding a Window_Tuner. It builds the control tree, as the default
+        /// constructor does, and fills the list.
         /// </summary>
         public UserControl_Tuner_TxSubVoiceMod_25K(Window_Tuner main_Window)
         {
