@@ -54,7 +54,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         private ObservableCollection<RadioScanList_Model> _ScanList_List;
 
         /// <summary>
-        /// Name to index table shared by the static helpers below. It is null until assigned, and
+        /// Name to index table shared by the static helpers below. The constructor creates it, and
         /// every helper dereferences it without a check.
         /// </summary>
         [XmlIgnore]
@@ -217,9 +217,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public static int ScanListDefaultNameFlagADD(string name, RadioScanListHashtable_Model ScanListHashtable)
         {
-            bool Is_HasKey = ScanListHashtable.ContainsKey(name);
-
-            if(true == Is_HasKey)
+            if(ScanListHashtable.ContainsKey(name))
             {
                 ScanListHashtable.ScanListName_Default[Convert.ToInt32(name[name.Length - 1]) - 48] += 1;
 
@@ -237,9 +235,7 @@ namespace WRFrqTool_WpfApp.ViewModels
         /// </summary>
         public static int ScanListDefaultNameFlagDelete(string name, RadioScanListHashtable_Model ScanListHashtable)
         {
-            bool Is_HasKey = ScanListHashtable.ContainsKey(name);
-
-            if (true == Is_HasKey)
+            if (ScanListHashtable.ContainsKey(name))
             {
                 ScanListHashtable.ScanListName_Default[Convert.ToInt32(name[name.Length - 1]) - 48] -= 1;
 
