@@ -684,8 +684,7 @@ namespace WRFrqTool_WpfApp.Models
             {
                 MessageBox.Show("串口未打开，正在尝试重新打开串口");
                 // A successful reopen does not resend data, so the caller has to send again.
-                if (OpenPort()) ;
-                else MessageBox.Show("串口未打开，Failure" + "\n" + ErrorMsg);
+                if (!OpenPort()) MessageBox.Show("串口未打开，Failure" + "\n" + ErrorMsg);
             }
         }
         
@@ -835,8 +834,7 @@ namespace WRFrqTool_WpfApp.Models
                     _ComSend = null;
                     ErrorMsg = "";
                     // The ReceiveQueue change is raised only while automatic sending is off.
-                    if (AutoSendEnable) ;
-                    else RaisePropertyChanged("ReceiveQueue");
+                    if (!AutoSendEnable) RaisePropertyChanged("ReceiveQueue");
 
                     // Writes the field directly, so no ReceiveData change notification is raised.
                     _receivedata = " ";
